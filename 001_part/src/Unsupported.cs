@@ -1,0 +1,10 @@
+using UnityEngine;
+
+using Dalvitro.Unity.TTT.Android.Play;
+
+/// <summary>
+/// Adds nothing to UnsupportedEntryPoint, so inherited behaviour applies unchanged.
+/// </summary>
+public class Unsupported : UnsupportedEntryPoint {
+	
+}

@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.Extensions
+{
+    public static class ObjectExtensions
+    {
+        public static object Log(this object obj, params object[] args)
+        {
+            // Logs through the string Log, so obj's text is used as a format string and braces in
+            // it are treated as placeholders. A null obj throws.
+            obj.ToString().Log(args);
+            return obj;
+        }
+    }
+}

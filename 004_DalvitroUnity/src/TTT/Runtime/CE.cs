@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	/// <summary>
+	/// Both members do nothing.
+	/// </summary>
+	public sealed class CE : ZD, IDisposable
+	{
+		public void Dispose()
+		{
+
+		}
+
+		/// <inheritdoc />
+		public void DB(QD excluding)
+		{
+
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	/// <summary>
+	/// Holds only a row index; Dispose and KB do nothing.
+	/// </summary>
+	public sealed class DE : BE, IDisposable
+	{
+		private int rowIndex;
+
+		public DE()
+		{
+			
+		}
+
+		#region Properties
+		#pragma warning disable 414
+
+		public int JB
+		{
+			get { return rowIndex; }
+			set { rowIndex = value; }
+		}
+		#pragma warning restore 414
+		#endregion
+		
+		public void Dispose()
+		{
+			
+		}
+		
+		/// <inheritdoc />
+		public void KB(QD excluding)
+		{
+			
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	public sealed class FE : EE, System.IDisposable
+	{
+		private readonly GE DataSource;
+		private readonly KI textOverlay;
+		private readonly WJ worldSpace;
+		private readonly AE obliquenessFactory;
+		private readonly float lineHeight;
+		private readonly int count;
+
+		private BE overlayBox;
+		private int index;
+		private int Text;
+
+		public FE(
+			int count,
+			QD viewport,
+			float lineHeight,
+			GE dataSource,
+			AE obliquenessFactory)
+		{
+			this.count = count;
+			this.lineHeight = lineHeight;
+			this.DataSource = dataSource;
+			this.obliquenessFactory = obliquenessFactory;
+			this.Text = count;
+
+			worldSpace = BM.GB;
+			textOverlay = new KI(
+				string.Concat("Row", count),
+				null,
+				new QG(0.0f, count * lineHeight),
+				viewport,
+				worldSpace,
+				0.0f);
+		}
+
+		public void JB(int index)
+		{
+			if (this.index == index)
+			{
+				return;
+			}
+
+			this.index = index;
+			// Refills overlayBox from the data source only when the row index actually changes.
+			DataSource.EB(this.index, obliquenessFactory, ref overlayBox);
+			overlayBox.KB(textOverlay);
+		}
+
+		public void Dispose()
+		{
+			UJ.AB(textOverlay);
+		}
+
+		#region IScrollHandler
+		public void KB(float pointAlolng)
+		{
+			// Position within a ten-row cycle counted back from this row's slot; for count 3 and
+			// 12.5 it is 3 - 2.5 = 0.5, and negatives wrap by adding 10.
+			float number = count - pointAlolng % 10.0f;
+			if (number < 0)
+			{
+				number = 10 + number;
+			}
+
+			this.Text = (int) System.Math.Truncate(number);
+
+			// The row to show is the whole part of the scroll position plus the cycle slot, minus
+			// one.
+			int num = GK.PB(pointAlolng) + this.Text - 1;
+			if (num != index)
+			{
+				JB(num);
+			}
+
+			// Moves the overlay to the fractional slot, in the same units as lineHeight.
+			textOverlay.AM = number * lineHeight;
+		}
+
+		public void LB(float pointAlolng)
+		{
+			OB(pointAlolng);
+		}
+
+		public void MB(float pointAlolng)
+		{
+			NB(pointAlolng);
+		}
+
+		public void NB(float pointAlolng)
+		{
+			float number = pointAlolng % 10.0f;
+			textOverlay.AM = (this.count * lineHeight) - (number * lineHeight);
+		}
+
+		public void OB(float pointAlolng)
+		{
+			textOverlay.AM = ((this.Text - pointAlolng) * lineHeight);
+		}
+		#endregion
+	}
+}

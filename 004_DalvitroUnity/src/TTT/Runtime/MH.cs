@@ -1,0 +1,57 @@
+using UnityEngine;
+using System;
+
+using Rect = UnityEngine.Rect;
+using Action = System.Action;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    /// <summary>
+    /// Positions a GUIText inside the rect NL, which is filled in HI, and reports its screen rect.
+    /// </summary>
+    public sealed class MH : OB {
+        public MH() {
+        }
+
+        public Rect NL {
+            private get;
+            set;
+        }
+
+        /// <summary>
+        /// Flips y so the result is measured from the top of NL. Example: height 600, position.y
+        /// 100, text height 20 gives 480.
+        /// </summary>
+        public QG OL() {
+            Rect guiRect = this.guiText.GetScreenRect();
+            float height = guiRect.height;
+            Vector3 position = this.transform.position;
+            float ourHeight = this.NL.height;
+            return new QG(position.x, ourHeight - position.y - height);
+        }
+
+        public Rect PL() {
+            QG position = this.OL();
+            Rect guiRect = this.guiText.GetScreenRect();
+            return new Rect(position.BB, position.CB, guiRect.width, guiRect.height);
+        }
+
+        /// <summary>
+        /// Recomputes the pixel offset each frame from the transform position and NL, after Update
+        /// has moved things.
+        /// </summary>
+        public void LateUpdate() {
+            float width = this.NL.width;
+            float height = this.NL.height;
+            float x = this.transform.position.x;
+            float y = this.transform.position.y;
+            float percentageX = x * -width + x - this.NL.xMin;
+            float percentageY = -y - (y - 1) * height + this.NL.yMin;
+            this.guiText.pixelOffset = new Vector2(percentageX, percentageY);
+        }
+
+        protected override void HI() {
+            base.HI();
+            this.NL = AM.ZL.AB.ES;
+        }
+    }
+}

@@ -1,0 +1,181 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Delayed and chained calls built on coroutines and frame callbacks.
+    /// </summary>
+    public sealed class NJ
+    {
+        /// <summary>
+        /// Returns a delay whose action runs after the given seconds; zero runs it at once.
+        /// </summary>
+        public static FJ AB(float timeout)
+        {
+            return new DelayedCall(timeout);
+        }
+
+        public static void BB(Action action)
+        {
+            AK.AB(AfterEndOfFrame(action));
+        }
+
+        public static void CB(Action action)
+        {
+            AK.AB(AfterFixedUpdate(action));
+        }
+
+        public static void DB(Action action)
+        {
+            BD.AD.VC(action);
+        }
+
+        private static IEnumerator AfterEndOfFrame(Action action)
+        {
+            yield return new WaitForEndOfFrame();
+            action();
+        }
+
+        private static IEnumerator AfterFixedUpdate(Action action)
+        {
+            yield return new WaitForFixedUpdate();
+            action();
+        }
+
+        #region Timeout
+
+        /// <summary>
+        /// A follow-up link in a chain; it waits from the moment the previous step finished, not
+        /// from creation.
+        /// </summary>
+        private sealed class TimeoutCall : CJ
+        {
+            private readonly float timeout;
+            private Action action;
+            private CallChain chain;
+
+            public TimeoutCall(float timeout)
+            {
+                this.timeout = timeout;
+            }
+
+            /// <summary>
+            /// Calling this again replaces both the action and the chain, dropping any later steps
+            /// set before.
+            /// </summary>
+            public GJ DB(Action action)
+            {
+                this.action = action;
+                chain = new CallChain();
+                return chain;
+            }
+
+            /// <summary>
+            /// Start throws if no action was set, because the stored action is called without a
+            /// check.
+            /// </summary>
+            public void Start()
+            {
+                Action call = delegate
+                {
+                    action();
+                    chain.Run();
+                };
+                AK.AB(Wait(call));
+            }
+
+            private IEnumerator Wait(Action call)
+            {
+                yield return new WaitForSeconds(timeout);
+                call();
+            }
+        }
+
+        #endregion
+
+        #region Nested type: DelayedCall
+
+        /// <summary>
+        /// First link in a chain. The action runs through a wrapper, then the next link, if any,
+        /// starts.
+        /// </summary>
+        private sealed class DelayedCall : FJ
+        {
+            private readonly float timeout;
+
+            public DelayedCall(float timeout)
+            {
+                this.timeout = timeout;
+            }
+
+            public GJ BB(Action action)
+            {
+                var chain = new CallChain();
+                Action call = delegate
+                {
+                    HG.BB(action);
+                    chain.Run();
+                };
+
+                // With exactly zero seconds the action and the rest of the chain run synchronously
+                // before this returns, so a link added afterwards on the returned chain is never
+                // started.
+                if (timeout == 0f)
+                    call();
+                else
+                    AK.AB(Wait(call));
+                return chain;
+            }
+
+            private IEnumerator Wait(Action call)
+            {
+                yield return new WaitForSeconds(timeout);
+                call();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Holds at most one next link; setting a new one replaces the previous.
+        /// </summary>
+        private sealed class CallChain : GJ
+        {
+            private TimeoutCall next;
+
+            public CJ BB(float timeout)
+            {
+                next = new TimeoutCall(timeout);
+                return next;
+            }
+
+            public void Run()
+            {
+                if (next == null) return;
+
+                next.Start();
+            }
+        }
+
+        #region API definitions
+
+        public interface CJ
+        {
+            GJ DB(Action action);
+        }
+
+        public interface FJ
+        {
+            GJ BB(Action action);
+        }
+
+        public interface GJ
+        {
+            CJ BB(float timeout);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+	/// <summary>
+	/// A node whose size UM is never assigned, so it keeps its default value.
+	/// </summary>
+	public sealed class OH : NH, TD {
+        private YK size;
+        private float amount;
+
+        public OH() {
+        }
+
+        public YK UM {
+            get { return this.size;}
+        }
+
+        public float VM {
+            get { return this.amount;}
+            set { this.amount = value;}
+        }
+    }
+}

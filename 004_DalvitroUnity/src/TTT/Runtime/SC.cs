@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+
+using Random = UnityEngine.Random;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Picks items at random in proportion to their weights; one item or one NC always gives that
+    /// item without a roll.
+    /// </summary>
+    public sealed class SC< A >
+    {
+        // Functional approach for weighted list
+        private readonly Func< A > selector;
+
+        private int count;
+
+        public SC( A item )
+        {
+            this.selector = () => item;
+            CB = 1;
+        }
+
+        public SC( NC< A > item )
+        {
+            this.selector = () => item.CB;
+            CB = 1;
+        }
+
+        // Variadic version comtains at least one item
+        public SC( NC< A > first, params NC< A >[] rest )
+        {
+            var list = new WeightedList( first, rest );
+            this.selector = list.Pick;
+            CB = list.Count;
+        }
+
+        /// <summary>
+        /// A null or empty list leaves no selector, so DB then throws a NullReferenceException and
+        /// CB stays zero.
+        /// </summary>
+        public SC( IList< NC< A > > items )
+        {
+            if ( items == null || items.Count == 0 )
+                return;
+
+            if ( items.Count == 1 )
+            {
+                this.selector = () => items[ 0 ].CB;
+                CB = 1;
+            }
+            else
+            {
+                var list = new WeightedList( items );
+                this.selector = list.Pick;
+                CB = list.Count;
+            }
+        }
+
+        public int CB { get { return count; } private set { count = value; } }
+
+        public A DB() => this.selector();
+        // Inner class that implements this weighted list
+        private sealed class WeightedList
+        {
+            private readonly IList< NC< A > > items;
+
+            private float totalWeight;
+            private int count;
+
+            /// <summary>
+            /// The source list is copied, so later changes to it do not affect picks.
+            /// </summary>
+            public WeightedList( IList< NC< A > > source )
+            {
+                if ( source.Count == 0 )
+                    throw new ArgumentException( "Empty list. WeightedList requires the list contain at least one item." );
+                items = new List< NC< A > >();
+                AddItems( source );
+            }
+
+            // This allows for the first item to be specified separately from the variadic part of the constructor,
+            // to eliminate a constructor having a single parameter, which would cause confusion between a source list as
+            // a single parameter, and a source NC<A> object as a single parameter.
+            // It also allows this single-item-specified instance to be type checked as distinctly containing at least one item.
+            public WeightedList( NC< A > first, IEnumerable< NC< A > > rest )
+            {
+                items = new List< NC< A > >();
+                items.Add( first );
+                totalWeight = first.DB;
+                AddItems( rest );
+            }
+
+            public int Count { get { return count; } private set { count = value; } }
+
+            public A Pick()
+            {
+                // Example: weights 1 and 3 give a total of 4; a roll up to 1 picks the first item,
+                // above 1 up to 4 the second.
+                var roll = Random.Range( 0, totalWeight );
+                var cumulative = 0;
+
+                foreach ( var item in items )
+                {
+                    cumulative += item.DB;
+                    // A roll equal to a running total goes to the earlier item, and zero-weight
+                    // items are still picked on an exact hit.
+                    if ( roll <= cumulative )
+                        return item.CB;
+                }
+                // Reached only if the roll exceeds the sum, such as when weights are negative.
+                return items[ 0 ].CB;
+            }
+
+            private void AddItems( IEnumerable< NC< A > > source )
+            {
+                foreach ( var item in source )
+                {
+                    totalWeight += item.DB;
+                    items.Add( item );
+                }
+                Count = items.Count;
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public sealed class TH : SD, SH {
+        private readonly Mesh mesh;
+        private readonly Vector2[] uvs;
+        private readonly Vector3[] vertices;
+
+        /// <summary>
+        /// Builds a quad mesh; the mesh is in unit space and the transform scale YL carries the
+        /// real size.
+        /// </summary>
+        public TH(YK a, WJ b = null, string g = "Placeholder?", QG? k = null, float l = 0f, QD m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
+            LL = new GameObject(g);
+            QG origin;
+            QG? requested = k;
+            // With no origin given, QG.HB is used.
+            origin = requested.HasValue ? requested.GetValueOrDefault() : QG.HB;
+            UM = a;
+            PL = b ?? BM.FB;
+            UL = m;
+            QL = new Vector3(origin.BB, origin.CB, l);
+            YL = new Vector3(a.DB, a.CB);
+
+            if(o)
+                LL.AddComponent<MeshRenderer>();
+
+            LL.AddComponent<MeshFilter>().mesh = this.mesh = BuildMesh(a, n);
+            // The uv and vertex arrays are copied once here; later edits to the mesh are not seen
+            // by WM or YM.
+            this.uvs = this.mesh.uv;
+            this.vertices = this.mesh.vertices;
+        }
+
+        private Mesh BuildMesh(YK source, YM anchor) {
+            YK size = this.UM;
+            YK tileSize = source;
+            YM originPoint = anchor;
+            // A 2x2 corner grid, so the mesh is a single quad.
+            QH[][] corners = new QH[][] {new QH[] {new QH(0f, 0f), new QH(source.DB, 0f)}, new QH[] {new QH(0f, source.CB), new QH(source.DB, source.CB)}};
+            return UH.AB(size, tileSize, originPoint, corners);
+        }
+
+        public YK UM {
+            get;
+            private set;
+        }
+
+        public float VM {
+            get { return this.GM;}
+            set { this.GM = value;}
+        }
+
+        /// <summary>
+        /// Returns copies so callers cannot change the stored arrays.
+        /// </summary>
+        public Vector2[] WM() {
+            return (Vector2[])this.uvs.Clone();
+        }
+
+        public Vector3[] YM() {
+            return (Vector3[])this.vertices.Clone();
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public sealed class UD : SD
+    {
+        public UD(
+			string id,
+			HN position,
+			SM material,
+			QD above = null,
+			QG? dimensions = null,
+			WJ worldSpace = null,
+			float zCoord = 0.0f)
+        {
+            // Reuses the game object of the positioned element rather than creating a new one, so
+            // the panel shares its hierarchy.
+            LL = ((PD)position.BB()).LL;
+			QG dims = dimensions ?? QG.HB;
+            TL = id;
+            PL = worldSpace ?? BM.FB;
+            UL = above;
+            QL = new Vector3(dims.BB, dims.CB, zCoord);
+            YL = new Vector3((float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)));
+
+            // Force the new object layer in case we parent to an unrelated game object.
+			foreach (Transform t in LL.GetComponentsInChildren<Transform>())
+			{
+				// Runs after PL is assigned, since the layer is derived from the chosen world
+				// space.
+				t.gameObject.layer = WJ.EB(PL);
+			}
+
+            MR = material;
+        }
+
+		public static UD LR(
+			string id,
+			HN position,
+			SM material,
+			QD above = null,
+			QG? dimensions = null,
+			WJ worldSpace = null,
+			float zCoord = 0.0f)
+		{
+			string id1 = id;
+			QD dd = above;
+			return new UD(id1, position, material, dd, dimensions, worldSpace, zCoord);
+		}
+
+		public SM MR
+		{
+			set
+			{
+				// Applies to every mesh renderer under the object, including nested children, not
+				// only the root.
+				foreach (MeshRenderer renderer in LL.GetComponentsInChildren<MeshRenderer>())
+				{
+					renderer.material = value.VB;
+				}
+			}
+		}
+
+        /// <inheritdoc />
+        public YK UM { get; private set; }
+
+        public float VM
+        {
+            get { return GM; }
+            set { GM = value; }
+        }
+    }
+}

@@ -1,0 +1,332 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <inheritdoc />
+    public sealed class VD : SD
+    {
+        private readonly TextAlignment alignment;
+        private readonly TextAnchor anchor;
+        private readonly CCText.BoundingMode bounding;
+        private readonly Color? color;
+        private readonly float lineHeightMultiplier;
+        private readonly float lineWidth;
+        private CCText textMesh;
+        private readonly string text;
+        private XD font;
+
+        #region Constructor
+        private VD(
+			string id,
+			QG position,
+			string str,
+			XD font,
+			QD above = null,
+			float zCoord = 0.0f,
+			WJ worldSpace = null,
+			float lineHeightMultiplier = 1.0f,
+			TextAnchor anchor = TextAnchor.UpperLeft,
+			TextAlignment alignment = TextAlignment.Left,
+			Color? color = null,
+			float lineWidth = 10.0f,
+			float? depth = null,
+			CCText.BoundingMode bounding = default(CCText.BoundingMode))
+        {
+            this.text = str;
+            this.font = font;
+            this.lineHeightMultiplier = lineHeightMultiplier;
+            this.anchor = anchor;
+            this.alignment = alignment;
+            this.color = color;
+            this.lineWidth = lineWidth;
+            this.bounding = bounding;
+
+            font.RB();
+
+            // The game object must exist before CreateText, which adds the text component to it.
+            LL = new GameObject();
+
+            CreateText(str, font, lineHeightMultiplier, anchor, alignment, color, lineWidth, bounding);
+
+            if (depth.HasValue)
+            {
+                ZJ.VB(this, depth.Value, false);
+            }
+
+            TL = id;
+            PL = worldSpace ?? BM.FB;
+            UL = above;
+
+            // Only these two world spaces get the flipped rotation and font scale; other spaces
+            // keep the defaults.
+            if (WJ.CB(PL, BM.FB) || WJ.CB(PL, BM.GB))
+            {
+                // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
+                // these spaces.
+                XL = LK.KB(new Vector3(0f, 180f, 180f));
+                YL = font.UB;
+            }
+
+            // The 0.1 lift on Y is added to every label position.
+            QL = new Vector3(position.BB, position.CB + 0.1f, zCoord);
+
+            // Bounds are computed last because they depend on YL, which is set above only for some
+            // world spaces.
+            UM = TextBoundings();
+        }
+
+        public static VD LR(
+			string id,
+			string str,
+			XD font,
+			Color? color = null,
+			QD above = null,
+			QG? position = null,
+			float zCoord = 0.0f,
+			WJ worldSpace = null,
+			TextAnchor anchor = TextAnchor.UpperLeft,
+			TextAlignment alignment = TextAlignment.Left,
+			float lineWidth = 10.0f,
+			float lineHeightMultiplier = 1.0f,
+			float? depth = null,
+			CCText.BoundingMode bounding = default(CCText.BoundingMode))
+        {
+            return new VD(
+				id,
+				position ?? new QG(0.0f, 0.0f),
+				str,
+				font,
+				above,
+				zCoord,
+				worldSpace,
+				lineHeightMultiplier,
+				anchor,
+				alignment,
+				color ?? Color.white,
+				lineWidth,
+				depth: depth,
+				bounding: bounding);
+        }
+        #endregion
+
+        #region Properties
+        public Color NR
+        {
+            get { return textMesh.Color; }
+            set { textMesh.Color = value; }
+        }
+
+        public XD OR
+        {
+            get { return font; }
+            set
+            {
+                // Releases the old font before taking the new one, so each label holds exactly one
+                // font reference.
+                PM.AB<XD>((WD<XD>)this.font);
+                this.font = value.RB();
+                // Rebuilds the whole text component because CCText takes the font and material at
+                // setup.
+                CreateText(PR, this.font, this.lineHeightMultiplier, this.anchor, this.alignment, color, lineWidth, bounding);
+            }
+        }
+
+        /// <inheritdoc />
+        public YK UM { get; private set; }
+
+        public string PR
+        {
+            get { return textMesh.Text; }
+            set
+            {
+                // Skips the rebuild and bounds pass when the text has not changed.
+                if (textMesh.Text != null && textMesh.Text == value)
+                {
+                    return;
+                }
+
+                textMesh.Text = value;
+                // Bounds must follow every text change since they are read from the mesh vertices.
+                UM = TextBoundings();
+            }
+        }
+
+        /// <inheritdoc />
+        public float VM
+        {
+            get { return GM; }
+            set { GM = value; }
+        }
+        #endregion
+
+        /// <inheritdoc />
+        protected override void RM()
+        {
+            // Releases the font reference taken in the constructor or the font setter.
+            font.SB();
+
+            // Detaches the mesh before destroying it so the component no longer points at a
+            // destroyed mesh.
+            Mesh mesh = textMesh.mesh;
+            textMesh.mesh = null;
+            Object.Destroy(mesh);
+            Object.Destroy(textMesh);
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// Returns the axis-aligned extent of the text mesh scaled by YL; an empty or missing mesh
+        /// gives zero size.
+        /// </summary>
+        private YK TextBoundings()
+        {
+            if (textMesh == null || textMesh.vertices == null || textMesh.vertices.Length == 0)
+            {
+                return new YK(0f, 0f);
+            }
+
+            float num = float.MaxValue;
+            float num2 = float.MinValue;
+            float num3 = float.MaxValue;
+            float num4 = float.MinValue;
+            Vector3[] vertices = textMesh.vertices;
+            foreach (Vector3 vector in vertices)
+            {
+                if (vector.x < num)
+                {
+                    num = vector.x;
+                }
+
+                if (vector.x > num2)
+                {
+                    num2 = vector.x;
+                }
+
+                if (vector.y < num3)
+                {
+                    num3 = vector.y;
+                }
+
+                if (vector.y > num4)
+                {
+                    num4 = vector.y;
+                }
+            }
+
+            // For vertices spanning x from -1 to 3 with YL.x of 2, the width is (3 - -1) * 2 = 8.
+            return new YK((num2 - num) * YL.x, (num4 - num3) * YL.y);
+        }
+
+        private void CreateText(
+			string str,
+			XD font,
+			float lineHeightMultiplier,
+			TextAnchor anchor,
+			TextAlignment alignment,
+			Color? color,
+			float lineWidth,
+			CCText.BoundingMode bounding)
+        {
+            // Tears down any previous text component and its mesh so rebuilding does not leak or
+            // stack components.
+            if (textMesh != null)
+            {
+                Mesh mesh = textMesh.mesh;
+                textMesh.mesh = null;
+                Object.Destroy(mesh);
+                Object.Destroy(textMesh);
+            }
+
+            textMesh = LL.AddComponent<CCText>();
+            if (color.HasValue)
+            {
+                textMesh.Color = color.Value;
+            }
+
+            textMesh.Bounding = bounding;
+            // Clears the builder so the plain Text string below is what gets rendered.
+            textMesh.StringBuilder = null;
+            
+            textMesh.Text = str;
+            textMesh.renderer.material = font.VB;
+            textMesh.Font = font.TB;
+            textMesh.LineHeight = lineHeightMultiplier;
+            textMesh.Width = lineWidth;
+            // A chunk size of 1 makes every character its own chunk.
+            textMesh.ChunkSize = 1;
+
+            this.AlignSetter(alignment);
+            this.AnchorSetter(anchor);
+            
+            // Set again after the alignment and anchor setters, so the font material is what
+            // remains on the renderer.
+            textMesh.renderer.material = font.VB;
+
+            if (WJ.CB(PL, BM.FB) || WJ.CB(PL, BM.GB))
+            {
+                YL = font.UB;
+            }
+        }
+
+        /// <summary>
+        /// Splits the nine-way anchor into separate horizontal and vertical modes; any other value
+        /// leaves both unchanged.
+        /// </summary>
+        private void AnchorSetter(TextAnchor anchor)
+        {
+            switch (anchor)
+            {
+                case TextAnchor.UpperLeft:
+                case TextAnchor.MiddleLeft:
+                case TextAnchor.LowerLeft:
+                    textMesh.HorizontalAnchor = CCText.HorizontalAnchorMode.Left;
+                    break;
+                case TextAnchor.LowerCenter:
+                case TextAnchor.MiddleCenter:
+                case TextAnchor.UpperCenter:
+                    textMesh.HorizontalAnchor = CCText.HorizontalAnchorMode.Middle;
+                    break;
+                case TextAnchor.UpperRight:
+                case TextAnchor.MiddleRight:
+                case TextAnchor.LowerRight:
+                    textMesh.HorizontalAnchor = CCText.HorizontalAnchorMode.Right;
+                    break;
+            }
+
+            switch (anchor)
+            {
+                case TextAnchor.UpperLeft:
+                case TextAnchor.UpperCenter:
+                case TextAnchor.UpperRight:
+                    textMesh.VerticalAnchor = CCText.VerticalAnchorMode.Top;
+                    break;
+                case TextAnchor.MiddleLeft:
+                case TextAnchor.MiddleCenter:
+                case TextAnchor.MiddleRight:
+                    textMesh.VerticalAnchor = CCText.VerticalAnchorMode.Middle;
+                    break;
+                case TextAnchor.LowerLeft:
+                case TextAnchor.LowerCenter:
+                case TextAnchor.LowerRight:
+                    textMesh.VerticalAnchor = CCText.VerticalAnchorMode.Bottom;
+                    break;
+            }
+        }
+
+        private void AlignSetter(TextAlignment alignment)
+        {
+            switch (alignment)
+            {
+                case TextAlignment.Left:
+                    textMesh.Alignment = CCText.AlignmentMode.Left;
+                    break;
+                case TextAlignment.Center:
+                    textMesh.Alignment = CCText.AlignmentMode.Middle;
+                    break;
+                case TextAlignment.Right:
+                    textMesh.Alignment = CCText.AlignmentMode.Right;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public static class VJ
+    {
+        /// <summary>
+        /// Null layer turns into layer zero.
+        /// </summary>
+        public static WJ AB(this WJ layer)
+        {
+            if (layer == null)
+                return new WJ();
+
+            return layer;
+        }
+        
+        /// <summary>
+        /// Null collection turns into the shared default collection.
+        /// </summary>
+        public static VK BB(this VK layers)
+        {
+            if (layers == null)
+                return VK.CB;
+
+            return layers;
+        }
+    }
+
+}

@@ -1,0 +1,75 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Component that relays iTween start, update and completion callbacks to the actions set in
+    /// WJ.
+    /// </summary>
+    [NF( QF.DB )]
+    public sealed class WB : OB
+    {
+        private QD target;
+
+        private Action onComplete;
+        private Action onStart;
+        private Action< QD, float > onUpdate;
+
+        public WB()
+        {
+        }
+
+        private bool keepAlive;
+        public bool KL { get { return keepAlive; } set { keepAlive = value; } }
+
+        public void WJ( QD target, Action< QD, float > onUpdate, Action onComplete = null, Action onStart = null )
+        {
+            this.target = target;
+            this.onUpdate = onUpdate;
+            // Missing callbacks become empty actions so the start and completion paths need no
+            // separate null case.
+            this.onComplete = onComplete ?? ( () => { } );
+            this.onStart = onStart ?? ( () => { } );
+        }
+
+        /// <summary>
+        /// Clears the callbacks before invoking completion, so a re-entrant completion or late
+        /// update reaches nothing stale and completion runs at most once.
+        /// </summary>
+        public void iTween_OnComplete()
+        {
+            target = null;
+            onUpdate = null;
+            if ( onComplete != null )
+            {
+                var callback = onComplete;
+                onComplete = null;
+                callback();
+            }
+
+            // KL spares the component from destruction for one completion only, then resets
+            // itself.
+            if ( KL )
+            {
+                KL = false;
+                return;
+            }
+            Destroy( this );
+        }
+
+        public void iTween_OnUpdate( float value )
+        {
+            if ( onUpdate == null )
+                return;
+            onUpdate( target, value );
+        }
+
+        public void iTween_OnStart()
+        {
+            if ( onStart == null )
+                return;
+            onStart();
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using UnityEngine;
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace Dalvitro.Unity.TTT.Behaviours.Input
+{
+    /// <summary>
+    /// A vignette image effect: the rendered image is blitted
+    /// through a vignette shader material.
+    /// </summary>
+    [RF]
+    public class VignetteBehaviour : MonoBehaviour
+    {
+        /// <summary>
+        /// Represents the strength of the effect.
+        /// </summary>
+        public float Intensity;
+
+        #region Non-public Members
+
+        private Material _material;
+
+        #endregion
+
+        [RF]
+        public void Awake() {
+            // The material is created per instance, so OnDestroy must free it or it outlives the
+            // component.
+            _material = new Material( XQ.BP.AP.OB );
+            _material.mainTexture = XQ.WQ.VB;
+        }
+
+        [RF]
+        public void OnDestroy() {
+            // Unity's overloaded bool test skips a material already destroyed or never created.
+            if ( _material )
+                DestroyImmediate( _material );
+        }
+
+        /// <summary>
+        /// Runs every frame the camera renders, so Intensity changes take effect on the next frame
+        /// without extra wiring.
+        /// </summary>
+        [RF]
+        public void OnRenderImage( RenderTexture source, RenderTexture destination ) {
+            // Only the "Intensity" value is passed to the shader...
+            _material.SetFloat( "_Intensity", Intensity );
+
+            // ...and then the image is rendered using the shader.
+            Graphics.Blit( source, destination, _material );
+        }
+
+    }
+}

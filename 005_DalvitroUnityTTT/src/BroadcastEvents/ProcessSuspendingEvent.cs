@@ -1,0 +1,11 @@
+using Dalvitro.Unity.Eventing.Interfaces;
+
+namespace Dalvitro.Unity.TTT.BroadcastEvents
+{
+    /// <summary>
+    /// Broadcast with no payload; only its type carries meaning.
+    /// </summary>
+    public class ProcessSuspendingEvent : IBroadcastEvent
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dalvitro.Unity.TTT.Models.Multiplayer
+{
+    /// <summary>
+    /// Player one additionally records failed serves.
+    /// </summary>
+    public interface IMatchPlayer1 : IMatchPlayer
+    {
+        void FailedToServe();
+    }
+}

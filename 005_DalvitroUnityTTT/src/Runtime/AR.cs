@@ -1,0 +1,28 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    using Dalvitro.Unity;
+
+    /// <summary>
+    /// AB, DB and BB are the same size (48x42) and sit side by side at 0, 48 and 96 on row 86. CB
+    /// is the larger region above them.
+    /// </summary>
+    public static class AR
+    {
+        public static YH AB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+        }
+        public static YH BB
+        {
+            get { return YH.EB(VG.BB(96), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+        }
+        public static YH CB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(238), WG.BB(82), false); }
+        }
+        public static YH DB
+        {
+            get { return YH.EB(VG.BB(48), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A persisted byte setting: the value lives in an int field, is written through to storage on
+    /// every accepted change, and raises a change notification unless muted.
+    /// </summary>
+    public sealed class BT
+    {
+        private readonly CT storage;
+        private readonly string key;
+        private readonly Func<byte, bool> validator;
+        private Action<byte, byte> changed;
+        private bool muted;
+        private int current;
+
+        public event Action<byte, byte> IB
+        {
+            add { changed += value; }
+            remove { changed -= value; }
+        }
+
+        public BT(string key, int defaultValue, CT storage, Func<byte, bool> validator = null, Action<byte, byte> changed = null)
+        {
+            this.key = key;
+            this.storage = storage;
+            // A missing validator accepts every value and a missing handler does nothing, so the
+            // setter never has to check for null.
+            this.validator = validator ?? (_ => true);
+            this.changed = changed ?? ((_, __) => { });
+            // Loads the stored value once here; later writes to storage by other code are not seen
+            // by this instance.
+            current = storage.WB(key, defaultValue);
+        }
+
+        /// <summary>
+        /// Current settings' value.
+        /// </summary>
+        public byte JB
+        {
+            get { return (byte)current; }
+            set
+            {
+                // Rejected values are dropped silently, with nothing stored and no notification.
+                if (!validator(value)) return;
+                // Setting the same value again neither writes to storage nor notifies.
+                if (current == value) return;
+
+                var oldValue = (byte)current;
+                current = value;
+                storage.BC(key, current);
+
+                // Muting only suppresses the notification; the new value is still stored.
+                if (!muted)
+                    changed(oldValue, JB);
+            }
+        }
+
+        public void KB()
+        {
+            muted = false;
+        }
+
+        public void LB()
+        {
+            muted = true;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    using UnityEngine;
+
+    /// <summary>
+    /// Throttles one sound: after a play, further calls are dropped for 0.15 s. Calls are ignored,
+    /// not queued.
+    /// </summary>
+    public sealed class CNB
+    {
+        private readonly XR sound;
+        private readonly TG timer;
+        private bool ready;
+
+        public CNB(XR sound)
+        {
+            this.sound = sound;
+            timer = new TG();
+            ready = true;
+        }
+
+        public void DB(Vector3 position, float volume, float pitch)
+        {
+            if (ready == false)
+            {
+                return;
+            }
+
+            ready = false;
+
+            sound.RB = pitch;
+            sound.SB.VL = position;
+            sound.TB = volume;
+            sound.WB(0);
+
+            timer.DB(0.15f, this.MarkReady);
+        }
+
+        private void MarkReady()
+        {
+            ready = true;
+        }
+    }
+}

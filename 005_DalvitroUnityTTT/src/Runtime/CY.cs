@@ -1,0 +1,10 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface CY : IDisposable {
+        /// <summary>
+        /// Extends IDisposable, so Dispose ends its use. GB takes its target as a QD.
+        /// </summary>
+        void GB(QD target);
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface EQC {
+        /// <summary>
+        /// The Material is passed by reference, so changes to it reach every other holder of that
+        /// same Material.
+        /// </summary>
+        void BB(QD target, Material material);
+    }
+}

@@ -1,0 +1,168 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    using Dalvitro.Unity;
+
+    /// <summary>
+    /// Two glyph sets of digits that share one column layout. The second set sits 24 lower on each
+    /// row. Digit 1 is only 12 wide, so its neighbours start at 26 and 40.
+    /// </summary>
+    public static class ER
+    {
+        /// <summary>
+        /// First set. Only 1 to 9 have their own case. Every other value, including 0, negatives
+        /// and anything above 9, returns CB, so multi-digit numbers must be split before calling.
+        /// </summary>
+        public static YH AB(int digit)
+        {
+            switch (digit)
+            {
+                case 1:
+                    return DB;
+                case 2:
+                    return EB;
+                case 3:
+                    return FB;
+                case 4:
+                    return GB;
+                case 5:
+                    return HB;
+                case 6:
+                    return IB;
+                case 7:
+                    return JB;
+                case 8:
+                    return KB;
+                case 9:
+                    return LB;
+                default:
+                    return CB;
+            }
+        }
+
+        /// <summary>
+        /// Second set, with the same fallback rule as AB: any value outside 1 to 9 returns NB.
+        /// </summary>
+        public static YH BB(int digit)
+        {
+            switch (digit)
+            {
+                case 1:
+                    return OB;
+                case 2:
+                    return PB;
+                case 3:
+                    return QB;
+                case 4:
+                    return RB;
+                case 5:
+                    return SB;
+                case 6:
+                    return TB;
+                case 7:
+                    return UB;
+                case 8:
+                    return VB;
+                case 9:
+                    return WB;
+                default:
+                    return NB;
+            }
+        }
+
+        /// <summary>
+        /// CB to LB form the first set (rows 0 and 48); NB to WB form the second (rows 24 and 72).
+        /// Each glyph row holds five entries.
+        /// </summary>
+        public static YH CB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH DB
+        {
+            get { return YH.EB(VG.BB(26), WG.BB(0), VG.BB(12), WG.BB(22), false); }
+        }
+        public static YH EB
+        {
+            get { return YH.EB(VG.BB(40), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH FB
+        {
+            get { return YH.EB(VG.BB(66), WG.BB(0), VG.BB(23), WG.BB(22), false); }
+        }
+        public static YH GB
+        {
+            get { return YH.EB(VG.BB(91), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH HB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(48), VG.BB(23), WG.BB(22), false); }
+        }
+        public static YH IB
+        {
+            get { return YH.EB(VG.BB(25), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH JB
+        {
+            get { return YH.EB(VG.BB(51), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH KB
+        {
+            get { return YH.EB(VG.BB(77), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH LB
+        {
+            get { return YH.EB(VG.BB(103), WG.BB(48), VG.BB(23), WG.BB(22), false); }
+        }
+        /// <summary>
+        /// MB and XB are 17x17 regions at row 96, and neither digit switch returns them.
+        /// </summary>
+        public static YH MB
+        {
+            get { return YH.EB(VG.BB(19), WG.BB(96), VG.BB(17), WG.BB(17), false); }
+        }
+        public static YH NB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH OB
+        {
+            get { return YH.EB(VG.BB(26), WG.BB(24), VG.BB(12), WG.BB(22), false); }
+        }
+        public static YH PB
+        {
+            get { return YH.EB(VG.BB(40), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH QB
+        {
+            get { return YH.EB(VG.BB(66), WG.BB(24), VG.BB(23), WG.BB(22), false); }
+        }
+        public static YH RB
+        {
+            get { return YH.EB(VG.BB(91), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH SB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(72), VG.BB(23), WG.BB(22), false); }
+        }
+        public static YH TB
+        {
+            get { return YH.EB(VG.BB(25), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH UB
+        {
+            get { return YH.EB(VG.BB(51), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH VB
+        {
+            get { return YH.EB(VG.BB(77), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+        }
+        public static YH WB
+        {
+            get { return YH.EB(VG.BB(103), WG.BB(72), VG.BB(23), WG.BB(22), false); }
+        }
+        public static YH XB
+        {
+            get { return YH.EB(VG.BB(0), WG.BB(96), VG.BB(17), WG.BB(17), false); }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface HKC : IDisposable {
+        /// <summary>
+        /// Takes the same arguments as KEB.CB, a QD and an SM, but this type is disposable.
+        /// </summary>
+        void AB(QD target, SM settings);
+    }
+}

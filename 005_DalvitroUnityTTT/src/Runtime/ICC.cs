@@ -1,0 +1,52 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public sealed class ICC : GCC, System.IDisposable
+    {
+        public ICC(float duration, float? amountX = null, float? amountY = null, float? spin = null, UnityEngine.Space space = UnityEngine.Space.Self)
+        {
+            _duration = duration;
+            _amountX = amountX;
+            _amountY = amountY;
+            _spin = spin;
+            _space = space;
+        }
+
+        public void IB(QD target)
+        {
+            // With spin set, the target gets a ping-pong rotation tween.
+            if (_spin is not null)
+                _target = ZJ.PB(target, null, _duration, "HouseAnimationA", global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, UnityEngine.Space.Self, null, _spin);
+
+            // If either amount is set, the target also gets a ping-pong move tween. Both tweens
+            // can run together under different names.
+            if (_amountX is not null || _amountY is not null)
+                _target = ZJ.GB(target, null, global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, "HouseAnimationB", _space, _duration, _amountX, null, _amountY);
+        }
+
+        public void Dispose()
+        {
+            // If IB never ran or the target is gone, there is nothing to stop.
+            if (_target is null || !_target.CM)
+                return;
+
+            ZJ.YB(_target, "HouseAnimationA");
+            ZJ.YB(_target, "HouseAnimationB");
+        }
+
+        /// <summary>
+        /// JB and KB pass _target unchecked, so they assume IB has already assigned it.
+        /// </summary>
+        public void JB()
+            => ZJ.MB(_target, false);
+
+        public void KB()
+            => ZJ.OB(_target, false);
+
+        private readonly float? _spin;
+        private readonly float _duration;
+        private readonly UnityEngine.Space _space;
+        private readonly float? _amountX;
+        private readonly float? _amountY;
+        private QD _target;
+    }
+}

@@ -1,0 +1,45 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+	using System;
+
+	/// <summary>
+	/// An int preference that reads its start value from the store and writes back only on a real
+	/// change.
+	/// </summary>
+	public sealed class IOB {
+
+		private readonly CT kvPrefService;
+
+		private readonly string key;
+
+		public IOB(string key, int defaultValue, CT kvPrefService, Action<int, int> onChanged = null) {
+			this.key = key;
+			this.kvPrefService = kvPrefService;
+			// The stored value wins over defaultValue when the key already exists.
+			this.val = kvPrefService.WB(key, defaultValue);
+			this.FB = onChanged ?? DefaultOnChanged;
+		}
+
+		private int val;
+
+		public event Action<int, int> FB;
+
+		private static void DefaultOnChanged(int oldValue, int newValue) { }
+
+		public int GB {
+			get => val;
+			// Assigning the current value does nothing, so the store is not rewritten and FB does
+			// not fire.
+			set {
+				if (val == value) {
+					return;
+				}
+				var oldValue = val;
+				val = value;
+				// The value is persisted before listeners run, so a handler that reads the store
+				// sees the new value.
+				kvPrefService.BC(key, val);
+				FB(oldValue, val);
+			}
+		}
+	}
+}

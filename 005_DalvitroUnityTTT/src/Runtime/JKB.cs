@@ -1,0 +1,66 @@
+using System;
+using UnityEngine;
+using P31RestKit;
+using Lanrimex.Core;
+using Lanrimex.Unity.Core;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public sealed class JKB : WJB, IDisposable
+    {
+        private QD shadowBody;
+        private SM bodyMaterial;
+        private SM shadowMaterial;
+        private QD body;
+
+        #region IDisposable
+
+        public void Dispose()
+        {
+            PM.AB(bodyMaterial);
+            PM.AB(shadowMaterial);
+
+            UJ.AB(shadowBody);
+            UJ.AB(body);
+        }
+
+        #endregion
+
+        #region IAssetBodyRenderer
+
+        public QD GB(float clubPlacement)
+        {
+            body = XQ.SO.LO.KO.EB.BB();
+            bodyMaterial = new TM(
+                XQ.BP.LB,
+                XQ.WQ.QP.EF
+            ).RB();
+
+            RK.DB(body, bodyMaterial, "leagueInternationalMesh");
+            body.VL = new Vector3(4.823f * clubPlacement, 8f, 0.008f);
+            body.XL = LK.KB(new Vector3(0, 90 * clubPlacement, 0));
+            body.YL = new Vector3(0.008f, 0.008f, 0.008f);
+            return body;
+        }
+
+        public QD IB()
+        {
+            shadowMaterial = new TM(XQ.BP.BB, XQ.WQ.QP.FF).RB();
+            shadowBody = RK.HB(body, "leagueInternationalShadowMesh");
+            RK.DB(shadowBody, shadowMaterial);
+            return shadowBody;
+        }
+
+        public Vector3 HB(float playerPlacement)
+        {
+            return new Vector3(1.63f * playerPlacement, 4.204f, 0f);
+        }
+
+        public Vector3 JB(float clubPlacement)
+        {
+            return new Vector3(4.91f * clubPlacement, 3.491f, 0f);
+        }
+
+        #endregion
+    }
+}

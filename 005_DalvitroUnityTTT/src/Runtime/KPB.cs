@@ -1,0 +1,72 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A stored text setting: only values that pass validation and differ after normalization are
+    /// saved and announced.
+    /// </summary>
+    public sealed class KPB
+    {
+        private readonly Func<string, string> normalizer;
+
+        private readonly CT storage;
+
+        private readonly string prefKey;
+
+        private readonly Func<string, bool> validator;
+
+        private string current;
+
+        private Action<string, string> changed;
+
+        public event Action<string, string> HB
+        {
+            add { changed = (Action<string, string>)Delegate.Combine(changed, value); }
+            remove { changed = (Action<string, string>)Delegate.Remove(changed, value); }
+        }
+
+        public string IB
+        {
+            get
+            {
+                return current;
+            }
+            set
+            {
+                // Invalid input is ignored silently, leaving the stored value as it was.
+                if (!validator(value))
+                {
+                    return;
+                }
+
+                var normalized = normalizer(value);
+                // Compared after normalization, so input that normalizes to the current value
+                // neither writes nor raises HB.
+                if (current == normalized)
+                {
+                    return;
+                }
+
+                var previous = current;
+                current = normalized;
+                // Storage is written before listeners run, so a handler that reads storage sees
+                // the new value.
+                storage.DC(prefKey, current);
+                changed(previous, current);
+            }
+        }
+
+        public KPB(string key, string defaultValue, CT store, Func<string, bool> isValid, Func<string, string> normalize)
+        {
+            prefKey = key;
+            storage = store;
+            validator = isValid;
+            normalizer = normalize;
+            // The loaded value is neither validated nor normalized.
+            current = store.YB(key, defaultValue);
+            // Starts with an empty handler so the setter can call changed without a null check.
+            changed = (oldValue, newValue) => { };
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+namespace Dalvitro.Unity.TTT.Runtime {
+/// <summary>
+/// Fades and stretches a shadow as the ball falls from its starting height toward the shadow's
+/// height.
+/// </summary>
+public sealed class LMB : IDisposable {
+private readonly float range;
+private readonly QD shadow;
+private readonly QD ball;
+private readonly float start;
+private Vector3 baseScale;
+public LMB(QD shadow,QD ball){
+this.shadow = shadow;
+this.ball = ball;
+this.start = ball.FM;
+this.baseScale = shadow.YL;
+// Zero if ball and shadow start at the same height, which makes progress divide by zero.
+this.range = this.start - shadow.FM;
+ZJ.VB(shadow,0f,false);
+}
+/// <summary>
+/// Unsubscribing here means disposal stops following even if GB was never called.
+/// </summary>
+public void Dispose(){
+BD.AD.JC -= new Action(this.Follow);
+}
+public void FB(){
+BD.AD.JC += new Action(this.Follow);
+}
+public void GB(){
+BD.AD.JC -= new Action(this.Follow);
+}
+private void Follow(){
+// 0 at the start height, 1 at the shadow height; e.g. start 4, shadow 0, ball 1 gives 0.75.
+float progress = (this.start - this.ball.FM) / this.range;
+float alpha = GK.IB(progress,10f);
+// Shadow is twice as wide at the start and normal size when progress reaches 1.
+float stretch = 1f + (1f - progress);
+ZJ.VB(this.shadow,alpha,false);
+this.shadow.YL = new Vector3(stretch * this.baseScale.x,1f * this.baseScale.y,stretch * this.baseScale.z);
+}
+}
+}

@@ -1,0 +1,208 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Sound clip wrapper. Volume is source × scale × TB × fader level, recomputed every tick while
+    /// playing. Once playback ends it raises QB and, if asked, disposes itself.
+    /// </summary>
+    public abstract class QMC : XR, IDisposable
+    {
+        private readonly bool disposeWhenDone;
+        private readonly FS fader;
+        private readonly Func<float> volumeSource;
+        private readonly float volumeScale;
+        private Action<XR> finished;
+        private bool fadeStops;
+        private bool playing;
+        protected AudioSource NB;
+        private bool stopped;
+
+        protected QMC(string aName, AudioClip aClip, QD aHost, Func<float> aVolumeSource, float aVolumeScale, bool aDisposeWhenDone = true)
+        {
+            // A no-op default handler lets finished(this) run without a null check.
+            finished = Ignore;
+
+            PB = aName;
+            SB = aHost;
+            TB = 1f;
+            volumeSource = aVolumeSource;
+            volumeScale = aVolumeScale;
+            disposeWhenDone = aDisposeWhenDone;
+            // A host failing CM gets no AudioSource or fader. NB then stays null, and any use of
+            // UB or of subclass setup would throw.
+            if (!aHost.CM)
+            {
+                return;
+            }
+
+            NB = aHost.IM<AudioSource>();
+            NB.clip = aClip;
+            NB.playOnAwake = false;
+            fader = new FS();
+            RB = 1f;
+        }
+
+        public bool UB
+        {
+            set { NB.loop = value; }
+        }
+
+        #region Audio implementation
+
+        public string PB { get; private set; }
+
+        public QD SB { get; private set; }
+
+        public float RB { private get; set; }
+
+        public float TB { private get; set; }
+
+        public void Dispose()
+        {
+            playing = false;
+
+            // Unsubscribing before the source is destroyed stops OnTick from running against it
+            // afterwards.
+            BD.AD.JC -= OnTick;
+
+            if (NB == null)
+            {
+                return;
+            }
+
+            UnityEngine.Object.Destroy(NB);
+            NB = null;
+        }
+
+        public void VB(float aTarget, bool aStopWhenFaded = true)
+        {
+            if (NB == null || NB.gameObject == null)
+            {
+                return;
+            }
+
+            // After XB, fades are ignored, so a stopped clip can't be restarted through the fader.
+            if (stopped)
+            {
+                return;
+            }
+
+            fadeStops = aStopWhenFaded;
+            fader.GB(aTarget);
+        }
+
+        public void WB(float aDelay = 0f)
+        {
+            if (playing)
+            {
+                return;
+            }
+
+            if (NB == null || NB.gameObject == null)
+            {
+                Dispose();
+                return;
+            }
+
+            // A delayed start goes through PlayUnlessStopped, so an XB call during the delay
+            // cancels it. playing stays false until then, so a second WB can queue another delay.
+            if (aDelay > 0f)
+            {
+                NJ.AB(aDelay).BB(() => PlayUnlessStopped());
+                return;
+            }
+
+            playing = true;
+            stopped = false;
+            YB(NB);
+
+            UpdateVolume();
+            NB.pitch = RB;
+            NB.Play();
+
+            // Subscribed only after Play, so OnTick's isPlaying check doesn't finish the clip at
+            // once.
+            BD.AD.JC += OnTick;
+        }
+
+        public void XB()
+        {
+            playing = false;
+
+            BD.AD.JC -= OnTick;
+
+            if (NB == null || NB.gameObject == null)
+            {
+                Dispose();
+                return;
+            }
+
+            stopped = true;
+            NB.Stop();
+        }
+
+        private void OnTick()
+        {
+            if (NB != null && NB.gameObject != null)
+            {
+                UpdateVolume();
+
+                // A fade with fadeStops set ends the clip as soon as the fader reports EB, even if
+                // audio is still playing.
+                var shouldBeFading = fader.EB && fadeStops;
+                if (NB.isPlaying && !shouldBeFading)
+                {
+                    return;
+                }
+            }
+
+            playing = false;
+
+            BD.AD.JC -= OnTick;
+
+            finished(this);
+
+            if (disposeWhenDone)
+            {
+                Dispose();
+            }
+        }
+
+        private void UpdateVolume()
+        {
+            var vol = volumeSource() * volumeScale * TB * fader.FB;
+            // Volume is written only when it differs by GK.MB's tolerance of 2, to avoid resetting
+            // it every tick.
+            if (!GK.MB(vol, NB.volume, 2))
+            {
+                NB.volume = vol;
+            }
+        }
+
+        protected abstract void YB(AudioSource aVB);
+
+        public event Action<XR> QB
+        {
+            add { finished += value; }
+            remove { finished -= value; }
+        }
+
+        #endregion
+
+        private static void Ignore(XR aSender)
+        {
+        }
+
+        private void PlayUnlessStopped()
+        {
+            if (stopped)
+            {
+                return;
+            }
+
+            WB();
+        }
+    }
+}

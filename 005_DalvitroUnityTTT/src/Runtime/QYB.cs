@@ -1,0 +1,38 @@
+using Dalvitro.Unity.TTT.DTO;
+using UnityEngine;
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Shared base for the plain particle text materials; an edge range of 0 to 1 makes the alpha
+    /// edge fully soft.
+    /// </summary>
+    public abstract class QYB : YD
+    {
+        private readonly SM materialWrapper;
+        protected QYB(CCFont font, NN texture, float size = 1f) : base(font, size)
+        {
+            var shader = BF.ZE.YE.XE.AB;
+            materialWrapper = new TM(shader, texture);
+            materialWrapper.CC("_EdgeMin", 0f);
+            materialWrapper.CC("_EdgeMax", 1f);
+        }
+
+        public override Material VB => materialWrapper.VB;
+
+        /// <summary>
+        /// Hands the material wrapper back to the PM pool on release.
+        /// </summary>
+        protected override void XB()
+        {
+            PM.AB<SM>(materialWrapper);
+        }
+
+        /// <summary>
+        /// Rebuilds the wrapper's state when the object is reused.
+        /// </summary>
+        protected override void YB()
+        {
+            materialWrapper.RB();
+        }
+    }
+}

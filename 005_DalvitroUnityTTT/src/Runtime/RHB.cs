@@ -1,0 +1,69 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	public sealed class RHB
+	{
+		private readonly CT AB;
+
+		private readonly string BB;
+
+		private DateTime CB;
+
+		private Action<DateTime, DateTime> DB;
+
+		private static Action<DateTime, DateTime> EB;
+
+		public event Action<DateTime, DateTime> FB
+		{
+			add
+			{
+				this.DB = (Action<DateTime, DateTime>)Delegate.Combine(this.DB, value);
+			}
+			remove
+			{
+				this.DB = (Action<DateTime, DateTime>)Delegate.Remove(this.DB, value);
+			}
+		}
+
+		public DateTime GB
+		{
+			get
+			{
+				return this.CB;
+			}
+			set
+			{
+				// Setting the same date does nothing; no write and no event.
+				if (this.CB == value)
+				{
+					return;
+				}
+				DateTime oldValue = this.CB;
+				this.CB = value;
+				this.AB.DC(this.BB, this.CB.Ticks.ToString());
+				this.DB.Invoke(oldValue, this.CB);
+			}
+		}
+
+		public RHB(string persistentDataKey, DateTime defaultDate, CT connector)
+		{
+			this.BB = persistentDataKey;
+			this.AB = connector;
+			string store = connector.YB(persistentDataKey, defaultDate.Ticks.ToString());
+			// The stored value is parsed as ticks; if the stored string is not a number,
+			// long.Parse throws and the constructor fails.
+			long ticks = long.Parse(store);
+			this.CB = new DateTime(ticks);
+			if (RHB.EB == null)
+			{
+				RHB.EB = new Action<DateTime, DateTime>(RHB.HB);
+			}
+			this.DB = RHB.EB;
+		}
+
+		private static void HB(DateTime a, DateTime b)
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using Dalvitro.Unity.TTT.DTO;
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Particle text variant that uses the plain edge settings from QYB.
+    /// </summary>
+    public sealed class RYB : QYB
+    {
+        public RYB(CCFont font, NN texture, float size = 1f) : base(font, texture, size)
+        {
+        }
+    }
+}

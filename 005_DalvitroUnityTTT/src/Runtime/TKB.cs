@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Type derived from CD with no members of its own.
+    /// </summary>
+    public sealed class TKB : CD
+    {
+    }
+}

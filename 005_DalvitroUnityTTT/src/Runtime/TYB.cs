@@ -1,0 +1,41 @@
+using Dalvitro.Unity.TTT.DTO;
+using UnityEngine;
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Text material with a drop shadow; the width argument is not read.
+    /// </summary>
+    public sealed class TYB : YD
+    {
+        private readonly SM materialWrapper;
+        public TYB(float width, CCFont font, NN texture, Color? shadowColor = null, float size = 1f) : base(font, size)
+        {
+            var shader = BF.ZE.YE.XE.BB;
+            materialWrapper = new TM(shader, texture);
+            // The edge band 0.45 to 0.55 gives a crisp edge around the middle of the distance
+            // value.
+            materialWrapper.CC("_EdgeMin", 0.45f);
+            materialWrapper.CC("_EdgeMax", 0.55f);
+            // The shadow band sits just below the edge band, so the shadow spreads slightly wider
+            // than the glyph.
+            materialWrapper.CC("_ShadowMin", 0.4f);
+            materialWrapper.CC("_ShadowMax", 0.5f);
+            // The shadow is moved left and up in texture space by 0.003.
+            materialWrapper.CC("_ShadowOffsetU", -0.003f);
+            materialWrapper.CC("_ShadowOffsetV", 0.003f);
+            materialWrapper.BC("_ShadowColor", shadowColor ?? Color.black);
+        }
+
+        public sealed override Material VB => materialWrapper.VB;
+
+        protected sealed override void XB()
+        {
+            PM.AB<SM>(materialWrapper);
+        }
+
+        protected sealed override void YB()
+        {
+            materialWrapper.RB();
+        }
+    }
+}

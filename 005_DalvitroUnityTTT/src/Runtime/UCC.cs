@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	/// <summary>
+	/// Empty HUD cat marker; all behaviour comes from OCC.
+	/// </summary>
+	public sealed class UCC : OCC, JL
+	{
+	}
+}

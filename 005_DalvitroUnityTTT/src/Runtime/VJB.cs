@@ -1,0 +1,5 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary> Smash object. </summary>
+    public sealed class VJB : CD { }
+}

@@ -1,0 +1,162 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+
+    using Dalvitro.Unity;
+    
+    using Lanrimex.Unity.Core;
+    
+    /// <summary>
+    /// Dispose is deliberately empty because this instance holds no resources, which is why the
+    /// full dispose pattern is not implemented.
+    /// </summary>
+    [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
+    [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
+    [SuppressMessage("Microsoft.StyleCop.CSharp.SpacingRules", "SA1025:CodeMustNotContainMultipleWhitespaceInARow", Justification = "File contains extra whitespaces for alignment purposes.")]
+    public sealed class YR : XR, IDisposable
+    {
+        /// <summary>
+        /// Static, so every instance shares one no-op delegate instead of allocating its own.
+        /// </summary>
+        private static Action<XR> _DefaultHandler;
+        private Action<XR> _Handler;
+        private string _Name;
+        private float _Volume;
+        private QD _VolumeMultiplier;
+        private float _Pan;
+        private bool _Muted;
+
+        /// <summary>
+        /// The constructor gives each instance a non-null handler, so raising it never needs a null
+        /// check.
+        /// </summary>
+        public YR()
+        {
+            // This is a lazy first-use assignment with no locking. Two threads constructing at
+            // once would only assign the same no-op twice.
+            if (ReferenceEquals(_DefaultHandler, null))
+            {
+                _DefaultHandler = NoOp;
+            }
+
+            // Starting from a no-op means removing every subscriber can leave _Handler null,
+            // because delegate removal of the last target yields null.
+            _Handler = _DefaultHandler;
+
+            // This name identifies the silent placeholder sound wherever a sound is looked up or
+            // logged by name.
+            PB = "NullSoundEffect";
+            SB = new NH();
+        }
+
+        public event Action<XR> QB
+        {
+            add
+            {
+                // Delegates are immutable, so += swaps in a new combined delegate. A subscriber
+                // added twice is invoked twice.
+                _Handler += value;
+            }
+
+            remove
+            {
+                // -= removes only the last matching occurrence of a subscriber. Removing one that
+                // was never added does nothing.
+                _Handler -= value;
+            }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public string PB
+        {
+            get
+            {
+                return _Name;
+            }
+
+            private set
+            {
+                _Name = value;
+            }
+        }
+
+        public float RB
+        {
+            get
+            {
+                return _Volume;
+            }
+
+            set
+            {
+                _Volume = value;
+            }
+        }
+
+        public QD SB
+        {
+            get
+            {
+                return _VolumeMultiplier;
+            }
+
+            private set
+            {
+                _VolumeMultiplier = value;
+            }
+        }
+
+        public float TB
+        {
+            get
+            {
+                return _Pan;
+            }
+
+            set
+            {
+                _Pan = value;
+            }
+        }
+
+        /// <summary>
+        /// The getter is private, so outside code can set the mute flag but never read it back.
+        /// </summary>
+        public bool UB
+        {
+            private get
+            {
+                return _Muted;
+            }
+
+            set
+            {
+                _Muted = value;
+            }
+        }
+
+        /// <summary>
+        /// Every playback method is intentionally empty, so calls on this placeholder have no
+        /// audible effect.
+        /// </summary>
+        public void VB(float _, bool _1 = true)
+        {
+        }
+
+        public void WB(float _ = 0.0f)
+        {
+        }
+
+        public void XB()
+        {
+        }
+
+        private static void NoOp(XR _)
+        {
+        }
+    }
+}

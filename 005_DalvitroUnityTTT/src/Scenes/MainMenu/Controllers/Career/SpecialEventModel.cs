@@ -1,0 +1,187 @@
+using Dalvitro.Unity.TTT.Models;
+using Dalvitro.Unity.TTT.UI;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
+using Dalvitro.Unity.TTT.UI.Widgets;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Dalvitro.Unity.Extensions;
+using Lanrimex.Unity.Core;
+using Dalvitro.Unity.Widgets;
+
+namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
+{
+	/// <summary>
+	/// Built only through the three factories; setters are private, so the values fixed there
+	/// cannot be changed afterwards.
+	/// </summary>
+	public class SpecialEventModel : IDisposable
+	{
+		public static SpecialEventModel CreateForClub(EventModel e)
+		{
+			var result = new SpecialEventModel
+			{
+				AvailableReputation = e.AvailableReputation,
+				BestFinish = e.BestFinish,
+				Flash = 1.4f,
+				GraphicSize = new SSize(360, 172),
+				Id = e.Id,
+				MedalPosition = new SPoint(276, -14),
+				RotationZ = 355,
+				TextPosition = new SPoint(136, 144),
+				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerClub,
+				Style = new Style
+				{
+					Font = Assets.Fonts.CooperBlackBt,
+					FontSize = (SX)34,
+					TextAlignment = TextAnchor2.BaselineCenter,
+					FontColor = ColorExtensions.FromHex("16689a"),
+					InlineWidth = (SX)180,
+					OutlineSize = (SX)2,
+				},
+				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(14, 44), new Point(YScreen.Usable.Left, 0) + new SPoint(34, 76)),
+			};
+			return result;
+		}
+
+		public static SpecialEventModel CreateForInternational(EventModel e)
+		{
+			var result = new SpecialEventModel
+			{
+				AvailableReputation = e.AvailableReputation,
+				BestFinish = e.BestFinish,
+				Flash = 1.2f,
+				GraphicSize = new SSize(302, 180),
+				Id = e.Id,
+				MedalPosition = new SPoint(244, -4),
+				RotationZ = 354,
+				TextPosition = new SPoint(92, 170),
+				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerInternational,
+
+				Style = new Style
+				{
+					Font = Assets.Fonts.CooperBlackBt,
+					FontSize = (SX)26,
+					TextAlignment = TextAnchor2.BaselineCenter,
+					InlineWidth = (SX)150,
+				},
+				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(10, 44), new Point(YScreen.Usable.Left, 0) + new SPoint(30, 82)),
+			};
+			return result;
+		}
+
+		public static SpecialEventModel CreateForNational(EventModel e)
+		{
+			var result = new SpecialEventModel
+			{
+				AvailableReputation = e.AvailableReputation,
+				BestFinish = e.BestFinish,
+				Flash = 1.2f,
+				GraphicSize = new SSize(328, 256),
+				Id = e.Id,
+				MedalPosition = new SPoint(244, 58),
+				RotationZ = 348,
+				TextPosition = new SPoint(126, 230),
+				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerNational,
+				Style = new Style
+				{
+					Font = Assets.Fonts.CooperBlackBt,
+					FontSize = (SX)40,
+					FontColor = ColorExtensions.FromRGBA(76, 76, 76, 255),
+					OutlineSize = (SX)1,
+					InlineWidth = (SX)180,
+					TextAlignment = TextAnchor2.BaselineCenter,
+				},
+				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(-10, 26), new Point(YScreen.Usable.Left, 0) + new SPoint(-8, 58)),
+			};
+			return result;
+		}
+
+		public int AvailableReputation
+		{
+			get;
+			private set;
+		}
+
+		public int BestFinish
+		{
+			get;
+			private set;
+		}
+
+		public float Flash
+		{
+			get;
+			private set;
+		}
+
+		public Size GraphicSize
+		{
+			get;
+			private set;
+		}
+
+		public int Id
+		{
+			get;
+			private set;
+		}
+
+		public Point MedalPosition
+		{
+			get;
+			private set;
+		}
+
+		public Point Position
+		{
+			get;
+			private set;
+		}
+
+		public bool NeverCompleted
+		{
+			get
+			{
+				// BestFinish of int.MaxValue is the marker for an event never finished, so any
+				// real finish compares lower; this reads as true only for that exact value.
+				return BestFinish == int.MaxValue;
+			}
+		}
+
+		public float RotationZ
+		{
+			get;
+			private set;
+		}
+
+		public Style Style
+		{
+			get;
+			private set;
+		}
+
+		public Point TextPosition
+		{
+			get;
+			private set;
+		}
+
+		public Func<ITexturino> TextureLoader
+		{
+			get;
+			private set;
+		}
+
+		#region IDisposable implementation
+
+		/// <summary>
+		/// Dispose releases nothing; the texture belongs to whatever TextureLoader returns.
+		/// </summary>
+		public void Dispose()
+		{
+		}
+
+		#endregion
+	}
+}

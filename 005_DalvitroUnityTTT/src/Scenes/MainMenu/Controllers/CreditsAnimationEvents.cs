@@ -1,0 +1,18 @@
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
+{
+    /// <summary>
+    /// Methods here are meant to be invoked by name from animation events on the credits animation,
+    /// so renaming PlaySound breaks that link silently.
+    /// </summary>
+    public class CreditsAnimationEvents: MonoBehaviour
+    {
+        [RF]
+        public void PlaySound()
+        {
+            ES.MB.QB().WB();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using Dalvitro.Unity.Widgets;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors
+{
+	/// <summary>
+	/// Reports net contact, with a sound only when enabled at Configure.
+	/// </summary>
+	public class NetCollisionDetector: BallCollisionDetector
+	{
+		protected override void OnCollisionWithBall( IBall ball, Vector3 impactForceSum )
+		{
+			if ( playSound ) ball.Sfx.HitNet( ball.Position, impactForceSum );
+			OnBallHitMe( ball, CollidableObjects.Net );
+		}
+	}
+}

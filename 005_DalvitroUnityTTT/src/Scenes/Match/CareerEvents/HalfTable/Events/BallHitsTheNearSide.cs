@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable.Events
+{
+    /// <summary>
+    /// Marker event for a bounce on the near half of the table.
+    /// </summary>
+    public class BallHitsTheNearSide : IHalfTableEvent
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Dalvitro.Unity.TTT.Analytics;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Matches;
+using System;
+
+namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
+{
+  /// <summary>
+  /// Runs a career event and saves its state.
+  /// </summary>
+  public interface IEventController : IDisposable
+  {
+    EventName EventName { get; }
+
+    EventGameState SaveGameState();
+
+    void StartEvent();
+  }
+}

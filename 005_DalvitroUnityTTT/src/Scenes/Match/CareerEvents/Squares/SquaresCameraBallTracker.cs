@@ -1,0 +1,76 @@
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
+    /// <summary>
+    /// Smoothly follows the ball's X while it is in play at negative Z, and otherwise drifts back
+    /// to X = 3.
+    /// </summary>
+    [NF]
+    public class SquaresCameraBallTracker : MonoBehaviour, TEC
+    {
+        float _targetX, _velX;
+        VL _camera;
+
+        float _cachedX;
+        FJD _ball;
+
+        public FJD Ball {
+            set { _ball = value; }
+            get { return _ball; }
+        }
+
+        public void Activate() {
+            Stop();
+            _camera = LLD.HLD.EB;
+            _camera.VL = new Vector3(0, _camera.VL.y, _camera.GM);
+        }
+
+        [NF]
+        // Update is called once per frame
+        public void Update()
+        {
+            if (ZKD.GB || !ZKD.FB) return;
+            // Any missing ball data resets the target instead of freezing the camera.
+            if (Ball == null || !Ball.CM || !Ball.OL) {
+                Stop();
+            } else {
+                var worldRipple = Ball.NP;
+                if (!worldRipple.HasValue) {
+                    Stop();
+                } else {
+                    var peoples = Ball.MP;
+                    if (!peoples.HasValue) {
+                        Stop();
+                    } else {
+                        Vector3 _ripple = Ball.NP.Value;
+
+                        if (_ripple.z >= 0) {
+                            Stop();
+                        } else {
+                            Track(_ripple);
+                        }
+                    }
+                }
+            }
+
+            // Smoothing runs even when the target is reset, so the camera eases back instead of
+            // snapping.
+            _cachedX = Mathf.SmoothDamp(_cachedX, _targetX, ref _velX, 0.7f);
+            _camera.VL = new Vector3(_cachedX, _camera.VL.y, _camera.GM);
+        }
+
+        void Stop() {
+            _targetX = 3;
+        }
+
+        /// <summary>
+        /// Offset from a ball X of 1.15, clamped to the range 2 to 4. For example, a ball at X 2.15
+        /// gives a target of 4.
+        /// </summary>
+        void Track(Vector3 _ripple) {
+            _targetX = 3 + (_ripple.x - 1.15f);
+            _targetX = GK.EB(_targetX, 2, 4);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
+{
+	using CpuScripts.ShotFollowThroughs;
+	using Extensions;
+	using Models;
+	using Science;
+	using Scenes.Match.Models;
+	using TTT.Models.SetData;
+	using UnityEngine;
+
+	/// <summary>
+	/// Backhand serve from +x to the far -x side of the opposite half.
+	/// </summary>
+	public class BackhandCrossCourtService : CpuServiceShotBase
+	{
+		const string name = "Backhand Cross Court";
+
+		public BackhandCrossCourtService(float difficulty) : base(difficulty, name)
+		{
+		}
+
+		public BackhandCrossCourtService(float min, float max) : base(min, max, name)
+		{
+		}
+
+		public override Vector3 GetStartingPosition(int endMultiplier)
+		{
+			var bp = Cpu.Bat.GetStartingPosition(endMultiplier);
+
+			return bp.SetX(2.5f * endMultiplier);
+		}
+
+		public override Vector3 GetVelocityVector(Vector3 ball, int endMultiplier, ICpuPlayerAttributes playerAttributes, Scenario scenario)
+		{
+			// Harder serves aim shorter and nearer the centre: x goes 1.539 to 1.363 and z goes
+			// 3.119 to 2.701 as difficulty rises.
+			var x = difficulty.UnitScaleToRange(1.539f, 1.363f);
+			var z = difficulty.UnitScaleToRange(3.119f, 2.701f);
+
+			this.TargetPosition = new Vector3(x * endMultiplier, 2.498f, z * endMultiplier);
+
+			// A flight time of 0.2 s, shorter than the 0.25 s of the slower serves, gives a faster
+			// ball.
+			var t = 0.2f;
+			this.VelocityVector = MotionCalculator.CalculateVelocityForTimeToTarget(ball, this.TargetPosition.Value, t);
+
+			return this.VelocityVector.Value;
+		}
+
+		protected override IShotFollowThrough OnGetFollowThrough()
+		{
+			return new SimpleServiceFollowThrough(this.VelocityVector);
+		}
+
+		protected override IBallSpinner OnGetSpin(int endMultiplier)
+		{
+			// The minimum spin falls as difficulty rises: 1 at difficulty 0, 0 at difficulty 1.
+			var minSpin = difficulty.UnitScaleToRange(1, 0);
+
+			return new CpuServiceSpinner(
+				minMinSpin: 0.1f,
+				minSpin: minSpin,
+				endMultiplier: endMultiplier,
+				backSpin: -3.5f,
+				fromBackToFrontSpin: new Vector3(0, 0.3f, 0),
+				fromFrontToBackSpin: new Vector3(0, 1.1f, 0.7f));
+		}
+	}
+}

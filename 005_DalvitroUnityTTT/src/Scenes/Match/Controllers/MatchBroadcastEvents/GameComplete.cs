@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents
+{
+  /// <summary>
+  /// Broadcast marker carrying no data.
+  /// </summary>
+  public class GameComplete: IBroadcastEvent
+  {
+  }
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Receives string messages from the native side through its public method and forwards them to
+    /// whatever callback was last set.
+    /// </summary>
+    public sealed class HPD : MonoBehaviour
+    {
+
+        Action<string> callback;
+
+        public void WJ(Action<string> callback)
+        {
+            this.callback = callback;
+        }
+
+        [NF]
+        public void Changed(string message)
+        {
+            HG.BB(callback, message);
+        }
+    }
+}

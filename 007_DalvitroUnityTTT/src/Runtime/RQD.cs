@@ -1,0 +1,29 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    using A;
+    using System;
+
+    public interface RQD
+    {
+        /// <summary>
+        /// KSD subscribes to all five events and removes its handlers again on disposal.
+        /// </summary>
+        event Action FC;
+
+        event Action GC;
+
+        event Action<AKF> HC;
+
+        event Action IC;
+
+        event Action<string> JC;
+
+        void KC();
+
+        void LC();
+
+        void MC();
+
+        void NC();
+    }
+}

@@ -1,0 +1,17 @@
+using Dalvitro.Unity.TTT.Runtime;
+using Dalvitro.Unity.TTT.UI.en;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Android.Play.UI
+{
+    [DisableFastDev]
+    public class MatchEntryPoint : Dalvitro.Unity.TTT.Runtime.MatchEntryPoint
+    {
+        protected override INavigator CreateNavigator()
+        {
+            // Same wiring as the other entry points, so the match scene shows the Android screens
+            // with English text.
+            return new ScreenNavigator (new AndroidScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using ProtoBuf;
+
+namespace Dalvitro.Unity.TTT.DTO
+{
+    /// <summary>
+    /// Only the scorer is added on top of the timed event base.
+    /// </summary>
+    [ProtoContract]
+    public class MostReturnsGameState : TimedEventGameState
+    {
+        [ProtoMember(1)] public MostReturnsScorerGameState Scorer;
+    }
+}

@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	[ProtoContract]
+	public sealed class BUD : XTD
+	{
+		/// <summary>
+		/// Field 1 is scoped to this subtype, separate from XTD's field 1.
+		/// </summary>
+		[ProtoMember(1)]
+		public UTD MB;
+	}
+}

@@ -1,0 +1,82 @@
+using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.TTT.Analytics;
+using Dalvitro.Unity.TTT.Interfaces.Ui;
+using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
+using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
+using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
+
+namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
+{
+	/// <summary>
+	/// This presenter runs the glass table event for the guest. It wires the view, controller and
+	/// state context and routes external events to the current state.
+	/// </summary>
+	public class GlassTableGuestEvent : YObject, IMultiplayerEvent, IGlassTablePresenter
+	{
+		readonly GlassTableContext context;
+		readonly IGuestSession session;
+
+		public GlassTableGuestEvent(IGuestSession session, GlassTableModel model, IMultiplayerScreenFactory screenFactory)
+		{
+			this.session = session;
+
+			// The view is disposed together with this presenter.
+			var view = screenFactory.CreateGlassTable(this).DisposeWith(this);
+
+			var controller = new GlassTableGuestController(this,
+			                                               session.Network,
+			                                               view,
+			                                               model.Player1,
+			                                               model.Player2,
+			                                               session.RemoteTimeRetriever.RemoteClock,
+			                                               OnTimerExpired);
+
+			// The context must exist before any subscription below fires, because every handler
+			// goes through context.State.
+			this.context = new GlassTableGuestContext(this, session, view, model, controller);
+
+			this.SubscribeTo<ConnectionFailedEvent>(OnConnectionFailed);
+			this.SubscribeTo<ReturningToMainMenuEvent>(OnReturningtoMainMenu);
+
+			Session = session;
+		}
+
+		public ISession Session { get; private set; }
+
+		public void P1Forfeited() { context.State.P1Forfeited(); }
+
+		public void P1RequestedForfeit() { context.State.P1RequestsForfeit(); }
+
+		public void Start()
+		{
+			Track.CurrentEventName = EventName.GlassTable;
+
+			// The network subscription is made in Start, not in the constructor, so a remote
+			// forfeit is only routed once the event has begun.
+			session.Network.SubscribeTo<EventForfeitedCommand>(OnP2Forfeited, disposer: this);
+
+			// Entering the initial state is the step that makes context.State non-null.
+			context.TransitionTo_InitialState();
+		}
+
+		void OnConnectionFailed(ConnectionFailedEvent e)
+		{
+			// A connection failure can arrive before Start has set a state, so a null state is
+			// skipped.
+			if (context.State == null) return;
+			context.State.ConnectionFailed();
+		}
+
+
+		/// <summary>
+		/// Unlike OnConnectionFailed, this handler has no null check. It is subscribed in Start,
+		/// only after a state exists.
+		/// </summary>
+		void OnP2Forfeited(EventForfeitedCommand cmd) { context.State.P2Forfeited(); }
+
+		void OnReturningtoMainMenu(ReturningToMainMenuEvent e) { session.Close(); }
+
+		void OnTimerExpired() { context.State.TimesUp(); }
+	}
+}

@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
+    /// <summary>
+    /// Carries no payload of its own; the base class handles acknowledgement data.
+    /// </summary>
+    public class EventLoadedCommand : AcknowledgableCommand {
+        public EventLoadedCommand() {}
+        public EventLoadedCommand(byte[] bytes) : base(bytes) {}
+
+        public override byte Code {
+            get { return Codes.EventLoaded; }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
+{
+    /// <summary>
+    /// Carries no payload and sets no time-to-live or retry limit.
+    /// </summary>
+    public class GuestToServeCommand : Command
+    {
+        #region Overrides of Command
+
+        public override byte Code
+        {
+            get { return 14; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
+    /// <summary>
+    /// Acknowledgable signal with no payload of its own.
+    /// </summary>
+    public class ReadyCommand : AcknowledgableCommand {
+        public ReadyCommand() {}
+        public ReadyCommand(byte[] bytes) : base(bytes) {}
+
+        public override byte Code {
+            get { return Codes.ReadyCommand; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
+{
+    /// <summary>
+    /// Carries no payload, with a 3000 ms time-to-live.
+    /// </summary>
+    public class ReadyToPlayCommand : Command, ISessionCritical
+    {
+        #region Overrides of Command
+
+        public override byte Code
+        {
+            get { return 13; }
+        }
+
+        protected override int? Ttl
+        {
+            get { return 3000; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,36 @@
+using Dalvitro.Unity.TTT.Multiplayer;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	/// <summary>
+	/// Type 2 carrying exactly one byte.
+	/// </summary>
+	public sealed class JNE : AAB, XZ
+	{
+		private readonly byte _value;
+
+		public JNE(byte value)
+		{
+			_value = value;
+		}
+
+		/// <summary>
+		/// Consumes one byte from the reader.
+		/// </summary>
+		public JNE(DME reader)
+		{
+			_value = reader.EB();
+		}
+
+		public byte UB
+		{
+			get { return (byte) 2; }
+		}
+
+		public byte[] TB()
+		{
+			return new[] {_value};
+		}
+	}
+}

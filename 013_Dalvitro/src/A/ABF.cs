@@ -1,0 +1,42 @@
+namespace A
+{
+    using System;
+    using Dalvitro.Unity.TTT.Runtime;
+
+    public sealed class ABF : ZYB<BBF>
+    {
+        private readonly Action onClose;
+        private readonly Action<XW> onSelect;
+
+        public ABF(Action onClose, Action<XW> onSelect) : base(false)
+        {
+            this.onClose = onClose;
+            this.onSelect = onSelect;
+        }
+
+        public void EG()
+        {
+            this.BF();
+        }
+        /// <summary>
+        /// Closes the view, calls onClose, then lets it animate out over 0.2 seconds. EG takes the
+        /// same path.
+        /// </summary>
+        public void BF()
+        {
+            ((LW)base.YC).ZI();
+            this.onClose();
+            base.YC.BJ(0.2f);
+        }
+        /// <summary>
+        /// Here the view closes with no delay before onSelect runs, so the selection handler works
+        /// with the view already dismissed.
+        /// </summary>
+        public void AH(XW choice)
+        {
+            ((LW)base.YC).ZI();
+            base.YC.BJ(0f);
+            this.onSelect(choice);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace A;
+
+/// <summary>
+/// Element built under a parent node from an atlas, with an optional position.
+/// </summary>
+public interface FWE
+{
+    void XB(QD parent, SM atlas);
+
+    void YB(QD parent, SM atlas, QG position);
+
+    void ZB();
+
+    void AC();
+
+    void BC();
+
+    void CC();
+
+    void DC();
+}

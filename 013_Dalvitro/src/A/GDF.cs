@@ -1,0 +1,41 @@
+using Dalvitro.Unity.TTT.Runtime;
+using System;
+
+namespace A
+{
+  /// <summary>
+  /// Controller for the disconnect-confirm dialog; the view assigns itself to YC when it is built.
+  /// </summary>
+  public sealed class GDF : ZYB<HDF>
+  {
+    private readonly Action onCancel, onConfirm;
+
+    public GDF(Action confirm, Action cancel)
+      : base(true)
+    {
+      onConfirm = confirm;
+      onCancel = cancel;
+    }
+
+    public void LH()
+    {
+      ((LW)YC).ZI();
+
+      // Declining hides the dialog first, and the cancel callback runs only after the hide has
+      // finished.
+      MC.EB(new Action<Action>(YC.BJ)).GB(OnHidden).FB(null);
+    }
+
+    public void MH()
+    {
+      onConfirm();
+    }
+
+    private void OnHidden()
+    {
+      HD();
+
+      onCancel();
+    }
+  }
+}

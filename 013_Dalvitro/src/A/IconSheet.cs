@@ -1,0 +1,327 @@
+namespace A
+{
+    using Dalvitro.Unity.TTT.Runtime;
+
+    public static class IconSheet
+    {
+        /// <summary>
+        /// Indices 0 to 31 map to the matching GridIcon; any other value, including negatives,
+        /// falls back to GridIcon0 instead of throwing.
+        /// </summary>
+        public static YH GetGridIcon(int index)
+        {
+            // Each entry is built anew on every call, since the GridIcon properties construct a
+            // fresh region when read.
+            switch (index)
+            {
+                case 0: return GridIcon0;
+                case 1: return GridIcon1;
+                case 2: return GridIcon2;
+                case 3: return GridIcon3;
+                case 4: return GridIcon4;
+                case 5: return GridIcon5;
+                case 6: return GridIcon6;
+                case 7: return GridIcon7;
+                case 8: return GridIcon8;
+                case 9: return GridIcon9;
+                case 10: return GridIcon10;
+                case 11: return GridIcon11;
+                case 12: return GridIcon12;
+                case 13: return GridIcon13;
+                case 14: return GridIcon14;
+                case 15: return GridIcon15;
+                case 16: return GridIcon16;
+                case 17: return GridIcon17;
+                case 18: return GridIcon18;
+                case 19: return GridIcon19;
+                case 20: return GridIcon20;
+                case 21: return GridIcon21;
+                case 22: return GridIcon22;
+                case 23: return GridIcon23;
+                case 24: return GridIcon24;
+                case 25: return GridIcon25;
+                case 26: return GridIcon26;
+                case 27: return GridIcon27;
+                case 28: return GridIcon28;
+                case 29: return GridIcon29;
+                case 30: return GridIcon30;
+                case 31: return GridIcon31;
+                default: return GridIcon0;
+            }
+        }
+
+        /// <summary>
+        /// Region1 and Region2 share y 433 and size 80 by 79; Region2 starts at x 432, which leaves
+        /// a 2-unit gap after Region1 ends at 430.
+        /// </summary>
+        public static YH Region1
+        {
+            get => 
+                YH.EB(VG.BB(350f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+        }
+
+        public static YH Region2
+        {
+            get => 
+                YH.EB(VG.BB(432f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+        }
+
+        /// <summary>
+        /// Region3 and Region9 sit side by side: Region9 spans x 364 to 437 and Region3 starts at
+        /// 439.
+        /// </summary>
+        public static YH Region3
+        {
+            get => 
+                YH.EB(VG.BB(439f), WG.BB(368f), VG.BB(73f), WG.BB(63f), false);
+        }
+
+        /// <summary>
+        /// Region4 and Region7 both start at y 511 and Region7 begins at x 126, two units past
+        /// Region4's right edge at 124.
+        /// </summary>
+        public static YH Region4
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(511f), VG.BB(124f), WG.BB(125f), false);
+        }
+
+        /// <summary>
+        /// Region5 and Region8 share y 514 and size 109 by 110; Region8 ends at x 401 and Region5
+        /// begins at 403.
+        /// </summary>
+        public static YH Region5
+        {
+            get => 
+                YH.EB(VG.BB(403f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+        }
+
+        public static YH Region6
+        {
+            get => 
+                YH.EB(VG.BB(236f), WG.BB(442f), VG.BB(112f), WG.BB(70f), false);
+        }
+
+        public static YH Region7
+        {
+            get => 
+                YH.EB(VG.BB(126f), WG.BB(511f), VG.BB(89f), WG.BB(56f), false);
+        }
+
+        public static YH Region8
+        {
+            get => 
+                YH.EB(VG.BB(292f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+        }
+
+        public static YH Region9
+        {
+            get => 
+                YH.EB(VG.BB(364f), WG.BB(369f), VG.BB(73f), WG.BB(62f), false);
+        }
+
+        /// <summary>
+        /// The grid icons are 71 by 71 on a 73-unit pitch, a 2-unit gutter, laid out seven per row;
+        /// icon n is at column n % 7 and row n / 7, so icon 15 is at x 73 and y 146.
+        /// </summary>
+        public static YH GridIcon0
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        /// <summary>
+        /// Changing the icon size or pitch means updating every GridIcon, because each one repeats
+        /// its coordinates directly.
+        /// </summary>
+        public static YH GridIcon1
+        {
+            get => 
+                YH.EB(VG.BB(73f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon2
+        {
+            get => 
+                YH.EB(VG.BB(146f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon3
+        {
+            get => 
+                YH.EB(VG.BB(219f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon4
+        {
+            get => 
+                YH.EB(VG.BB(292f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon5
+        {
+            get => 
+                YH.EB(VG.BB(365f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon6
+        {
+            get => 
+                YH.EB(VG.BB(438f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon7
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon8
+        {
+            get => 
+                YH.EB(VG.BB(73f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon9
+        {
+            get => 
+                YH.EB(VG.BB(146f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon10
+        {
+            get => 
+                YH.EB(VG.BB(219f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon11
+        {
+            get => 
+                YH.EB(VG.BB(292f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon12
+        {
+            get => 
+                YH.EB(VG.BB(365f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon13
+        {
+            get => 
+                YH.EB(VG.BB(438f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon14
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon15
+        {
+            get => 
+                YH.EB(VG.BB(73f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon16
+        {
+            get => 
+                YH.EB(VG.BB(146f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon17
+        {
+            get => 
+                YH.EB(VG.BB(219f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon18
+        {
+            get => 
+                YH.EB(VG.BB(292f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon19
+        {
+            get => 
+                YH.EB(VG.BB(365f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon20
+        {
+            get => 
+                YH.EB(VG.BB(438f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon21
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon22
+        {
+            get => 
+                YH.EB(VG.BB(73f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon23
+        {
+            get => 
+                YH.EB(VG.BB(146f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon24
+        {
+            get => 
+                YH.EB(VG.BB(219f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon25
+        {
+            get => 
+                YH.EB(VG.BB(292f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon26
+        {
+            get => 
+                YH.EB(VG.BB(365f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon27
+        {
+            get => 
+                YH.EB(VG.BB(438f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        /// <summary>
+        /// The final row has only four icons, 28 to 31, so index 31 is the last valid one for
+        /// GetGridIcon.
+        /// </summary>
+        public static YH GridIcon28
+        {
+            get => 
+                YH.EB(VG.BB(0f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon29
+        {
+            get => 
+                YH.EB(VG.BB(73f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon30
+        {
+            get => 
+                YH.EB(VG.BB(146f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+        }
+
+        public static YH GridIcon31
+        {
+            get => 
+                YH.EB(VG.BB(219f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+        }
+    }
+}

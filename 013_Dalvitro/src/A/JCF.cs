@@ -1,0 +1,34 @@
+using System;
+using Dalvitro.Unity.TTT.Runtime;
+using A;
+
+namespace A
+{
+    /// <summary>
+    /// Controller for the reputation popup: on close it hides the view, waits for it, then disposes
+    /// and tells its owner.
+    /// </summary>
+    public sealed class JCF : ZYB<HCF>
+    {
+        private readonly Action onClose;
+
+        public JCF(Action a) : base(true)
+        {
+            onClose = a;
+        }
+
+        public void BF()
+        {
+            // ZI is called before hiding, then onClose runs only after BJ reports the slide-out
+            // finished and HD has run.
+            base.YC.ZI();
+            MC.EB(base.YC.BJ).GB(OnClosed).FB(null);
+        }
+
+        private void OnClosed()
+        {
+            base.HD();
+            onClose();
+        }
+    }
+}

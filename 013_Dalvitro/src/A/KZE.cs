@@ -1,0 +1,31 @@
+using System;
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace A
+{
+    /// <summary>
+    /// Closing logic for the unlock screen; _onClosed runs after the view has hidden and HD has
+    /// run.
+    /// </summary>
+    public sealed class KZE : ZYB<LZE>
+    {
+        private readonly Action _onClosed;
+
+        public KZE(Action onClosed) : base(true)
+        {
+            _onClosed = onClosed;
+        }
+
+        public void EG()
+        {
+            ((LW) YC).ZI();
+            MC.EB(YC.BJ).GB(OnHidden).FB(null);
+        }
+
+        private void OnHidden()
+        {
+            HD();
+            _onClosed();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Dalvitro.Unity.TTT.Multiplayer;
+using Dalvitro.Unity.TTT.Runtime;
+
+#pragma warning disable 618
+
+namespace A
+{
+    /// <summary>
+    /// Presenter for a dialog with a close path and a game-service path.
+    /// </summary>
+    public sealed class LEF : ZYB<OEF>
+    {
+        private readonly VU _gameService;
+        
+        private readonly Action _onClosed;
+        
+        public LEF(VU gameService, Action onClosed) : base(false)
+        {
+            _gameService = gameService;
+            _onClosed = onClosed;
+        }
+    
+        public void EG()
+        {
+            base.YC.ZI();
+            // Hides through YC.BJ, and _onClosed is invoked once MC chains FG after it.
+            MC.EB(base.YC.BJ).GB(FG).FB(null);
+        }
+        
+        public void OH()
+        {
+            base.YC.ZI();
+            // Hands YC.AJ to the game service as its callback after ZI.
+            _gameService.WB(base.YC.AJ);
+        }
+
+        private void FG()
+        {
+            _onClosed();
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace A;
+
+/// <summary>
+/// Busy indicator: rotates a node 30 degrees every 0.03 s, which is about 1000 degrees per second,
+/// until EB clears the flag.
+/// </summary>
+public sealed class LFF : IDisposable
+{
+    private readonly QD _node;
+    private bool _spinning;
+
+    public LFF(QD ccbInstance)
+    {
+        _node = ccbInstance;
+    }
+
+    public void Dispose()
+    {
+        // Disposing only stops the spin; the node itself is not released here.
+        EB();
+    }
+
+    public void CB()
+    {
+        if (_node != null && _node.CM)
+        {
+            _node.KM(0f);
+        }
+    }
+
+    public void DB()
+    {
+        // The flag check stops a second DB from starting a second timer chain that would double
+        // the speed.
+        if (!_spinning && _node != null && _node.CM)
+        {
+            _spinning = true;
+            _node.LM(0f);
+            Spin();
+        }
+    }
+
+    public void EB()
+    {
+        if (_spinning && _node != null && _node.CM)
+        {
+            // The flag only changes while the node is valid, so stopping a spin on an invalid node
+            // leaves it set.
+            _spinning = false;
+        }
+    }
+
+    private void Spin()
+    {
+        // Each tick checks the flag again, so clearing it ends the chain on the next tick.
+        if (!_spinning || _node == null || !_node.CM)
+        {
+            return;
+        }
+        float num = _node.RL.eulerAngles.z;
+        // The angle wraps at 360, so 350 becomes 20.
+        float num2 = (num + 30f) % 360f;
+        KK.KB(_node, num2);
+        NJ.AB(0.03f).BB(Spin);
+    }
+}

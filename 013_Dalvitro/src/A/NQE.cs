@@ -1,0 +1,11 @@
+namespace A;
+
+/// <summary>
+/// Two notifications, NB and OB.
+/// </summary>
+public interface NQE
+{
+    void NB();
+
+    void OB();
+}

@@ -1,0 +1,12 @@
+using System;
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace A;
+
+/// <summary>
+/// Screen shown through BJ with a completion callback.
+/// </summary>
+public interface OEF : LW, DW, IDisposable
+{
+    void BJ(Action callback);
+}

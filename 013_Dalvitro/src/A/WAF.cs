@@ -1,0 +1,26 @@
+namespace A
+{
+    using Dalvitro.Unity.TTT.Runtime;
+    using UnityEngine;
+
+    /// <summary>
+    /// Same two rectangles as VAF: 119 by 119 at x 307, and 305 by 457 at the origin.
+    /// </summary>
+    public static class WAF
+    {
+        public static YH AB
+        {
+            get
+            {
+                return YH.EB(VG.BB(307f), WG.BB(0f), VG.BB(119f), WG.BB(119f), false);
+            }
+        }
+        public static YH BB
+        {
+            get
+            {
+                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(305f), WG.BB(457f), false);
+            }
+        }
+    }
+}

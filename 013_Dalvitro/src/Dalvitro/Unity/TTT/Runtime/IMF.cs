@@ -1,0 +1,26 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+   using System;
+
+   /// <summary>
+   /// Completes at once and holds no resources, so Dispose has nothing to release.
+   /// </summary>
+   public sealed class IMF : FMF, IDisposable
+   {
+      public IMF()
+      {
+      }
+
+      public void Dispose()
+      {
+      }
+
+      /// <summary>
+      /// Calls onComplete synchronously before returning.
+      /// </summary>
+      public void IB(Action onComplete)
+      {
+         onComplete();
+      }
+   }
+}

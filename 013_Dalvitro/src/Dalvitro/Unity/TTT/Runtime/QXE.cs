@@ -1,0 +1,51 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	/// <summary>
+	/// 表示領域データ
+	/// </summary>
+	public sealed class QXE
+	{
+		private string labelText;
+		private float height;
+
+		/// <summary>
+		/// ラベルテキスト
+		/// </summary>
+		public string CB
+		{
+			get
+			{
+				return this.labelText;
+			}
+			private set
+			{
+				this.labelText = value;
+			}
+		}
+
+		/// <summary>
+		/// 高さ
+		/// </summary>
+		public float DB
+		{
+			get
+			{
+				return this.height;
+			}
+			private set
+			{
+				this.height = value;
+			}
+		}
+
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public QXE(float height, string labelText)
+		{
+			// Immutable once built: both values are set only here.
+			this.DB = height;
+			this.CB = labelText;
+		}
+	}
+}

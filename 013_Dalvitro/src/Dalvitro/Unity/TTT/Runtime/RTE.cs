@@ -1,0 +1,75 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Each property exposes one BQF element of this screen; all are read-only, so callers cannot
+    /// swap elements out.
+    /// </summary>
+    public interface RTE
+    {
+        /// <summary>
+        /// Members run in two-letter sequence from AB to GD; the names carry no meaning beyond
+        /// their position.
+        /// </summary>
+        BQF AB { get;}
+        BQF BB { get;}
+        BQF CB { get;}
+        BQF DB { get;}
+        BQF EB { get;}
+        BQF FB { get;}
+        BQF GB { get;}
+        BQF HB { get;}
+        BQF IB { get;}
+        BQF JB { get;}
+        BQF KB { get;}
+        BQF LB { get;}
+        BQF MB { get;}
+        BQF NB { get;}
+        BQF OB { get;}
+        BQF PB { get;}
+        BQF QB { get;}
+        BQF RB { get;}
+        BQF SB { get;}
+        BQF TB { get;}
+        BQF UB { get;}
+        BQF VB { get;}
+        BQF WB { get;}
+        BQF XB { get;}
+        BQF YB { get;}
+        BQF ZB { get;}
+        BQF AC { get;}
+        BQF BC { get;}
+        BQF CC { get;}
+        BQF DC { get;}
+        BQF EC { get;}
+        BQF FC { get;}
+        BQF GC { get;}
+        BQF HC { get;}
+        BQF IC { get;}
+        BQF JC { get;}
+        BQF KC { get;}
+        BQF LC { get;}
+        BQF MC { get;}
+        BQF NC { get;}
+        BQF OC { get;}
+        BQF PC { get;}
+        BQF QC { get;}
+        BQF RC { get;}
+        BQF SC { get;}
+        BQF TC { get;}
+        BQF UC { get;}
+        BQF VC { get;}
+        BQF WC { get;}
+        BQF XC { get;}
+        BQF YC { get;}
+        BQF ZC { get;}
+        BQF AD { get;}
+        BQF BD { get;}
+        BQF CD { get;}
+        BQF DD { get;}
+        BQF ED { get;}
+        BQF FD { get;}
+        BQF GD { get;}
+    }
+}

@@ -1,0 +1,12 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// This holds three read-only JWF lookups.
+    /// </summary>
+    public interface RUF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+    }
+}

@@ -1,0 +1,24 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.DTO.Campaign;
+using Dalvitro.Unity.TTT.DTO.Promotion;
+using Dalvitro.Unity.TTT.DTO.SaveTheWorld;
+using Dalvitro.Unity.TTT.DTO.Work;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// This holds four read-only JWF lookups.
+    /// </summary>
+    public interface TAF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+    }
+}

@@ -1,0 +1,40 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DataProvider;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.DTO.Leaderboard;
+using Dalvitro.Unity.TTT.DTO.Notification;
+using Dalvitro.Unity.TTT.DTO.Profile;
+using Dalvitro.Unity.TTT.DTO.Promotion;
+using Dalvitro.Unity.TTT.DTO.Quest;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// This holds eighteen read-only JWF lookups.
+    /// </summary>
+    public interface UZE
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
+        JWF JB { get; }
+        JWF KB { get; }
+        JWF LB { get; }
+        JWF MB { get; }
+        JWF NB { get; }
+        JWF OB { get; }
+        JWF PB { get; }
+        JWF QB { get; }
+        JWF RB { get; }
+    }
+}

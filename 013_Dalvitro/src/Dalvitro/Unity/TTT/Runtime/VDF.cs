@@ -1,0 +1,41 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// The lookups start at BB, so there is no AB member on this contract.
+    /// </summary>
+    public interface VDF
+    {
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
+        JWF JB { get; }
+        JWF KB { get; }
+        JWF LB { get; }
+        JWF MB { get; }
+        JWF NB { get; }
+        JWF OB { get; }
+        JWF PB { get; }
+        JWF QB { get; }
+        JWF RB { get; }
+        JWF SB { get; }
+        JWF TB { get; }
+        JWF UB { get; }
+        JWF VB { get; }
+        JWF WB { get; }
+        JWF XB { get; }
+        JWF YB { get; }
+        JWF ZB { get; }
+        JWF AC { get; }
+        JWF BC { get; }
+        JWF CC { get; }
+        JWF DC { get; }
+        JWF EC { get; }
+        JWF FC { get; }
+        JWF GC { get; }
+    }
+}

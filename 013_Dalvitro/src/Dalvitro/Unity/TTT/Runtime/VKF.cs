@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A single read-only element; this is the ForfeitSplash type in VPF.
+    /// </summary>
+    public interface VKF
+    {
+        BQF AB { get;}
+    }
+}

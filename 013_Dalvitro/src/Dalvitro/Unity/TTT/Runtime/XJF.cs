@@ -1,0 +1,30 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DataProvider;
+using Dalvitro.Unity.TTT.DTO.Profile;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// This holds fourteen read-only JWF lookups.
+    /// </summary>
+    public interface XJF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
+        JWF JB { get; }
+        JWF KB { get; }
+        JWF LB { get; }
+        JWF MB { get; }
+        JWF NB { get; }
+    }
+}

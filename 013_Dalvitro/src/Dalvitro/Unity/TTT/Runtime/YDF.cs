@@ -1,0 +1,16 @@
+using Dalvitro.Unity.TTT.Runtime.Tutorial;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// This holds three read-only JWF lookups.
+    /// </summary>
+    public interface YDF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+    }
+}

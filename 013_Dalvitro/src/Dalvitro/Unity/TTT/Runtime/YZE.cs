@@ -1,0 +1,34 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.DTO.Account;
+using Dalvitro.Unity.TTT.DTO.Limitless;
+using Dalvitro.Unity.TTT.DTO.Promotion;
+using Dalvitro.Unity.TTT.UI;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// UAF and YZE live in the same file and both use the same JWF lookup shape, with AB and BB
+    /// present in each.
+    /// </summary>
+    public interface UAF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+    }
+
+    /// <summary>
+    /// This holds five read-only JWF lookups.
+    /// </summary>
+    public interface YZE
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+    }
+}

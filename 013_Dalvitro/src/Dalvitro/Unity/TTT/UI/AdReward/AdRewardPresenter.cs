@@ -1,0 +1,28 @@
+using System;
+using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.TTT.UI.Overlays;
+
+namespace Dalvitro.Unity.TTT.UI.AdReward
+{
+    public class AdRewardPresenter : Presenter<IAdRewardPresentable>
+	{
+		private readonly Action onContinue;
+		
+		public AdRewardPresenter(Action onContinue) : base(true)
+		{
+            this.onContinue = onContinue;
+		}
+
+		public void OnRequestedContinue()
+		{
+		    // Dispose and continue only after the out animation completes, so the view is not torn
+		    // down mid-animation.
+		    View.AnimateOut(() =>
+		    {
+		        View.DisposeIfNotNull();
+		        // A null callback is skipped.
+		        onContinue?.Invoke();
+		    });
+		}
+	}
+}

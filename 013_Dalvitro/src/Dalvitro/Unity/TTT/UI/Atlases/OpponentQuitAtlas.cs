@@ -1,0 +1,16 @@
+using Dalvitro.Unity.Ui.Orthographic;
+using sx = Dalvitro.Unity.SX;
+using sy = Dalvitro.Unity.SY;
+
+namespace Dalvitro.Unity.TTT.UI.Atlases
+{
+    /// <summary>
+    /// Uses the same icon and picture numbers as the other confirmation atlases, so each of those
+    /// sheets is expected to have the same layout.
+    /// </summary>
+    public static class OpponentQuitAtlas
+    {
+        public static Sprite Icon { get { return Sprite.CreateScaled((sx)307f, (sy)0f, (sx)119f, (sy)119f, false); } }
+        public static Sprite Picture { get { return Sprite.CreateScaled((sx)0f, (sy)0f, (sx)305f, (sy)457f, false); } }
+    }
+}

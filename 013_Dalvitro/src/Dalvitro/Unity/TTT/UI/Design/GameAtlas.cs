@@ -1,0 +1,102 @@
+using Dalvitro.Unity.TTT.Runtime;
+namespace Dalvitro.Unity.TTT.UI.Design
+{
+    public static class GameAtlas
+    {
+        /// <summary>
+        /// Maps an index to a tile; any value outside 0 to 26, including negatives and 27 itself,
+        /// falls through to Tile27 rather than throwing.
+        /// </summary>
+        public static YH GetTile(int index)
+        {
+            int num = index;
+            switch (num)
+            {
+                case 0x0: return Tile0;
+                case 0x1: return Tile1;
+                case 0x2: return Tile2;
+                case 0x3: return Tile3;
+                case 0x4: return Tile4;
+                case 0x5: return Tile5;
+                case 0x6: return Tile6;
+                case 0x7: return Tile7;
+                case 0x8: return Tile8;
+                case 0x9: return Tile9;
+                case 0xA: return Tile10;
+                case 0xB: return Tile11;
+                case 0xC: return Tile12;
+                case 0xD: return Tile13;
+                case 0xE: return Tile14;
+                case 0xF: return Tile15;
+                case 0x10: return Tile16;
+                case 0x11: return Tile17;
+                case 0x12: return Tile18;
+                case 0x13: return Tile19;
+                case 0x14: return Tile20;
+                case 0x15: return Tile21;
+                case 0x16: return Tile22;
+                case 0x17: return Tile23;
+                case 0x18: return Tile24;
+                case 0x19: return Tile25;
+                case 0x1A: return Tile26;
+                default: return Tile27;
+            }
+        }
+        /// <summary>
+        /// Each property builds a fresh YH on every read, so values are never cached or shared
+        /// between callers.
+        /// </summary>
+        public static YH Element1 => YH.EB(VG.BB(350f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+        public static YH Element2 => YH.EB(VG.BB(432f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+        public static YH Element3 => YH.EB(VG.BB(0f), WG.BB(511f), VG.BB(124f), WG.BB(125f), false);
+        public static YH Element4 => YH.EB(VG.BB(403f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+        public static YH Element5 => YH.EB(VG.BB(236f), WG.BB(442f), VG.BB(112f), WG.BB(70f), false);
+        public static YH Element6 => YH.EB(VG.BB(126f), WG.BB(511f), VG.BB(89f), WG.BB(56f), false);
+        public static YH Element7 => YH.EB(VG.BB(292f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+        /// <summary>
+        /// Tiles are 71 by 71 cells on a 73-pixel pitch, leaving a 2-pixel gap between neighbours.
+        /// </summary>
+        public static YH Tile0 => YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        /// <summary>
+        /// Columns step by 73: column c starts at x = 73 * c, so column 6 starts at 438.
+        /// </summary>
+        public static YH Tile1 => YH.EB(VG.BB(73f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile2 => YH.EB(VG.BB(146f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile3 => YH.EB(VG.BB(219f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile4 => YH.EB(VG.BB(292f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile5 => YH.EB(VG.BB(365f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile6 => YH.EB(VG.BB(438f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+        /// <summary>
+        /// Row r starts at y = 73 * r; this row starts at 73, seven tiles after Tile0.
+        /// </summary>
+        public static YH Tile7 => YH.EB(VG.BB(0f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile8 => YH.EB(VG.BB(73f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile9 => YH.EB(VG.BB(146f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile10 => YH.EB(VG.BB(219f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile11 => YH.EB(VG.BB(292f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile12 => YH.EB(VG.BB(365f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile13 => YH.EB(VG.BB(438f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile14 => YH.EB(VG.BB(0f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile15 => YH.EB(VG.BB(73f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile16 => YH.EB(VG.BB(146f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile17 => YH.EB(VG.BB(219f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile18 => YH.EB(VG.BB(292f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile19 => YH.EB(VG.BB(365f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile20 => YH.EB(VG.BB(438f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+        /// <summary>
+        /// Tile n sits at column n % 7 and row n / 7; Tile21 is column 0, row 3, so y = 219.
+        /// </summary>
+        public static YH Tile21 => YH.EB(VG.BB(0f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile22 => YH.EB(VG.BB(73f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile23 => YH.EB(VG.BB(146f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile24 => YH.EB(VG.BB(219f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile25 => YH.EB(VG.BB(292f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        public static YH Tile26 => YH.EB(VG.BB(365f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+        /// <summary>
+        /// Last tile of the 7 by 4 grid and the fallback for out-of-range indexes in GetTile; its
+        /// right edge is 438 + 71 = 509.
+        /// </summary>
+        public static YH Tile27 => YH.EB(VG.BB(438f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+    
+    }
+}

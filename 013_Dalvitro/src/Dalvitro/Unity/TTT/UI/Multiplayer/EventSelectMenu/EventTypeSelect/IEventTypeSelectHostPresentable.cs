@@ -1,0 +1,17 @@
+#region
+
+using System;
+using Dalvitro.Unity.TTT.Interfaces.Ui;
+
+#endregion
+
+namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
+{
+    /// <summary>
+    /// The callback runs after the exit animation finishes.
+    /// </summary>
+    public interface IEventTypeSelectHostPresentable : IPresentable, IView, IDisposable
+    {
+        void AnimateOut(Action oc);
+    }
+}

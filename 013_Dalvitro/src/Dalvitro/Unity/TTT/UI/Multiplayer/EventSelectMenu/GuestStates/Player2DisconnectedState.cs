@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
+{
+  /// <summary>
+  /// Terminal guest state after a disconnect; every event is ignored.
+  /// </summary>
+  public class Player2DisconnectedState : GuestBaseState
+  {
+    public Player2DisconnectedState(EventSelectGuestContext context) :
+      base(context)
+    {
+    }
+  }
+}

@@ -1,0 +1,13 @@
+namespace Lanrimex.Core.Diagnostics
+{
+    /// <summary>
+    /// Values follow alphabetical order, not severity, so Error (1) is numerically below Warn (3).
+    /// </summary>
+    public enum LogLevels
+    {
+        Debug = 0,
+        Error = 1,
+        Info = 2,
+        Warn = 3
+    }
+}

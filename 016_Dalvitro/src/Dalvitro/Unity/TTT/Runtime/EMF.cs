@@ -1,0 +1,24 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Base contract shared by HMF, XMF, FMF and GMF.
+    /// </summary>
+    public interface EMF
+    {
+        #region Public Methods and Operators
+
+        /// <summary>
+        /// Gets the JB value.
+        /// </summary>
+        /// <returns> The <see cref="string" />. </returns>
+        string JB();
+
+        /// <summary>
+        /// Gets the KB value.
+        /// </summary>
+        /// <returns> The <see cref="int" />. </returns>
+        int KB();
+
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Marker type that DeviceOS.When has no branch for.
+    /// </summary>
+    public sealed class SimulatorOS : DeviceOS
+	{
+		public SimulatorOS()
+		{
+		}
+	}
+}

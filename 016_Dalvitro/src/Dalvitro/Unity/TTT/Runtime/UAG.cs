@@ -1,0 +1,11 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// BB takes sizes in density independent units and returns an integer edge rect.
+    /// </summary>
+    public interface UAG
+    {
+        IBG AB();
+        IBG BB(float widthDp, float heightDp);
+    }
+}

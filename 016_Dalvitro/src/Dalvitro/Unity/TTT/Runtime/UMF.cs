@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Four-value enum exposed through JMF.ZC.
+    /// </summary>
+    public enum UMF
+    {
+        AB,
+        BB,
+        CB,
+        DB
+    }
+}

@@ -1,0 +1,48 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    #region Using Directives
+
+    using UnityEngine;
+
+    #endregion
+
+    /// <summary>
+    ///     The console logging command utility.
+    /// </summary>
+    [DIF]
+    public static class UNF
+    {
+        #region Static Methods
+
+        /// <summary>
+        ///     Logs the specified message.
+        /// </summary>
+        /// <param name="message">
+        ///     The message.
+        /// </param>
+        /// <param name="args">
+        ///     The arguments to be formatted into the message.
+        /// </param>
+        [DIF]
+        public static void AB(string message, params object[] args)
+        {
+            // The message is formatted by LJF.CB and then written as a normal console entry.
+            UnityEngine.Debug.Log(LJF.CB(message, args));
+        }
+
+        [DIF]
+        public static void BB(string message, params object[] args)
+        {
+            // Same formatting as AB, but written at error severity.
+            UnityEngine.Debug.LogError(LJF.CB(message, args));
+        }
+
+        [DIF]
+        public static void CB(string message, params object[] args)
+        {
+            // Same formatting as AB, but written at warning severity.
+            UnityEngine.Debug.LogWarning(LJF.CB(message, args));
+        }
+        #endregion
+    }
+}
