@@ -14,6 +14,7 @@ using Dalvitro.Unity.Widgets;
 
 using Font = Dalvitro.Unity.TTT.UI.Font;
 using Resolution = Dalvitro.Unity.Widgets.Resolution;
+using AnimationClip = UnityEngine.AnimationClip;
 
 namespace Dalvitro.Unity.TTT
 {

@@ -9,7 +9,7 @@ using Lanrimex.Core.Diagnostics;
 
 namespace Dalvitro.Unity.TTT
 {
-    [Logger(LogLevels.DEBUG, "/logs/firebase.log")]
+    [Logger(LogLevels.Debug, "/logs/firebase.log")]
     public class FirebaseInitialiser : IFirebaseInitialiser
     {
         //---------------------------------------------------------------------

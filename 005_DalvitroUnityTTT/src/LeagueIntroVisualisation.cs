@@ -5,7 +5,6 @@ using Dalvitro.Unity.TTT.Data.Datums;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
-using Dalvitro.Unity.TTT.Services.Ticker;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT

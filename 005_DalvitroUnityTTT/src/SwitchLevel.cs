@@ -7,7 +7,6 @@ using Dalvitro.Unity.TTT.Services.Adverts;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
-using Dalvitro.Unity.TTT.Services.Ticker;
 using Dalvitro.Unity.TTT.Widgets;
 
 namespace Dalvitro.Unity.TTT

@@ -3,6 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 using g = global::Dalvitro.Unity.TTT.DTO;
+namespace Dalvitro.Unity.TTT.Serializer;
 
 public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
 {
@@ -155,13 +156,13 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         // CurrentRoundNumber when the saved value was 0.
         if (currentRoundNumber != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(currentRoundNumber, writer);
         }
         int numberOfRounds = instance.NumberOfRounds;
         if (numberOfRounds != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(numberOfRounds, writer);
         }
         g::TournamentRoundGameState[] rounds = instance.Rounds;
@@ -197,7 +198,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         // plus its varint. The reader also accepts the packed form.
         foreach (int arg in array2)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(arg, writer);
         }
     }
@@ -315,7 +316,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                             SubItemToken token2 = ProtoReader.StartSubItem(reader);
                             while (true)
                             {
-                                if (!ProtoReader.HasSubValue(WireType.Varint, reader))
+                                if (!ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     break;
                                 }
@@ -390,7 +391,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         if (visualisation.HasValue)
         {
             int value = visualisation.GetValueOrDefault();
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value, writer);
         }
     }
@@ -468,7 +469,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         if (visualisation.HasValue)
         {
             int value = visualisation.GetValueOrDefault();
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value, writer);
         }
         // The flag is written only when true. A false value and an absent field read back the same
@@ -476,7 +477,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         bool hasGroups = instance.HasGroups;
         if (hasGroups)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(hasGroups, writer);
         }
     }
@@ -574,7 +575,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         if (table.HasValue)
         {
             int value = table.GetValueOrDefault();
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value, writer);
         }
         g::TournamentPlayerGameState[] players = instance.Players;
@@ -726,13 +727,13 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         int contiguousHits = instance.ContiguousHits;
         if (contiguousHits != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(contiguousHits, writer);
         }
         int finish = instance.Finish;
         if (finish != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(finish, writer);
         }
         // Only a null FinishText is omitted. An empty string is still written, as a zero-length
@@ -746,7 +747,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         int medalAwarded = instance.MedalAwarded;
         if (medalAwarded != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(medalAwarded, writer);
         }
         float normalisedFinish = instance.NormalisedFinish;
@@ -762,7 +763,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         int housesWon = instance.HousesWon;
         if (housesWon != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(housesWon, writer);
         }
     }

@@ -1,4 +1,5 @@
 using System;
+namespace Dalvitro.Unity.TTT.Serializer;
 
 public sealed partial class TTTSerializer : global::ProtoBuf.Meta.TypeModel
 {

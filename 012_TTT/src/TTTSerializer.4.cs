@@ -3,6 +3,7 @@
 using ProtoBuf.Meta;
 using System;
 using Dalvitro.Unity.TTT.DTO;
+namespace Dalvitro.Unity.TTT.Serializer;
 
 public sealed partial class TTTSerializer : TypeModel {
     /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Dalvitro.Unity.TTT.DTO;
 
 using ProtoBuf.Meta;
+namespace Dalvitro.Unity.TTT.Serializer;
 
 public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
 {

@@ -3,6 +3,7 @@
     using ProtoBuf;
     using ProtoBuf.Meta;
     using Dalvitro.Unity.TTT.DTO;
+    namespace Dalvitro.Unity.TTT.Serializer;
 
     /// <summary>
     /// Protobuf serialization/deserialization code for Unity.
@@ -83,7 +84,7 @@
         /// is written. A key outside 0 to 51 matches no case, so nothing is written and no error is
         /// raised.
         /// </summary>
-        protected internal override void Serialize(int key, object value, ProtoWriter dest) {
+        protected override void Serialize(int key, object value, ProtoWriter dest) {
             // Case numbers run from 0 to 51 without gaps, in the same order as the Deserialize
             // cases. A new type needs a case in both switches and an entry in the table above.
             switch (key) {
@@ -253,7 +254,7 @@
         /// Following the protobuf-net convention, value is either an existing instance to merge
         /// into or null. A non-null value of another type makes the cast throw.
         /// </summary>
-        protected internal override object Deserialize(int key, object value, ProtoReader source) {
+        protected override object Deserialize(int key, object value, ProtoReader source) {
             switch (key) {
                 // The keys and casts here must mirror the Serialize switch case for case, so that
                 // data written under a key is read back as the same type.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 using Dalvitro.Unity.TTT.DTO;
+namespace Dalvitro.Unity.TTT.Serializer;
 
 public sealed partial class TTTSerializer : TypeModel
 {

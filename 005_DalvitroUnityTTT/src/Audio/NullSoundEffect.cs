@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Audio;
 using Dalvitro.Unity.Eventing.Interfaces;
 using Dalvitro.Unity.Widgets;
 

@@ -1,7 +1,7 @@
 using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Data.Features;
 using Dalvitro.Unity.TTT.Interfaces;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Controllers;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Data.Datums;
 

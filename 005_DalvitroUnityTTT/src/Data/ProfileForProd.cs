@@ -1,6 +1,4 @@
 using System;
-using Dalvitro.Unity.Data;
-using Dalvitro.Unity.Data.Storage;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.BroadcastEvents;

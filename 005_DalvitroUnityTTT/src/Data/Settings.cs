@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Data;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Interfaces;

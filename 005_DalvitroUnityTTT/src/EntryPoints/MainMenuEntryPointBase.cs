@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Devices;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Data;
@@ -14,7 +13,7 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.EntryPoints
 {
-    public abstract class MainMenuEntryPointBase : EntryPoint
+    public abstract class MainMenuEntryPointBase : Scenes.EntryPoint
     {
         /// <summary>
         /// Setting a new accessor disposes the old one; only this class can read it.

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Design;
-using Dalvitro.Unity.Devices;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Data;
@@ -21,8 +20,6 @@ using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
-using Dalvitro.Unity.TTT.Scenes.Match.Scenes;
-using Dalvitro.Unity.TTT.Scenes.Match.Scenes.ArcadeMode.CountdownMania;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
 using Dalvitro.Unity.TTT.Scenes.MainMenu;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
@@ -34,7 +31,7 @@ namespace Dalvitro.Unity.TTT.EntryPoints
     /// Starts the match scene, either from the event already set in EventContext or by recovering
     /// one from the saved state on disk.
     /// </summary>
-    public abstract class MatchEntryPointBase : EntryPoint
+    public abstract class MatchEntryPointBase : Scenes.EntryPoint
     {
         protected MatchEntryPointBase(Func<IRegisterServices> registrations) : base(registrations)
         {

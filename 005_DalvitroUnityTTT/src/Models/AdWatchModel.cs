@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Log;
-using Dalvitro.Unity.RemoteConfig;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Data.Datums;
 using Dalvitro.Unity.TTT.Interfaces;

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Log;
 using UnityEngine;
 
 using Dalvitro.Unity.TTT.Data;

@@ -1,4 +1,3 @@
-using Lanrimex.Maths;
 
 namespace Dalvitro.Unity.TTT.Models
 {

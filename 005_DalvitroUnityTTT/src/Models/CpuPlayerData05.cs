@@ -1,7 +1,5 @@
 using System.Linq;
-using Dalvitro.Core;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts;
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.HitPoints.Shots;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Returns;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Services;
@@ -9,7 +7,6 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
-using Dalvitro.Unity.TTT.SeasonPlay;
 using UnityEngine;
 namespace Dalvitro.Unity.TTT.Models
 {

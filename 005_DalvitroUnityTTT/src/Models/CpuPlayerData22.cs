@@ -1,7 +1,6 @@
 using Dalvitro.Unity.TTT.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Returns;
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Returns.Decoders;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Services;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services;

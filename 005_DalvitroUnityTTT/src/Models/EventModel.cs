@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 
 namespace Dalvitro.Unity.TTT.Models

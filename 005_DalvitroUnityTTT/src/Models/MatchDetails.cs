@@ -2,7 +2,7 @@
   using Dalvitro.Unity.TTT.DTO;
   using Dalvitro.Unity.TTT.Scenes.Match.Models;
   using Dalvitro.Unity.TTT.Scenes.Match.Views;
-  using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+  using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 
   namespace Dalvitro.Unity.TTT.Models
   {

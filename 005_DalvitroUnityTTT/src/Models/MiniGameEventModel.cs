@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Dalvitro.Serialization.StringParsing;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;

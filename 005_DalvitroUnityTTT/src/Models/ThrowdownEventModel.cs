@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Dalvitro.Serialization.StringParsing;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;

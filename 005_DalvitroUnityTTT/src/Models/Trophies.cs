@@ -7,7 +7,6 @@ using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models.TrophyTrackers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay;
-using Dalvitro.Unity.TTT.Scenes.Match.Services.MatchPlay;
 
 namespace Dalvitro.Unity.TTT.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using Firebase.RemoteConfig;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.Services.Analytics;
 
 namespace Dalvitro.Unity.TTT.RemoteConfig
 {

@@ -69,7 +69,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.beforeHit();
             VB = hit;
             velocity = hit.RC(HB.VL, this.DB, this.config, context);
-            target = hit.get_OC();
+            target = hit.OC;
             // A hit that yields a velocity but no target is treated as a logic error and throws
             // before the ball is changed.
             if (target == null)
@@ -81,14 +81,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             HB.set_DP(false);
             HB.set_GP(velocity);
             HB.set_MP(HB.VL);
-            HB.set_NP(VB.get_OC());
+            HB.set_NP(VB.OC);
             log = TL.MB(this);
             log.AB("Ball: {0}   Bat: {1}   TP: {2}   VV: {3}   PVV: {4}   End: {5}  ({6})",
                 new object[]
                 {
                     LK.MB(HB.VL, 5, 3),
                     LK.MB(bat.VL, 5, 3),
-                    LK.MB(hit.get_OC().Value, 5, 3),
+                    LK.MB(hit.OC.Value, 5, 3),
                     LK.MB(velocity, 5, 3),
                     LK.MB(HB.LL.rigidbody.velocity, 5, 3),
                     this.DB,
@@ -99,8 +99,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             HB.EQ();
             HB.WL.BB = velocity;
             OC(hit, context);
-            HB.GQ(hit.get_NC());
-            this.ballHit(HB, hit.get_OC().Value);
+            HB.GQ(hit.NC);
+            this.ballHit(HB, hit.OC.Value);
             BD.AD.OC(new OU(hit));
         }
 
@@ -113,12 +113,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             NXB trajectory;
             SXB spin;
             System.Nullable<UnityEngine.Vector3> target;
-            target = hit.get_OC();
+            target = hit.OC;
             if (target == null)
             {
                 return;
             }
-            trajectory = hit.PC(context, hit.get_OC().Value);
+            trajectory = hit.PC(context, hit.OC.Value);
             spin = hit.QC(this.DB);
             HB.HQ(trajectory);
             HB.IQ(spin);

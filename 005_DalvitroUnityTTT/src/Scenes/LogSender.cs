@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Mainmenu.Commands;
 using UnityEngine;
 using Application = UnityEngine.Application;
 using Debug = UnityEngine.Debug;

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 
 namespace Dalvitro.Unity.TTT.Scenes
 {

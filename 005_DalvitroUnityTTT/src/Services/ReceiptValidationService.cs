@@ -1,5 +1,5 @@
 using Dalvitro.Unity.TTT.BroadcastEvents;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Services

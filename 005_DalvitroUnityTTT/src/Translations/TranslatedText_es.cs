@@ -1,4 +1,3 @@
-using Dalvitro.Kernel.Text;
 
 namespace Dalvitro.Unity.TTT.Translations
 {

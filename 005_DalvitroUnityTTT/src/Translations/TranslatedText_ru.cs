@@ -1,4 +1,3 @@
-using Lanrimex.Core.Text;
 
 namespace Dalvitro.Unity.TTT.Translations
 {

@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Assets;
-using Dalvitro.Unity.Debugging;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Lanrimex.Core.Builders;
 using Lanrimex.Core.Extensions;
-using Lanrimex.Core.Interfaces;
-using Lanrimex.Core.Renderers;
 using Dalvitro.Unity.TTT.Data;
 
 namespace Dalvitro.Unity.TTT.UI

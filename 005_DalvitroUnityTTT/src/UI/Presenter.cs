@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Lanrimex.Core.Interfaces;
 
 namespace Dalvitro.Unity.TTT.UI
 {

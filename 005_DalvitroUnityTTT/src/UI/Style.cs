@@ -1,9 +1,4 @@
-using Lanrimex.Core.Renderers;
-using Lanrimex.Core.Builders;
 using Lanrimex.Core.Extensions;
-using Lanrimex.Core.Interfaces;
-using Lanrimex.Core.Unity;
-using Lanrimex.Core.Widgets;
 using UnityEngine;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.Data;

@@ -2,6 +2,7 @@ using System;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Camera = UnityEngine.Camera;
 
 namespace Dalvitro.Unity.TTT.Widgets
 {
@@ -25,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			Shader shader = null,
 			float zOrder = 0,
 			float alpha = 1,
-			GuiPivotPoints pivot = GuiPivotPoints.Centre)
+			GuiPivotPoints pivot = GuiPivotPoints.MiddleCentre)
 		{
 			shader = shader ?? Assets.Shaders.AlphaSelfIllum;
 

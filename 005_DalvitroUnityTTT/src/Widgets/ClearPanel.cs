@@ -10,6 +10,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 // ReSharper disable CompareOfFloatsByEqualityOperator
 

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers;
 using Dalvitro.Unity.Widgets;

@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Animation;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -7,7 +7,7 @@ namespace A
 	/// Guest side of a versus match. It owns the match, the guest session and the screen handle,
 	/// and releases them in Dispose.
 	/// </summary>
-	public sealed class AME : NY, IDisposable
+	public sealed class LAE : NY, IDisposable
 	{
 		private readonly VC _subscriptions;
 
@@ -23,7 +23,7 @@ namespace A
 
 		private CZ _match;
 
-		public AME(BAB role, IAB connection)
+		public LAE(BAB role, IAB connection)
 		{
 			_role = role;
 			_connection = connection;

@@ -7,13 +7,13 @@ namespace A {
     /// Message with code 41 that carries one 16-bit unsigned number, from 0 to 65535, with a reply
     /// wait of 500 ms.
     /// </summary>
-    public sealed class FKE : ICE
+    public sealed class KUE : ICE
     {
-        public FKE(UInt16 value)
+        public KUE(UInt16 value)
         {
             NF = value;
         }
-        public FKE(byte[] data)
+        public KUE(byte[] data)
         {
             // Reads back the single number that SD writes.
             KJE reader = new KJE(data);

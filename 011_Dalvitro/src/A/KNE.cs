@@ -6,7 +6,7 @@ namespace A
 	/// <summary>
 	/// Factory object for network instances.
 	/// </summary>
-	public sealed class KNE : JNE
+	public sealed class KNE : IVE
 	{
 		/// <summary>
 		/// Static and shared by all factory instances.

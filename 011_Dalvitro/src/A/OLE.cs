@@ -11,14 +11,14 @@ namespace A
     {
         private readonly JLF portMapper;
         private readonly Action onUpNpFailed;
-        private readonly JNE networkConnectionFactory;
+        private readonly IVE networkConnectionFactory;
         private readonly Action<JBB> onNetworkCreated;
         private readonly Action onUpNpTimeout;
         private int updateCount;
         private JBB network;
         private bool isRunning;
 
-        public OLE(JNE networkConnectionFactory, Action<JBB> onNetworkCreated, Action onUpNpFailed, Action onUpNpTimeout)
+        public OLE(IVE networkConnectionFactory, Action<JBB> onNetworkCreated, Action onUpNpFailed, Action onUpNpTimeout)
         {
             this.networkConnectionFactory = networkConnectionFactory;
             this.onNetworkCreated = onNetworkCreated;

@@ -14,7 +14,7 @@ namespace A {
   /// <summary>
   /// Creates network instances.
   /// </summary>
-  public interface JNE
+  public interface IVE
   {
 		/// <summary>
 		/// Each call builds a fresh network from the server and local endpoints.

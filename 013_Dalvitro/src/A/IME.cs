@@ -5,7 +5,7 @@ using UnityEngine;
 namespace A
 {
 	[ZGF((AHF)0, "/logs/miniGameView.log", false, "")]
-	public sealed class IME : FME, IDisposable, GME, HME
+	public sealed class MTE : FME, IDisposable, GME, HME
 	{
 		private readonly VC _subscriptions;
 
@@ -126,7 +126,7 @@ namespace A
 		/// Sets up three states; the two stored in UB and SB are the targets of NB and OB, so they
 		/// must exist before either is called.
 		/// </summary>
-		public IME(HZ context, FW model, GW settings)
+		public MTE(HZ context, FW model, GW settings)
 		{
 			KB = context;
 			TB = context.LB;

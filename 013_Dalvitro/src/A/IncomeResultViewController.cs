@@ -10,7 +10,7 @@ namespace A
 		{
 		}
 	}
-	public sealed class HNE : FNE
+	public sealed class HWE : FNE
 	{
 		private LCE _result;
 
@@ -26,7 +26,7 @@ namespace A
 			}
 		}
 
-		public HNE(QRE controller) : base(controller)
+		public HWE(QRE controller) : base(controller)
 		{
 		}
 

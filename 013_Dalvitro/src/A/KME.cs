@@ -5,7 +5,7 @@ using UnityEngine;
 namespace A
 {
 	[ZGF((AHF)0, "/logs/matchView.log", false, "")]
-	public sealed class KME : JME, IDisposable, DME, EME
+	public sealed class NTE : JME, IDisposable, DME, EME
 	{
 		private readonly VC _subscriptions;
 
@@ -322,7 +322,7 @@ namespace A
 		/// All states are created before any subscription, so a message that arrives during
 		/// construction still finds every target state set.
 		/// </summary>
-		public KME(GZ context, MZ match, OZ settings)
+		public NTE(GZ context, MZ match, OZ settings)
 		{
 			GD = context;
 			RD = context.LB;

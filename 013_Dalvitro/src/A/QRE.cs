@@ -14,7 +14,7 @@ namespace A
         private readonly MSE disconnectedState;
         private readonly LSE leftState;
         private readonly NSE matchState;
-        private readonly HNE eventState;
+        private readonly HWE eventState;
 
         public QRE(ESE owner)
         {
@@ -25,7 +25,7 @@ namespace A
             this.disconnectedState = new MSE(this);
             this.leftState = new LSE(this);
             this.matchState = new NSE(this);
-            this.eventState = new HNE(this);
+            this.eventState = new HWE(this);
             this.KB = new ASE(this);
         }
 

@@ -5,6 +5,7 @@ using Dalvitro.Unity.Behaviours.Inputs;
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.Extensions;
 using UnityEngine;
+using Camera = UnityEngine.Camera;
 
 namespace Dalvitro.Unity.Behaviours.Listeners
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using iTween = global::iTween;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 /// <summary>

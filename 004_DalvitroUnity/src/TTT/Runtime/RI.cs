@@ -15,16 +15,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     [PublicAPI]
     public sealed class RI : SB
     {
-        public override Vector3 HB => Input.mousePosition;
+        public Vector3 HB => Input.mousePosition;
 
-        public override bool IB => Input.GetButtonDown("Fire1");
+        public bool IB => Input.GetButtonDown("Fire1");
 
-        public override bool JB => Input.GetButton("Fire1");
+        public bool JB => Input.GetButton("Fire1");
 
-        public override bool KB => Input.GetButtonUp("Fire1");
+        public bool KB => Input.GetButtonUp("Fire1");
 
-        public override bool LB => Input.GetButtonDown("Fire2");
+        public bool LB => Input.GetButtonDown("Fire2");
 
-        public override bool MB => Input.GetButton("Fire2");
+        public bool MB => Input.GetButton("Fire2");
     }
 }

@@ -14,9 +14,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// With no touch, the position reports zero instead of failing on an empty array.
         /// </summary>
-        public override Vector3 HB => Input.touchCount == 0 ? Vector3.zero : (Vector3) Input.touches[0].position;
+        public Vector3 HB => Input.touchCount == 0 ? Vector3.zero : (Vector3) Input.touches[0].position;
 
-        public override bool IB
+        public bool IB
         {
             get
             {
@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public override bool JB
+        public bool JB
         {
             get
             {
@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public override bool KB
+        public bool KB
         {
             get
             {
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public override bool LB
+        public bool LB
         {
             get
             {
@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public override bool MB
+        public bool MB
         {
             get
             {

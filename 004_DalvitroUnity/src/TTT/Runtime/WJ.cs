@@ -89,6 +89,16 @@ namespace Dalvitro.Unity.TTT.Runtime
             return a.BB;
         }
 
+        public static bool CB(WJ a, WJ b)
+        {
+            return a == b;
+        }
+
+        public static int EB(WJ a)
+        {
+            return a;
+        }
+
         #endregion
 
         #region Static methods

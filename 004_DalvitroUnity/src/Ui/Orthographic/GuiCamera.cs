@@ -5,6 +5,9 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
 using UnityEngine;
+using Camera = UnityEngine.Camera;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using Instance = Dalvitro.Unity.Widgets.Instance;
 using Object = UnityEngine.Object;
 
 namespace Dalvitro.Unity.Ui.Orthographic

@@ -2,6 +2,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.ProceduralAssets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Camera = UnityEngine.Camera;
 
 namespace Dalvitro.Unity.Ui.Orthographic
 {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Dalvitro.Unity.TTT.Runtime;
+using Material = UnityEngine.Material;
 
 namespace Dalvitro.Unity.TTT.Behaviours.Input
 {

@@ -1,6 +1,5 @@
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
-using Dalvitro.Unity.TTT.MiniGames.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 

@@ -4,11 +4,11 @@ namespace Dalvitro.Unity.TTT.Interfaces.Ui
 {
     /// <summary>
     /// Quick-game setup screen; disposable because it owns views and resources that must be
-    /// released.
+    /// released. The view is usable after animate-out finishes and oc runs.
     /// </summary>
     public interface IQuickGame : IView, IDisposable
     {
-        void AnimateOut(Action onComplete);
+        void AnimateOut(Action oc = null);
 
         void DisplayForDirectAccess();
     }

@@ -7,7 +7,6 @@ using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Models;
-using Dalvitro.Unity.TTT.Scenes.MainMenu.OldCareer;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.ViewModels;

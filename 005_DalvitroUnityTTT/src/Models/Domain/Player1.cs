@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Assets.Scripts.Localization;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Extensions;
 

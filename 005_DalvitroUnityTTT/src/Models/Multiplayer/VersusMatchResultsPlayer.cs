@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Models.Singles;
 using Dalvitro.Unity.TTT.Multiplayer.Services;
 
 namespace Dalvitro.Unity.TTT.Models.Multiplayer

@@ -1,5 +1,6 @@
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career;
 using Dalvitro.Unity.TTT.Widgets;

@@ -1,5 +1,6 @@
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Widgets;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu

@@ -1,6 +1,7 @@
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial;
 using Dalvitro.Unity.TTT.Widgets;
 

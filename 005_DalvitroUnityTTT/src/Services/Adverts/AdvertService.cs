@@ -3,7 +3,7 @@ using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Data.Datums;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Services.Adjust;

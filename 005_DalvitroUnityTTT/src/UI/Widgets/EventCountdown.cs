@@ -12,7 +12,7 @@ using UnityEngine;
 
 using Lanrimex.Unity.Core;
 
-using Point = Dalvitro.Unity.Widgets.Point;
+using Point = Dalvitro.Unity.Point;
 using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets {

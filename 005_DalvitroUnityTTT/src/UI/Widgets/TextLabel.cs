@@ -13,6 +13,7 @@ using Rect = UnityEngine.Rect;
 using TextAnchor = Dalvitro.Unity.TTT.Runtime.TextAnchor;
 using Vector2 = UnityEngine.Vector2;
 using Vector3 = UnityEngine.Vector3;
+using Material = UnityEngine.Material;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Instances = Dalvitro.Unity.TTT.Widgets.Instances;
+using Instances = Dalvitro.Unity.TTT.Instances;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Behaviours
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Interfaces.Ui;

@@ -20,6 +20,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
   using Lanrimex.Unity.Core;
   using Object = UnityEngine.Object;
   using UI;
+  using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
   public class OptionsController : IMainMenuChildController, ITrackableScreen
   {

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Data.Preferences;
+using static Dalvitro.Unity.TTT.Data.Preferences;
 using Dalvitro.Unity.TTT.Scenes.Match.ViewModels;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 

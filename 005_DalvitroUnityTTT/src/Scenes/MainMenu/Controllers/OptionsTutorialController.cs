@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Layouts;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Interfaces.Ui;

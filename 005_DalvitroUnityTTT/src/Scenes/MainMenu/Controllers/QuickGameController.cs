@@ -15,6 +15,7 @@ using Dalvitro.Unity.TTT.Scenes.MainMenu.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using IPlayer = Dalvitro.Unity.TTT.Models.Domain.IPlayer;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 {

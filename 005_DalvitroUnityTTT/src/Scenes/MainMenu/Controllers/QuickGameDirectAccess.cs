@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Widgets;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Models
+namespace Dalvitro.Unity.TTT.Scenes.MainMenu
 {
     /// <summary>
     /// Positions handed over when returning to the main menu.

@@ -6,7 +6,6 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
-using Material = Dalvitro.Unity.Widgets.Material;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 {

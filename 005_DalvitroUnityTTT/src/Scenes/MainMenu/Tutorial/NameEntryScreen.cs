@@ -1,7 +1,7 @@
 using Dalvitro.Unity.Behaviours.Inputs;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.UI;
@@ -12,7 +12,6 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Lanrimex.Unity.Core;
-using TutorialSettings = Dalvitro.Unity.TTT.Data.Settings.Tutorial;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 {
@@ -113,7 +112,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
         protected override void OnDisplay(Action oc)
         {
             // Marked viewed when display starts, not when the name is confirmed.
-            TutorialSettings.Viewed = true;
+            Data.Settings.Tutorial.Viewed = true;
 
             Display(oc).Asynchronously();
         }

@@ -1,12 +1,11 @@
 using System;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
-using Dalvitro.Unity.TTT.Scenes.Match.HUD;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons;
@@ -14,13 +13,11 @@ using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.AdvancedServe;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
-using Dalvitro.Unity.TTT.UI.Widgets.Buttons;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 
-using Material = Dalvitro.Unity.Widgets.Material;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 {

@@ -1,12 +1,12 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using System;
 using Lanrimex.Unity.Core;
-using Effects = Dalvitro.Unity.TTT.Audio.Sfx.Effects;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 // ReSharper disable LocalVariableHidesMember
 // ReSharper disable PrivateFieldCanBeConvertedToLocalVariable

@@ -7,7 +7,6 @@ using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using System;
-using TutorialSettings = Dalvitro.Unity.TTT.Data.Settings.Tutorial;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 {
@@ -44,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
         {
             Track.Screen(this);
             // The continue panel is added before Display so it is shown together with the menu.
-            if(TutorialSettings.HasCompletedAllLessons) {
+            if(Data.Settings.Tutorial.HasCompletedAllLessons) {
                 view.DisplayContinuePanel();
             }
             view.Display();
@@ -68,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 
         protected override void BackToLessonSelection()
         {
-            if (TutorialSettings.HasCompletedAllLessons) {
+            if (Data.Settings.Tutorial.HasCompletedAllLessons) {
                 view.DisplayContinuePanel();
             }
             view.DisplayMenuAgain();

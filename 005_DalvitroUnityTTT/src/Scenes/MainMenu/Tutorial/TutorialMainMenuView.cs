@@ -3,8 +3,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
     using System;
     using Extensions;
     using Match.Controllers;
-    using Models.Domain;
-    using Audio.Sfx;
+    using Dalvitro.Unity.TTT.Models.Domain;
+    using static Audio.Sfx;
     using Chains;
     using Interfaces.Ui;
     using MainMenu.Controllers.School;

@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors;

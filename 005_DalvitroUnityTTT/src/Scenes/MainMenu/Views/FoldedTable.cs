@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Models;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -10,6 +10,8 @@ using UnityEngine;
 using Lanrimex.Unity.Core;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;
 using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using Instance = Dalvitro.Unity.Widgets.Instance;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 {

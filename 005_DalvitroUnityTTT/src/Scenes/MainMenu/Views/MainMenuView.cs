@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     using Interfaces.Ui;
     using Match.Controllers;
     using Models;
-    using Models.Domain;
+    using Dalvitro.Unity.TTT.Models.Domain;
     using Dalvitro.Unity.TTT.Audio;
     using Dalvitro.Unity.TTT.Controllers;
     using Dalvitro.Unity.TTT.Translations;

@@ -1,3 +1,5 @@
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets.Messages;
+
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 {
   /// <summary>

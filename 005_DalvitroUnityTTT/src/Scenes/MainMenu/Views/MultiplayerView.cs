@@ -5,7 +5,6 @@ using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
-using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets.Infrastructure;
 using Dalvitro.Unity.TTT.UI.Temp;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;

@@ -17,6 +17,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     using static global::Dalvitro.Unity.TTT.Widgets.Fade;
     using Label = UI.Widgets.Label;
     using Resolution = global::Dalvitro.Unity.Widgets.Resolution;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
     /// <summary>
     /// Child screen of the options menu. Call LoadResources first; it builds every widget that

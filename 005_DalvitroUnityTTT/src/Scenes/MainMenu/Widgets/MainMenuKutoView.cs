@@ -5,7 +5,6 @@ using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Widgets.Miletix;
 using Dalvitro.Unity.Widgets;
-using Lanrimex.Unity.Broadcasting;
 using IPlayer = Dalvitro.Unity.TTT.Models.Domain.IPlayer;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets

@@ -7,6 +7,8 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using Instance = Dalvitro.Unity.Widgets.Instance;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
   /// <summary>

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.ProceduralAssets;
 using Dalvitro.Unity.TTT.UI;

@@ -12,7 +12,7 @@ using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.RemoteConfig;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Services.Adverts;
 

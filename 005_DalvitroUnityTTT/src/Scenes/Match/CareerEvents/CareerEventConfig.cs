@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.Widgets;
 

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Matches;
 using System;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents

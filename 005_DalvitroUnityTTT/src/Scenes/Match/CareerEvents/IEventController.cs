@@ -1,6 +1,5 @@
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Matches;
 using System;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents

@@ -1,15 +1,10 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Audio.Effects.Bundles;
-using Dalvitro.Unity.TTT.Audio.Music;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Enums;
 using Dalvitro.Unity.TTT.Interfaces;
-using Dalvitro.Unity.TTT.Models.Matches;
-using Dalvitro.Unity.TTT.Scenes.Environment.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay;

@@ -1,6 +1,5 @@
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Services.Decals;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using UnityEngine;
 

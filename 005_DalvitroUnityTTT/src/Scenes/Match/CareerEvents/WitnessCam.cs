@@ -1,17 +1,17 @@
 using System;
-using Dalvitro.Unity.TTT.Scenes.Match.Board;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
 {
   using Widgets;
+  using Dalvitro.Unity.Widgets;
 
   namespace LittleHouse
   {
     public class WitnessCam: IDisposable
     {
-      private readonly Widgets.Camera camera;
+      private readonly Unity.Widgets.Camera camera;
       private readonly IMaterialis frameMaterial;
       private readonly OverlayGroup instance;
       private readonly UnityEngine.Material material;
@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
       private LittleHouse house;
       private bool paused;
 
-      private static void ConfigureCamera(Widgets.Camera camera, UnityEngine.RenderTexture targetTexture)
+      private static void ConfigureCamera(Unity.Widgets.Camera camera, UnityEngine.RenderTexture targetTexture)
       {
         var component = camera.GameObject.GetComponent<UnityEngine.Camera>();
         // Clearing depth only keeps whatever was in the texture as background each frame.
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
       {
         // The texture is 300 by 200 pixels, matching the frame placed at 150, 100 at half scale.
         var size = (Size) new SSize(300f, 200f);
-        camera = new Widgets.Camera("WitnessCam");
+        camera = new Unity.Widgets.Camera("WitnessCam");
         targetTexture = new UnityEngine.RenderTexture((int) size.Width, (int) size.Height,
           24, UnityEngine.RenderTextureFormat.ARGB32);
         material = new UnityEngine.Material(Assets.Shaders.SelfIllum) {mainTexture = (UnityEngine.Texture) targetTexture};

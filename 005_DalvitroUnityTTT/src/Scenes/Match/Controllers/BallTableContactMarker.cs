@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

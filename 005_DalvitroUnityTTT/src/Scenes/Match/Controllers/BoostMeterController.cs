@@ -9,8 +9,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using TTT.Data;
     using TTT.Interfaces;
     using TTT.Interfaces.Ui;
-    using UI.InMatch;
     using Widgets;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
     /// <summary>
     /// Orchestrates the boost meters

@@ -4,7 +4,6 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Analytics;
     using Behaviours;
     using Extensions;
-    using Interfaces.Characters;
     using Interfaces.Ui;
     using Scenes.Match.Views;
     using Services;

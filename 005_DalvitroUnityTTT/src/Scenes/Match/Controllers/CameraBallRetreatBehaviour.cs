@@ -2,9 +2,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {
     using Behaviours;
     using Extensions;
-    using Scripts.Extensions;
     using UnityEngine;
     using Widgets;
+    using DalvitroBehaviour = Dalvitro.Unity.Behaviours.DalvitroBehaviour;
 
     /// <summary>
     /// Pulls the camera back along z, lifting it slightly, while the CPU returns a fast ball. In

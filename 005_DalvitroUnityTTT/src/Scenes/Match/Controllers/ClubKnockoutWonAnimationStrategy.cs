@@ -1,4 +1,4 @@
-using Assets;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.Widgets;

@@ -1,10 +1,8 @@
-using Assets;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Assets.Models.Career;
 using System;
-using Assets.Models.Career.Trophies;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

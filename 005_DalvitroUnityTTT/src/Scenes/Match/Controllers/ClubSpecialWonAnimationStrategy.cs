@@ -1,9 +1,7 @@
-using Assets;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Assets.Models.Career.Trophies;
-using Assets.Models.Career;
 using System;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers

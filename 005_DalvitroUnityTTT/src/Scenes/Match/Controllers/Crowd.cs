@@ -1,14 +1,11 @@
-using Dalvitro.Unity.Audio;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
-using Dalvitro.Unity.TTT.Scenes.Match.Views.ThirdPerson;
-using Dalvitro.Unity.TTT.Tournaments.Models;
 using System;
 using UnityEngine;
-using CrowdSfx = Dalvitro.Unity.TTT.Audio.Sfx.Crowd;
+using Sfx = Dalvitro.Unity.TTT.Audio.Sfx;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {
@@ -65,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void OnGameComplete(MatchBroadcastEvents.GameComplete e)
         {
-            clapEffect = CrowdSfx.Clap02();
+            clapEffect = Sfx.Crowd.Clap02();
             clapEffect.Play();
 
             clapEffect.FadeOut(5f);
@@ -75,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         protected virtual void OnHumanEntersArena(MatchBroadcastEvents.HumanEntersArena e)
         {
-            introEffect = isArenaLarge ? CrowdSfx.IntroLargeHall() : CrowdSfx.IntroSmallHall();
+            introEffect = isArenaLarge ? Sfx.Crowd.IntroLargeHall() : Sfx.Crowd.IntroSmallHall();
             introEffect.Play();
 
             Log(introEffect, "Human Entering Arena");
@@ -83,7 +80,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void OnHumanDisqualified(MatchBroadcastEvents.HumanDisqualified e)
         {
-            clapEffect = CrowdSfx.Clap04();
+            clapEffect = Sfx.Crowd.Clap04();
             clapEffect.Play();
 
             Log(clapEffect, "Disqualified");
@@ -91,7 +88,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void OnHumanForfeits(MatchBroadcastEvents.HumanForfeits e)
         {
-            clapEffect = CrowdSfx.Clap04();
+            clapEffect = Sfx.Crowd.Clap04();
             clapEffect.Play();
 
             Log(clapEffect, "Forfeits");
@@ -101,12 +98,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 6);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap01();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap06();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap09();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap19();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap21();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap01();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap06();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap09();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap19();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap21();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -118,14 +115,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 8);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap04();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap05();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap08();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap11();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap12();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap25();
-            else if (rnd == 6) clapEffect = CrowdSfx.Clap29();
-            else if (rnd == 7) clapEffect = CrowdSfx.Clap30();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap04();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap05();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap08();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap11();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap12();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap25();
+            else if (rnd == 6) clapEffect = Sfx.Crowd.Clap29();
+            else if (rnd == 7) clapEffect = Sfx.Crowd.Clap30();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -135,7 +132,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void OnHumanLosesMatch(MatchBroadcastEvents.HumanLosesMatch e)
         {
-            clapEffect = CrowdSfx.ApplauseLose();
+            clapEffect = Sfx.Crowd.ApplauseLose();
             clapEffect.Play();
 
             Log(clapEffect, "Lost Match");
@@ -145,16 +142,16 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 10);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap01();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap02();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap06();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap07();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap10();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 6) clapEffect = CrowdSfx.Clap17();
-            else if (rnd == 7) clapEffect = CrowdSfx.Clap19();
-            else if (rnd == 8) clapEffect = CrowdSfx.Clap20();
-            else if (rnd == 9) clapEffect = CrowdSfx.Clap22();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap01();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap02();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap06();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap07();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap10();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 6) clapEffect = Sfx.Crowd.Clap17();
+            else if (rnd == 7) clapEffect = Sfx.Crowd.Clap19();
+            else if (rnd == 8) clapEffect = Sfx.Crowd.Clap20();
+            else if (rnd == 9) clapEffect = Sfx.Crowd.Clap22();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -164,7 +161,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void OnHumanWinsMajorMatch(MatchBroadcastEvents.HumanWinsMajorMatch e)
         {
-            clapEffect = isArenaLarge ? CrowdSfx.ApplauseLarge() : CrowdSfx.ApplauseMedium();
+            clapEffect = isArenaLarge ? Sfx.Crowd.ApplauseLarge() : Sfx.Crowd.ApplauseMedium();
             clapEffect.Play();
 
             Log(clapEffect, "Won Major Match");
@@ -172,7 +169,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         protected virtual void OnHumanWinsMinorMatch(MatchBroadcastEvents.HumanWinsMinorMatch e)
         {
-            clapEffect = isArenaLarge ? CrowdSfx.ApplauseMedium() : CrowdSfx.ApplauseSmall();
+            clapEffect = isArenaLarge ? Sfx.Crowd.ApplauseMedium() : Sfx.Crowd.ApplauseSmall();
             clapEffect.Play();
 
             Log(clapEffect, "Won Minor Match");
@@ -182,13 +179,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 7);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap03();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap06();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap09();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap10();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap19();
-            else if (rnd == 6) clapEffect = CrowdSfx.Clap21();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap03();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap06();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap09();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap10();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap19();
+            else if (rnd == 6) clapEffect = Sfx.Crowd.Clap21();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -200,14 +197,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 8);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap02();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap03();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap07();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap10();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap17();
-            else if (rnd == 6) clapEffect = CrowdSfx.Clap21();
-            else if (rnd == 7) clapEffect = CrowdSfx.Clap23();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap02();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap03();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap07();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap10();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap17();
+            else if (rnd == 6) clapEffect = Sfx.Crowd.Clap21();
+            else if (rnd == 7) clapEffect = Sfx.Crowd.Clap23();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -219,13 +216,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 7);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap01();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap03();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap06();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap17();
-            else if (rnd == 5) clapEffect = CrowdSfx.Clap19();
-            else if (rnd == 6) clapEffect = CrowdSfx.Clap23();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap01();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap03();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap06();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap17();
+            else if (rnd == 5) clapEffect = Sfx.Crowd.Clap19();
+            else if (rnd == 6) clapEffect = Sfx.Crowd.Clap23();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play();
@@ -237,11 +234,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var rnd = UnityEngine.Random.Range(0, 5);
 
-            if (rnd == 0) clapEffect = CrowdSfx.Clap06();
-            else if (rnd == 1) clapEffect = CrowdSfx.Clap07();
-            else if (rnd == 2) clapEffect = CrowdSfx.Clap16();
-            else if (rnd == 3) clapEffect = CrowdSfx.Clap17();
-            else if (rnd == 4) clapEffect = CrowdSfx.Clap19();
+            if (rnd == 0) clapEffect = Sfx.Crowd.Clap06();
+            else if (rnd == 1) clapEffect = Sfx.Crowd.Clap07();
+            else if (rnd == 2) clapEffect = Sfx.Crowd.Clap16();
+            else if (rnd == 3) clapEffect = Sfx.Crowd.Clap17();
+            else if (rnd == 4) clapEffect = Sfx.Crowd.Clap19();
             else clapEffect = new NullSoundEffect();
 
             clapEffect.Play(0.8f); // wait

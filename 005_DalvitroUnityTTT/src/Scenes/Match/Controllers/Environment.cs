@@ -1,9 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers {
 
-    using global::Dalvitro.Unity.Coroutines;
     using global::Dalvitro.Unity.Behaviours.CameraControl;
     using global::Dalvitro.Unity.Extensions;
-    using global::Dalvitro.Unity.TTT.Behaviours.SkillsFramework.Components;
     using global::Dalvitro.Unity.TTT.Models;
     using global::Dalvitro.Unity.TTT.Scenes.Match.Behaviours;
     using global::Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors;

@@ -1,10 +1,7 @@
 using System;
 using System.Diagnostics;
 using Dalvitro.Unity.Behaviours.Inputs;
-using Dalvitro.Unity.Logging;
-using Dalvitro.Unity.TTT.Models.Matches;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
-using Dalvitro.Unity.TTT.Scenes.Match.Views.ThirdPerson;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

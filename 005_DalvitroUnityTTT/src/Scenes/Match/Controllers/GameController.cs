@@ -3,10 +3,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using System;
     using Audio;
     using BroadcastEvents;
-    using BroadcastListeners;
     using Chains;
     using Data;
-    using Events;
     using Extensions;
     using Interfaces.Ui;
     using Models;
@@ -17,10 +15,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Scenes.Match.Models;
     using Scenes.Match.Models.Behaviours.Events;
     using Scenes.Match.Widgets;
-    using Scenes.Match.Widgets.Experience;
     using Services;
     using Widgets;
-    using Widgets.Vignette;
+    using ArenaData = Dalvitro.Unity.TTT.Models.ArenaData;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
+    using MatchDetails = Dalvitro.Unity.TTT.Models.MatchDetails;
+    using UmpireGameState = Dalvitro.Unity.TTT.DTO.UmpireGameState;
 
     /// <summary>
     /// Controls one match for a human player and a computer player. It connects the ball, bats and

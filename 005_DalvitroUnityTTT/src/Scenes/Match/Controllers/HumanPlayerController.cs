@@ -1,11 +1,10 @@
 using System;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Behaviours.Inputs;
-using Dalvitro.Unity.BroadcastEvents;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;

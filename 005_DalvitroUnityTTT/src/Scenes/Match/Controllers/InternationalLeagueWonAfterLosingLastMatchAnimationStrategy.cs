@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Models.Matches;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers

@@ -1,7 +1,5 @@
 using System;
-using Assets;
-using Assets.Models.Career;
-using Assets.Models.Career.Trophies;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

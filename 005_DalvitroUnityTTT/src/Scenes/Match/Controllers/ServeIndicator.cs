@@ -1,15 +1,9 @@
 using System;
 using System.Collections;
-using Dalvitro.Unity.Audio;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Graphic.Fonts;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Product;
-using Dalvitro.Unity.TTT.Resources;
-using Dalvitro.Unity.TTT.Scenes.Program.Ui;
-using Dalvitro.Unity.Typography.Styles;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -3,13 +3,13 @@ using System.Collections;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.UI.Animate.Core;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
 using UI=Dalvitro.Unity.TTT.UI;
 using UnityEngine;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

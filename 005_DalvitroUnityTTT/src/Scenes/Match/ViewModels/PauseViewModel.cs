@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Models.Repositories;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -10,6 +9,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Core;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
     /// <summary>

@@ -10,6 +10,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
 using Graphic = Dalvitro.Unity.Ui.Orthographic.Graphic;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 {

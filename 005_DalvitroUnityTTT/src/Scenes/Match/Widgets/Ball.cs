@@ -4,11 +4,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Behaviours;
     using Controllers;
     using Controllers.CpuScripts;
-    using Unity.Diagnostics;
     using Unity.Extensions;
-    using Unity.Sound;
     using Unity.Widgets;
     using UnityEngine;
+    using Lanrimex.Core.Diagnostics;
 
 
     [Logger(LogLevels.None, "/logs/ball.log")]

@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Scenes.Match.Abstract;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Data;
 using Dalvitro.Unity.TTT.UI.Widgets;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets

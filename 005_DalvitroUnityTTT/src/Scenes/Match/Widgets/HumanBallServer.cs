@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 {
     using System;
-    using Behaviours.Inputs;
+    using Dalvitro.Unity.Behaviours.Inputs;
     using Extensions;
     using UnityEngine;
     using Widgets;

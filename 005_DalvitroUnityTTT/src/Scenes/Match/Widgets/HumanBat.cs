@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Audio;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours;

@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Audio;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Interfaces;

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 

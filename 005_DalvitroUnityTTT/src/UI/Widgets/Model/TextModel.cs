@@ -1,8 +1,9 @@
 using System.Collections.Generic;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.UI.Widgets.Model.Characters;
 using UnityEngine;
 using Lanrimex.Core.Design;
+using UsedImplicitlyAttribute = Dalvitro.Unity.Design.UsedImplicitlyAttribute;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets.Model
 {

@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021
 
-namespace Dalvitro.Unity.TTT
+namespace Dalvitro.Unity.TTT.Serializer
 {
 
     public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 
-namespace Dalvitro.Unity.TTT
+namespace Dalvitro.Unity.TTT.Serializer
 {
 	public sealed partial class TTTSerializer : TypeModel
 	{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace Dalvitro.Unity.TTT
+namespace Dalvitro.Unity.TTT.Serializer
 {
     public sealed partial class TTTSerializer : TypeModel
     {
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT
                             // registers it with the reader so reference tracking can resolve it.
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
                             }
                             var val = source.ReadString();
                             if (val != null)
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
                             }
                             var val = source.ReadString();
                             if (val != null)
@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
                             }
                             // Y is read as a 32-bit float, so it occupies 4 fixed bytes on the
                             // wire.
@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
                             }
                             source.SkipField();
                             break;
@@ -76,7 +76,8 @@ namespace Dalvitro.Unity.TTT
                 }
             }
             // An empty message with no fields still yields a new default instance, never null.
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState(), source);
+            return obj;
         }
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentGroupGameState obj, ProtoWriter dest)
@@ -95,7 +96,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.HasOpponent;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -104,7 +105,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.HasPlayer;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -114,7 +115,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Index;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -128,7 +129,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                         // Negative ints go through WriteInt32 as 10-byte varints, because they are
                         // not zigzag-encoded.
                         ProtoWriter.WriteInt32(item, dest);
@@ -152,7 +153,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.HasOpponent = val;
@@ -162,7 +163,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.HasPlayer = val;
@@ -172,7 +173,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Index = val;
@@ -182,7 +183,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
                             }
                             // Captures the current array so the new values can be appended after
                             // it.
@@ -202,7 +203,7 @@ namespace Dalvitro.Unity.TTT
                                 // HasSubValue returns false at the end of the packed block's
                                 // length. The EndSubItem call that follows checks that exactly
                                 // that many bytes were consumed.
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     list.Add(source.ReadInt32());
                                 }
@@ -231,14 +232,15 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
                             }
                             source.SkipField();
                             break;
                         }
                 }
             }
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentGroupGameState(), source);
+            return obj;
         }
 
         /// <summary>
@@ -256,7 +258,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Player1;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -265,7 +267,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Player2;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -285,7 +287,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Player1 = val;
@@ -295,7 +297,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Player2 = val;
@@ -305,14 +307,15 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
                             }
                             source.SkipField();
                             break;
                         }
                 }
             }
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState(), source);
+            return obj;
         }
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentPairGameState obj, ProtoWriter dest)
@@ -327,7 +330,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.HasPadding;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -336,7 +339,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.HasPlayer;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -345,7 +348,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Index;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -358,7 +361,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -379,7 +382,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.HasPadding = val;
@@ -389,7 +392,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.HasPlayer = val;
@@ -399,7 +402,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Index = val;
@@ -409,7 +412,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
                             }
                             var oldVal = obj.Players;
                             var list = new List<int>();
@@ -426,7 +429,7 @@ namespace Dalvitro.Unity.TTT
                             else
                             {
                                 var token = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     list.Add(source.ReadInt32());
                                 }
@@ -453,14 +456,15 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
                             }
                             source.SkipField();
                             break;
                         }
                 }
             }
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPairGameState(), source);
+            return obj;
         }
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState obj, ProtoWriter dest)
@@ -478,7 +482,7 @@ namespace Dalvitro.Unity.TTT
                 if (val.HasValue)
                 {
                     var value = val.GetValueOrDefault();
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -487,7 +491,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.FlagIndex;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -496,7 +500,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Id;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -505,7 +509,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.IsOpponent;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -514,7 +518,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.IsPadding;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -523,7 +527,7 @@ namespace Dalvitro.Unity.TTT
                 bool val = obj.IsPlayer;
                 if (val)
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteBoolean(val, dest);
                 }
             }
@@ -577,7 +581,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             // Any value present on the wire sets DefeatedInRound. If the field is
                             // absent, the property keeps the new instance's initial value.
@@ -589,7 +593,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.FlagIndex = val;
@@ -599,7 +603,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Id = val;
@@ -609,7 +613,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.IsOpponent = val;
@@ -619,7 +623,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.IsPadding = val;
@@ -629,7 +633,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadBoolean();
                             obj.IsPlayer = val;
@@ -639,7 +643,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadString();
                             // A null result leaves the current FullName untouched.
@@ -654,7 +658,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             var val = source.ReadString();
                             if (val != null)
@@ -668,7 +672,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             // The existing Stats object, if any, is passed in so the nested fields
                             // merge into it instead of replacing it. Its repeated arrays are
@@ -690,14 +694,15 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
                             }
                             source.SkipField();
                             break;
                         }
                 }
             }
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState(), source);
+            return obj;
         }
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentRoundGameState obj, ProtoWriter dest)
@@ -712,7 +717,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Number;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -753,7 +758,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
                             }
                             var val = source.ReadInt32();
                             obj.Number = val;
@@ -763,7 +768,7 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
                             }
                             var oldVal = obj.Pairs;
                             var list = new List<global::Dalvitro.Unity.TTT.DTO.TournamentPairGameState>();
@@ -800,14 +805,15 @@ namespace Dalvitro.Unity.TTT
                         {
                             if (obj == null)
                             {
-                                obj = ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
+                                ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
                             }
                             source.SkipField();
                             break;
                         }
                 }
             }
-            return obj ?? ProtoReader.NoteObject(new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
+            if (obj == null) ProtoReader.NoteObject(obj = new Dalvitro.Unity.TTT.DTO.TournamentRoundGameState(), source);
+            return obj;
         }
 
         /// <summary>
@@ -829,7 +835,7 @@ namespace Dalvitro.Unity.TTT
                     // arrays stay aligned after a round trip, as long as no array is null.
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -841,7 +847,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -853,7 +859,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -865,7 +871,7 @@ namespace Dalvitro.Unity.TTT
                 int val = obj.Played;
                 if (val != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(val, dest);
                 }
             }
@@ -876,7 +882,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }
@@ -888,7 +894,7 @@ namespace Dalvitro.Unity.TTT
                 {
                     foreach (int item in val)
                     {
-                        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                         ProtoWriter.WriteInt32(item, dest);
                     }
                 }

@@ -1,5 +1,5 @@
 #pragma warning disable CS0612, CS0618, CS1591, CS3021, IDE1006
-namespace Dalvitro.Unity.TTT
+namespace Dalvitro.Unity.TTT.Serializer
 {
     using global::System;
 

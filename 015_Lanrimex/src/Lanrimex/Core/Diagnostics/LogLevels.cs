@@ -8,6 +8,8 @@ namespace Lanrimex.Core.Diagnostics
         Debug = 0,
         Error = 1,
         Info = 2,
-        Warn = 3
+        Warn = 3,
+        None = 4,
+        All = 5
     }
 }

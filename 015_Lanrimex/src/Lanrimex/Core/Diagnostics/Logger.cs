@@ -1,7 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Core.Diagnostics
@@ -64,5 +65,79 @@ namespace Lanrimex.Core.Diagnostics
         public string FilePath { get; private set; }
         public LogLevels Level { get; private set; }
         public string NamePattern { get; private set; }
+    }
+
+    public class Logger
+    {
+        private readonly string name;
+        private readonly LogLevels level;
+
+        public Logger(Type type)
+        {
+            var attribute = type.GetCustomAttributes(typeof(LoggerAttribute), false).OfType<LoggerAttribute>().FirstOrDefault();
+            name = type.Name;
+            level = attribute == null ? LogLevels.Debug : attribute.Level;
+        }
+
+        public Logger(LoggerEntry entry)
+        {
+            name = entry.Type.Name;
+            level = entry.Level;
+        }
+
+        public void Debug(string format, params object[] args)
+        {
+            Write(LogLevels.Debug, format, args);
+        }
+
+        public void Debug(Func<string> message)
+        {
+            if (IsEnabled(LogLevels.Debug)) { Write(LogLevels.Debug, message()); }
+        }
+
+        public void Info(string format, params object[] args)
+        {
+            Write(LogLevels.Info, format, args);
+        }
+
+        public void Warn(string format, params object[] args)
+        {
+            Write(LogLevels.Warn, format, args);
+        }
+
+        public void Error(string format, params object[] args)
+        {
+            Write(LogLevels.Error, format, args);
+        }
+
+        public void Error(Exception exception, string format, params object[] args)
+        {
+            Write(LogLevels.Error, format, args);
+            Write(LogLevels.Error, exception.ToString());
+        }
+
+        public bool IsEnabled(LogLevels messageLevel)
+        {
+            return level == LogLevels.All || (level != LogLevels.None && Rank(messageLevel) >= Rank(level));
+        }
+
+        private static int Rank(LogLevels logLevel)
+        {
+            switch (logLevel)
+            {
+                case LogLevels.Info: return 1;
+                case LogLevels.Warn: return 2;
+                case LogLevels.Error: return 3;
+                default: return 0;
+            }
+        }
+
+        private void Write(LogLevels messageLevel, string format, params object[] args)
+        {
+            if (!IsEnabled(messageLevel)) { return; }
+            var message = args == null || args.Length == 0 ? format : format.Fill(args);
+            var category = messageLevel == LogLevels.Warn ? "WARNING" : messageLevel.ToString().ToUpperInvariant();
+            Trace.WriteLine("[{0}] {1}".Fill(name, message), category);
+        }
     }
 }

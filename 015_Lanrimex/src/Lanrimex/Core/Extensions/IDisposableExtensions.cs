@@ -1,5 +1,5 @@
 using System;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Core.Extensions
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 using System;
 
 namespace Lanrimex.Core.Extensions

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Core.Extensions
 {

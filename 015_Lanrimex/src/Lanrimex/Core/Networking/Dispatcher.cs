@@ -4,7 +4,7 @@ namespace Lanrimex.Core.Networking
     using System.Collections.Generic;
     using System.IO;
 
-    using Lanrimex.Core.Design;
+    using Dalvitro.Unity.Design;
     using Lanrimex.Core.Extensions;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Lanrimex.Core.Entities;
 
 namespace Lanrimex.Unity.Core
 {

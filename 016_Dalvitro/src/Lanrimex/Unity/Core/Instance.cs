@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Unity.Core

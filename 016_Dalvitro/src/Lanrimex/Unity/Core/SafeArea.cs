@@ -1,4 +1,4 @@
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Unity.Core
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Unity.Core
 {

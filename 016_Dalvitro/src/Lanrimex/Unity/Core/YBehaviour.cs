@@ -1,6 +1,6 @@
 using System.Reflection;
 using UnityEngine;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Unity.Core
 {

@@ -1,4 +1,4 @@
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Unity.Core

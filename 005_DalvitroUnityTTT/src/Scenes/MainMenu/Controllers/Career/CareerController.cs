@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Models;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Biddables;
 using Dalvitro.Unity.TTT.Controllers;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;

@@ -12,7 +12,7 @@ using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 using Dalvitro.Unity.TTT.Notifications;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career;

@@ -3,12 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Resources;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;
-using Resources = Dalvitro.Unity.TTT.Resources.Resources;
 using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career

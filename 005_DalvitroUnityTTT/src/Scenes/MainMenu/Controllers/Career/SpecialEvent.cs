@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Resources;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
     using System;
     using Dalvitro.Unity.Extensions;
-    using Dalvitro.Unity.TTT.Data.Settings;
+    using static Dalvitro.Unity.TTT.Data.Settings;
     using Dalvitro.Unity.TTT.Scenes.Match.Behaviours;
     using Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors;
     using Dalvitro.Unity.TTT.Scenes.Match.Controllers;

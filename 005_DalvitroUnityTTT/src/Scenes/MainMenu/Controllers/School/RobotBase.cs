@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
     using Dalvitro.Unity.Chains;
     using Dalvitro.Unity.Extensions;
     using Dalvitro.Unity.TTT.Audio;
-    using Dalvitro.Unity.TTT.Audio.Sfx;
+    using static Dalvitro.Unity.TTT.Audio.Sfx;
     using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
     using Dalvitro.Unity.Widgets;
     using UnityEngine;

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections;
-using Assets.Models.MainMenu.Arcade;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;

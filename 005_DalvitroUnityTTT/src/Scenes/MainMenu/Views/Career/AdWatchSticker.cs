@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
     using System;
-    using Data.Settings;
+    using static Data.Settings;
     using ViewModels.Career;
     using Dalvitro.Unity.TTT.Controllers;
     using Dalvitro.Unity.TTT.Extensions;

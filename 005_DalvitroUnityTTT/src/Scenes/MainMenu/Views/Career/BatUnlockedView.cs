@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Assets;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
@@ -23,7 +23,7 @@ using Vector3 = UnityEngine.Vector3;
 using WaitForSeconds = UnityEngine.WaitForSeconds;
 using Services = Dalvitro.Unity.Services.SL;
 using CameraClearFlags = UnityEngine.CameraClearFlags;
-using TTTAudio = Dalvitro.Unity.TTT.Audio.Sfx.Effects;
+using Sfx = Dalvitro.Unity.TTT.Audio.Sfx;
 using TTTEmbedded = Dalvitro.Unity.TTT.ProceduralAssets.Textures;
 using TempTranslationsProvider = Dalvitro.Unity.TTT.Interfaces.TempTranslationsProvider;
 using RenderTextureFormat = UnityEngine.RenderTextureFormat;
@@ -175,8 +175,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			// before the panel moves.
 			background.FadeTo(0.85f, time: 0.5f);
 
-			TTTAudio.EventUnlocked().Play();
-			TTTAudio.OptionsOverlayOpen().Play();
+			Sfx.Effects.EventUnlocked().Play();
+			Sfx.Effects.OptionsOverlayOpen().Play();
 
 			yield return new WaitForSeconds(0.2f);
 
@@ -188,7 +188,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			yield return new WaitForSeconds(0.7f);
 
-			TTTAudio.ChangeBat().Play();
+			Sfx.Effects.ChangeBat().Play();
 
 			// The lock tween runs for 0.3 seconds. Its completion callback removes the lock and
 			// only then starts the bat spinning, so the lock never shows on a spinning bat.
@@ -431,7 +431,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			backListener.Pop(OnClick);
 
-			TTTAudio.OptionsOverlayClose().Play(0.2f);
+			Sfx.Effects.OptionsOverlayClose().Play(0.2f);
 
 			background.FadeTo(0, time: 0.45f);
 

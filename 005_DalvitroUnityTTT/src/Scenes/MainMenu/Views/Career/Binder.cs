@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;

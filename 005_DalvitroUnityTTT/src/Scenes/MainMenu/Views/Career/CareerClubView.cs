@@ -4,7 +4,6 @@ using UnityEngine;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.TTT.Animations;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
-    using Assets.Animations.MainMenu;
+    using static Assets.Animations.MainMenu;
     using Interfaces;
     using System;
     using System.Collections;

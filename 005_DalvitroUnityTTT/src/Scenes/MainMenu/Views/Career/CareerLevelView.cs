@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
     using Services;
     using Dalvitro.Unity.Ui.Orthographic;
     using Dalvitro.Unity.TTT.Widgets;
-    using Point = Dalvitro.Unity.TTT.UI.Widgets.Point;
+    using Point = Dalvitro.Unity.Point;
     using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
     using Lanrimex.Unity.Core;
 

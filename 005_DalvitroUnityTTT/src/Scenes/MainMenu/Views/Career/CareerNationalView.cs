@@ -6,9 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 	using Ui.Orthographic;
 	using UnityEngine;
 	using Widgets;
-	using Widgets.Common;
 	using Extensions;
-	using Misc;
 
 	public class CareerNationalView : CareerLevelView
 	{

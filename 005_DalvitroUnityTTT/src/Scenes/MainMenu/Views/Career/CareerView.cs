@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes.TTT;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Interfaces.GameServices;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
@@ -9,12 +8,12 @@ using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
-using Dalvitro.Unity.TTT.Scriptables;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Temp;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 #pragma warning disable 0108
 

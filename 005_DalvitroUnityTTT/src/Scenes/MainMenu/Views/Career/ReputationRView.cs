@@ -1,11 +1,10 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
-	using Materials;
-	using Misc;
+	using static Materials;
 	using UnityEngine;
 	using Widgets;
-	using Widgets.Common;
 	using Extensions;
+	using Dalvitro.Unity.Widgets;
 
 	public class ReputationRView : Instance
 	{

@@ -1,14 +1,11 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
 	using System;
-	using UI.Controllers;
 	using UI.Widgets;
 	using Ui.Orthographic;
-	using Ui.Orthographic.Utility;
 	using Extensions;
 	using UnityEngine;
 	using Widgets;
-	using Widgets.Common;
 	using Lanrimex.Unity.Core;
 
 	/// <summary>

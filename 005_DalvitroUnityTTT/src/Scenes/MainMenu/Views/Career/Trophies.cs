@@ -20,6 +20,7 @@ using Material = UnityEngine.Material;
 using Rect = UnityEngine.Rect;
 using Texture2D = UnityEngine.Texture2D;
 using Vector3 = UnityEngine.Vector3;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {

@@ -19,6 +19,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Material = UnityEngine.Material;
 using Rect = UnityEngine.Rect;
 using Vector3 = UnityEngine.Vector3;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {

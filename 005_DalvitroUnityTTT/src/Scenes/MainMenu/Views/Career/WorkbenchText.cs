@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
     using System;
-    using Data.Settings;
+    using static Data.Settings;
     using Interfaces.GameServices;
     using Dalvitro.Unity.TTT.Extensions;
     using Dalvitro.Unity.Widgets;

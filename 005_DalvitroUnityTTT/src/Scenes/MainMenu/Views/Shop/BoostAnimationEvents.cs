@@ -1,5 +1,4 @@
 using UnityEngine;
-using Dalvitro.Utilities;
 using Lanrimex.Unity;
 using Dalvitro.Unity.TTT.Runtime;
 

@@ -2,7 +2,7 @@ using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
@@ -11,6 +11,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets.Messages
 {

@@ -8,8 +8,7 @@ using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Interfaces.Calculators;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.AccuracyZones

@@ -1,6 +1,4 @@
 using System;
-using Dalvitro.Interfaces;
-using Dalvitro.Unity.Core;
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 

@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.AccuracyZones
 {

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Analytics.Abstract;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
@@ -7,7 +6,7 @@ using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
 {

@@ -9,8 +9,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
     using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable.Rules;
     using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
     using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
-    using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Behaviour;
-    using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
+    using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
     using Dalvitro.Unity.TTT.Scenes.Match.Models;
     using Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Events;
     using Dalvitro.Unity.TTT.Scenes.Match.Widgets;

@@ -1,15 +1,11 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
 {
     using Dalvitro.Unity.Extensions;
-    using Dalvitro.Unity.TTT.Controllers.Bot;
     using Dalvitro.Unity.TTT.Data;
     using Dalvitro.Unity.TTT.Devices;
     using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;
-    using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human.QuickFeedback;
     using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human.Shots;
     using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-    using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Bats;
-    using Dalvitro.Unity.TTT.Widgets.HmdDevice;
     using Lanrimex.Unity.Core.Devices;
     using UnityEngine;
     using IDevice = Lanrimex.Unity.Core.Devices.IDevice;

@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
     using System;
     using Dalvitro.Unity.TTT.Data;
     using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
-    using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
+    using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
     using Resolution = Dalvitro.Unity.Widgets.Resolution;

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Utils;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse {
     /// <summary>

@@ -1,11 +1,10 @@
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.TTT.Interfaces.Models;
 using Dalvitro.Unity.Services;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse

@@ -5,7 +5,7 @@ using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse.Events;

@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Services.SL;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;

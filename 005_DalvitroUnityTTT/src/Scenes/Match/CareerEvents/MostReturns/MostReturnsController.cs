@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;

@@ -5,8 +5,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Environment;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
-using Dalvitro.Unity.TTT.Utils;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
     /// <summary>

@@ -3,7 +3,6 @@ using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules.Events;
-using Dalvitro.Unity.TTT.Utils;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;

@@ -2,13 +2,11 @@ using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Audio.Sfx;
-using Dalvitro.Unity.TTT.CareerEvents;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
-using Dalvitro.Unity.TTT.Widgets.Arenas.Filters;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 {

@@ -1,10 +1,9 @@
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.CareerEvents;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Models.Trophies;
+using static Dalvitro.Unity.TTT.Models.Trophies;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 

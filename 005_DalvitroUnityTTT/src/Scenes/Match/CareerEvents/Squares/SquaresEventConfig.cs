@@ -1,9 +1,6 @@
 using System;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Carousel;
-using Dalvitro.Unity.TTT.Widgets.Arenas.Filters;
-using Assets.Textures.Natives;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 {

@@ -5,13 +5,11 @@ using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon;
-using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon.Controllers.Recovery;
-using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon.Controllers.Serving;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human.Shots;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 using UnityEngine;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 

@@ -1,6 +1,6 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Science;
-using Dalvitro.Unity.TTT.Models.SetData.Cpu;
+using static Dalvitro.Unity.TTT.Models.SetData.Cpu;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.ShotFollowThroughs;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;

@@ -2,8 +2,6 @@ using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Common;
-using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon.Models.Scorers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Services.Adverts;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;

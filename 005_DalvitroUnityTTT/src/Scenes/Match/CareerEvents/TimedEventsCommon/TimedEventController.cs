@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using System;
     using Audio;
     using Chains;
-    using Data.Settings;
+    using static Data.Settings;
     using DTO;
     using Extensions;
     using Interfaces.Ui;

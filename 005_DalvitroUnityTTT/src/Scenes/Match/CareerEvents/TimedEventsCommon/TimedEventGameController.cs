@@ -2,7 +2,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
 {
     using System;
     using Data;
-    using Data.Settings;
+    using static Data.Settings;
     using Extensions;
     using Models;
     using Models.Behaviours.Events;

@@ -13,7 +13,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Widgets;
@@ -23,6 +23,7 @@ using EaseType = iTween.EaseType;
 using LoopType = iTween.LoopType;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
 {

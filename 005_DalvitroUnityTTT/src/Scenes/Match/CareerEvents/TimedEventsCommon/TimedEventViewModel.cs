@@ -1,4 +1,4 @@
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;

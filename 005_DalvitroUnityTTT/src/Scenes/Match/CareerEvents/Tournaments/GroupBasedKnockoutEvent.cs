@@ -5,7 +5,6 @@ using System.Linq;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Messages;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Data;

@@ -10,9 +10,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
     using MainMenu.ViewModels.Career;
     using Models.MatchPlay;
     using TTT.Models;
-    using TTT.Models.Trophies;
+    using static TTT.Models.Trophies;
     using Interfaces.Ui;
-    using Career = Data.Settings.Career;
+    using static Data.Settings;
 
     /// <summary>
     /// Shared flow for tournament events: starting, playing, restarting and replaying matches

@@ -6,8 +6,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts
 	using Models;
 	using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 	using UnityEngine;
-	using Lanrimex.Common.Utils;
 	using Dalvitro.Unity.TTT.Models;
+	using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 	public class CpuBatPositioner : CpuScript
 	{

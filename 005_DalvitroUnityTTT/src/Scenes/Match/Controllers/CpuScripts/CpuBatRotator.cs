@@ -2,7 +2,6 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts
 {
 	using System;
 	using Dalvitro.Unity.Extensions;
-	using Colliders;
 	using UnityEngine;
 	using Widgets;
     

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts
 {
-	using Diagnostics;
+	using Lanrimex.Core.Diagnostics;
 	using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services;
 	using Models;
 	using Widgets;

@@ -3,17 +3,6 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts
 	using Dalvitro.Unity.Extensions;
     using Widgets;
 
-    public interface ICpuScript
-    {
-	    void CollidedWithBall(ICpuBat bat);
-	    void Disable();
-	    void Enable(float delay = 0);
-	    void Pause();
-		void PostUpdate(ICpuBat bat);
-	    void Resume();
-	    void Update(ICpuBat bat);
-    }
-
     /// <summary>
     /// Update, PostUpdate and CollidedWithBall are dropped while the script is disabled. Pausing
     /// only sets a flag and pauses the timer, so subclasses must check paused themselves.

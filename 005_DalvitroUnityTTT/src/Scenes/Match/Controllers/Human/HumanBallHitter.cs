@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human
     /// Turns a bat swing near the ball into a launch. Input is gated by enabled, started, paused
     /// and existence checks.
     /// </summary>
-    [Logger(LogLevels.Info, defaultLogFolderSubpath: "/logs/humanBallHitter.log", inheritLogLevelFromParent: true)]
+    [Logger(LogLevels.Info, "/logs/humanBallHitter.log", aditivity: true)]
     public class HumanBallHitter
     {
         private readonly HumanBat bat;

@@ -1,11 +1,8 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay
 {
     using DTO;
-    using global::GameUi;
-    using GameUi.ScoreBoard;
     using Notifications;
     using States;
-    using States.FromDataModel;
     using Lanrimex.Core.Diagnostics;
     using System;
 

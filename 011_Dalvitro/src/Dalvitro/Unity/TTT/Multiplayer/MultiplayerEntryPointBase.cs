@@ -7,14 +7,12 @@ using Dalvitro.Unity.TTT.Multiplayer.Domain;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
-using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.DisplayPolicy;
-using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.ViewModels;
 using UnityEngine;
 using Object = System.Object;
 
 namespace Dalvitro.Unity.TTT.Multiplayer
 {
-    public abstract class MultiplayerEntryPointBase : EntryPoint
+    public abstract class MultiplayerEntryPointBase : Scenes.EntryPoint
     {
         private IMultiplayerEvent currEvent;
 

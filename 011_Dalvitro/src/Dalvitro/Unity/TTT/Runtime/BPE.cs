@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class BPE : APE
+    public sealed class BPQ : APE
     {
-        public BPE(UOE a) : base(a)
+        public BPQ(UOE a) : base(a)
         {
         }
 

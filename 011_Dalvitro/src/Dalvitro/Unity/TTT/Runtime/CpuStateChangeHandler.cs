@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// CPUの挙動を切り替えつつ、CPUコントローラのbotStateに通知するクラスです。
     /// </summary>
     [XWF(default(YWF), "/logs/cpuStateChangeHandler.log", false, "")]
-    public sealed class CpuStateChangeHandler : HJE, IDisposable
+    public sealed class CpuStateChangeHandler : HJQ, IDisposable
     {
         /// <summary>
         /// Subscriptions made in the constructor are held here so that Dispose releases them

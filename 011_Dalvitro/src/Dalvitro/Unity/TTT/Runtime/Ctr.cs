@@ -160,7 +160,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected override void CE() => this.inputMachine.TE();
     }
 
-    public sealed class IJE : HJE, IDisposable
+    public sealed class IJE : HJQ, IDisposable
     {
         public IJE()
         {

@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       QB = ballState;
       RB = cueBallState;
       LB = sessionLogs;
-      PB = new GNE(subscriptions, ubcArchive, 30, 3f);
+      PB = new GNQ(subscriptions, ubcArchive, 30, 3f);
       // Source events arriving after TB find OB null and are dropped by OnSourceEvent.
       ZC.YC.WC((Action<CS>) OnSourceEvent, subscriptions);
       ubcArchive.OC(new GTE(ballState.SB));

@@ -13,26 +13,26 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.context = context;
         }
 
-        public SAE YQ() => new UAE(context);
+        public SAQ YQ() => new UAE(context);
 
-        public SAE ZQ() => new VAE(context);
+        public SAQ ZQ() => new VAE(context);
 
-        public SAE AR() => new WAE(context);
+        public SAQ AR() => new WAE(context);
 
-        public SAE BR() => new XAE(context);
+        public SAQ BR() => new XAE(context);
 
-        public SAE CR() => new YAE(context);
+        public SAQ CR() => new YAE(context);
 
-        public SAE DR() => new ZAE(context);
+        public SAQ DR() => new ZAE(context);
 
-        public SAE ER() => new ABE(context);
+        public SAQ ER() => new ABE(context);
 
-        public SAE FR() => new BBE(context);
+        public SAQ FR() => new BBE(context);
 
-        public SAE GR() => new CBE(context);
+        public SAQ GR() => new CBE(context);
 
-        public SAE HR() => new DBE(context);
+        public SAQ HR() => new DBE(context);
 
-        public SAE IR() => new EBE(context);
+        public SAQ IR() => new EBE(context);
     }
 }

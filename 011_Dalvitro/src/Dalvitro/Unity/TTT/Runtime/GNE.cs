@@ -3,11 +3,11 @@ using Dalvitro.Unity.TTT.Multiplayer;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public sealed class GNE : OKE
+	public sealed class GNQ : OKE
 	{
 		private readonly Action<MME, Version> _onCompleted;
 
-		public GNE(MME target, Action<MME, Version> onCompleted, Action onCancelled, Action<string, Version> onFailed)
+		public GNQ(MME target, Action<MME, Version> onCompleted, Action onCancelled, Action<string, Version> onFailed)
 			: base(target, onCancelled, onFailed)
 		{
 			_onCompleted = onCompleted;

@@ -6,11 +6,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// Type 2 carrying exactly one byte.
 	/// </summary>
-	public sealed class JNE : AAB, XZ
+	public sealed class JNQ : AAB, XZ
 	{
 		private readonly byte _value;
 
-		public JNE(byte value)
+		public JNQ(byte value)
 		{
 			_value = value;
 		}
@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// <summary>
 		/// Consumes one byte from the reader.
 		/// </summary>
-		public JNE(DME reader)
+		public JNQ(DME reader)
 		{
 			_value = reader.EB();
 		}

@@ -121,7 +121,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			
 			JD(new TLD());
 			
-			// Every subscriber gets the same pending command object. In LQE both handlers for a
+			// Every subscriber gets the same pending command object. In LQQ both handlers for a
 			// player hang off this event, with statistics first and then StartTurn.
 			_commandIssued(_pendingCommand);
 		}
@@ -209,9 +209,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private EMD _pendingCommand;
 	}
 	
-	public sealed class LQE : IDisposable
+	public sealed class LQQ : IDisposable
 	{
-		public LQE(byte firstOption, byte secondOption, YJD firstPlayer, YJD secondPlayer)
+		public LQQ(byte firstOption, byte secondOption, YJD firstPlayer, YJD secondPlayer)
 		{
 			QID firstId = firstPlayer.FD, secondId = secondPlayer.FD;
 
@@ -923,9 +923,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 	}
 	
-	public sealed class UQE : ILE
+	public sealed class UQQ : ILE
 	{
-		public UQE()
+		public UQQ()
 		{}
 
 		public override byte RD
@@ -947,9 +947,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 	}
 	
-	public sealed class ARE
+	public sealed class ARQ
 	{
-		public ARE(XIB connection, MHB message, float timeout, Action onSuccess, Action onTimeout)
+		public ARQ(XIB connection, MHB message, float timeout, Action onSuccess, Action onTimeout)
 		{
 			_connection = connection;
 			_onSuccess = onSuccess;
@@ -1125,7 +1125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			Version remoteVersion = handshake.XF;
 			
 			// Only major and minor have to match. Builds that differ in build or revision numbers
-			// still reach KB, where XQE compares their build strings.
+			// still reach KB, where XQQ compares their build strings.
 			if(localVersion.Major == remoteVersion.Major
 				&& localVersion.Minor == remoteVersion.Minor)
 			{
@@ -1152,9 +1152,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private bool _isRunning;
 	}
 	
-	public sealed class XQE : WQE
+	public sealed class XQQ : WQE
 	{
-		public XQE(USE user, Action<USE, Version> onRemoteNewer, Action<USE, Version> onRemoteOlder, Action onSameBuild, Action onTimeout, Action<string, Version> onVersionMismatch) : base(user, onTimeout, onVersionMismatch)
+		public XQQ(USE user, Action<USE, Version> onRemoteNewer, Action<USE, Version> onRemoteOlder, Action onSameBuild, Action onTimeout, Action<string, Version> onVersionMismatch) : base(user, onTimeout, onVersionMismatch)
 		{
 			_onRemoteOlder = onRemoteOlder;
 			_onRemoteNewer = onRemoteNewer;
@@ -1235,9 +1235,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 	}
 	
-	public abstract class ZQE : QMB
+	public abstract class ZQQ : QMB
 	{
-		protected ZQE(Func<HD> factory) : base(factory)
+		protected ZQQ(Func<HD> factory) : base(factory)
 		{}
 
 		[FFAttribute]

@@ -1010,7 +1010,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		XEB CB(float start, float end);
 	}
-	public interface HJE : IDisposable
+	public interface HJQ : IDisposable
 	{
 		void FB();
 	}
@@ -1109,7 +1109,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		void MB(MHE item);
 	}
-	public interface SAE
+	public interface SAQ
 	{
 		Vector3 GN
 		{

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Host side of a found match; mirrors the guest flow but calls CreateMatchHost and builds a
     /// host session.
     /// </summary>
-    public sealed class SME : TZ, IDisposable
+    public sealed class SMQ : TZ, IDisposable
     {
         private readonly TC subscriptions;
         private readonly OBB connectionMembers;
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private VJE hostSession;
         private GAB match;
 
-        public SME (IBB data, OBB connect)
+        public SMQ (IBB data, OBB connect)
         {
             matchData = data;
             connectionMembers = connect;

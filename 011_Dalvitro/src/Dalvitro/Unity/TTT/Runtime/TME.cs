@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     TG = new INE ();
                     break;
                 case 2:
-                    TG = new JNE (reader);
+                    TG = new JNQ (reader);
                     break;
                 case 3:
                     TG = new KNE (reader);

@@ -10,11 +10,11 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class WIE : WDD, IDisposable
     {
         private readonly OIE core;
-        private readonly HJE voteViewModel;
+        private readonly HJQ voteViewModel;
 
         private WIE(
             OIE viewCore,
-            HJE voteViewModel
+            HJQ voteViewModel
         )
         {
             this.core = viewCore;

@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // Subscriptions are created here, and MK disposes them, so NN must run before MK.
             _subscriptions = IJ.BB<TC>(new TC(), this);
             _context.QC<INE>(OnPlayerTwoTarget, _subscriptions);
-            _context.QC<JNE>(OnPlayerTwoClaimsTarget, _subscriptions);
+            _context.QC<JNQ>(OnPlayerTwoClaimsTarget, _subscriptions);
             _context.QC<MNE>(OnPlayerTwoScore, _subscriptions);
         }
         /// <inheritdoc />
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             ApplyDeviceState(state);
         }
-        private void OnPlayerTwoClaimsTarget(JNE message)
+        private void OnPlayerTwoClaimsTarget(JNQ message)
         {
             var claimTime = _playerTwoClient.DB(message.ZE);
             FL.JB("P2ClaimsTarget:  {0:mm:ss.fff}  vs  {1:mm:ss.fff}", claimTime, VFG.AB);

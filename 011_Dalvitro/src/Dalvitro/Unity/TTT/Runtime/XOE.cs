@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public XOE(XIB a, WID b, FOB c, byte d, ushort e, FRC f, bool g = true) : base(b, c, d, e, f, g)
         {
-            PC = new BPE(this);
+            PC = new BPQ(this);
             QC = new CPE(this);
             RC = new DPE(this);
             // RC is the starting state.

@@ -6,14 +6,14 @@ namespace Dalvitro.Unity.TTT.Runtime {
   /// Details screen for one event: builds the title object with picture, panel, event type caption,
   /// title text and the per-event detail rows, then animates them in and out.
   /// </summary>
-  public sealed class FNE : ULE<CNE>, DNE {
+  public sealed class FNQ : ULE<CNE>, DNE {
     private readonly ZME m_eventTileDetailsForegroundVE;
     private readonly NRE m_connectEventWithResultDetailsGDO;
     private KI m_eventTitleGO;
     private QM m_backgroundSRGO;
     private QM m_pictureSRGO;
     private ZXC m_menuPanelAnimationVE;
-    public FNE(CNE i, ZME n, NRE o) : base(i) {
+    public FNQ(CNE i, ZME n, NRE o) : base(i) {
       m_eventTileDetailsForegroundVE = n;
       m_connectEventWithResultDetailsGDO = o;
       // Registers this screen back on the owning object, so it must run after base(i) has stored

@@ -4,10 +4,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
   /// <summary>
   /// Detail rows for an event type screen: arena, event type, game style and special guest.
   /// </summary>
-  public sealed class INE : FNC {
+  public sealed class INQ : FNC {
     private readonly TMC m_pointsTVC;
     private readonly URE m_connectRunningGDO;
-    public INE(TMC i, URE n) {
+    public INQ(TMC i, URE n) {
       m_pointsTVC = i;
       m_connectRunningGDO = n;
     }

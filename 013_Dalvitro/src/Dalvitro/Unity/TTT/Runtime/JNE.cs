@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     public JNE(TMC i, URE n) {
       set_RB(n.get_LB().get_LB());
       set_SB(UG.CB(new UG(204f, 0f)));
-      set_MB(new INE(i, n));
+      set_MB(new INQ(i, n));
     }
     public static JNE XB(FAC i, URE n) {
       var details = new JNE(new TMC { EB = WYC.FC(((QZB)i).WB).WC, FB = i.UC, GB = i.VC, HB = i.WC }, n);

@@ -4,10 +4,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
   /// <summary>
   /// Detail rows for a coaching session: arena, session coach and session details.
   /// </summary>
-  public sealed class KNE : FNC {
+  public sealed class KNQ : FNC {
     private readonly UMC m_pointsTVC;
     private readonly URE m_connectRunningGDO;
-    public KNE(UMC i, URE n) {
+    public KNQ(UMC i, URE n) {
       m_pointsTVC = i;
       m_connectRunningGDO = n;
     }

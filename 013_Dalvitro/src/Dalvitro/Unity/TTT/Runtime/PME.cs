@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Holds the detail panel's texts, icon and vertical offsets for one journey stop, built fresh
     /// through Create or rebuilt from a saved FQD.
     /// </summary>
-    public sealed class PME
+    public sealed class PMQ
     {
         readonly SRE Data;
         readonly string DetailsFormat;
@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Restores a panel from saved state. Data and DetailsFormat stay unset here, so
         /// DetailsText and the Configure methods need an instance made by Create.
         /// </summary>
-        public PME(
+        public PMQ(
             FQD saved, 
             int[] multiSelectHazardIds)
         {
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             MultiSelectHazardIds = multiSelectHazardIds;
         }
 
-        PME(
+        PMQ(
             string title,
             VVC type,
             int value,
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Takes the value, max and min from the journey and the count from global state; choice
         /// defaults to empty, which still gives a pair of quotes.
         /// </summary>
-        public static PME Create(
+        public static PMQ Create(
             PKB journey,
             string title,
             VVC type,
@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             SRE data,
             string choice = "")
         {
-            return new PME(
+            return new PMQ(
                 title,
                 type,
                 journey.HB,

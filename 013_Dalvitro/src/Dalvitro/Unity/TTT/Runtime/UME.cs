@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Controller for the event detail screen. It drives opening, the state view, the hazard detail
     /// view and the way back.
     /// </summary>
-    public sealed class UME : CZB<
+    public sealed class UMQ : CZB<
         VME>
     {
         readonly Action Return;
@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         GQB Strippers;
         IHD.FHD TransitionTime;
 
-        public UME(
+        public UMQ(
             Action returnEvent, 
             KW hazard,
             QZB data, 
@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     ImageSaver = BNE.XB(mode, requisites);
                     break;
                 case EAC mode:
-                    ImageSaver = HNE.XB(mode, requisites);
+                    ImageSaver = HNQ.XB(mode, requisites);
                     break;
                 case FAC mode:
                     ImageSaver = JNE.XB(mode, requisites);

@@ -6,13 +6,13 @@ namespace Dalvitro.Unity.TTT.Runtime;
 /// <summary>
 /// Rank and score entry: a heading, then name and score labels with values lined up in one column.
 /// </summary>
-public sealed class YQE : XOC
+public sealed class YQQ : XOC
 {
 	private readonly LOC _entry;
 
 	private readonly LXE _texts;
 
-	public YQE(LOC entry, LXE texts)
+	public YQQ(LOC entry, LXE texts)
 	{
 		_entry = entry;
 		_texts = texts;

@@ -11,7 +11,7 @@ public sealed class ZQE : QQE
 	{
 		RB = texts.JB.IB;
 		SB = MG.CB(new MG(204f, 105f));
-		MB = new YQE(entry, texts);
+		MB = new YQQ(entry, texts);
 	}
 
 	/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Design;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -8,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Builds an ad tag entry for a provider; the condition and factory receive the entry being
         /// built.
         /// </summary>
-        [NVF]
+        [UsedImplicitly]
         VZF DB(int providerOrder, Func<VZF, Boolean> condition,
             Func<VZF, IAG> factory);
     }

@@ -1,3 +1,5 @@
+using Dalvitro.Unity.Design;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     public sealed class IBG
@@ -37,20 +39,20 @@ namespace Dalvitro.Unity.TTT.Runtime
             cachedRect = rect;
         }
 
-        [NVF]
+        [UsedImplicitly]
         public IBG()
         {
             cachedRect = null;
         }
 
-        [NVF]
+        [UsedImplicitly]
         public int FB
         {
             get { return top; }
             private set { top = value; }
         }
 
-        [NVF]
+        [UsedImplicitly]
         public int GB
         {
             get { return left; }
@@ -74,14 +76,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        [NVF]
+        [UsedImplicitly]
         public int IB
         {
             get { return right; }
             private set { right = value; }
         }
 
-        [NVF]
+        [UsedImplicitly]
         public int JB
         {
             get { return bottom; }

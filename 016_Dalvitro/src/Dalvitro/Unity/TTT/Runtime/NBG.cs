@@ -1,9 +1,11 @@
+using Dalvitro.Unity.Design;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// Static screen metrics; every property stays at its default until HB has run.
     /// </summary>
-    [NVF]
+    [UsedImplicitly]
     public static class NBG
     {
         private static float scale;
@@ -17,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// HB must run before reading any property, and again whenever the screen size changes.
         /// </summary>
-        [NVF]
+        [UsedImplicitly]
         public static void HB(int screenWidth, int screenHeight, bool hasNotch, XAG provider)
         {
             OB = screenWidth;
@@ -177,7 +179,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Distance from the safe area's right edge to the reference width.
         /// </summary>
-        [NVF]
+        [UsedImplicitly]
         public static float QB
         {
             get { return SB - RB.LB; }

@@ -2,6 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     #region Using Directives
 
+    using Dalvitro.Unity.Design;
     using UnityEngine;
 
     #endregion
@@ -9,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     ///     Provides resolution utility methods for handling adaptive screen reizing.
     /// </summary>
-    [DIF]
+    [PublicAPI]
     public static class WNF
     {
         #region Static Fields
@@ -70,7 +71,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #region Static Methods
 
-        [DIF]
+        [PublicAPI]
         public static void GB(int currentWidth, int currentHeight, bool limitResolution)
         {
             // Screen size is stored first because DetectAspectRatio and CalculateTargetResolution

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Unity.Core.Natives
 {

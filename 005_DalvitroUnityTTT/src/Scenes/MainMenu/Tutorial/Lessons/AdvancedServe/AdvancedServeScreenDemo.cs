@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Science;
-using Dalvitro.Unity.TTT.Actors.Pucky.Widgets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;

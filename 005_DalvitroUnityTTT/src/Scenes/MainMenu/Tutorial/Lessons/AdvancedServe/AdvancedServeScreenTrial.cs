@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx.Effects;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns;

@@ -1,21 +1,16 @@
 using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Actors.Pucky.Widgets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
-using Dalvitro.Unity.TTT.Scenes.Match.State;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Scores;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Unity.Core.Audio;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
-using Profile = Dalvitro.Unity.TTT.Data.Settings.Profile;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns
 {

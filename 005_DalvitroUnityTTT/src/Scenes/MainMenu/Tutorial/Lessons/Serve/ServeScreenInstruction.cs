@@ -2,7 +2,6 @@ using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;
 using UnityEngine;
-using Lanrimex.Unity.Core.Audio;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Serve
 {

@@ -2,20 +2,16 @@ using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Science;
-using Dalvitro.Unity.TTT.Actors.Pucky.Widgets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Unity.Core.Audio;
-using ISfx = Dalvitro.Unity.TTT.Audio.ISfx;
 using Instance = Dalvitro.Unity.Widgets.Instance;
-using ITextWidget = Dalvitro.Unity.Widgets.ITextWidget;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Spin
 {

@@ -2,7 +2,6 @@ using Dalvitro.Unity.Ui.Orthographic.List;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Extensions;
-using Dalvitro.Unity.TTT.Factories;
 using Dalvitro.Unity.TTT.Translations;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;

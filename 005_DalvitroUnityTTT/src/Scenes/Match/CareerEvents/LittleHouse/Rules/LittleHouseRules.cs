@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse.Rules
             TheBallIsServedHasBouncedOnceAndThenHitTheNet = new ExpiringRuleState("TheBallIsServedHasBouncedOnceAndThenHitTheNet", 2, TimeoutCallback);
             WeAreReadyForService = new RuleState("WeAreReadyForService");
         }
-        [LoggerAttribute(LogLevels.All, "/logs/littleHouseRulesStates.log"), LoggerAttribute(LogLevels.All, "/logs/umpireAllInOne.log", prefix: "[Rules ]"), LoggerAttribute(LogLevels.All, "/logs/rulesStates.log")]
+        [LoggerAttribute(LogLevels.All, "/logs/littleHouseRulesStates.log"), LoggerAttribute(LogLevels.All, "/logs/umpireAllInOne.log", namePattern: "[Rules ]"), LoggerAttribute(LogLevels.All, "/logs/rulesStates.log")]
         public class ExpiringRuleState : RuleState
         {
             private readonly Timer timer;

@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Cpu
 
 
         #region State declarations
-        [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Off, path: "/logs/cpuBehaviourStates.log")]
+        [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.None, filePath: "/logs/cpuBehaviourStates.log")]
         public class CpuBehaviourState : State
         {
             public CpuBehaviourState(string name) : base(name)

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Cpu
     /// <summary>
     /// Logging for this class is off. Changing the level turns on its debug lines.
     /// </summary>
-    [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Off, path: "/logs/cpuBehaviourStates.log")]
+    [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.None, filePath: "/logs/cpuBehaviourStates.log")]
     public class CpuBehaviourProxy
     {
         /// <summary>

@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Human
         /// State type for the human phases. It logs to a separate file from the CPU states, and
         /// logging is off.
         /// </summary>
-        [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Off, path: "/logs/humanBehaviourStates.log")]
+        [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.None, filePath: "/logs/humanBehaviourStates.log")]
         public class HumanBehaviourState : State
         {
             public HumanBehaviourState(string name) : base(name)

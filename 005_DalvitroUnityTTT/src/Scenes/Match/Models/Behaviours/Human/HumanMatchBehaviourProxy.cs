@@ -4,7 +4,7 @@ using Lanrimex.Core.Diagnostics;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Human
 {
-	[Logger( LogLevels.OFF, "/logs/humanBehaviourStates.log" )]
+	[Logger( LogLevels.None, "/logs/humanBehaviourStates.log" )]
 	public class HumanMatchBehaviourProxy: IHumanBehaviour
 	{
 		public event Action<string, string> EnteringNewState

@@ -1,4 +1,4 @@
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Notifications;
+using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Notifications;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents
 {

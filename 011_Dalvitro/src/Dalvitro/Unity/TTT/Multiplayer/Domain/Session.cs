@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Context;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Interfaces.GameServices;

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using Dalvitro.Unity.TTT.Assets.Fonts;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.LocalLobby
 {

@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Multiplayer.Domain;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Extensions;

@@ -1,9 +1,9 @@
 using System;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

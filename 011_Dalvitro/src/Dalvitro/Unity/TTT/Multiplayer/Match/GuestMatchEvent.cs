@@ -11,7 +11,7 @@ using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
-using Dalvitro.Unity.UnityInstances;
+using static Dalvitro.Unity.UnityInstances;
 
 using Lanrimex.Core.Extensions;
 

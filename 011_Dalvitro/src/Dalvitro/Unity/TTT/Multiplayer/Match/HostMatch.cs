@@ -1,11 +1,11 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Design;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Instances;
+using static Dalvitro.Unity.TTT.Instances;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
@@ -17,6 +17,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 using Dalvitro.Unity.TTT.Scenes.Match;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours.CollisionDetectors;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
@@ -37,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         private readonly HostBallTableContactMarker contactMarker;
         private readonly ActionsToken disposeToken;
         private readonly INetwork network;
-        private readonly Notifications p1Notifications;
+        private readonly Scenes.Match.Controllers.Notifications p1Notifications;
         private readonly P2Notifications p2Notifications;
         private readonly IPlayerController p1Controller;
         private readonly HostProxyPlayerController p2Controller;
@@ -86,7 +87,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             umpireMediator.StartTheMatch();
 
             var crowd = new ProxyCrowd(disposeToken, network);
-            p1Notifications = new Notifications();
+            p1Notifications = new Scenes.Match.Controllers.Notifications();
             p2Notifications = new P2Notifications(crowd);
             p1Notifications.Record.Player1(p1Controller.Player);
             // Each notification set records from its own player's point of view, so player 2's set

@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Behaviours;
-using Dalvitro.Unity.Context;
-using Dalvitro.Unity.Scenes.Widgets;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;

@@ -1,10 +1,9 @@
 using System;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Behaviours.Inputs;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Instances;
+using static Dalvitro.Unity.TTT.Instances;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.UI;
@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
 			// The fade runs 0.6s but only 0.5s is waited, so the move-in overlaps the last tenth
 			// of the fade.
-			title.FadeTo(to: 1f, time: 0.6f, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
+			title.FadeTo(alpha: 1f, time: 0.6f, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
 			yield return new WaitForSeconds(0.5f);
 
 			yield return AnimateIn(0.85f).Asynchronously();
@@ -127,7 +127,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 			camera.Zoom(targetFov, overTime: t, atTime: 0f, easeType: iTween.EaseType.easeInOutQuad, iTweenName: "MatchWinner.Zoom");
 
 			title.MoveTo(time: t, y: (float)(PY)50f, easeType: iTween.EaseType.linear);
-			title.ScaleTo(to: titleScale, time: t, easeType: iTween.EaseType.linear);
+			title.ScaleTo(scale: titleScale, time: t, easeType: iTween.EaseType.linear);
 
 			Environment.Arena.FadeTo(t * 0.7f, 0.2f);
 

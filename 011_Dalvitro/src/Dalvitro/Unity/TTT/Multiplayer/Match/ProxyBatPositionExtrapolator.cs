@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using System;
 using UnityEngine;

@@ -4,6 +4,7 @@ using System;
 
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay;
 

@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
 	/// Each message is framed as one code byte, a two-byte length, then that many payload bytes, so
 	/// a frame is never shorter than three bytes.
 	/// </summary>
-	[Logger("/logs/messageSerialiser.log")]
+	[Logger(LogLevels.None, "/logs/messageSerialiser.log")]
 	public class MessageSerialiser : IMessageSerialiser
 	{
 		/// <summary>

@@ -251,6 +251,46 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
 			Send( command );
 		}
 
+		public IDisposeToken Synchronise<T>( T command, float timeOut, Action onSucceess, Action onTimeOut = null, bool critical = false ) where T : INeedAcknowledging
+		{
+			// Both peers send the same command; each side succeeds once its own command is
+			// acknowledged and the peer's has arrived. Disposing the token drops both outcomes.
+			var token = new ActionsToken();
+			var ended = false;
+			var acknowledged = false;
+			var received = false;
+			token.Add( () => ended = true );
+
+			Action succeedWhenBothDone = () =>
+			{
+				if ( ended || !acknowledged || !received ) return;
+				ended = true;
+				onSucceess();
+			};
+			Action timedOut = () =>
+			{
+				if ( ended ) return;
+				ended = true;
+				onTimeOut.InvokeIfNotNull();
+			};
+
+			if ( critical ) RegisterCriticalCommand( command );
+
+			AutoAcknowledge<T>( c =>
+			{
+				received = true;
+				succeedWhenBothDone();
+			} ).TimeOutAfter( timeOut, timedOut ).Run();
+
+			Execute( command ).OnAcknowledged( () =>
+			{
+				acknowledged = true;
+				succeedWhenBothDone();
+			} ).TimeOutAfter( timeOut, timedOut ).Run();
+
+			return token;
+		}
+
 		public void SubscribeTo<T>( Action<T> subscriber, IDisposer token = null ) where T : IMessage
 		{
 			if ( subscribers == null ) subscribers = new Dictionary<Type, ArrayList>();

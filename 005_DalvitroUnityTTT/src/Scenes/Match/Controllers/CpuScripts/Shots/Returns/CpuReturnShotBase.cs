@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Models;
 using Dalvitro.Unity.Science;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.ShotFollowThroughs;

@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Positioning;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using UnityEngine;
 

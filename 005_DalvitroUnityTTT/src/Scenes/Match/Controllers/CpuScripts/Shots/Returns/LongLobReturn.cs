@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Science;
-using Dalvitro.Unity.TTT.Controllers.CpuScripts.Shots;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.ShotFollowThroughs;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Architecture;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns {
 	/// <summary>

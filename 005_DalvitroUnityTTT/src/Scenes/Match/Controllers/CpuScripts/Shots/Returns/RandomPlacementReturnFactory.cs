@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Managers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using UnityEngine;
 

@@ -1,8 +1,7 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Science;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Models.SetData;
-using Dalvitro.Unity.TTT.Scenes.Match.Managers;
+using static Dalvitro.Unity.TTT.Models.SetData;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using UnityEngine;
 

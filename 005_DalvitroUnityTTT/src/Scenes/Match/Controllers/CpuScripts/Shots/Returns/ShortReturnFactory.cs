@@ -1,6 +1,5 @@
 using Dalvitro.Unity.Design;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Managers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using UnityEngine;
 

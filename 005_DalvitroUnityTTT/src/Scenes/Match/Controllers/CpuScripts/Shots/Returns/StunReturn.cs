@@ -1,6 +1,5 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Positioning;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using UnityEngine;
 

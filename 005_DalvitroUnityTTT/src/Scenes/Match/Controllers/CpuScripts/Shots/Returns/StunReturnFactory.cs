@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Architecture;
 using Dalvitro.Unity.Design;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 

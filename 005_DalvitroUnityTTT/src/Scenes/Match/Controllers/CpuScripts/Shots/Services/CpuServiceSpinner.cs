@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Services.BallSpinners;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services {

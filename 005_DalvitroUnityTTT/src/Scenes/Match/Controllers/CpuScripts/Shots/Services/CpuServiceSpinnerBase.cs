@@ -1,5 +1,4 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Scenes.Match.Services.BallSpinners;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
 

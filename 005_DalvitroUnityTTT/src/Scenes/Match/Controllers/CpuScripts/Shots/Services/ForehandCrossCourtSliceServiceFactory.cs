@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Architecture;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services {

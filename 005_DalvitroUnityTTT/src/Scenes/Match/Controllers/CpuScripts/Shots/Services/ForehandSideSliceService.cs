@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Models;
 	using Science;
 	using Scenes.Match.Models;
-	using TTT.Models.SetData;
+	using static TTT.Models.SetData;
 	using UnityEngine;
 
 	/// <summary>

@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Extensions;
 	using Models;
 	using Science;
-	using TTT.Models.SetData;
+	using static TTT.Models.SetData;
 	using UnityEngine;
 
 	/// <summary>

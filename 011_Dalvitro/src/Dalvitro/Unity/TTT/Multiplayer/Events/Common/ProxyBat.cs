@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Models.SetData;
+using static Dalvitro.Unity.TTT.Models.SetData;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

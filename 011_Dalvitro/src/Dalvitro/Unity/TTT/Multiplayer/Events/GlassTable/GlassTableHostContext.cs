@@ -3,7 +3,6 @@ using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.States.Common;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.States.Host;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking;
-using Dalvitro.Unity.TTT.Multiplayer.Utilities;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
 {

@@ -4,6 +4,7 @@ using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 {

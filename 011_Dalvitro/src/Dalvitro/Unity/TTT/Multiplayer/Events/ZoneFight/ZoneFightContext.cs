@@ -1,5 +1,6 @@
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain;
+using Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.States;
 using Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.States.Common;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;

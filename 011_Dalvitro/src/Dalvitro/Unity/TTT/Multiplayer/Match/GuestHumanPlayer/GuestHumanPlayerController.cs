@@ -1,10 +1,10 @@
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
-using Dalvitro.Unity.TTT.Multiplayer.CollectedData;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human.Shots;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Events;
 using Lanrimex.Core.Extensions;

@@ -6,6 +6,7 @@ using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.BatPositionStrategies;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.Multiplayer.Events.Common;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;

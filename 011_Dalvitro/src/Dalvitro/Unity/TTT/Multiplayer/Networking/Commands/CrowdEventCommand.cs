@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Event = (ProxyCrowdEvents) d.GetByte();
         }
 
+        public const byte IntroducingCode = Codes.CrowdEventCommand;
         public override byte Code {
             get { return Codes.CrowdEventCommand; }
         }

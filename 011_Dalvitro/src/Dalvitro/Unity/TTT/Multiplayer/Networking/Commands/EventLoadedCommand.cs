@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
         public EventLoadedCommand() {}
         public EventLoadedCommand(byte[] bytes) : base(bytes) {}
 
+        public const byte IntroducingCode = Codes.EventLoaded;
         public override byte Code {
             get { return Codes.EventLoaded; }
         }

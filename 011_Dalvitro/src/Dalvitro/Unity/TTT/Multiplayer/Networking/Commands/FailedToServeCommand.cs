@@ -30,6 +30,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
+        public const byte IntroducingCode = 18;
         public override byte Code
         {
             get { return 18; }

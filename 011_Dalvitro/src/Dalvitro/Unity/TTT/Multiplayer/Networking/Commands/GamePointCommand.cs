@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     /// </summary>
     public class GamePointCommand : Command
     {
+        public const byte IntroducingCode = 22;
         public override byte Code
         {
             get { return 22; }

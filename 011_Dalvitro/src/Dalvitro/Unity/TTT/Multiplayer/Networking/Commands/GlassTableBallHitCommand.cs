@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Lanrimex.Core.Extensions;
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
     public class GlassTableBallHitCommand : Command {
@@ -27,6 +28,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Velocity = d.GetVector3();
         }
 
+        public const byte IntroducingCode = Message.Codes.GlassTableBallHitCommand;
         public override byte Code {
             get { return Message.Codes.GlassTableBallHitCommand; }
         }

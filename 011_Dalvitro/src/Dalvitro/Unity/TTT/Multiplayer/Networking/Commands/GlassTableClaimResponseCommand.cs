@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             IsStrikeAllowed = d.GetBool();
         }
 
+        public const byte IntroducingCode = Codes.GlassTableClaimResponseCommand;
         public override byte Code {
             get { return Codes.GlassTableClaimResponseCommand; }
         }

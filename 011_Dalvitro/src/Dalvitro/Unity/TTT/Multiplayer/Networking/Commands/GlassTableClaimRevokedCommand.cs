@@ -15,6 +15,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             ClaimId = d.GetUInt16();
         }
 
+        public const byte IntroducingCode = Codes.GlassTableClaimRevokedCommand;
         public override byte Code {
             get { return Codes.GlassTableClaimRevokedCommand; }
         }

@@ -19,6 +19,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             HitTime = DateTime.FromBinary(d.GetInt64());
         }
 
+        public const byte IntroducingCode = Codes.GlassTableClaimTargetCommand;
         public override byte Code {
             get { return Codes.GlassTableClaimTargetCommand; }
         }

@@ -12,6 +12,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Score = d.GetUInt32();
         }
 
+        public const byte IntroducingCode = Codes.GlassTableResultsCommand;
         public override byte Code {
             get { return Codes.GlassTableResultsCommand; }
         }

@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Score = d.GetUInt32();
         }
 
+        public const byte IntroducingCode = Codes.GlassTableTargetHitCommand;
         public override byte Code {
             get { return Codes.GlassTableTargetHitCommand; }
         }

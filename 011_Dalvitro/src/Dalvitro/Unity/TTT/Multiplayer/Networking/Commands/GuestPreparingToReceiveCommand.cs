@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     {
         #region Overrides of Command
 
+        public const byte IntroducingCode = 16;
         public override byte Code
         {
             get { return 16; }

@@ -16,6 +16,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             GlassTableDto = new GlassTableDto(d);
         }
 
+        public const byte IntroducingCode = Codes.HostReadyToStartGlassTableCommand;
         public override byte Code {
             get { return Codes.HostReadyToStartGlassTableCommand; }
         }

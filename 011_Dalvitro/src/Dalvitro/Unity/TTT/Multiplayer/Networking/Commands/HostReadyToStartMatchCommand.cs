@@ -30,6 +30,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Message
 
+        public const byte IntroducingCode = 3;
         public override byte Code
         {
             get { return 3; }

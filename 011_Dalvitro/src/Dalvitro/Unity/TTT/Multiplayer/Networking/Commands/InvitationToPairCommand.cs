@@ -9,6 +9,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
 
         public InvitationToPairCommand(byte[] bytes) : base(bytes) { }
 
+        public const byte IntroducingCode = Codes.InvitationToPairCommand;
         public override byte Code {
             get { return Codes.InvitationToPairCommand; }
         }

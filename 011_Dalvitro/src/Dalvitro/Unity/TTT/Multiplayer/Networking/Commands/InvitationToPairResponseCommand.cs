@@ -8,6 +8,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
 
         public bool Accepted { get; private set; }
 
+        public const byte IntroducingCode = Codes.InvitationToPairResponseCommand;
         public override byte Code {
             get { return Codes.InvitationToPairResponseCommand; }
         }

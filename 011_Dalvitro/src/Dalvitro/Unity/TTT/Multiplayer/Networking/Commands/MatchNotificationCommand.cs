@@ -1,3 +1,5 @@
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
+
 namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
     /// <summary>
     /// Id is a ushort, so it allows 0 to 65535 notification ids.
@@ -12,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Id = d.GetUInt16();
         }
 
+        public const byte IntroducingCode = Message.Codes.MatchNotificationCommand;
         public override byte Code {
             get { return Message.Codes.MatchNotificationCommand; }
         }

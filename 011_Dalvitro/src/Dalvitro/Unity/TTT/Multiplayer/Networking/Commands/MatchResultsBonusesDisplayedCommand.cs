@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
         public MatchResultsBonusesDisplayedCommand() {}
         public MatchResultsBonusesDisplayedCommand(byte[] bytes) : base(bytes) {}
 
+        public const byte IntroducingCode = Codes.MatchResultsBonusesDisplayedCommand;
         public override byte Code {
             get { return Codes.MatchResultsBonusesDisplayedCommand; }
         }

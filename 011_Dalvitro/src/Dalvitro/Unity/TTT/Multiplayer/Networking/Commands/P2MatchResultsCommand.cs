@@ -50,6 +50,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             serialiser.Add(LuckyDipRange.Max);
         }
 
+        public const byte IntroducingCode = Codes.P2MatchResultsCommand;
         public override byte Code {
             get { return Codes.P2MatchResultsCommand; }
         }

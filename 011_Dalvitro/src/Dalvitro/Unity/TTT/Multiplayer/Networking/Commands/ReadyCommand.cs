@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
         public ReadyCommand() {}
         public ReadyCommand(byte[] bytes) : base(bytes) {}
 
+        public const byte IntroducingCode = Codes.ReadyCommand;
         public override byte Code {
             get { return Codes.ReadyCommand; }
         }

@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
         public ScreenLoadedCommand() {}
         public ScreenLoadedCommand(byte[] bytes) : base(bytes) {}
 
+        public const byte IntroducingCode = Codes.ScreenLoadedCommand;
         public override byte Code {
             get { return Codes.ScreenLoadedCommand; }
         }

@@ -1,3 +1,5 @@
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
+
 namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
     /// <summary>
     /// Has the longest Ttl among these commands, 3000.
@@ -12,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands {
             Connecting = d.GetBool();
         }
 
+        public const byte IntroducingCode = Message.Codes.VoiceChatStatusCommand;
         public override byte Code {
             get { return Message.Codes.VoiceChatStatusCommand; }
         }

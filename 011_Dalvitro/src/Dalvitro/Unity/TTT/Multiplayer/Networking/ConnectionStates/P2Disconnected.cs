@@ -1,4 +1,4 @@
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Networking.ConnectionStates {

@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages {
             Running = bytes[0] == 1;
         }
 
+        public const byte IntroducingCode = Codes.CameraBallRetreatMessage;
         public override byte Code {
             get { return Codes.CameraBallRetreatMessage; }
         }

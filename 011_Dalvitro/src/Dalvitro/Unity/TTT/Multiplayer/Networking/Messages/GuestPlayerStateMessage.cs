@@ -16,6 +16,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages {
 
         public byte State { get; private set; }
 
+        public const byte IntroducingCode = Codes.GuestPlayerStateMessage;
         public override byte Code {
             get { return Codes.GuestPlayerStateMessage; }
         }

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages {
             return new byte[0];
         }
 
+        public const byte IntroducingCode = Codes.Heartbeat;
         public override byte Code {
             get { return Codes.Heartbeat; }
         }

@@ -31,6 +31,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages {
 
         public IEventSelectGuestScreenData ScreenData { get; private set; }
 
+        public const byte IntroducingCode = Codes.HostUiStatusMessage;
         public override byte Code {
             get { return Codes.HostUiStatusMessage; }
         }

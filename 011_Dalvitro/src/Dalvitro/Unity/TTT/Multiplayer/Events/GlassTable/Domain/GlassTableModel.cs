@@ -5,7 +5,6 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
   using Dalvitro.Unity.TTT.Models.Multiplayer;
   using Dalvitro.Unity.TTT.Models.Repositories;
   using Dalvitro.Unity.TTT.Multiplayer.Events.EventIntro;
-  using Dalvitro.Unity.TTT.Multiplayer.Events.Shared;
   using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 
   using System;

@@ -3,7 +3,6 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
     using Dalvitro.Unity.TTT.Audio;
     using Dalvitro.Unity.Extensions;
     using Dalvitro.Unity.TTT.Data;
-    using Dalvitro.Unity.TTT.Instances.Common;
     using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
     using Dalvitro.Unity.TTT.Multiplayer.Match;
     using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;

@@ -6,7 +6,6 @@ using Dalvitro.Unity.TTT.Multiplayer.Match;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Scenes.Match.Widgets.Observers;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Core;

@@ -4,8 +4,6 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Human;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Models.SetData.Cpu;
 using Dalvitro.Unity.TTT.Multiplayer.Events.Common;
 using UnityEngine;
 using Dalvitro.Unity.Extensions;

@@ -1,7 +1,7 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Multiplayer.Events.Common;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;
-using Dalvitro.Unity.TTT.Models.SetData.Cpu;
+using static Dalvitro.Unity.TTT.Models.SetData.Cpu;
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers;
 

@@ -1,5 +1,6 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.States.Common
 {

@@ -1,8 +1,7 @@
 using System;
-using Dalvitro.Unity.As;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Behaviours;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
@@ -132,7 +131,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             // Starts from zero scale so the ScaleTo below grows the target into view.
             instance.LocalScale = new Vector3(0, 0, 0);
 
-            instance.ScaleTo(to: new Vector3(1, 1, 1), time: .2f, easeType: iTween.EaseType.linear,
+            instance.ScaleTo(scale: new Vector3(1, 1, 1), time: .2f, easeType: iTween.EaseType.linear,
                              onComplete: () => flasher.Flash().Asynchronously());
         }
 
@@ -145,8 +144,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
             UnsubscribeFromUpdate();
 
-            instance.ScaleTo(to: new Vector3(0, 0, 0), time: .2f, easeType: iTween.EaseType.linear);
-            instance.FadeTo(to: 0f, time: .2f, onComplete: () =>
+            instance.ScaleTo(scale: new Vector3(0, 0, 0), time: .2f, easeType: iTween.EaseType.linear);
+            instance.FadeTo(alpha: 0f, time: .2f, onComplete: () =>
             {
                 // Returns to the parked position and refreshes Bounds before notifying onMoved, so
                 // listeners see the parked bounds.
@@ -170,7 +169,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
             FadeShape(.4f, 0f);
 
-            instance.ScaleTo(to: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear,
+            instance.ScaleTo(scale: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear,
                              onComplete: () =>
                              {
                                  instance.Disable();

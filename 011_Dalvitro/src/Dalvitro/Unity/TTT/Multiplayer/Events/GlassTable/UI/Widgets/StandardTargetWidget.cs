@@ -1,8 +1,7 @@
 using System;
-using Dalvitro.Unity.As;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Behaviours;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
@@ -133,9 +132,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             FadeShape(.4f, 0f);
             // Stops any running text fade so FadeText below restarts from the current alpha.
             textFader.Stop();
-            instance.ScaleTo(to: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear);
+            instance.ScaleTo(scale: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear);
 
-            text.ScaleTo(to: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear);
+            text.ScaleTo(scale: new Vector3(1.4f, 1.4f, 1.4f), time: .7f, easeType: iTween.EaseType.linear);
 
             // oc is called when the text finishes rising, after 0.7 s, not when the shape fade
             // ends.
@@ -175,8 +174,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             FadeShape(.4f, 0f);
             textFader.Stop();
             var shrink = new Vector3(.7f, .7f, .7f);
-            instance.ScaleTo(to: shrink, time: .7f, easeType: iTween.EaseType.linear);
-            text.ScaleTo(to: shrink, time: .7f, easeType: iTween.EaseType.linear);
+            instance.ScaleTo(scale: shrink, time: .7f, easeType: iTween.EaseType.linear);
+            text.ScaleTo(scale: shrink, time: .7f, easeType: iTween.EaseType.linear);
             // For player 2, oc is tied to the text fade rather than a move tween.
             FadeText(time: .7f, to: 0f, onComplete: oc);
         }

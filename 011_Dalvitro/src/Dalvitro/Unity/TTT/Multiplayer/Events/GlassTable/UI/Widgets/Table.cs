@@ -1,6 +1,4 @@
 using System;
-using Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
-using Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Models;
@@ -14,7 +12,7 @@ using CustomShader = Dalvitro.Unity.TTT.Assets.Shaders.Custom;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 using GlassTableTexture = Dalvitro.Unity.TTT.Assets.Textures.GlassTable;
 using ShaderName = Dalvitro.Unity.TTT.Assets.Shaders;
-using TableModel = Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable.Table;
+using GlassTableModels = Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 {
@@ -49,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
         private Table()
         {
-            table = TableModel.Instantiate(null, null, null, null, "GlassTable Top");
+            table = GlassTableModels.Table.Instantiate(null, null, null, null, "GlassTable Top");
             // The model is turned half a turn so its player-one side faces the camera.
             table.SetLocalRotationY(180);
 

@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -8,7 +7,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Fonts = Dalvitro.Unity.TTT.Assets.Fonts;
-using TargetModel = Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable.Targets;
+using GlassTableModels = Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 {
@@ -24,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
         public TargetWidgetFactory(IDisposer disposer) : base(disposer)
         {
             // The model is disposed with the factory, so widgets must not outlive it.
-            sourceModels = TargetModel.Instantiate(null, null, null, null, "GlassTable Targets").DisposeWith(this);
+            sourceModels = GlassTableModels.Targets.Instantiate(null, null, null, null, "GlassTable Targets").DisposeWith(this);
             sourceModels.SetPosition(0, 4.25f, 0);
             // The model has one 25-point target; it is cloned so two medium targets can be on the
             // table at once.

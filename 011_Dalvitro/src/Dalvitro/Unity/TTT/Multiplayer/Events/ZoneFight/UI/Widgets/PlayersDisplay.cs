@@ -1,11 +1,10 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.Widgets.Transitions;
 using UnityEngine;
 using TextAlignment2 = Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2;
 using TextAnchor2 = Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2;

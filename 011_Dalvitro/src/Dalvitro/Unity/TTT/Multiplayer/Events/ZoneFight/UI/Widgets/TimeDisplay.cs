@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Core.Design;

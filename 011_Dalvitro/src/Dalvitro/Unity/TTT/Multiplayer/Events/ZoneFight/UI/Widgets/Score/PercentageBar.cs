@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Core;
 using Lanrimex.Core.Extensions;

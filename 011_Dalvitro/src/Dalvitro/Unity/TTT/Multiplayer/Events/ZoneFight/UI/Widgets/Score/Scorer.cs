@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using ZoneFightModels = Dalvitro.Unity.TTT.Assets.Models.MiniGames.ZoneFight;
 using Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.UI.Widgets;
 using Dalvitro.Unity.TTT.Audio;

@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.UI.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
@@ -29,6 +29,20 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.UI.Widgets.Targets
 		}
 
 		public Vector3 LocalPosition { get; set; }
+
+		/// <summary>
+		/// Grows the target from the zero scale Prepare leaves it at; AnimeOut shrinks it back.
+		/// </summary>
+		public virtual void Display(Action oc = null)
+		{
+			target.ScaleTo(scale: Vector3.one, time: soundDelay, easeType: iTween.EaseType.linear, onComplete: oc);
+		}
+
+		public virtual void AnimeOut(Action oc = null)
+		{
+			target.StopAllTweens();
+			target.ScaleTo(scale: Vector3.zero, time: soundDelay, easeType: iTween.EaseType.linear, onComplete: oc);
+		}
 
 		protected override void OnDispose()
 		{

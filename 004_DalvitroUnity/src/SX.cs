@@ -1,0 +1,27 @@
+using Dalvitro.Unity.Widgets;
+
+namespace Dalvitro.Unity
+{
+    /// <summary>
+    /// A length on the X axis, scaled from the design resolution to the screen.
+    /// </summary>
+    public struct SX
+    {
+        private readonly float value;
+
+        private SX(float value)
+        {
+            this.value = value;
+        }
+
+        public static explicit operator SX(float f)
+        {
+            return new SX(Resolution.AutoScaleX(f));
+        }
+
+        public static implicit operator float(SX s)
+        {
+            return s.value;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// The content of one list row: the data index it shows and the row node it is placed under.
+    /// </summary>
+    public interface BE : IDisposable
+    {
+        int JB { get; }
+
+        void KB(QD parent);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface UC : IDisposable
+    {
+        bool CJ { get; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Nine anchor points in row order, from top left to bottom right.
+    /// </summary>
+    public enum YM
+    {
+        AB,
+        BB,
+        CB,
+        DB,
+        EB,
+        FB,
+        GB,
+        HB,
+        IB
+    }
+}

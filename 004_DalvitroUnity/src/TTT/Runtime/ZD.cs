@@ -1,0 +1,12 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// What a list shows when it has no rows.
+    /// </summary>
+    public interface ZD : IDisposable
+    {
+        void DB(QD parent);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Data
+{
+    public interface ILocalStore : IDataStore
+    {
+    }
+}

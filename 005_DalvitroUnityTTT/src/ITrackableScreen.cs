@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT
+{
+    public interface ITrackableScreen
+    {
+    }
+}

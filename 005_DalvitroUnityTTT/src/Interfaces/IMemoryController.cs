@@ -1,0 +1,8 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Interfaces
+{
+    public interface IMemoryController : IDisposable
+    {
+    }
+}

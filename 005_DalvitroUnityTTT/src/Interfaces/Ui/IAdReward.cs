@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Interfaces.Ui
+{
+	public interface IAdReward : IView
+	{
+	}
+}

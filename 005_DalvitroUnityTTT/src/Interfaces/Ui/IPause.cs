@@ -1,0 +1,9 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Interfaces.Ui
+{
+	public interface IPause : IView
+	{
+		void AnimateOut(Action oc);
+	}
+}

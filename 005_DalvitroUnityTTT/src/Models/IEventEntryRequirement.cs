@@ -1,0 +1,6 @@
+  namespace Dalvitro.Unity.TTT.Models
+  {
+    public interface IEventEntryRequirement
+    {
+    }
+  }

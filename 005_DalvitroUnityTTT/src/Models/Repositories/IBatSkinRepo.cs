@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Models.Repositories
+{
+    public interface IBatSkinRepo : IRepo<BatSkin>
+    {
+    }
+}

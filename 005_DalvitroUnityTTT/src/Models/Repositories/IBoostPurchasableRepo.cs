@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Models.Repositories
+{
+    public interface IBoostPurchasableRepo : IRepo<BoostPurchasable>
+    {
+    }
+}

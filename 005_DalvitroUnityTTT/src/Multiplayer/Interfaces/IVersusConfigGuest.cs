@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Multiplayer.Interfaces
+{
+    public interface IVersusConfigGuest : IEventSelectGuestScreen
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A node over a GameObject that already stands in the scene, such as a child of a loaded
+    /// model.
+    /// </summary>
+    public sealed class MN : SD
+    {
+        public MN(GameObject gameObject)
+            : base(gameObject)
+        {
+        }
+
+        public MN(GameObject gameObject, string name, WJ layer)
+            : base(gameObject, name, layer)
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A reference-counted texture: FC is its size and GC the engine texture.
+    /// </summary>
+    public interface NN : WD<NN>
+    {
+        YK FC { get; }
+
+        Texture GC { get; }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Texture held until its last reference is released. Then it is destroyed when it was made
+    /// at run time, or unloaded as a Resources asset otherwise, and the release callback runs.
+    /// </summary>
+    public sealed class ON : NN
+    {
+        private readonly bool destroyable;
+        private readonly Action released;
+        private readonly Barriered<Texture> barrier;
+
+        public ON(Texture texture, bool destroyable = false, Action released = null)
+        {
+            this.destroyable = destroyable;
+            this.released = released;
+            GC = texture;
+            barrier = new Barriered<Texture>(texture, OnRelease);
+        }
+
+        public YK FC
+        {
+            get { return new YK(GC.width, GC.height); }
+        }
+
+        public Texture GC { get; private set; }
+
+        public bool PB
+        {
+            get { return barrier.IsReleased; }
+        }
+
+        public bool QB
+        {
+            get { return !PB; }
+        }
+
+        public NN RB()
+        {
+            barrier.IncreaseLockCount();
+            return this;
+        }
+
+        public void SB()
+        {
+            barrier.DecreaseLockCount();
+        }
+
+        private void OnRelease(Texture texture)
+        {
+            if (destroyable)
+            {
+                Object.Destroy(texture);
+            }
+            else
+            {
+                Resources.UnloadAsset(texture);
+            }
+            if (released != null)
+            {
+                released();
+            }
+        }
+    }
+}

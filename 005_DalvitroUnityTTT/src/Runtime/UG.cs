@@ -1,0 +1,27 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A point in design units; CB gives it on the screen, scaled through VG and WG.
+    /// </summary>
+    public struct UG
+    {
+        private readonly float x;
+        private readonly float y;
+
+        public UG(float x, float y)
+        {
+            this.x = x;
+            this.y = y;
+        }
+
+        public static QG CB(UG a)
+        {
+            return new QG(VG.BB(VG.BB(a.x)), WG.BB(WG.BB(a.y)));
+        }
+
+        public static QG toPoint(UG a)
+        {
+            return CB(a);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
+{
+	public interface IGroupStageChildController : IGroupChildController
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+	[AttributeUsage(AttributeTargets.All, Inherited = false)]
+	public sealed class KeepAttribute : Attribute
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Lanrimex.Unity.Core.Natives
+{
+    public interface INativeCallbackContext : INativeCallbackHandler
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Lanrimex.Unity.Core.Natives
+{
+    public interface INativeCallbackToken : IDisposable
+    {
+    }
+}

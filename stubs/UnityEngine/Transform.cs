@@ -1,0 +1,140 @@
+// Stand-in for the Unity engine: Transform, a real parent/child tree with local and world position, rotation and scale.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class Transform : Component, IEnumerable
+	{
+		internal readonly List<Transform> children = new List<Transform>();
+		internal Transform parentInternal;
+
+		public Vector3 localPosition { get; set; }
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
+		public Vector3 localScale { get; set; } = Vector3.one;
+
+		public Transform parent
+		{
+			get { return parentInternal; }
+			set { SetParent(value, true); }
+		}
+
+		public void SetParent(Transform newParent) { SetParent(newParent, true); }
+
+		public void SetParent(Transform newParent, bool worldPositionStays)
+		{
+			if (newParent == parentInternal) return;
+			Vector3 worldPosition = position;
+			Quaternion worldRotation = rotation;
+			Vector3 worldScale = lossyScale;
+			List<GameObject> before = gameObject.Subtree().Where(g => g.activeInHierarchy).ToList();
+			if (parentInternal != null) parentInternal.children.Remove(this);
+			parentInternal = newParent;
+			if (newParent != null) newParent.children.Add(this);
+			if (worldPositionStays)
+			{
+				position = worldPosition;
+				rotation = worldRotation;
+				Vector3 parentScale = newParent == null ? Vector3.one : newParent.lossyScale;
+				localScale = new Vector3(Divide(worldScale.x, parentScale.x), Divide(worldScale.y, parentScale.y), Divide(worldScale.z, parentScale.z));
+			}
+			PlayerLoop.ActivationChanged(gameObject.Subtree(), before);
+		}
+
+		private static float Divide(float a, float b) { return b == 0f ? 0f : a / b; }
+
+		public Transform root { get { Transform t = this; while (t.parentInternal != null) t = t.parentInternal; return t; } }
+		public int childCount { get { return children.Count; } }
+
+		public Transform GetChild(int index) { return children[index]; }
+
+		public Transform Find(string name)
+		{
+			Transform current = this;
+			foreach (string part in name.Split('/'))
+			{
+				current = current.children.FirstOrDefault(c => c.name == part);
+				if (current == null) return null;
+			}
+			return current;
+		}
+
+		public Transform FindChild(string name) { return Find(name); }
+
+		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
+
+		public Vector3 position
+		{
+			get { return parentInternal == null ? localPosition : parentInternal.TransformPoint(localPosition); }
+			set { localPosition = parentInternal == null ? value : parentInternal.InverseTransformPoint(value); }
+		}
+
+		public Quaternion rotation
+		{
+			get { return parentInternal == null ? localRotation : parentInternal.rotation * localRotation; }
+			set { localRotation = parentInternal == null ? value : Quaternion.Inverse(parentInternal.rotation) * value; }
+		}
+
+		public Vector3 lossyScale
+		{
+			get { return parentInternal == null ? localScale : Vector3.Scale(parentInternal.lossyScale, localScale); }
+		}
+
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
+
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
+		public Vector3 up { get { return rotation * Vector3.up; } }
+		public Vector3 right { get { return rotation * Vector3.right; } }
+
+		public Vector3 TransformPoint(Vector3 point)
+		{
+			Vector3 local = localPosition + localRotation * Vector3.Scale(localScale, point);
+			return parentInternal == null ? local : parentInternal.TransformPoint(local);
+		}
+
+		public Vector3 InverseTransformPoint(Vector3 point)
+		{
+			Vector3 local = parentInternal == null ? point : parentInternal.InverseTransformPoint(point);
+			Vector3 v = Quaternion.Inverse(localRotation) * (local - localPosition);
+			return new Vector3(Divide(v.x, localScale.x), Divide(v.y, localScale.y), Divide(v.z, localScale.z));
+		}
+
+		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
+		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
+
+		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
+
+		public void Translate(Vector3 translation, Space relativeTo)
+		{
+			position += relativeTo == Space.World ? translation : TransformDirection(translation);
+		}
+
+		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+
+		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
+
+		public void Rotate(Vector3 eulerAngles, Space relativeTo)
+		{
+			Quaternion q = Quaternion.Euler(eulerAngles);
+			if (relativeTo == Space.Self) localRotation = localRotation * q;
+			else rotation = q * rotation;
+		}
+
+		public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
+
+		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+
+		public void Rotate(Vector3 axis, float angle, Space relativeTo)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, relativeTo == Space.Self ? TransformDirection(axis) : axis);
+			rotation = q * rotation;
+		}
+
+		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
+		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
+		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation(worldPosition - position, worldUp); }
+	}
+}
