@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using Dalvitro.Unity.TTT.Android.Play;
+using Dalvitro.Unity.TTT.Android.Play.UI;
 
 /// <summary>
 /// Adds nothing to MultiplayerEntryPoint, so inherited behaviour applies unchanged.

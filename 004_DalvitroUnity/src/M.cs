@@ -17,6 +17,11 @@ namespace Dalvitro.Unity
 
         public static readonly Vector3 DefaultScale = Vector3.one;
 
+        public static Lanrimex.Core.Diagnostics.Logger Log4(object owner)
+        {
+            return Lanrimex.Core.Diagnostics.Y.Log4(owner);
+        }
+
         public static void SetLogger(Action<string> log, Action<string> logWarning, Action<string> logError)
         {
             M.log = log;

@@ -26,7 +26,7 @@ namespace UnityEngine
 
 	public sealed class Animation : Behaviour
 	{
-		private readonly List<AnimationState> states = new List<AnimationState>();
+		private List<AnimationState> states = new List<AnimationState>();
 
 		public AnimationClip clip { get; set; }
 		public bool playAutomatically { get; set; } = true;
@@ -68,6 +68,13 @@ namespace UnityEngine
 		{
 			state.playing = false;
 			state.time = 0f;
+		}
+
+		internal override Component CloneComponent()
+		{
+			Animation clone = (Animation)base.CloneComponent();
+			clone.states = states.Select(st => new AnimationState { clip = st.clip, name = st.name, speed = st.speed, time = st.time, playing = st.playing }).ToList();
+			return clone;
 		}
 
 		internal void Advance(float deltaTime)

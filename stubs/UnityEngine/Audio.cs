@@ -20,13 +20,11 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
 		public float minDistance { get; set; } = 1f;
 		public float maxDistance { get; set; } = 500f;
 		public float dopplerLevel { get; set; } = 1f;
 		public AudioRolloffMode rolloffMode { get; set; }
-		public float time { get { return startedAt < 0f ? 0f : Time.time - startedAt; } }
 
 		public bool isPlaying
 		{
@@ -35,6 +33,5 @@ namespace UnityEngine
 
 		public void Play() { startedAt = Time.time; }
 		public void Stop() { startedAt = -1f; }
-		public void Pause() { startedAt = -1f; }
 	}
 }

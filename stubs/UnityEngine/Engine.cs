@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
-		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception); }
+		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception.GetType().FullName + ": " + exception.Message + " at " + exception.TargetSite); }
 	}
 
 	public static class Application
@@ -114,10 +114,7 @@ namespace UnityEngine
 
 	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
 
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get { return true; } }
-	}
+	public class AsyncOperation : YieldInstruction { }
 
 	public static class Resources
 	{
@@ -156,13 +153,6 @@ namespace UnityEngine
 
 	public struct LayerMask
 	{
-		private int mask;
-
-		public int value { get { return mask; } set { mask = value; } }
-
-		public static implicit operator int(LayerMask mask) { return mask.mask; }
-		public static implicit operator LayerMask(int intVal) { return new LayerMask { mask = intVal }; }
-
 		public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? names[layer] : ""; }
 		public static int NameToLayer(string layerName) { return Array.IndexOf(names, layerName); }
 

@@ -16,11 +16,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
@@ -65,14 +61,14 @@ namespace UnityEngine
 				// A tap: pressed during this frame, released during the next.
 				Vector2 at = fedTap.Value;
 				fedTap = null;
-				current = new[] { new Touch { position = at, phase = TouchPhase.Began, tapCount = 1 } };
+				current = new[] { new Touch { position = at, phase = TouchPhase.Began } };
 				mousePosition = at;
 				buttonDown = buttonHeld = true;
 				releasing = at;
 			}
 			else if (releasing.HasValue)
 			{
-				current = new[] { new Touch { position = releasing.Value, phase = TouchPhase.Ended, tapCount = 1 } };
+				current = new[] { new Touch { position = releasing.Value, phase = TouchPhase.Ended } };
 				buttonUp = true;
 				releasing = null;
 			}

@@ -30,6 +30,7 @@ namespace UnityEngine
 		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 		public static int Clamp(int value, int min, int max) { return value < min ? min : value > max ? max : value; }
 		public static float Clamp01(float value) { return value < 0f ? 0f : value > 1f ? 1f : value; }
+		public static bool Approximately(float a, float b) { return Math.Abs(b - a) < Math.Max(1E-06f * Math.Max(Math.Abs(a), Math.Abs(b)), float.Epsilon * 8f); }
 
 		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
 		{
@@ -76,7 +77,6 @@ namespace UnityEngine
 		public static Color magenta { get { return new Color(1f, 0f, 1f, 1f); } }
 
 		public static Color operator *(Color c, float d) { return new Color(c.r * d, c.g * d, c.b * d, c.a * d); }
-		public static Color operator *(Color a, Color b) { return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a); }
 		public static Color operator +(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
 		public static Color operator -(Color a, Color b) { return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); }
 		public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
@@ -102,7 +102,6 @@ namespace UnityEngine
 		public float yMin { get { return y; } set { height += y - value; y = value; } }
 		public float xMax { get { return x + width; } set { width = value - x; } }
 		public float yMax { get { return y + height; } set { height = value - y; } }
-		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } }
 
 		public bool Contains(Vector3 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
 
@@ -180,25 +179,7 @@ namespace UnityEngine
 		public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
 	}
 
-	public struct Plane
-	{
-		private Vector3 m_Normal;
-		private float m_Distance;
-
-		public Plane(Vector3 inNormal, Vector3 inPoint) { m_Normal = inNormal.normalized; m_Distance = -Vector3.Dot(m_Normal, inPoint); }
-
-		public Vector3 normal { get { return m_Normal; } }
-		public float distance { get { return m_Distance; } }
-
-		public bool Raycast(Ray ray, out float enter)
-		{
-			float vdot = Vector3.Dot(ray.direction, m_Normal);
-			float ndot = -Vector3.Dot(ray.origin, m_Normal) - m_Distance;
-			if (Math.Abs(vdot) < 1e-6f) { enter = 0f; return false; }
-			enter = ndot / vdot;
-			return enter > 0f;
-		}
-	}
+	public struct Plane { }
 
 	public static class Random
 	{
@@ -206,6 +187,5 @@ namespace UnityEngine
 
 		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-		public static float value { get { return (float)generator.NextDouble(); } }
 	}
 }

@@ -6,15 +6,11 @@ namespace UnityEngine
 {
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout { get; set; } = true;
-
 		public Coroutine StartCoroutine(IEnumerator routine) { return PlayerLoop.Start(this, routine); }
 
 		public void StopCoroutine(Coroutine routine) { PlayerLoop.Stop(this, c => c == routine); }
 
 		public void StopCoroutine(IEnumerator routine) { PlayerLoop.Stop(this, c => c.routine == routine); }
-
-		public void StopAllCoroutines() { PlayerLoop.Stop(this, c => true); }
 	}
 
 	public class YieldInstruction { }

@@ -2,11 +2,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+	public enum HideFlags { None = 0, DontSave = 52 }
 
 	public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
@@ -15,7 +14,7 @@ namespace UnityEngine
 	public class Object
 	{
 		private static int nextId;
-		private readonly int instanceId = ++nextId;
+		private int instanceId = ++nextId;
 		private string objectName = "";
 		internal bool destroyed;
 
@@ -62,18 +61,11 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)original.CloneObject(); }
 
-		public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).OfType<T>().FirstOrDefault(); }
-
-		public static Object[] FindObjectsOfType(Type type)
-		{
-			return GameObject.Live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).Where(c => !c.destroyed && type.IsInstanceOfType(c)).Cast<Object>().ToArray();
-		}
-
 		internal virtual Object CloneObject()
 		{
 			Object clone = (Object)MemberwiseClone();
 			clone.destroyed = false;
-			typeof(Object).GetField("instanceId", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(clone, ++nextId);
+			clone.instanceId = ++nextId;
 			clone.objectName = objectName + "(Clone)";
 			return clone;
 		}
@@ -127,9 +119,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
-		public string tag { get; set; } = "Untagged";
-
-		public bool activeSelf { get { return activeFlag; } }
 
 		public bool activeInHierarchy
 		{
@@ -196,8 +185,6 @@ namespace UnityEngine
 			if (component is Transform t) transform = t;
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null); }
-
 		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component c in components.ToList())
@@ -238,7 +225,6 @@ namespace UnityEngine
 			GameObject clone = new GameObject(name + (parent == null ? "(Clone)" : ""), true);
 			clone.activeFlag = activeFlag;
 			clone.layer = layer;
-			clone.tag = tag;
 			clone.transform.parentInternal = parent;
 			if (parent != null) parent.children.Add(clone.transform);
 			clone.transform.localPosition = transform.localPosition;
@@ -264,9 +250,9 @@ namespace UnityEngine
 			foreach (Transform child in transform.children.ToList()) child.gameObject.DestroyNow();
 			foreach (Component c in components.ToList()) PlayerLoop.Destroying(c);
 			foreach (Component c in components) c.destroyed = true;
-			if (transform.parent != null) transform.parent.children.Remove(transform);
+			if (transform.parent != null) transform.parent.children.RemoveAll(t => ReferenceEquals(t, transform));
 			destroyed = true;
-			Live.Remove(this);
+			Live.RemoveAll(g => ReferenceEquals(g, this));
 		}
 	}
 
@@ -274,9 +260,8 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
-		internal override string GetName() { return gameObject.name; }
+		internal override string GetName() { return ReferenceEquals(gameObject, null) ? base.GetName() : gameObject.name; }
 		internal override void SetName(string value) { gameObject.name = value; }
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -295,9 +280,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 		public T AddComponent<T>() where T : Component { return gameObject.AddComponent<T>(); }
 
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
-
 		internal override Object CloneObject()
 		{
 			GameObject clone = (GameObject)gameObject.CloneObject();
@@ -312,7 +294,7 @@ namespace UnityEngine
 			if (destroyed || this is Transform) return;
 			PlayerLoop.Destroying(this);
 			destroyed = true;
-			gameObject.components.Remove(this);
+			gameObject.components.RemoveAll(c => ReferenceEquals(c, this));
 		}
 	}
 
@@ -338,7 +320,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
-		public Type m_Type0;
+		internal readonly Type m_Type0;
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
 	}
 

@@ -10,8 +10,6 @@ namespace UnityEngine
 	public class PhysicMaterial : Object
 	{
 		public float bounciness { get; set; }
-		public float dynamicFriction { get; set; } = 0.6f;
-		public float staticFriction { get; set; } = 0.6f;
 	}
 
 	public class Collider : Component
@@ -23,20 +21,7 @@ namespace UnityEngine
 
 		internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.one); } }
 
-		public Bounds bounds
-		{
-			get
-			{
-				Bounds local = LocalBounds;
-				Bounds world = new Bounds(transform.TransformPoint(local.center), Vector3.zero);
-				for (int i = 0; i < 8; i++)
-				{
-					Vector3 corner = local.center + Vector3.Scale(local.extents, new Vector3((i & 1) == 0 ? -1f : 1f, (i & 2) == 0 ? -1f : 1f, (i & 4) == 0 ? -1f : 1f));
-					world.Encapsulate(transform.TransformPoint(corner));
-				}
-				return world;
-			}
-		}
+		public Bounds bounds { get { return transform.TransformBounds(LocalBounds); } }
 
 		internal bool Raycast(Ray ray, out float distance)
 		{
@@ -94,7 +79,6 @@ namespace UnityEngine
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
 		public float mass { get; set; } = 1f;
-		public float drag { get; set; }
 		public float angularDrag { get; set; } = 0.05f;
 		public bool useGravity { get; set; } = true;
 		public bool isKinematic { get; set; }
@@ -117,7 +101,6 @@ namespace UnityEngine
 		{
 			if (isKinematic || !gameObject.activeInHierarchy) return;
 			if (useGravity) velocity += Physics.gravity * dt;
-			velocity *= Mathf.Clamp01(1f - drag * dt);
 			transform.position += velocity * dt;
 		}
 	}
@@ -126,9 +109,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
-		public Rigidbody rigidbody { get { return collider != null ? collider.GetComponent<Rigidbody>() : null; } }
-		public Vector3 relativeVelocity { get; internal set; }
 		public Vector3 impactForceSum { get; internal set; }
 	}
 
@@ -137,7 +117,6 @@ namespace UnityEngine
 		public Vector3 point { get; internal set; }
 		public float distance { get; internal set; }
 		public Collider collider { get; internal set; }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
 	public static class Physics

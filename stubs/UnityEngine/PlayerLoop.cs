@@ -10,10 +10,10 @@ namespace UnityEngine
 	// Not a Unity member: the hook by which the host plays the engine's part.
 	public static class PlayerLoop
 	{
-		private static readonly Dictionary<(Type, string, bool), MethodInfo> messages = new Dictionary<(Type, string, bool), MethodInfo>();
-		private static readonly HashSet<Component> awoken = new HashSet<Component>();
-		private static readonly HashSet<Component> enabledOnes = new HashSet<Component>();
-		private static readonly HashSet<Component> started = new HashSet<Component>();
+		private static readonly Dictionary<(Type, string, int), MethodInfo> messages = new Dictionary<(Type, string, int), MethodInfo>();
+		private static readonly HashSet<Component> awoken = new HashSet<Component>(ReferenceEqualityComparer.Instance);
+		private static readonly HashSet<Component> enabledOnes = new HashSet<Component>(ReferenceEqualityComparer.Instance);
+		private static readonly HashSet<Component> started = new HashSet<Component>(ReferenceEqualityComparer.Instance);
 		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		private static readonly List<(Object target, float due)> destroys = new List<(Object, float)>();
 		private static float fixedAccumulator;
@@ -58,12 +58,10 @@ namespace UnityEngine
 				if (IsRunning(c) && started.Contains(c)) Call(c, "LateUpdate");
 			foreach (Animation a in GameObject.Live.ToList().SelectMany(g => g.GetComponents<Animation>()))
 				if (a.isActiveAndEnabled) a.Advance(Time.deltaTime);
-			foreach (var d in destroys.ToList())
-			{
-				if (d.due > Time.time) continue;
-				destroys.Remove(d);
+			var due = destroys.Where(d => d.due <= Time.time).ToList();
+			destroys.RemoveAll(d => d.due <= Time.time);
+			foreach (var d in due)
 				if (Object.IsAlive(d.target)) d.target.DestroyNow();
-			}
 			Input.EndFrame();
 		}
 
@@ -95,7 +93,7 @@ namespace UnityEngine
 			foreach (GameObject g in subtree.ToList())
 			{
 				if (!g.inScene) continue;
-				bool was = before.Contains(g), now = g.activeInHierarchy;
+				bool was = before.Any(b => ReferenceEquals(b, g)), now = g.activeInHierarchy;
 				if (now && !was)
 					foreach (Component c in g.components.ToList()) ComponentAdded(c);
 				else if (was && !now)
@@ -130,20 +128,25 @@ namespace UnityEngine
 
 		internal static void Send(Component c, string name, object value)
 		{
-			if (c is MonoBehaviour) Call(c, name, value, true);
+			if (!(c is MonoBehaviour)) return;
+			MethodInfo method = Find(c.GetType(), name, 1);
+			if (method != null && method.GetParameters()[0].ParameterType.IsInstanceOfType(value)) Invoke(c, method, new[] { value });
+			else Call(c, name);
 		}
 
-		private static void Call(Component c, string name, object value = null, bool withArgument = false)
+		private static void Call(Component c, string name)
 		{
-			if (!(c is MonoBehaviour mb)) return;
-			MethodInfo method = Find(c.GetType(), name, withArgument);
-			if (method == null) return;
-			ParameterInfo[] parameters = method.GetParameters();
-			object[] args = parameters.Length == 0 ? null : new[] { value ?? (parameters[0].ParameterType.IsValueType ? Activator.CreateInstance(parameters[0].ParameterType) : null) };
+			if (!(c is MonoBehaviour)) return;
+			MethodInfo method = Find(c.GetType(), name, 0);
+			if (method != null) Invoke(c, method, null);
+		}
+
+		private static void Invoke(Component c, MethodInfo method, object[] args)
+		{
 			try
 			{
 				object result = method.Invoke(c, args);
-				if (result is IEnumerator routine) mb.StartCoroutine(routine);
+				if (result is IEnumerator routine) ((MonoBehaviour)c).StartCoroutine(routine);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -151,17 +154,16 @@ namespace UnityEngine
 			}
 		}
 
-		private static MethodInfo Find(Type type, string name, bool withArgument)
+		private static MethodInfo Find(Type type, string name, int parameters)
 		{
-			if (messages.TryGetValue((type, name, withArgument), out MethodInfo found)) return found;
+			if (messages.TryGetValue((type, name, parameters), out MethodInfo found)) return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
 				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.Where(m => m.Name == name && m.GetParameters().Length <= (withArgument ? 1 : 0) && !m.IsGenericMethodDefinition)
-					.OrderByDescending(m => m.GetParameters().Length).FirstOrDefault();
+					.FirstOrDefault(m => m.Name == name && m.GetParameters().Length == parameters && !m.IsGenericMethodDefinition);
 				if (found != null) break;
 			}
-			messages[(type, name, withArgument)] = found;
+			messages[(type, name, parameters)] = found;
 			return found;
 		}
 
@@ -243,17 +245,14 @@ namespace UnityEngine
 
 		public static float time { get; private set; }
 		public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : delta; } }
-		public static float unscaledDeltaTime { get; private set; }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; private set; }
 		public static int renderedFrameCount { get { return frameCount; } }
 		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get { return time; } }
 
 		internal static void Advance(float seconds)
 		{
-			unscaledDeltaTime = seconds;
 			delta = seconds * timeScale;
 			time += delta;
 			realtimeSinceStartup += seconds;

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: plain holders for what renders (materials, shaders, textures, meshes, renderers, cameras, lights, fonts); nothing is drawn.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -47,18 +46,20 @@ namespace UnityEngine
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 		public Vector2 mainTextureOffset { get { return Get("_MainTex_ST_offset", Vector2.zero); } set { properties["_MainTex_ST_offset"] = value; } }
-		public Vector2 mainTextureScale { get { return Get("_MainTex_ST_scale", Vector2.one); } set { properties["_MainTex_ST_scale"] = value; } }
+		public Vector2 mainTextureScale { get { return Get("_MainTex_ST_scale", new Vector2(1f, 1f)); } set { properties["_MainTex_ST_scale"] = value; } }
 
-		public bool HasProperty(string propertyName) { return properties.ContainsKey(propertyName); }
-		public void SetColor(string propertyName, Color color) { properties[propertyName] = color; }
-		public Color GetColor(string propertyName) { return Get(propertyName, Color.white); }
-		public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
-		public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
-		public void SetTexture(string propertyName, Texture texture) { properties[propertyName] = texture; }
-		public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }
+		public bool HasProperty(string name) { return properties.ContainsKey(name); }
+		public void SetColor(string name, Color value) { properties[name] = value; }
+		public Color GetColor(string name) { return Get(name, Color.white); }
+		public void SetFloat(string name, float value) { properties[name] = value; }
+		public float GetFloat(string name) { return Get(name, 0f); }
+		public void SetTexture(string name, Texture value) { properties[name] = value; }
+		public Texture GetTexture(string name) { return Get<Texture>(name, null); }
 		public bool SetPass(int pass) { return true; }
 
-		private T Get<T>(string propertyName, T otherwise) { return properties.TryGetValue(propertyName, out object value) && value is T t ? t : otherwise; }
+		internal override Object CloneObject() { return new Material(this) { name = name + "(Clone)" }; }
+
+		private T Get<T>(string key, T otherwise) { return properties.TryGetValue(key, out object value) && value is T t ? t : otherwise; }
 	}
 
 	public class Texture : Object
@@ -66,41 +67,32 @@ namespace UnityEngine
 		internal int w;
 		internal int h;
 
-		public virtual int width { get { return w; } set { w = value; } }
-		public virtual int height { get { return h; } set { h = value; } }
+		public int width { get { return w; } }
+		public int height { get { return h; } }
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; }
-		public int anisoLevel { get; set; } = 1;
 	}
 
 	public class Texture2D : Texture
 	{
-		private Color[] pixels;
-
-		private Texture2D() : this(2, 2) { }
-
-		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+		private Texture2D() : this(2, 2, TextureFormat.RGBA32, false) { }
 
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 		{
 			w = width;
 			h = height;
 			this.format = format;
-			pixels = new Color[width * height];
 		}
 
 		public TextureFormat format { get; private set; }
 
-		public void SetPixels(Color[] colors) { pixels = (Color[])colors.Clone(); }
-		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
+		public void SetPixels(Color[] colors) { }
 		public void Apply() { }
-		public void Apply(bool updateMipmaps) { }
 
 		public bool Resize(int width, int height)
 		{
 			w = width;
 			h = height;
-			pixels = new Color[width * height];
 			return true;
 		}
 
@@ -144,14 +136,12 @@ namespace UnityEngine
 
 		public static RenderTexture active { get; set; }
 
-		public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
 		public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
 		public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return new RenderTexture(width, height, depthBuffer, format); }
 		public static void ReleaseTemporary(RenderTexture temp) { }
 
 		public bool Create() { return true; }
 		public void Release() { }
-		public bool IsCreated() { return true; }
 		public void DiscardContents() { }
 	}
 
@@ -167,6 +157,19 @@ namespace UnityEngine
 		public Color[] colors { get; set; } = new Color[0];
 		public Vector3[] normals { get; set; } = new Vector3[0];
 		public Bounds bounds { get; set; }
+
+		internal override Object CloneObject()
+		{
+			Mesh clone = (Mesh)base.CloneObject();
+			clone.vertices = (Vector3[])vertices.Clone();
+			clone.triangles = (int[])triangles.Clone();
+			clone.uv = (Vector2[])uv.Clone();
+			clone.uv2 = (Vector2[])uv2.Clone();
+			clone.uv3 = (Vector2[])uv3.Clone();
+			clone.colors = (Color[])colors.Clone();
+			clone.normals = (Vector3[])normals.Clone();
+			return clone;
+		}
 
 		public void Clear()
 		{
@@ -226,6 +229,13 @@ namespace UnityEngine
 			}
 			set { sharedMesh = instance = value; }
 		}
+
+		internal override Component CloneComponent()
+		{
+			MeshFilter clone = (MeshFilter)base.CloneComponent();
+			clone.instance = null;
+			return clone;
+		}
 	}
 
 	public class Renderer : Component
@@ -238,18 +248,19 @@ namespace UnityEngine
 		public bool castShadows { get; set; } = true;
 		public bool receiveShadows { get; set; } = true;
 		public bool useLightProbes { get; set; }
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+		public Bounds bounds
+		{
+			get
+			{
+				Mesh mesh = GetComponent<MeshFilter>()?.sharedMesh ?? (this as SkinnedMeshRenderer)?.sharedMesh;
+				return transform.TransformBounds(mesh != null ? mesh.bounds : new Bounds(Vector3.zero, Vector3.zero));
+			}
+		}
 
 		public Material sharedMaterial
 		{
 			get { return shared.Length > 0 ? shared[0] : null; }
 			set { shared = new[] { value }; instanced = false; }
-		}
-
-		public Material[] sharedMaterials
-		{
-			get { return (Material[])shared.Clone(); }
-			set { shared = (Material[])value.Clone(); instanced = false; }
 		}
 
 		public Material material
@@ -271,6 +282,13 @@ namespace UnityEngine
 			}
 			set { shared = (Material[])value.Clone(); instanced = true; }
 		}
+
+		internal override Component CloneComponent()
+		{
+			Renderer clone = (Renderer)base.CloneComponent();
+			clone.instanced = false;
+			return clone;
+		}
 	}
 
 	public sealed class MeshRenderer : Renderer { }
@@ -278,36 +296,16 @@ namespace UnityEngine
 	public class SkinnedMeshRenderer : Renderer
 	{
 		public Mesh sharedMesh { get; set; }
-		public Transform[] bones { get; set; } = new Transform[0];
 		public SkinQuality quality { get; set; }
 	}
 
 	public sealed class TrailRenderer : Renderer
 	{
 		public float time { get; set; } = 5f;
-		public float startWidth { get; set; } = 1f;
-		public float endWidth { get; set; }
-	}
-
-	public sealed class LineRenderer : Renderer
-	{
-		private Vector3[] positions = new Vector3[0];
-
-		public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
-		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
 	}
 
 	public sealed class Camera : Behaviour
 	{
-		public static Camera main
-		{
-			get
-			{
-				Camera[] cameras = GameObject.Live.ToList().SelectMany(g => g.GetComponents<Camera>()).Where(c => c.isActiveAndEnabled).ToArray();
-				return cameras.FirstOrDefault(c => c.tag == "MainCamera") ?? cameras.FirstOrDefault();
-			}
-		}
-
 		public bool orthographic { get; set; }
 		public bool isOrthoGraphic { get { return orthographic; } set { orthographic = value; } }
 		public float orthographicSize { get; set; } = 5f;
@@ -370,8 +368,6 @@ namespace UnityEngine
 	public sealed class Light : Behaviour
 	{
 		public Color color { get; set; } = Color.white;
-		public float intensity { get; set; } = 1f;
-		public float range { get; set; } = 10f;
 	}
 
 	public static class GL
@@ -403,7 +399,10 @@ namespace UnityEngine
 
 	public sealed class GUILayer : Behaviour { }
 
-	public sealed class GUITexture : Behaviour { }
+	public sealed class GUITexture : Behaviour
+	{
+		public Color color { get; set; } = Color.grey;
+	}
 
 	public sealed class GUIText : Behaviour
 	{

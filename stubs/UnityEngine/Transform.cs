@@ -29,7 +29,7 @@ namespace UnityEngine
 			Quaternion worldRotation = rotation;
 			Vector3 worldScale = lossyScale;
 			List<GameObject> before = gameObject.Subtree().Where(g => g.activeInHierarchy).ToList();
-			if (parentInternal != null) parentInternal.children.Remove(this);
+			if (parentInternal != null) parentInternal.children.RemoveAll(t => ReferenceEquals(t, this));
 			parentInternal = newParent;
 			if (newParent != null) newParent.children.Add(this);
 			if (worldPositionStays)
@@ -85,8 +85,6 @@ namespace UnityEngine
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
@@ -101,17 +99,25 @@ namespace UnityEngine
 			return new Vector3(Divide(v.x, localScale.x), Divide(v.y, localScale.y), Divide(v.z, localScale.z));
 		}
 
+		internal Bounds TransformBounds(Bounds local)
+		{
+			Bounds world = new Bounds(TransformPoint(local.center), Vector3.zero);
+			for (int i = 0; i < 8; i++)
+			{
+				Vector3 corner = local.center + Vector3.Scale(local.extents, new Vector3((i & 1) == 0 ? -1f : 1f, (i & 2) == 0 ? -1f : 1f, (i & 4) == 0 ? -1f : 1f));
+				world.Encapsulate(TransformPoint(corner));
+			}
+			return world;
+		}
+
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
-
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
 		public void Translate(Vector3 translation, Space relativeTo)
 		{
 			position += relativeTo == Space.World ? translation : TransformDirection(translation);
 		}
 
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 
 		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
@@ -123,18 +129,6 @@ namespace UnityEngine
 			else rotation = q * rotation;
 		}
 
-		public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
-
-		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-
-		public void Rotate(Vector3 axis, float angle, Space relativeTo)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, relativeTo == Space.Self ? TransformDirection(axis) : axis);
-			rotation = q * rotation;
-		}
-
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
-		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation(worldPosition - position, worldUp); }
+		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position, Vector3.up); }
 	}
 }

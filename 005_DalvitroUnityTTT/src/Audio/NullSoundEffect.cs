@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Eventing.Interfaces;
 using Dalvitro.Unity.Widgets;
 
 namespace Dalvitro.Unity.TTT.Audio

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Eventing.Interfaces;
 
 namespace Dalvitro.Unity.TTT.BroadcastEvents
 {

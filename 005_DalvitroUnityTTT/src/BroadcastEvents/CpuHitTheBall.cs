@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Eventing.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots;
 
 namespace Dalvitro.Unity.TTT.BroadcastEvents

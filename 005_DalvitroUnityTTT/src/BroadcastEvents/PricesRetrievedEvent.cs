@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Dalvitro.Unity.Eventing.Interfaces;
 using Dalvitro.Unity.TTT.Models;
 
 namespace Dalvitro.Unity.TTT.BroadcastEvents

@@ -25,11 +25,11 @@ namespace Dalvitro.Unity.TTT.Runtime
             _witnessCamera = new JM("WitnessCam");
             _renderTexture = new UnityEngine.RenderTexture((int) size.DB, (int) size.CB, 24, UnityEngine.RenderTextureFormat.ARGB32);
 
-            var mat = new UnityEngine.Material(XQ.BP.get_LB());
+            var mat = new UnityEngine.Material(XQ.BP.LB);
             mat.mainTexture = _renderTexture;
             _material = mat;
 
-            _font = new TM(XQ.BP.get_BB(), XQ.WQ.QP.get_SF(), null).RB();
+            _font = new TM(XQ.BP.BB, XQ.WQ.QP.SF, null).RB();
 
             _view = new KI("WitnessCam");
             SetupGraphic(_view, _material);
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             VG margin = VG.BB(0.5f);
 
-            QD textView = XQ.SO.LO.get_IB().BB(
+            QD textView = XQ.SO.LO.IB.BB(
                 size: UG.CB(new UG(150f, 100f)),
                 rotation: LK.KB(new UnityEngine.Vector3(0f, 180f, 180f)),
                 layer: BM.FB,

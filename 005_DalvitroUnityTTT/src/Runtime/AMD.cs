@@ -23,13 +23,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
       MDD arena = MDD.FC(6);
       int tableStyle = arena.get_ZC();
-      QD environment = XQ.SO.MO.get_GB().BB(new Vector3?(), new Quaternion?(), new float?(), (WJ) null, "Environment_DTTC", (QD) null, new Vector3?(), false);
-      wallMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.XP.get_FB());
-      floorMaterial = VC(XQ.BP.get_BB(), XQ.WQ.AQ.XP.get_EB());
-      tableMaterial = VC(XQ.BP.get_LB(), XQ.WQ.SQ.DB(tableStyle));
-      barrierMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.get_CB());
-      netMaterial = VC(XQ.BP.get_AB(), XQ.WQ.SQ.AB(tableStyle));
-      SM scorerMaterial = VC(XQ.BP.get_LB(), XQ.WQ.QQ.get_CB());
+      QD environment = XQ.SO.MO.GB.BB(new Vector3?(), new Quaternion?(), new float?(), (WJ) null, "Environment_DTTC", (QD) null, new Vector3?(), false);
+      wallMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.XP.FB);
+      floorMaterial = VC(XQ.BP.BB, XQ.WQ.AQ.XP.EB);
+      tableMaterial = VC(XQ.BP.LB, XQ.WQ.SQ.DB(tableStyle));
+      barrierMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.CB);
+      netMaterial = VC(XQ.BP.AB, XQ.WQ.SQ.AB(tableStyle));
+      SM scorerMaterial = VC(XQ.BP.LB, XQ.WQ.QQ.CB);
       // Wall queue 2000 keeps walls drawn in a fixed order against the floor, whose queue comes
       // from ABC.EB.
       wallMaterial.VB.renderQueue = 2000;
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       RK.DB(environment, barrierMaterial, "DRESSING/BARRIERS_REFLECTION");
       RK.DB(environment, scorerMaterial, "DRESSING/SCORERS_REFLECTION");
       RK.DB(environment, tableMaterial, "DRESSING/TABLES_REFLECTION");
-      EB = ES.get_JB().BB();
+      EB = ES.JB.BB();
       // Floor tint here is 0.95 and is set again after each shader swap.
       floorMaterial.BC("_Color", NZB.SC(0.95f));
       return environment;
@@ -69,22 +69,22 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override void PC()
     {
       base.PC();
-      barrierMaterial.VB.shader = XQ.BP.get_NB();
-      floorMaterial.VB.shader = XQ.BP.get_GB();
-      tableMaterial.VB.shader = XQ.BP.get_NB();
-      wallMaterial.VB.shader = XQ.BP.get_NB();
-      netMaterial.VB.shader = XQ.BP.get_FB();
+      barrierMaterial.VB.shader = XQ.BP.NB;
+      floorMaterial.VB.shader = XQ.BP.GB;
+      tableMaterial.VB.shader = XQ.BP.NB;
+      wallMaterial.VB.shader = XQ.BP.NB;
+      netMaterial.VB.shader = XQ.BP.FB;
       floorMaterial.BC("_Color", NZB.SC(0.95f));
     }
 
     protected override void QC()
     {
       base.QC();
-      barrierMaterial.VB.shader = XQ.BP.get_LB();
-      floorMaterial.VB.shader = XQ.BP.get_BB();
-      tableMaterial.VB.shader = XQ.BP.get_LB();
-      wallMaterial.VB.shader = XQ.BP.get_LB();
-      netMaterial.VB.shader = XQ.BP.get_AB();
+      barrierMaterial.VB.shader = XQ.BP.LB;
+      floorMaterial.VB.shader = XQ.BP.BB;
+      tableMaterial.VB.shader = XQ.BP.LB;
+      wallMaterial.VB.shader = XQ.BP.LB;
+      netMaterial.VB.shader = XQ.BP.AB;
       floorMaterial.BC("_Color", NZB.SC(0.95f));
     }
   }

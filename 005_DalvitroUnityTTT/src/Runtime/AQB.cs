@@ -15,10 +15,10 @@ namespace Dalvitro.Unity.TTT.Runtime
       rules.WB((Func<MZC, bool>) (state => state.get_HC())).get_FB().CB(50, (BHB) new FDD(0f, NXC.Any)).CB(50, (BHB) new DXC(0f, NXC.Any, true));
       // Only NXC.Left is offered when both XB and KC hold. No Right entry is listed beside it.
       rules.WB((Func<MZC, bool>) (state => state.get_XB() && state.get_KC())).get_FB().CB(50, (BHB) new AXC(1f, NXC.Left, 0.7f));
-      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_FC())).get_FB().CB(10, (BHB) new UXB(x.get_UC())).CB(10, (BHB) new SXB(x.get_UC()));
-      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_KC())).get_FB().CB(10, (BHB) new UXB(x.get_UC())).CB(10, (BHB) new SXB(x.get_UC()));
+      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_FC())).get_FB().CB(10, (BHB) new UXB(x.UC)).CB(10, (BHB) new SXB(x.UC));
+      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_KC())).get_FB().CB(10, (BHB) new UXB(x.UC)).CB(10, (BHB) new SXB(x.UC));
       rules.WB((Func<MZC, bool>) (state => state.get_PC())).get_FB().CB(4, (BHB) new QXB(false)).CB(1, (BHB) new QXB(true));
-      rules.WB((Func<MZC, bool>) (state => state.get_DC())).IB((Func<GYC, float>) (target => target.get_WB())).CB(10, (BHB) new SXB(x.get_UC())).CB(10, (BHB) new UXB(x.get_UC()));
+      rules.WB((Func<MZC, bool>) (state => state.get_DC())).IB((Func<GYC, float>) (target => target.get_WB())).CB(10, (BHB) new SXB(x.UC)).CB(10, (BHB) new UXB(x.UC));
     }
 
     protected override void DD(NPB.IPB predicate)
@@ -29,12 +29,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override void ED(NPB.JPB noiseTriggers)
     {
       // UWC is weighted 10 against 30 for KTC.
-      noiseTriggers.BB(30, new KTC()).BB(10, new UWC(this.get_UC(), 4));
+      noiseTriggers.BB(30, new KTC()).BB(10, new UWC(this.UC, 4));
     }
 
     protected override void FD(NPB.KPB complexTriggers)
     {
-      complexTriggers.BB(30, new DXC(this.get_UC(), NXC.Any, true)).BB(30, new RXC(this.get_UC(), NXC.Any)).BB(15, new AXC(this.get_UC(), NXC.Any)).BB(10, new IXC(this.get_UC(), 0.15f, 0.25f, NXC.Any));
+      complexTriggers.BB(30, new DXC(this.UC, NXC.Any, true)).BB(30, new RXC(this.UC, NXC.Any)).BB(15, new AXC(this.UC, NXC.Any)).BB(10, new IXC(this.UC, 0.15f, 0.25f, NXC.Any));
     }
 
     protected override void GD(NPB.MPB behaviours)
@@ -51,16 +51,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     protected override AFD ID()
     {
-      UnityEngine.Vector3 bounds = new UnityEngine.Vector3(this.get_UC(), this.get_UC(), this.get_UC());
-      float range = this.get_UC();
-      float spread = this.get_UC();
+      UnityEngine.Vector3 bounds = new UnityEngine.Vector3(this.UC, this.UC, this.UC);
+      float range = this.UC;
+      float spread = this.UC;
       // One minus the read, so a read of 0.3 gives 0.7.
-      float size = 1f - this.get_UC();
-      float reach = this.get_UC();
-      float baseSize = this.get_UC();
-      float power = this.get_UC();
-      float duration = this.get_UC();
-      return new AFD(bounds, range, spread, size, baseSize, power, this.get_UC(), 0.7f, this.get_UC(), reach, 1f, 0.1f, duration);
+      float size = 1f - this.UC;
+      float reach = this.UC;
+      float baseSize = this.UC;
+      float power = this.UC;
+      float duration = this.UC;
+      return new AFD(bounds, range, spread, size, baseSize, power, this.UC, 0.7f, this.UC, reach, 1f, 0.1f, duration);
     }
   }
 }

@@ -75,9 +75,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             internationalCollider = RK.HB(binders,"Rotate/International/ColliderInternational");
 
             // Only ClubBinder is disposed in Dispose; the other two are not.
-            ClubBinder = new BSC(clubBinder, "CLUB", SZB.ECC, ()=> XQ.WQ.QP.EG);
-            NationalBinder = new BSC(nationalBinder, "NATIONAL", SZB.FCC, ()=> XQ.WQ.QP.GG);
-            InternationalBinder = new BSC(internationalBinder, "INTERNATIONAL", SZB.GCC,()=>XQ.WQ.QP.FG);
+            ClubBinder = new BSC(clubBinder, "CLUB", SZB.AB, ()=> XQ.WQ.QP.EG);
+            NationalBinder = new BSC(nationalBinder, "NATIONAL", SZB.BB, ()=> XQ.WQ.QP.GG);
+            InternationalBinder = new BSC(internationalBinder, "INTERNATIONAL", SZB.CB,()=>XQ.WQ.QP.FG);
 
             InitColliders();
         }

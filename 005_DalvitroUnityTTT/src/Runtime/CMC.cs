@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public CMC(GUD a) : base((FUD)a)
 		{
-			YB = new AAC((NHB)JPB.get_QB(), UMB.BB(), a.EB.AB, false);
+			YB = new AAC((NHB)JPB.QB, UMB.BB(), a.EB.AB, false);
 			XB = new NKB(AB.get_GB(), AB.get_JB());
 			ZB = new MLB(YB, XB, ID, ZD, YD, BD, AD, YC);
 			// A save flagged this way restores only the screen and the values kept in BB; neither
@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			else {
 				WB = new KDB(YB.get_UB());
 				DDB b = new DDB(a.PB);
-				players = b.get_CB().ToArray();
+				players = b.CB.ToArray();
 				groupStage = new SLC(b, a.FB, AB.get_IB(), YB.get_AC(), YB.get_WB(), ID, ZC, LE, JE);
 				knockoutStage = new HMC(b, a.GB, groupStage.get_HC(), AB, ID, ZC, OnKnockedOut, OnChampion);
 				// The saved flag HB is true while still in the group stage; false resumes at the
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			YB = b;
 			// The same id array is passed for opponents and padding, so it needs exactly 6 entries
 			// to pass both checks.
-			players = CreatePlayers(JPB.get_VB().get_UB(), JPB.get_VB().get_SB(), d, d);
+			players = CreatePlayers(JPB.VB.get_UB(), JPB.VB.get_SB(), d, d);
 			XB = new NKB(a.get_GB(), a.get_JB());
 			groupStage = new SLC(a.get_IB(), b.get_AC(), b.get_WB(), (IList<OLC>)players, ID, ZC, LE, JE);
 			knockoutStage = new HMC(a, ID, ZC, OnKnockedOut, OnChampion);
@@ -103,7 +103,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		
 		public override LPB NC(Action a)
 		{
-			return new MPB(new NPB(HOC.FC(AB, groupStage.get_GC().get_XB(), groupStage.get_HC()), groupStage.get_FC(), groupStage.get_GC(), AB.get_JB()), a, ZC);
+			return new MPB(new NPB(HOC.FC(AB, groupStage.get_GC().XB, groupStage.get_HC()), groupStage.get_FC(), groupStage.get_GC(), AB.get_JB()), a, ZC);
 		}
 
 		public override CVD KC()
@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private void OnKnockedOut()
 		{
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.get_GB().get_FB().DB();
+			PIB.GB.get_FB().DB();
 			UJ.AB(knockoutStage);
 		
 			// Place is 5 minus get_EB(); e.g. 3 gives 2nd, "Finalist", and the colour for place 2.
@@ -206,7 +206,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			LHB.IHB.YGB.BB(BAD.BB);
 			LHB.IHB.YGB.AB(1);
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.get_GB().get_FB().FB();
+			PIB.GB.get_FB().FB();
 			MD(1);
 			QC();
 			SC();

@@ -15,11 +15,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public DMC(IUD a) : base((FUD)a)
 		{
-			YB = new AAC((NHB)JPB.get_QB(), UMB.BB(), a.EB.AB, false);
+			YB = new AAC((NHB)JPB.QB, UMB.BB(), a.EB.AB, false);
 			XB = new LKB(AB.get_GB(), AB.get_JB());
 			ZB = new MLB(YB, XB, ID, ZD, YD, BD, AD, YC);
 			DDB b = new DDB(a.PB);
-			players = b.get_CB().ToArray();
+			players = b.CB.ToArray();
 			if (((FUD)a).OB) {
 				ZB.UG(a.EB);
 				KD(((FUD)a).BB);
@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public DMC(SVB a, AAC b, int[] d) : base(a)
 		{
 			YB = b;
-			players = CreatePlayers(JPB.get_VB().get_UB(), JPB.get_VB().get_SB(), d, d);
+			players = CreatePlayers(JPB.VB.get_UB(), JPB.VB.get_SB(), d, d);
 			// The bracket needs exactly 32 entries, so any other count is rejected before the
 			// knockout is built.
 			if (players.Length != 32)
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		protected override void AD(TJD a)
 		{
-			PIB.get_GB().get_FB().DB();
+			PIB.GB.get_FB().DB();
 			GD();
 			QC();
 			FD();
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			LHB.IHB.YGB.BB(BAD.BB);
 			LHB.IHB.YGB.AB(1);
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.get_GB().get_FB().FB();
+			PIB.GB.get_FB().FB();
 			MD(1);
 			QC();
 			SC();

@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
    public sealed class EUC : WWB
    {
-      public YWB HB()
+      public YWB GetStrategy()
       {
          return new FUC();
       }
@@ -38,10 +38,10 @@ namespace Dalvitro.Unity.TTT.Runtime
       private bool _played;
 
       /// <summary>
-      /// LB is only ever set to true, because the setter is private and OB writes true, so it stays
-      /// true once OB has run.
+      /// IsStrategyDone is only ever set to true, because the setter is private and GetAction writes
+      /// true, so it stays true once GetAction has run.
       /// </summary>
-      public bool LB
+      public bool IsStrategyDone
       {
          get
          {
@@ -63,9 +63,9 @@ namespace Dalvitro.Unity.TTT.Runtime
          return true;
       }
 
-      public ZHB OB(IYC raw, GAD player, AZC direction)
+      public ZHB GetAction(IYC raw, GAD player, AZC direction)
       {
-         LB = true;
+         IsStrategyDone = true;
          return raw.OB();
       }
 
@@ -90,7 +90,7 @@ namespace Dalvitro.Unity.TTT.Runtime
    {
       private bool _played;
 
-      public bool LB
+      public bool IsStrategyDone
       {
          get
          {
@@ -112,9 +112,9 @@ namespace Dalvitro.Unity.TTT.Runtime
          return true;
       }
 
-      public ZHB OB(IYC raw, GAD player, AZC direction)
+      public ZHB GetAction(IYC raw, GAD player, AZC direction)
       {
-         LB = true;
+         IsStrategyDone = true;
          return raw.OB();
       }
 

@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             }
             ((QD)(this.ball)).WL.DB = true;
             this.ball.XP();
-            this.ball.set_IP(((EIB)((this.launched ? 1 : 0))));
+            this.ball.IP = ((EIB)((this.launched ? 1 : 0)));
         }
         
         /// <summary>
@@ -1178,9 +1178,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// </summary>
         public Runtime.BWD XB() {
             Runtime.BWD data = new Runtime.BWD();
-            data.AB = this.gameStarter.get_TB().get_CB();
+            data.AB = this.gameStarter.TB.get_CB();
             data.BB = this.serveCount;
-            data.CB = this.get_RB().get_TB().get_CB();
+            data.CB = this.get_RB().TB.get_CB();
             data.DB = this.alternateEveryPoint;
             return data;
         }

@@ -17,12 +17,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// </summary>
 		protected override void OL(MFB mfb)
 		{
-			this.SB = new TM(XQ.BP.AP.get_CB(), this.KB, null).RB();
-			this.SB.EC("_BlendTex", XQ.WQ.JP.HP.get_BB());
+			this.SB = new TM(XQ.BP.AP.CB, this.KB, null).RB();
+			this.SB.EC("_BlendTex", XQ.WQ.JP.HP.BB);
 			this.SB.CC("_BlendColor", 0);
 			this.SB.CC("_MainTexColor", 1);
-			TB = new TM(XQ.BP.AP.get_CB(), base.get_HO(), null).RB();
-			TB.EC("_BlendTex", XQ.WQ.JP.HP.get_AB());
+			TB = new TM(XQ.BP.AP.CB, base.get_HO(), null).RB();
+			TB.EC("_BlendTex", XQ.WQ.JP.HP.AB);
 			TB.CC("_BlendColor", 0);
 			TB.CC("_MainTexColor", 1);
 		}

@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
       // Blank texture stretched to screen size and placed just in front of AM.ZL.AB.BN, 3 units
       // nearer, so it covers the scene.
-      overlay = YL.LR(new Material(XQ.BP.get_BB())
+      overlay = YL.LR(new Material(XQ.BP.BB)
       {
         mainTexture = (Texture) SG.BB
       }, new YK(WNF.OB, WNF.NB), BM.FB, "_Blank", new QG?(QG.LB(Vector3.zero)), new QG?(), new YK?(new YK(1f, 1f)), false, AM.ZL.AB.BN - 3f, (QD) null, openness, YM.AB, 1f);

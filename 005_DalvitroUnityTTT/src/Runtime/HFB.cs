@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public override bool KL (int func)
 		{
 			// While the match is in state EMC.SO, every move kind is refused.
-			if (this.context.get_KO () == EMC.SO) {
+			if (this.context.KO == EMC.SO) {
 				return false;
 			}
 			return func == 0;
@@ -30,10 +30,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 			context = mfb;
 			// RS(0) is called on the context before the materials are built.
 			mfb.RS (0);
-			primaryMaterial = new TM(XQ.BP.get_LB(), this.KB, null).RB();
-			primaryMaterial.DC(XQ.WQ.JP.IP.get_BB());
-			secondaryMaterial = new TM(XQ.BP.get_LB(), base.get_HO(), null).RB();
-			secondaryMaterial.DC(XQ.WQ.JP.IP.get_AB());
+			primaryMaterial = new TM(XQ.BP.LB, this.KB, null).RB();
+			primaryMaterial.DC(XQ.WQ.JP.IP.BB);
+			secondaryMaterial = new TM(XQ.BP.LB, base.get_HO(), null).RB();
+			secondaryMaterial.DC(XQ.WQ.JP.IP.AB);
 		}
 		/// <summary>
 		/// Releases both materials built in OL through PM.AB.

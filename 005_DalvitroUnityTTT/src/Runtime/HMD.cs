@@ -17,17 +17,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     protected override QD NC()
     {
-      QD environment = XQ.SO.MO.get_HB().BB(new global::UnityEngine.Vector3?(), new global::UnityEngine.Quaternion?(), new float?(), (WJ) null, "Environment_Garage", (QD) null, new global::UnityEngine.Vector3?(), false);
-      planeMaterial = VC(XQ.BP.get_AB(), XQ.WQ.AQ.YP.get_HB());
-      floorMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.YP.get_GB());
-      wallMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.YP.get_IB());
+      QD environment = XQ.SO.MO.HB.BB(new global::UnityEngine.Vector3?(), new global::UnityEngine.Quaternion?(), new float?(), (WJ) null, "Environment_Garage", (QD) null, new global::UnityEngine.Vector3?(), false);
+      planeMaterial = VC(XQ.BP.AB, XQ.WQ.AQ.YP.HB);
+      floorMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.YP.GB);
+      wallMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.YP.IB);
       // The garage floor uses ABC.DB, not the arena floor queue ABC.EB.
       floorMaterial.VB.renderQueue = ABC.DB;
       RK.DB(environment, floorMaterial, "FLOOR_garage");
       RK.DB(environment, planeMaterial, "pPlane1");
       RK.DB(environment, wallMaterial, "WALLS_gar");
       // Takes ES.get_JB().AB() where the arenas take BB().
-      EB = ES.get_JB().AB();
+      EB = ES.JB.AB();
       return environment;
     }
 
@@ -45,17 +45,17 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override void PC()
     {
       base.PC();
-      planeMaterial.VB.shader = XQ.BP.get_FB();
-      floorMaterial.VB.shader = XQ.BP.get_NB();
-      wallMaterial.VB.shader = XQ.BP.get_NB();
+      planeMaterial.VB.shader = XQ.BP.FB;
+      floorMaterial.VB.shader = XQ.BP.NB;
+      wallMaterial.VB.shader = XQ.BP.NB;
     }
 
     protected override void QC()
     {
       base.QC();
-      planeMaterial.VB.shader = XQ.BP.get_AB();
-      floorMaterial.VB.shader = XQ.BP.get_LB();
-      wallMaterial.VB.shader = XQ.BP.get_LB();
+      planeMaterial.VB.shader = XQ.BP.AB;
+      floorMaterial.VB.shader = XQ.BP.LB;
+      wallMaterial.VB.shader = XQ.BP.LB;
     }
   }
 }

@@ -114,15 +114,15 @@ namespace Dalvitro.Unity.TTT.Runtime
 	    /// Higher cards give larger fractional bonuses, from 5% up to 25%; any other card gives
 	    /// none.
 	    /// </summary>
-	    private float GetCardBonus(THB card)
+	    private float GetCardBonus(LAB card)
 	    {
 	        switch (card)
 	        {
-	            case THB.ClubCard: return 0.050F;
-	            case THB.NationalCard: return 0.100F;
-	            case THB.InternationalCard: return 0.150F;
-	            case THB.WorldChampCard: return 0.200F;
-	            case THB.GoldCard: return 0.250F;
+	            case LAB.ClubCard: return 0.050F;
+	            case LAB.NationalCard: return 0.100F;
+	            case LAB.InternationalCard: return 0.150F;
+	            case LAB.WorldChampCard: return 0.200F;
+	            case LAB.GoldCard: return 0.250F;
 	            default: return 0.000F;
 	        }
 	    }

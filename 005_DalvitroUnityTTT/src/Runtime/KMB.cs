@@ -13,7 +13,7 @@ Material material = skin.VB;
 YM anchor = YM.BB;
 float scale = 1f;
 float rotation = 0f;
-this.indicator = YL.LR(material,PR.get_EB(),null,name,position,null,scale,null,rotation,anchor,1f);
+this.indicator = YL.LR(material,PR.EB,null,name,position,null,scale,null,rotation,anchor,1f);
 }
 public void BB(){
 MC.AB(new Func<Action,IEnumerator>(this.Appear)).HB(1f).DB(new Func<IEnumerator>(this.Disappear)).FB(null);
@@ -30,7 +30,7 @@ YL target = this.indicator;
 float? fadeDuration = duration + 0.1f;
 ZJ.EB(target,1f,null,iTween.EaseType.linear,null,true,iTween.LoopType.none,null,fadeDuration);
 ZJ.KB(this.indicator,VG.BB(VG.BB(-150f)),null,duration,iTween.EaseType.linear,null);
-ES.get_MB().GC().WB(0f);
+ES.MB.GC().WB(0f);
 yield return new WaitForSeconds(duration);
 onShown();
 }
@@ -40,7 +40,7 @@ YL target = this.indicator;
 float? fadeDuration = duration;
 ZJ.EB(target,0f,null,iTween.EaseType.linear,null,true,iTween.LoopType.none,null,fadeDuration);
 JI.NB(this.indicator,null,iTween.EaseType.linear,duration);
-ES.get_MB().HC().WB(0f);
+ES.MB.HC().WB(0f);
 yield return new WaitForSeconds(duration);
 // The marker disposes itself after fading out, so it is one-shot.
 Dispose();

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected KMD(string name, ushort test, JMD anim)
     {
       defaultAnimation = anim;
-      OH = XQ.SO.QO.get_AB().BB(new global::UnityEngine.Vector3?(), new global::UnityEngine.Quaternion?(), new float?(), (WJ) null, name, (QD) null, new global::UnityEngine.Vector3?(), true);
+      OH = XQ.SO.QO.AB.BB(new global::UnityEngine.Vector3?(), new global::UnityEngine.Quaternion?(), new float?(), (WJ) null, name, (QD) null, new global::UnityEngine.Vector3?(), true);
       LL = OH.LL;
       SetupAnimator();
       SetupMaterials(test);
@@ -123,12 +123,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     private void SetupMaterials(ushort test)
     {
-      flagstickMaterial = new TM(XQ.BP.AP.get_JB(), XQ.WQ.CQ.get_FB(), (string) null).RB();
-      bodyMaterial = new TM(XQ.BP.AP.get_JB(), XQ.WQ.CQ.get_CB(), (string) null).RB();
-      eyeMaterial = new TM(XQ.BP.AP.get_JB(), XQ.WQ.CQ.get_EB(), (string) null).RB();
-      shadowMaterial = new TM(XQ.BP.get_BB(), XQ.WQ.CQ.get_JB(), (string) null).RB();
-      walkoffShadowMaterial = new TM(XQ.BP.get_AB(), XQ.WQ.CQ.get_JB(), (string) null).RB();
-      flagMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.FP.VC(test), (string) null).RB();
+      flagstickMaterial = new TM(XQ.BP.AP.JB, XQ.WQ.CQ.FB, (string) null).RB();
+      bodyMaterial = new TM(XQ.BP.AP.JB, XQ.WQ.CQ.CB, (string) null).RB();
+      eyeMaterial = new TM(XQ.BP.AP.JB, XQ.WQ.CQ.EB, (string) null).RB();
+      shadowMaterial = new TM(XQ.BP.BB, XQ.WQ.CQ.JB, (string) null).RB();
+      walkoffShadowMaterial = new TM(XQ.BP.AB, XQ.WQ.CQ.JB, (string) null).RB();
+      flagMaterial = new TM(XQ.BP.LB, XQ.WQ.FP.VC(test), (string) null).RB();
       // The shadows get lower queues, 3001 and 3003, than the mascot at 3004, so they draw first
       // beneath it.
       flagstickMaterial.AC = 3004;

@@ -595,10 +595,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
         void  OnPlayerCue ( Dalvitro.Unity.TTT.Runtime.VED a ) {
             if (a == seats.get_CB (1).get_FD ()) {
-                Dalvitro.Unity.TTT.Runtime.ES .get_MB ().JD ().WB ((float )0f);
+                Dalvitro.Unity.TTT.Runtime.ES .MB.JD ().WB ((float )0f);
                 return;
             }
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().KD ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.KD ().WB ((float )0f);
         }
         void  OnRoundEnded () {
             this.recorder.SD ();
@@ -639,7 +639,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // The timeout shows for two seconds before the match returns to IID.
             System.Single  b = (float )2f;
             this.ChangeState ((Dalvitro.Unity.TTT.Runtime.NZC )new Dalvitro.Unity.TTT.Runtime.IID (), b);
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().OC ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.OC ().WB ((float )0f);
         }
         void  OnPlayerPassed ( Dalvitro.Unity.TTT.Runtime.VED a ) {
             this.recorder.get_RD ().WB ();
@@ -648,14 +648,14 @@ namespace Dalvitro.Unity.TTT.Runtime {
             } else {
                 announcer.OB ();
             }
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().UB ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.UB ().WB ((float )0f);
         }
         void  OnPlayerAlert ( Dalvitro.Unity.TTT.Runtime.VED a ) {
             if (a == seats.get_CB (1).get_FD ()) {
-                Dalvitro.Unity.TTT.Runtime.ES .get_MB ().ZC ().WB ((float )0f);
+                Dalvitro.Unity.TTT.Runtime.ES .MB.ZC ().WB ((float )0f);
                 return;
             }
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().XC ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.XC ().WB ((float )0f);
         }
         void  OnMatchAbandoned () {
             tableCamera.AM ((float )0f);
@@ -677,10 +677,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
             scorePanel.NB ();
         }
         void  PlayOpponentCue () {
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().KD ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.KD ().WB ((float )0f);
         }
         void  PlayPlayerCue () {
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().JD ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.JD ().WB ((float )0f);
         }
         void  OnGameOver () {
             this.stateFactory.IB ();
@@ -725,7 +725,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             announcer.RB ();
             // Victory and defeat both hold for three seconds before IID.
             this.ChangeState ((Dalvitro.Unity.TTT.Runtime.NZC )new Dalvitro.Unity.TTT.Runtime.IID (), (float )3f);
-            Dalvitro.Unity.TTT.Runtime.ES .get_MB ().UB ().WB ((float )0f);
+            Dalvitro.Unity.TTT.Runtime.ES .MB.UB ().WB ((float )0f);
         }
         void  OnBonusShown () {
             announcer.UB ();

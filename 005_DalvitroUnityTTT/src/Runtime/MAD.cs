@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.factory = () => new NAD(minPosition, maxPosition);
         }
 
-        public YWB HB()
+        public YWB GetStrategy()
         {
             return this.factory();
         }

@@ -81,7 +81,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(25.0f, 148f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new OZB(),
-                        new URB(35, 43, 10f), () => XQ.YO.UO.get_AB(), false);
+                        new URB(35, 43, 10f), () => XQ.YO.UO.AB, false);
                 case 2:
                     return new MDD(2,
                         "Village Hall",
@@ -91,7 +91,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(25.0f, 148f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new MCD(),
-                        new URB(35, 43, 10f), () => XQ.YO.UO.get_BB(), false);
+                        new URB(35, 43, 10f), () => XQ.YO.UO.BB, false);
                 case 3:
                     return new MDD(3,
                         "Church Hall",
@@ -101,7 +101,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(25.0f, 148f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new NCD(),
-                        new URB(19, 31, 10f), () => XQ.YO.UO.get_CB(), false);
+                        new URB(19, 31, 10f), () => XQ.YO.UO.CB, false);
                 case 4:
                     return new MDD(4,
                         "Dance Studio",
@@ -111,7 +111,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(25.0f, 148f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new YLD(),
-                        new URB(30, 35, 10f), () => XQ.YO.UO.get_DB(), false);
+                        new URB(30, 35, 10f), () => XQ.YO.UO.DB, false);
                 case 5:
                     return new MDD(5,
                         "Sports Complex",
@@ -121,7 +121,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(20.0f, 155f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new ZLD(),
-                        new URB(23, 30, 10f), () => XQ.YO.UO.get_EB(), true);
+                        new URB(23, 30, 10f), () => XQ.YO.UO.EB, true);
                 case 6:
                     return new MDD(6,
                         "Table Tennis Club",
@@ -131,7 +131,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(10.0f, 155f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new AMD(),
-                        new URB(23, 30, 10f), () => XQ.YO.UO.get_FB(), true);
+                        new URB(23, 30, 10f), () => XQ.YO.UO.FB, true);
                 // Bounce and NightClub use their own camera target and share get_HB as their
                 // hitter resource.
                 case 7:
@@ -143,7 +143,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(15f, 205.6000f, 0f),
                         new UnityEngine.Vector3(-0.9000000f, 2.584000f, -4.297000f),
                         () => new LCD(),
-                        new URB(23, 28, 10f), () => XQ.YO.UO.get_HB(), false,
+                        new URB(23, 28, 10f), () => XQ.YO.UO.HB, false,
                         new UnityEngine.Color(0.847f, 0.847f, 1f)
                     );
                 case 8:
@@ -155,7 +155,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(15f, 205.6000f, 0f),
                         new UnityEngine.Vector3(-0.9000000f, 2.584000f, -4.297000f),
                         () => new HND(),
-                        new URB(23, 28, 10f), () => XQ.YO.UO.get_HB(), false);
+                        new URB(23, 28, 10f), () => XQ.YO.UO.HB, false);
                 // Also reached for any unknown index, so FC never returns null.
                 default:
                     return new MDD(0,
@@ -166,7 +166,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                         new UnityEngine.Vector3(25.0f, 148f, 0.0f),
                         new UnityEngine.Vector3(5.4f, -2.05f, -12.0f),
                         () => new HMD(),
-                        new URB(20, 30, 10f), () => XQ.YO.UO.get_GB(), false);
+                        new URB(20, 30, 10f), () => XQ.YO.UO.GB, false);
             }
         }
 

@@ -114,7 +114,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     private void onAttempt()
     {
       bounceTracker.reset();
-      resetTimer.schedule(1.5f, hideHitArea);
+      resetTimer.DB(1.5f, hideHitArea);
     }
     
     private void hideHitArea()

@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.targetCount = UnityEngine.Random.Range(inclusiveLowerPosition, inclusiveUpperPosition + 1);
         }
 
-        public bool LB
+        public bool IsStrategyDone
         {
             get
             {
@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return true;
         }
 
-        public ZHB OB(IYC referee, GAD bestMatch, AZC currentTrend)
+        public ZHB GetAction(IYC referee, GAD bestMatch, AZC currentTrend)
         {
             ZHB zhb = referee.OB();
             // The counter is incremented before the parity test, so the first shot (count 1) goes

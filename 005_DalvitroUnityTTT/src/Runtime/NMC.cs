@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		private static void SetupGroupStageTitle(QD leagueTablePanel, QD parent) {
-			RND.LR("Title", "group stage", XQ.AO.WN.get_MD(), new QG?(UG.CB(new UG(66f, 114f))), parent, 3f, 1f, default(YM));
+			RND.LR("Title", "group stage", XQ.AO.WN.MD, new QG?(UG.CB(new UG(66f, 114f))), parent, 3f, 1f, default(YM));
 			RK.HB(leagueTablePanel, "Edging/Bottom").AM = -526f;
 			KK.NB(RK.HB(leagueTablePanel, "Edging/Middle/W"), 270f);
 			KK.NB(RK.HB(leagueTablePanel, "Edging/Middle/E"), 454f);
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		private static void SetupLeagueStandingsTitle(QD parent) {
-			RND.LR("Title", "league standings", XQ.AO.WN.get_GD(), new QG?(UG.CB(new UG(44f, 47f))), parent, 3f, 1f, default(YM));
+			RND.LR("Title", "league standings", XQ.AO.WN.GD, new QG?(UG.CB(new UG(44f, 47f))), parent, 3f, 1f, default(YM));
 		}
 
 		private static QD CreateBackground(QD parent, int matchPhaseTitleWidth, int width) {
@@ -47,17 +47,17 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		private static QD CreateChangeBatPanel(QD parent, SM sprites, Action gotoMatchPhases) {
 			KI clonePanel = new KI("ChangeBatPanel", null, new QG?(UG.CB(new UG(172f, 434f))), parent, null, 3f);
 
-			YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f);
-			JH.MB(YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelRight", new QG?(UG.CB(new UG(238f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f));
-			YL changeBatStretchOverlay = YL.LR(sprites.VB, EOD.get_DB(), null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f);
-			YL changeBatLabel = YL.LR(sprites.VB, EOD.get_BB(), null, "ChangeBatText", new QG?(UG.CB(new UG(20f, 16f))), null, 1f, clonePanel, 1f, default(YM), 1f);
-			YL changeBatIcon = YL.LR(sprites.VB, EOD.get_AB(), null, "ChangeBatIcon", new QG?(UG.CB(new UG(130f, 12f))), null, 1f, clonePanel, 1f, default(YM), 1f);
+			YL.LR(sprites.VB, EOD.CB, null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f);
+			JH.MB(YL.LR(sprites.VB, EOD.CB, null, "ClearPanelRight", new QG?(UG.CB(new UG(238f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f));
+			YL changeBatStretchOverlay = YL.LR(sprites.VB, EOD.DB, null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, clonePanel, 1f, default(YM), 1f);
+			YL changeBatLabel = YL.LR(sprites.VB, EOD.BB, null, "ChangeBatText", new QG?(UG.CB(new UG(20f, 16f))), null, 1f, clonePanel, 1f, default(YM), 1f);
+			YL changeBatIcon = YL.LR(sprites.VB, EOD.AB, null, "ChangeBatIcon", new QG?(UG.CB(new UG(130f, 12f))), null, 1f, clonePanel, 1f, default(YM), 1f);
 
 			KK.MB((QD)changeBatStretchOverlay, (float)VG.BB(VG.BB(118f)));
 			// One delegate serves both the label and the icon, so tapping either one gives the
 			// same response.
 			Action onTap = delegate {
-				ES.get_MB().MB().WB(0f);
+				ES.MB.MB().WB(0f);
 				gotoMatchPhases();
 			};
 			JI.JB((TD)changeBatLabel, onTap);
@@ -70,7 +70,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		private static UD CreateLeagueTable(QD parent, SM sprites, int height) {
-			UD table = UD.LR("LeagueTable", XQ.SO.LO.get_FB(), sprites, parent, new QG?(UG.CB(new UG(46f, height))), null, 2f);
+			UD table = UD.LR("LeagueTable", XQ.SO.LO.FB, sprites, parent, new QG?(UG.CB(new UG(46f, height))), null, 2f);
 
 			KK.SB((QD)table, 180f);
 			return table;
@@ -79,28 +79,28 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		private static QD CreateMatchesCompletedPanel(QD parent, SM sprites, string matchesCompleted) {
 			KI cloneObject = new KI("MatchesCompletedPanel", null, new QG?(UG.CB(new UG(172f, 434f))), parent, null, 2f);
 
-			YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
-			JH.MB(YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelRight", new QG?(UG.CB(new UG(472f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f));
+			YL.LR(sprites.VB, EOD.CB, null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
+			JH.MB(YL.LR(sprites.VB, EOD.CB, null, "ClearPanelRight", new QG?(UG.CB(new UG(472f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f));
 
-			YL clonePanel = YL.LR(sprites.VB, EOD.get_DB(), null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
+			YL clonePanel = YL.LR(sprites.VB, EOD.DB, null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
 
-			RND.LR("MatchesCompleted", "matches completed", XQ.AO.WN.get_ED(), new QG?(UG.CB(new UG(10f, -13f))), cloneObject, 1f, 1f, default(YM));
+			RND.LR("MatchesCompleted", "matches completed", XQ.AO.WN.ED, new QG?(UG.CB(new UG(10f, -13f))), cloneObject, 1f, 1f, default(YM));
 			KK.MB((QD)clonePanel, (float)VG.BB(VG.BB(352f)));
-			VD.LR("MatchesCompletedLabel", matchesCompleted, (XD)XQ.AO.get_NC(), Color.white, (QD)cloneObject, new QG?(UG.CB(new UG(240f, 72f))), 1f, null, TextAnchor.MiddleCenter, TextAlignment.Center, 11.8f, 1f, null, default(CCText.BoundingMode));
+			VD.LR("MatchesCompletedLabel", matchesCompleted, (XD)XQ.AO.NC, Color.white, (QD)cloneObject, new QG?(UG.CB(new UG(240f, 72f))), 1f, null, TextAnchor.MiddleCenter, TextAlignment.Center, 11.8f, 1f, null, default(CCText.BoundingMode));
 			return cloneObject;
 		}
 
 		private static QD CreateNextMatchPanel(QD parent, SM sprites, string team1, string team2) {
 			KI cloneObject = new KI("NextMatchPanel", null, new QG?(UG.CB(new UG(416f, 434f))), parent, null, 3f);
 
-			YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
-			JH.MB(YL.LR(sprites.VB, EOD.get_CB(), null, "ClearPanelRight", new QG?(UG.CB(new UG(358f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f));
+			YL.LR(sprites.VB, EOD.CB, null, "ClearPanelLeft", new QG?(UG.CB(new UG(0f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
+			JH.MB(YL.LR(sprites.VB, EOD.CB, null, "ClearPanelRight", new QG?(UG.CB(new UG(358f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f));
 
-			YL clonePanel = YL.LR(sprites.VB, EOD.get_DB(), null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
+			YL clonePanel = YL.LR(sprites.VB, EOD.DB, null, "ClearPanelStretch", new QG?(UG.CB(new UG(60f, 0f))), null, 0f, cloneObject, 1f, default(YM), 1f);
 
-			YL.LR(sprites.VB, EOD.get_TB(), null, "NextMatch", new QG?(UG.CB(new UG(20f, 16f))), null, 1f, cloneObject, 1f, default(YM), 1f);
+			YL.LR(sprites.VB, EOD.TB, null, "NextMatch", new QG?(UG.CB(new UG(20f, 16f))), null, 1f, cloneObject, 1f, default(YM), 1f);
 			KK.MB((QD)clonePanel, (float)VG.BB(VG.BB(238f)));
-			VD.LR("NextMatchLabel", JK.BB("{0}\nvs.\n{1}", new object[] { team1, team2 }), (XD)XQ.AO.get_NC(), Color.white, (QD)cloneObject, new QG?(UG.CB(new UG(240f, 44f))), 1f, null, TextAnchor.MiddleCenter, TextAlignment.Center, 6.4f, 0.65f, null, default(CCText.BoundingMode));
+			VD.LR("NextMatchLabel", JK.BB("{0}\nvs.\n{1}", new object[] { team1, team2 }), (XD)XQ.AO.NC, Color.white, (QD)cloneObject, new QG?(UG.CB(new UG(240f, 44f))), 1f, null, TextAnchor.MiddleCenter, TextAlignment.Center, 6.4f, 0.65f, null, default(CCText.BoundingMode));
 			return cloneObject;
 		}
 
@@ -109,7 +109,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		private static void CreateColumnHeaders(QD parent, SM sprites, float height) {
-			YL.LR(sprites.VB, EOD.get_UB(), null, "PWLFA", new QG?(UG.CB(new UG(524f, height))), null, 4f, parent, 1f, default(YM), 1f);
+			YL.LR(sprites.VB, EOD.UB, null, "PWLFA", new QG?(UG.CB(new UG(524f, height))), null, 4f, parent, 1f, default(YM), 1f);
 		}
 
 		private static PCD CreateCloseButton(Action closeAction) {
@@ -133,7 +133,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				// Every flagged row takes the same highlighter object and reparents it, so if more
 				// than one row is flagged the last one keeps it. If none is flagged it stays where
 				// the table put it.
-				if (rows[i].get_MB())
+				if (rows[i].MB)
 					result[i].Highlighter = highlighter;
 			}
 			UJ.AB(rowTemplate);
@@ -148,7 +148,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		public void CC(Action onInComplete) {
 			JI.QB((TD)root, null, iTween.EaseType.easeOutQuad, null, null, 0.4f, NG.BB(NG.BB(0f)), null, null, iTween.LoopType.none, null, null);
 			closeButton.XO(0f, 0.4f, new Action(AttachCloseButton));
-			ES.get_MB().GD().WB(0f);
+			ES.MB.GD().WB(0f);
 			NJ.AB(0.4f).BB(onInComplete);
 		}
 
@@ -158,7 +158,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		/// </summary>
 		public void DC(Action onComplete) {
 			JI.QB((TD)root, null, iTween.EaseType.easeInQuad, null, null, 0.5f, null, (float)WNF.NB, null, iTween.LoopType.none, onComplete, null);
-			ES.get_MB().FD().WB(0f);
+			ES.MB.FD().WB(0f);
 		}
 
 		/// <summary>
@@ -169,7 +169,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			((SD)navigationButton).UL = null;
 			navigationButton.ZO(0f, 0.4f);
 			JI.QB((TD)root, null, iTween.EaseType.easeInQuad, null, null, 0.5f, (float)(-WNF.OB), null, null, iTween.LoopType.none, onComplete, null);
-			ES.get_MB().FD().WB(0f);
+			ES.MB.FD().WB(0f);
 		}
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			ZJ.GB(nextMatchPanel, null, iTween.EaseType.easeInQuad, iTween.LoopType.none, null, Space.Self, 0.3f, NG.BB(NG.BB(550f)), null, null, null);
 			ZJ.GB((QD)navigationButton, null, iTween.EaseType.easeInQuad, iTween.LoopType.none, null, Space.Self, 0.3f, NG.BB(NG.BB(550f)), null, null, null);
 			JI.QB((TD)root, null, iTween.EaseType.easeInQuad, null, null, 0.5f, null, (float)WNF.NB, null, iTween.LoopType.none, onComplete, null);
-			ES.get_MB().FD().WB(0f);
+			ES.MB.FD().WB(0f);
 		}
 
 		/// <summary>
@@ -216,7 +216,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			((SD)navigationButton).EM += WNF.OB - (float)NG.BB(NG.BB(0f));
 			((SD)navigationButton).LM(0f);
 			changeBatPanel = CreateChangeBatPanel(root, sprites, gotoOption);
-			nextMatchPanel = CreateNextMatchPanel(root, sprites, data.get_XB(), data.get_YB());
+			nextMatchPanel = CreateNextMatchPanel(root, sprites, data.XB, data.YB);
 		}
 
 		public void HC() {
@@ -225,7 +225,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			JI.RB((TD)navigationButton, null, iTween.EaseType.linear, null, null, 0f, null, iTween.LoopType.none, null);
 			((SD)navigationButton).EM += WNF.OB - (float)NG.BB(NG.BB(0f));
 			((SD)navigationButton).LM(0f);
-			matchesCompletedPanel = CreateMatchesCompletedPanel(root, sprites, data.get_WB());
+			matchesCompletedPanel = CreateMatchesCompletedPanel(root, sprites, data.WB);
 		}
 
 		/// <summary>
@@ -247,22 +247,22 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		/// </summary>
 		private void Layout() {
 			root = new KI("LeagueTableView", null, new QG?(MG.CB(new MG(0f, 0f))), null, null, 2f);
-			sprites = new TM(XQ.BP.get_AB(), XQ.WQ.FP.get_FD(), null).RB();
-			background = CreateBackground(root, data.get_SB(), data.get_VB());
-			leagueTable = CreateLeagueTable(root, sprites, data.get_UB());
+			sprites = new TM(XQ.BP.AB, XQ.WQ.FP.FD, null).RB();
+			background = CreateBackground(root, data.SB, data.VB);
+			leagueTable = CreateLeagueTable(root, sprites, data.UB);
 			closeButton = CreateCloseButton(close);
 			// The column headers sit at height 72 for the league standings layout and at 140 for
 			// the group-stage layout, which also reshapes the table edging.
-			if (data.get_RB()) {
+			if (data.RB) {
 				CreateColumnHeaders(root, sprites, 72f);
 				SetupLeagueStandingsTitle(root);
 			} else {
 				CreateColumnHeaders(root, sprites, 140f);
 				SetupGroupStageTitle(leagueTable, root);
 			}
-			rows = CreateRows(leagueTable, data.get_TB());
+			rows = CreateRows(leagueTable, data.TB);
 			((SD)root).EM = (float)WNF.OB;
-			SLD.DB(data.get_ZB());
+			SLD.DB(data.ZB);
 		}
 
 		/// <summary>
@@ -290,7 +290,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			/// the clone takes its transform from the template.
 			/// </summary>
 			public LeagueTableRow(PD template, QD rowContainer, PMC.OMC data, int y) {
-				flagSprites = new TM(XQ.BP.get_AB(), XQ.WQ.FP.VC(data.get_KB()), null).RB();
+				flagSprites = new TM(XQ.BP.AB, XQ.WQ.FP.VC(data.KB), null).RB();
 				rowObject = new MN((GameObject)UnityEngine.Object.Instantiate(template.LL));
 				rowObject.UL = rowContainer;
 				rowObject.YL = new Vector3(1f, 1f, 1f);
@@ -302,16 +302,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				BK.AB<MeshRenderer>(flagRenderers, ApplyFlagMaterial);
 				int scale = GN.JB(2, 2, 1);
 
-				SYB fontDefinition = XQ.AO.get_PC();
-				nameLabel = CreateNameLabel(rowObject, data.get_OB(), scale, fontDefinition);
+				SYB fontDefinition = XQ.AO.PC;
+				nameLabel = CreateNameLabel(rowObject, data.OB, scale, fontDefinition);
 				// Column x positions step by 124, except F, which sits 114 after L; these line up
 				// with the PWLFA header graphic.
-				playedLabel = CreateMetricLabel(rowObject, "MetricLabelP", -1000f, data.get_PB(), scale, fontDefinition);
-				wonLabel = CreateMetricLabel(rowObject, "MetricLabelW", -1124f, data.get_RB(), scale, fontDefinition);
-				lostLabel = CreateMetricLabel(rowObject, "MetricLabelL", -1248f, data.get_NB(), scale, fontDefinition);
-				forLabel = CreateMetricLabel(rowObject, "MetricLabelF", -1362f, data.get_LB(), scale, fontDefinition);
-				againstLabel = CreateMetricLabel(rowObject, "MetricLabelA", -1486f, data.get_JB(), scale, fontDefinition);
-				metricZLabel = CreateMetricLabel(rowObject, "MetricLabelZ", -1610f, data.get_QB(), scale, fontDefinition);
+				playedLabel = CreateMetricLabel(rowObject, "MetricLabelP", -1000f, data.PB, scale, fontDefinition);
+				wonLabel = CreateMetricLabel(rowObject, "MetricLabelW", -1124f, data.RB, scale, fontDefinition);
+				lostLabel = CreateMetricLabel(rowObject, "MetricLabelL", -1248f, data.NB, scale, fontDefinition);
+				forLabel = CreateMetricLabel(rowObject, "MetricLabelF", -1362f, data.LB, scale, fontDefinition);
+				againstLabel = CreateMetricLabel(rowObject, "MetricLabelA", -1486f, data.JB, scale, fontDefinition);
+				metricZLabel = CreateMetricLabel(rowObject, "MetricLabelZ", -1610f, data.QB, scale, fontDefinition);
 			}
 
 			/// <summary>

@@ -1,4 +1,4 @@
-using UnityEngine;
+
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -9,6 +9,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         YK FC { get; }
 
-        Texture GC { get; }
+        UnityEngine.Texture GC { get; }
     }
 }

@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             MoveCameraTo(target);
             // Starts together with the 3.5 s camera path in MoveCameraTo, so both finish before
             // the 3.6 s release.
-            LLD.HLD.get_FB().KW(1f, 0.3f, null);
+            LLD.HLD.FB.KW(1f, 0.3f, null);
             NJ.AB(3.6f).BB(
                 delegate ()
                     {
@@ -178,15 +178,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private void AnimateCameraIn()
         {
-            LLD.HLD.get_EB().LX();
-            LLD.HLD.get_HB().VL =
+            LLD.HLD.EB.LX();
+            LLD.HLD.HB.VL =
                 new Vector3(
                     -1.415f,
                     3.213f,
                     -6.494f);
             ZJ.SB(
                 ZJ.JB(
-                    LLD.HLD.get_EB(),
+                    LLD.HLD.EB,
                     new float?(0.6f),
                     iTween.EaseType.easeInOutQuad,
                     new bool?(false),
@@ -277,7 +277,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 null,
                 null);
             // Audio and the menu bar appear while the profile card is still moving in.
-            ES.get_MB().VC().WB(0f);
+            ES.MB.VC().WB(0f);
             this.menuBar.OB();
             yield return new WaitForSeconds(.1f);
             ZJ.JB(
@@ -297,7 +297,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 null);
             // music is acquired here and nowhere else. HideObjects, OpenSubmenu and ShowMenu all
             // use it, so they must not run before this point of the coroutine.
-            this.music = ES.get_MB().YD();
+            this.music = ES.MB.YD();
             this.music.WB(0f);
             yield return new WaitForSeconds(.1f);
             // The target y of 5.618 equals the credits spawn y in CreateCredits, so the credits
@@ -384,7 +384,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             cameraRig.ZO();
             ZJ.JB(
-                LLD.HLD.get_EB(),
+                LLD.HLD.EB,
                 null,
                 iTween.EaseType.easeInOutQuad,
                 null,
@@ -404,7 +404,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 null,
                 null);
             ZJ.JB(
-                LLD.HLD.get_HB(),
+                LLD.HLD.HB,
                 null,
                 iTween.EaseType.easeInOutQuad,
                 null,
@@ -431,7 +431,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private void HideObjects()
         {
-            ES.get_MB().KC().WB(0f);
+            ES.MB.KC().WB(0f);
             creditsObject.ML.HB(0f);
             this.music.XB();
             ZJ.JB(
@@ -492,7 +492,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 YO.
                 WO.
                 VO.
-                get_AB().
+                AB.
                 BB(
                     null,
                     null,
@@ -507,27 +507,27 @@ namespace Dalvitro.Unity.TTT.Runtime
                 WQ.
                 FQ.
                 EQ.
-                get_KB().
+                KB.
                 RB();
-            Material cabinetMaterial = new Material(XQ.BP.get_LB()) {mainTexture = speakerMaterial.GC};
-            Material backingMaterial = new Material(XQ.BP.get_AB()) {mainTexture =
+            Material cabinetMaterial = new Material(XQ.BP.LB) {mainTexture = speakerMaterial.GC};
+            Material backingMaterial = new Material(XQ.BP.AB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_OB()};
-            Material shadowMaterial = new Material(XQ.BP.get_AB()) {mainTexture =
+                OB};
+            Material shadowMaterial = new Material(XQ.BP.AB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_LB()};
-            Material labelMaterial = new Material(XQ.BP.get_LB()) {mainTexture =
+                LB};
+            Material labelMaterial = new Material(XQ.BP.LB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_NB()};
+                NB};
             RK.DB(
                 this.audioObject,
                 cabinetMaterial,
@@ -559,7 +559,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     "Audio/SPKR_ROT_RIGHT/HitCube"),
                 LLD.
                 HLD.
-                get_EB(),
+                EB,
                 null,
                 null,
                 null,
@@ -578,7 +578,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 YO.
                 WO.
                 VO.
-                get_BB().
+                BB.
                 BB(
                     null,
                     null,
@@ -588,29 +588,29 @@ namespace Dalvitro.Unity.TTT.Runtime
                     this.objects,
                     null,
                     false);
-            Material joystickMaterial = new Material(XQ.BP.get_LB()) {mainTexture = XQ.
+            Material joystickMaterial = new Material(XQ.BP.LB) {mainTexture = XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_MB()};
-            Material backingMaterial = new Material(XQ.BP.get_AB()) {mainTexture =
+                MB};
+            Material backingMaterial = new Material(XQ.BP.AB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_OB()};
-            Material shadowMaterial = new Material(XQ.BP.get_AB()) {mainTexture =
+                OB};
+            Material shadowMaterial = new Material(XQ.BP.AB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_LB()};
-            Material labelMaterial = new Material(XQ.BP.get_LB()) {mainTexture =
+                LB};
+            Material labelMaterial = new Material(XQ.BP.LB) {mainTexture =
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_NB()};
+                NB};
             RK.DB(
                 this.controlsObject,
                 joystickMaterial,
@@ -651,7 +651,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 RK.HB(
                     this.controlsObject,
                     "Joystick(Clone)/JOYSTICK_JUMP/HitCube"),
-                LLD.HLD.get_EB(),
+                LLD.HLD.EB,
                 null,
                 null,
                 null,
@@ -664,7 +664,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private void CreateCredits()
         {
-            creditsObject = XQ.YO.WO.VO.get_CB().BB(
+            creditsObject = XQ.YO.WO.VO.CB.BB(
                 new Vector3(
                     1.35f,
                     5.618f,
@@ -682,16 +682,16 @@ namespace Dalvitro.Unity.TTT.Runtime
                 false);
             // The animation event receiver is added before the animation is assigned.
             creditsObject.IM<CreditsAnimationEvents>();
-            creditsObject.ML.GB(XQ.TN.SN.RN.get_AB());
+            creditsObject.ML.GB(XQ.TN.SN.RN.AB);
             this.creditsMaterial = new TM(
                 XQ.
                 BP.
-                get_LB(),
+                LB,
                 XQ.
                 WQ.
                 FQ.
                 EQ.
-                get_PB(),
+                PB,
                 null).
             RB();
             RK.DB(
@@ -761,7 +761,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             hitCube.IM<BoxCollider>();
             RK.EB(
                 hitCube,
-                LLD.HLD.get_EB(),
+                LLD.HLD.EB,
                 null,
                 null,
                 null,
@@ -779,7 +779,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 YO.
                 WO.
                 VO.
-                get_DB().
+                DB.
                 BB(
                     new Vector3(
                         0f,
@@ -803,36 +803,36 @@ namespace Dalvitro.Unity.TTT.Runtime
                 new TM(
                     XQ.
                     BP.
-                    get_LB(),
+                    LB,
                     XQ.
                     WQ.
                     FQ.
                     EQ.
-                    get_QB(),
+                    QB,
                     null)
                 .RB();
             this.cardShadowMaterial =
                 new TM(
                     XQ.
                     BP.
-                    get_AB(),
+                    AB,
                     XQ.
                     WQ.
                     FQ.
                     EQ.
-                    get_RB(),
+                    RB,
                     null)
                 .RB();
             this.membersCardMaterial =
                 new TM(
                     XQ.
                     BP.
-                    get_AB(),
+                    AB,
                     XQ.
                     WQ.
                     FQ.
                     EQ.
-                    get_SB(),
+                    SB,
                     null)
                 .RB();
             RK.DB(
@@ -873,7 +873,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             hitCube.IM<BoxCollider>();
             RK.EB(
                 hitCube,
-                LLD.HLD.get_EB(),
+                LLD.HLD.EB,
                 null,
                 null,
                 null,
@@ -896,18 +896,18 @@ namespace Dalvitro.Unity.TTT.Runtime
                 new TM(
                     XQ.
                     BP.
-                    get_BB(),
+                    BB,
                     XQ.
                     WQ.
                     FQ.
                     EQ.
-                    get_TB(),
+                    TB,
                     null)
                 .RB();
             // Placed at horizontal WNF.OB, 170 units (converted twice through WG.BB) below WNF.NB.
             this.restoreButton = YL.LR(
                 this.restoreButtonMaterial.VB,
-                NR.get_AB(),
+                NR.AB,
                 null,
                 "RestorePurchases",
                 new QG(
@@ -1091,7 +1091,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             Action open)
         {
             BD.YC.HB();
-            LLD.HLD.get_FB().OW();
+            LLD.HLD.FB.OW();
             ZJ.MB(
                 this.audioObject,
                 true);
@@ -1152,7 +1152,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void ShowMenu()
         {
-            LLD.HLD.get_FB().MW(null, new float?(0.13f));
+            LLD.HLD.FB.MW(null, new float?(0.13f));
             ZJ.OB(
                 this.audioObject,
                 true);
@@ -1183,7 +1183,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void OnCameraArrived()
         {
-            LLD.HLD.get_FB().LW(null, new float?(0.13f), 1f);
+            LLD.HLD.FB.LW(null, new float?(0.13f), 1f);
             this.AnimateCameraIn();
             NJ.AB(1.6f).BB(
                 this.ShowProfileHint);

@@ -22,12 +22,12 @@ this.subtitleText = subtitleText;
 this.game = game;
 this.layout = layout;
 // Convert the one-based value to an index into both sides' per-entry arrays.
-int index = result.get_IB() - 1;
+int index = result.IB - 1;
 // The first side's total is reduced by one before display while the second side's is not.
-int firstTotal = result.get_FB().get_DB() - 1;
+int firstTotal = result.FB.get_DB() - 1;
 YCD score;
-int secondTotal = result.get_GB().get_DB();
-score = new YCD(firstTotal,result.get_FB().get_CB()[index],secondTotal,result.get_GB().get_CB()[index]);
+int secondTotal = result.GB.get_DB();
+score = new YCD(firstTotal,result.FB.get_CB()[index],secondTotal,result.GB.get_CB()[index]);
 this.sequence = new RMB(game,score,layout);
 this.input = OD.DB<KV>();
 }
@@ -39,19 +39,19 @@ string text;
 float maxWidth;
 int width;
 RND title;
-font = XQ.AO.WN.get_VC();
+font = XQ.AO.WN.VC;
 format = "{0} wins!";
 args = new object[1];
 args[0] = name;
 text = JK.BB(format,args);
 maxWidth = WNF.OB - VG.BB(VG.BB(80f));
-width = font.get_MC().WB(text);
+width = font.MC.WB(text);
 // Swap to a smaller font when the title is wider than the screen less the margin.
 if (width > maxWidth){
-font = XQ.AO.WN.get_SC();
-width = font.get_MC().WB(text);
+font = XQ.AO.WN.SC;
+width = font.MC.WB(text);
 if (width > maxWidth){
-font = XQ.AO.WN.get_SC();
+font = XQ.AO.WN.SC;
 }
 }
 string key = "Title";
@@ -66,7 +66,7 @@ return title;
 private static RND CreateSubtitle(string name){
 string key = "Title2";
 string text = "The " + name;
-VYB font = XQ.AO.WN.get_ID();
+VYB font = XQ.AO.WN.ID;
 RND label;
 YM anchor = YM.BB;
 label = RND.LR(key,text,font,null,null,3f,0f,anchor);

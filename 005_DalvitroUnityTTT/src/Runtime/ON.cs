@@ -5,21 +5,21 @@ using Object = UnityEngine.Object;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Texture held until its last reference is released. Then it is destroyed when it was made
+    /// UnityEngine.Texture held until its last reference is released. Then it is destroyed when it was made
     /// at run time, or unloaded as a Resources asset otherwise, and the release callback runs.
     /// </summary>
     public sealed class ON : NN
     {
         private readonly bool destroyable;
         private readonly Action released;
-        private readonly Barriered<Texture> barrier;
+        private readonly Barriered<UnityEngine.Texture> barrier;
 
-        public ON(Texture texture, bool destroyable = false, Action released = null)
+        public ON(UnityEngine.Texture texture, bool destroyable = false, Action released = null)
         {
             this.destroyable = destroyable;
             this.released = released;
             GC = texture;
-            barrier = new Barriered<Texture>(texture, OnRelease);
+            barrier = new Barriered<UnityEngine.Texture>(texture, OnRelease);
         }
 
         public YK FC
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             get { return new YK(GC.width, GC.height); }
         }
 
-        public Texture GC { get; private set; }
+        public UnityEngine.Texture GC { get; private set; }
 
         public bool PB
         {
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             barrier.DecreaseLockCount();
         }
 
-        private void OnRelease(Texture texture)
+        private void OnRelease(UnityEngine.Texture texture)
         {
             if (destroyable)
             {

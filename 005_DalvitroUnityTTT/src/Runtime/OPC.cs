@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				// The sound plays before the continue callback runs, so it starts even if the
 				// callback tears down the screen.
-				ES.get_MB().JE().WB(0f);
+				ES.MB.JE().WB(0f);
 				onContinue();
 			}, size, parent, 0f);
 		}
@@ -47,14 +47,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 			EZB bubble = EZB.BT(UG.CB(new UG(40f, 404f)), 16, 6, parent, "WiffWaffSays", 2f);
 			YL.LR(material, GD.AB(material.mainTexture), null, "WiffWaff", UG.CB(new UG(35f, -5f)), null, null, false, 14f, bubble, 1f, YM.BB, 1f);
 			VD.LR("Title", "Wiff Waff says:", XQ.AO.PB(0.5f, FNB.CB), Color.white, bubble, UG.CB(new UG(190f, 25f)), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
-			VD.LR("Blurb", message, XQ.AO.get_MC(), Color.white, bubble, UG.CB(new UG(190f, 80f)), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 12f, 0.85f, null, global::CCText.BoundingMode.Words);
+			VD.LR("Blurb", message, XQ.AO.MC, Color.white, bubble, UG.CB(new UG(190f, 80f)), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 12f, 0.85f, null, global::CCText.BoundingMode.Words);
 
 			return bubble;
 		}
 
 		private static QD CreateTitle(QD parent)
 		{
-			return RND.LR("Title", "career progress", XQ.AO.WN.get_XC(), UG.CB(new UG(78f, 16f)), parent, 1f, 1f, YM.BB);
+			return RND.LR("Title", "career progress", XQ.AO.WN.XC, UG.CB(new UG(78f, 16f)), parent, 1f, 1f, YM.BB);
 		}
 
 		public void OB(Action onComplete)
@@ -63,12 +63,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			// The pixel fade is created only when get_KC is true. Dispose passes the field to
 			// UJ.AB even when it is still null.
-			if (this.careerProgress.get_KC())
+			if (this.careerProgress.KC)
 			{
 				this.pixelFade = EMD.AB(0f, 0.4f, 0.6f, null, 0f, null, null);
 			}
 
-			ES.get_MB().GD().WB(0f);
+			ES.MB.GD().WB(0f);
 
 			this.panel.SlideIn();
 
@@ -102,12 +102,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			this.view = new KI("CareerProgressView", null, MG.CB(new MG(0f, 0f)), null, null, 0f);
 
-			this.panelAtlas = new TM(XQ.BP.get_BB(), XQ.WQ.FP.get_ZC(), null).RB();
-			this.characterAtlas = new TM(XQ.BP.get_AB(), this.careerProgress.get_NC().Invoke(), null).RB();
+			this.panelAtlas = new TM(XQ.BP.BB, XQ.WQ.FP.ZC, null).RB();
+			this.characterAtlas = new TM(XQ.BP.AB, this.careerProgress.NC.Invoke(), null).RB();
 
 			this.title = CreateTitle(this.view);
 			this.panel = new ProgressPanel(this.view, this.panelAtlas, this.careerProgress);
-			this.speechBubble = MB(this.view, this.characterAtlas.VB, this.careerProgress.get_JC());
+			this.speechBubble = MB(this.view, this.characterAtlas.VB, this.careerProgress.JC);
 			this.continueButton = CreateContinueButton(this.view, this.onContinue);
 
 			// The title and speech bubble start off-screen, and OB tweens them into place.
@@ -143,17 +143,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 				this.atlas = atlas;
 				this.careerProgress = careerProgress;
 				this.panel = EZB.ZS(UG.CB(new UG(28f, 150f)), 25, 9, parent, "BlackPanel", 1f);
-				CreateLabels(this.panel, careerProgress.get_XB());
-				this.progressBar = CreateProgressBar(this.panel, careerProgress.get_IC());
+				CreateLabels(this.panel, careerProgress.XB);
+				this.progressBar = CreateProgressBar(this.panel, careerProgress.IC);
 				// When there is no medal, an NH placeholder is used so the fade and dispose calls
 				// below never get a null.
-				this.medal = careerProgress.get_EC() ?
-					CreateMedal(this.panel, atlas, careerProgress.get_FC()) :
+				this.medal = careerProgress.EC ?
+					CreateMedal(this.panel, atlas, careerProgress.FC) :
 					new NH();
-				this.eventFinishValue = CreateEventFinishValue(this.panel, careerProgress.get_DC(), careerProgress.get_CC());
-				this.line2Value = CreateLine2Value(this.panel, careerProgress.get_ZB(), careerProgress.get_YB());
-				this.line3Value = CreateLine3Value(this.panel, careerProgress.get_BC(), careerProgress.get_AC());
-				this.reputationValue = CreateReputationValue(this.panel, careerProgress.get_MC());
+				this.eventFinishValue = CreateEventFinishValue(this.panel, careerProgress.DC, careerProgress.CC);
+				this.line2Value = CreateLine2Value(this.panel, careerProgress.ZB, careerProgress.YB);
+				this.line3Value = CreateLine3Value(this.panel, careerProgress.BC, careerProgress.AC);
+				this.reputationValue = CreateReputationValue(this.panel, careerProgress.MC);
 
 				// The values start fully transparent and Reveal fades them in one at a time.
 				ZJ.VB(this.medal, 0f, false);
@@ -168,7 +168,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			private static QD CreateEventFinishValue(QD parent, float x, string text)
 			{
-				return VD.LR("EventFinishValue", text, XQ.AO.get_NC(), Color.white, parent, new QG(x, WG.BB(WG.BB(39f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
+				return VD.LR("EventFinishValue", text, XQ.AO.NC, Color.white, parent, new QG(x, WG.BB(WG.BB(39f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
 			}
 			private static void CreateLabels(QD parent, string labels)
 			{
@@ -176,11 +176,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 			private static QD CreateLine2Value(QD parent, float x, string text)
 			{
-				return VD.LR("Line2Value", text, XQ.AO.get_NC(), Color.white, parent, new QG(x, WG.BB(WG.BB(95f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
+				return VD.LR("Line2Value", text, XQ.AO.NC, Color.white, parent, new QG(x, WG.BB(WG.BB(95f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
 			}
 			private static QD CreateLine3Value(QD parent, float x, string text)
 			{
-				return VD.LR("Line3Value", text, XQ.AO.get_NC(), Color.white, parent, new QG(x, WG.BB(WG.BB(151f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
+				return VD.LR("Line3Value", text, XQ.AO.NC, Color.white, parent, new QG(x, WG.BB(WG.BB(151f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, global::CCText.BoundingMode.Words);
 			}
 			private static QD CreateMedal(QD parent, SM atlas, YH medalSprite)
 			{
@@ -190,12 +190,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				OQC bar = OQC.KT(parent);
 				bar.QL = new Vector3(VG.BB(VG.BB(820f)), WG.BB(WG.BB(210f)), 2f);
-				bar.set_LT(progress);
+				bar.LT = progress;
 				return bar;
 			}
 			private static VD CreateReputationValue(QD parent, float x)
 			{
-				return VD.LR("TotalReputationValue", string.Empty, XQ.AO.get_NC(), Color.white, parent, new QG(x, WG.BB(WG.BB(208f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Right, 10f, 1f, null, global::CCText.BoundingMode.Words);
+				return VD.LR("TotalReputationValue", string.Empty, XQ.AO.NC, Color.white, parent, new QG(x, WG.BB(WG.BB(208f))), 2f, null, TextAnchor.UpperLeft, TextAlignment.Right, 10f, 1f, null, global::CCText.BoundingMode.Words);
 			}
 
 			public void SlideIn()
@@ -234,19 +234,19 @@ namespace Dalvitro.Unity.TTT.Runtime
 				ZJ.EB(this.medal, 1f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, fadeTime, null, null);
 				ZJ.EB(this.eventFinishValue, 1f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, fadeTime, null, null);
 
-				ES.get_MB().OD().WB(0f);
+				ES.MB.OD().WB(0f);
 
 				yield return new WaitForSeconds(delay);
 				if (this.disposed) yield break;
 
 				ZJ.EB(this.line2Value, 1f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, fadeTime, null, null);
-				ES.get_MB().OD().WB(0f);
+				ES.MB.OD().WB(0f);
 
 				yield return new WaitForSeconds(delay);
 				if (this.disposed) yield break;
 
 				ZJ.EB(this.line3Value, 1f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, fadeTime, null, null);
-				ES.get_MB().OD().WB(0f);
+				ES.MB.OD().WB(0f);
 
 				yield return new WaitForSeconds(delay);
 				if (this.disposed) yield break;
@@ -258,7 +258,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 				// This covers the case where the count never triggered the unlock, for example
 				// when there are no digits and no frames run.
-				if (this.careerProgress.get_GC())
+				if (this.careerProgress.GC)
 				{
 					if (!this.unlocked) this.Unlock();
 				}
@@ -268,7 +268,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			private void ShowUnlocked()
 			{
-				var graphic = YL.LR(this.atlas.VB, AR.get_CB(), null, "Unlocked", UG.CB(new UG(590f, 124f)), null, 5f, this.panel, 1f, YM.BB, 1f);
+				var graphic = YL.LR(this.atlas.VB, AR.CB, null, "Unlocked", UG.CB(new UG(590f, 124f)), null, 5f, this.panel, 1f, YM.BB, 1f);
 				KK.SB(graphic, 350f);
 
 				this.unlockedEffect = new ASB(graphic, 12, 0.3f, 1.1f, 1.4f, 0.98f);
@@ -278,17 +278,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				if (this.disposed) yield break;
 
-				var digits = this.careerProgress.get_LC();
+				var digits = this.careerProgress.LC;
 				var suffix = "R";
 
 				ZJ.VB(this.reputationValue, 1f, false);
 
 				// The bar moves one equal step per frame; the frame count is digits.Length * 11,
 				// so by the final frame the bar reaches the end value exactly.
-				var step = (this.careerProgress.get_HC() - this.careerProgress.get_IC()) / (digits.Length * 11f);
+				var step = (this.careerProgress.HC - this.careerProgress.IC) / (digits.Length * 11f);
 				var tick = 0;
 
-				var sound = ES.get_MB().ND(true);
+				var sound = ES.MB.ND(true);
 				sound.WB(0f);
 
 				// Digits are animated from the last one to the first, so the rightmost digit
@@ -315,16 +315,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 						// For example, a start of 0.2, an end of 0.5 and two digits give 22
 						// frames, so step = 0.3 / 22 and frame 22 lands on 0.5.
-						var progress = this.careerProgress.get_IC() + (step * ++tick);
+						var progress = this.careerProgress.IC + (step * ++tick);
 
 						// The unlock fires during the count once progress reaches 1 according to
 						// GK.MB, and the unlocked flag makes sure it fires only once.
-						if (this.careerProgress.get_GC() && GK.MB(progress, 1f, 5))
+						if (this.careerProgress.GC && GK.MB(progress, 1f, 5))
 						{
 							if (!this.unlocked) this.Unlock();
 						}
 
-						this.progressBar.set_LT(progress);
+						this.progressBar.LT = progress;
 
 						yield return new WaitForSeconds(0.02f);
 
@@ -342,7 +342,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 				// This sets the exact final values, because the float steps can drift and the
 				// rolled text may not match the digits string.
-				this.progressBar.set_LT(this.careerProgress.get_HC());
+				this.progressBar.LT = this.careerProgress.HC;
 				this.reputationValue.PR = digits + "R";
 
 				sound.XB();
@@ -352,7 +352,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			private void Unlock()
 			{
 				this.unlocked = true;
-				ES.get_MB().WB().WB(0f);
+				ES.MB.WB().WB(0f);
 				this.ShowUnlocked();
 			}
 		}

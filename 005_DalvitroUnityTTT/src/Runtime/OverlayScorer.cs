@@ -42,18 +42,18 @@ namespace Dalvitro.Unity.TTT.Runtime
 
       _root = new KI("OverlayScorer", EI.CB(new EI(455f, 140f)), UG.CB(new UG(0f, 8f)), parent, (WJ)null, 0f);
       _innerPosClamp = new KI("Inner", EI.CB(new EI(455f, 140f)), UG.CB(new UG(0f, 0f)), _root, (WJ)null, 0f);
-      Material mat = ANC.get_BB();
+      Material mat = ANC.BB;
 
-      _namePan1Flag = new TM(XQ.BP.get_AB(), XQ.WQ.FP.VC(0), null).RB();
-      _namePan2Flag = new TM(XQ.BP.get_AB(), XQ.WQ.FP.VC(0), null).RB();
+      _namePan1Flag = new TM(XQ.BP.AB, XQ.WQ.FP.VC(0), null).RB();
+      _namePan2Flag = new TM(XQ.BP.AB, XQ.WQ.FP.VC(0), null).RB();
 
-      YL.LR(mat, OR.get_GB(), (WJ)null, "Scores1", UG.CB(new UG(4f, 2f)), default(bool?), 1f,
+      YL.LR(mat, OR.GB, (WJ)null, "Scores1", UG.CB(new UG(4f, 2f)), default(bool?), 1f,
             _innerPosClamp, 1f, default(YM), 1f);
       _namePanBot = MakeNamePanBot(mat, _innerPosClamp);
 
       _glowStick = YL.LR(
         mat,
-        OR.get_FB(), (WJ)null, "glowstick",
+        OR.FB, (WJ)null, "glowstick",
         new QG(_glowStickHomeX, _glowStickDownY),
         default(bool?), 4f, _innerPosClamp, 0f, default(YM), 1f);
 
@@ -63,13 +63,13 @@ namespace Dalvitro.Unity.TTT.Runtime
       _p1Digit2 = YL.LR(mat, EI.CB(new EI(47f, 38f)), BM.FB, "p1Games", UG.CB(new UG(81f, 25f)), default(QG?), default(YK?), false, 2f, _innerPosClamp, 0f, default(YM), 1f);
       _p2Digit2 = YL.LR(mat, EI.CB(new EI(47f, 38f)), BM.FB, "p2Games", UG.CB(new UG(81f, 81f)), default(QG?), default(YK?), false, 2f, _innerPosClamp, 0f, default(YM), 1f);
 
-      _p1Name = VD.LR("P1Name", string.Empty, XQ.AO.get_RC(), XJ.EB(""), _innerPosClamp, UG.CB(new UG(150f, 20f)), 4f,
+      _p1Name = VD.LR("P1Name", string.Empty, XQ.AO.RC, XJ.EB(""), _innerPosClamp, UG.CB(new UG(150f, 20f)), 4f,
                       (WJ)null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, default(float?), default(CCText.BoundingMode));
-      _p2Name = VD.LR("P2Name", string.Empty, XQ.AO.get_RC(), XJ.EB(""), _innerPosClamp, UG.CB(new UG(150f, 76f)), 4f,
+      _p2Name = VD.LR("P2Name", string.Empty, XQ.AO.RC, XJ.EB(""), _innerPosClamp, UG.CB(new UG(150f, 76f)), 4f,
                       (WJ)null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, default(float?), default(CCText.BoundingMode));
 
-      YL.LR(_namePan1Flag.VB, CR.get_AB(), (WJ)null, "P1Flag", UG.CB(new UG(378f, 24f)), default(bool?), 8f, _innerPosClamp, 1f, default(YM), .45f);
-      YL.LR(_namePan2Flag.VB, CR.get_AB(), (WJ)null, "P2Flag", UG.CB(new UG(378f, 80f)), default(bool?), 8f, _innerPosClamp, 1f, default(YM), .45f);
+      YL.LR(_namePan1Flag.VB, CR.AB, (WJ)null, "P1Flag", UG.CB(new UG(378f, 24f)), default(bool?), 8f, _innerPosClamp, 1f, default(YM), .45f);
+      YL.LR(_namePan2Flag.VB, CR.AB, (WJ)null, "P2Flag", UG.CB(new UG(378f, 80f)), default(bool?), 8f, _innerPosClamp, 1f, default(YM), .45f);
 
       ZJ.VB(_glowStick, 0f, false);
       JI.OB(_innerPosClamp, default(float?), iTween.EaseType.linear, default(float?), null, iTween.LoopType.none, null);
@@ -325,7 +325,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       float hard = (float)VG.BB(VG.BB(240f));
       if (namePiece.UM.DB > hard)
       {
-        namePiece.OR = (XD)XQ.AO.get_QC();
+        namePiece.OR = (XD)XQ.AO.QC;
         ((SD)namePiece).AM += (float)WG.BB(WG.BB(4f));
       }
 
@@ -360,10 +360,10 @@ namespace Dalvitro.Unity.TTT.Runtime
       float x3 = x2 + (float)VG.BB(gLen);
       float x4 = x3 + (float)VG.BB(bLen);
 
-      float x1_uv = OR.get_NB().FB.BB;
+      float x1_uv = OR.NB.FB.BB;
       float x2_uv = x1_uv + (float)VG.BB(tLen);
 
-      float y1_uv = OR.get_NB().FB.CB;
+      float y1_uv = OR.NB.FB.CB;
 
       Mesh mesh = UH.AB(atlasSize,
                     texSize,
@@ -408,10 +408,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         return;
       }
 
-      YH spriteName = who == NAB.BB ? OR.get_ZC() : OR.get_QB();
+      YH spriteName = who == NAB.BB ? OR.ZC : OR.QB;
       if (SD.HR(which, null))
       {
-        which = YL.LR(ANC.get_BB(), spriteName, (WJ)null, warningName, pos, default(bool?), 0f, _innerPosClamp, 1f, default(YM), 1f);
+        which = YL.LR(ANC.BB, spriteName, (WJ)null, warningName, pos, default(bool?), 0f, _innerPosClamp, 1f, default(YM), 1f);
         KK.KB(which, 344f);
         return;
       }
@@ -536,7 +536,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       LL.AddComponent<MeshRenderer>();
       DigitMesh = LL.AddComponent<MeshFilter>().mesh;
 
-      _material = ANC.get_BB();
+      _material = ANC.BB;
 
       LL.renderer.material = _material;
     }

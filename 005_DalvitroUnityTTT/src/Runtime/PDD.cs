@@ -16,9 +16,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             float x;
             float y;
             float z;
-            x = state.get_KB().x;
+            x = state.KB.x;
             y = 3.5f;
-            z = state.get_KB().z + 0.05f * state.get_QB();
+            z = state.KB.z + 0.05f * state.QB;
             result = new UnityEngine.Vector3(x, y, z);
             return result;
         }

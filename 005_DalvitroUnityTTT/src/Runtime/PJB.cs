@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private static void FadeScreen()
 		{
-			LLD.HLD.get_FB().PW(0f, 0.3f, null);
+			LLD.HLD.FB.PW(0f, 0.3f, null);
 		}
 
 		private readonly GLD gameFlow;
@@ -117,20 +117,20 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.board.JB(null, iTween.EaseType.easeInCirc, null, null, null, 0.4f, null, 10f, null, null, iTween.LoopType.none, new System.Action(this.PlayBoardDrop), null);
 			this.EC.get_ID().JB(null, iTween.EaseType.easeInCirc, null, null, null, 0.4f, null, 10f, null, null, iTween.LoopType.none, null, null);
 			this.thrower.JB(null, iTween.EaseType.easeInCirc, null, null, null, 0.4f, null, 10f, null, null, iTween.LoopType.none, null, null);
-			ES.get_MB().KC().WB(0f);
+			ES.MB.KC().WB(0f);
 		}
 
 		public void GC(ORC target, System.Action onComplete)
 		{
-			LLD.ILD.get_AB().ML.get_FB("FoldUp").JB(0.5f, null);
+			LLD.ILD.AB.ML.get_FB("FoldUp").JB(0.5f, null);
 			this.objects.XB(true).JB(null, iTween.EaseType.easeInCirc, null, null, null, 0.4f, null, 10f, null, null, iTween.LoopType.none, null, null);
-			ES.get_MB().KC().WB(0f);
+			ES.MB.KC().WB(0f);
 			this.controls.HB();
 			this.EC.RC();
 			this.thrower.ZO();
-			LLD.HLD.get_EB().XB(true).JB(null, iTween.EaseType.easeInOutQuad, null, null, target.get_EB(), 2.7f, null, null, null, null, iTween.LoopType.none, null, null);
-			LLD.HLD.get_HB().XB(true).JB(null, iTween.EaseType.easeInOutQuad, null, null, target.get_FB(), 2.7f, null, null, null, null, iTween.LoopType.none, null, null);
-			GG.BB(LLD.HLD.get_EB(), this.previousZoom, 2.7f, 0f, iTween.EaseType.easeInOutQuad, "Zoom", null);
+			LLD.HLD.EB.XB(true).JB(null, iTween.EaseType.easeInOutQuad, null, null, target.get_EB(), 2.7f, null, null, null, null, iTween.LoopType.none, null, null);
+			LLD.HLD.HB.XB(true).JB(null, iTween.EaseType.easeInOutQuad, null, null, target.get_FB(), 2.7f, null, null, null, null, iTween.LoopType.none, null, null);
+			GG.BB(LLD.HLD.EB, this.previousZoom, 2.7f, 0f, iTween.EaseType.easeInOutQuad, "Zoom", null);
 			// onComplete fires after 2.7 seconds, matching the camera, look-at and zoom tweens so
 			// the caller resumes once the camera has arrived.
 			NJ.AB(2.7f).BB(onComplete);
@@ -154,10 +154,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.objects.FB(0f);
 			this.board.ML.get_FB("Drop").HB(0f);
 			this.EC.GC(null);
-			ES.get_MB().JC().WB(1.3f);
+			ES.MB.JC().WB(1.3f);
 			yield return new WaitForSeconds(0.1f);
-			LLD.ILD.get_AB().ML.get_FB("FoldDown").JB(0f, null);
-			ES.get_MB().ZD().WB(0f);
+			LLD.ILD.AB.ML.get_FB("FoldDown").JB(0f, null);
+			ES.MB.ZD().WB(0f);
 			yield return new WaitForSeconds(1.1f);
 			// Both IC and JC end in PlayIntro, so the board, books, trajectory and controls are
 			// always reset the same way whatever the entry path.
@@ -167,18 +167,18 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public IEnumerator JC(System.Action onComplete)
 		{
 			SLD.CB();
-			VMD camera = LLD.HLD.get_EB();
+			VMD camera = LLD.HLD.EB;
 			// The current zoom is saved before it is overwritten so GC can tween back to it on
 			// exit; GC called before JC or IC would tween to zero.
 			this.previousZoom = camera.CN;
 			camera.CN = this.cameraZoom;
 			((SD)camera).VL = this.cameraPosition;
-			LLD.HLD.get_HB().VL = this.lookAtPosition;
+			LLD.HLD.HB.VL = this.lookAtPosition;
 			this.thrower.VL = this.throwerPosition;
 			this.thrower.XL = LK.KB(new Vector3(0f, 231.781f, 1.645f));
 			// JC places the camera and thrower straight at their final poses with no tween, unlike
 			// the panned entry in IC.
-			LLD.ILD.get_AB().ML.get_FB("FoldDown").IB();
+			LLD.ILD.AB.ML.get_FB("FoldDown").IB();
 			yield return AK.AB(this.PlayIntro(onComplete));
 		}
 
@@ -233,7 +233,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// unsubscribed in between.
 			this.gameFlow.NB(new System.Action(this.HandleGameFlowChanged));
 			this.EC.PC(1f);
-			PJB.PlayMusic(this.level.get_DB());
+			PJB.PlayMusic(this.level.DB);
 			this.controls.GB();
 		}
 
@@ -241,9 +241,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			this.EC.NC();
 			yield return new WaitForSeconds(0.2f);
-			LLD.HLD.get_HB().XB(true).JB(null, iTween.EaseType.easeInOutQuad, false, null, this.lookAtPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
-			LLD.HLD.get_EB().JB(null, iTween.EaseType.easeInOutQuad, false, null, this.cameraPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
-			GG.BB(LLD.HLD.get_EB(), this.cameraZoom, 1.5f, 0f, iTween.EaseType.easeInOutQuad, "Zoom", null);
+			LLD.HLD.HB.XB(true).JB(null, iTween.EaseType.easeInOutQuad, false, null, this.lookAtPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
+			LLD.HLD.EB.JB(null, iTween.EaseType.easeInOutQuad, false, null, this.cameraPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
+			GG.BB(LLD.HLD.EB, this.cameraZoom, 1.5f, 0f, iTween.EaseType.easeInOutQuad, "Zoom", null);
 			this.EC.MD(1.5f, 0f, 0f);
 			yield return new WaitForSeconds(0.15f);
 			this.EC.get_ID().JB(null, iTween.EaseType.easeInCirc, true, null, null, 1.2f, null, 0f, null, null, iTween.LoopType.none, null, null);
@@ -262,22 +262,22 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.books.FB(2.509f);
 			this.books.ML.get_FB("Drop").MB();
 			this.books.ML.get_FB("Drop").JB(0f, null);
-			ES.get_MB().GB().WB(0.2f);
+			ES.MB.GB().WB(0.2f);
 		}
 
 		private IEnumerator PanCamera()
 		{
-			VMD camera = LLD.HLD.get_EB();
+			VMD camera = LLD.HLD.EB;
 			// IC saves the zoom here, inside the pan, so GC restores the zoom the camera had
 			// before the intro.
 			this.previousZoom = camera.CN;
-			LLD.HLD.get_HB().JB(null, iTween.EaseType.easeInOutQuad, false, null, new Vector3(-0.239f, this.lookAtPosition.y, 0.018f), 2.3f, null, null, null, null, iTween.LoopType.none, null, null);
+			LLD.HLD.HB.JB(null, iTween.EaseType.easeInOutQuad, false, null, new Vector3(-0.239f, this.lookAtPosition.y, 0.018f), 2.3f, null, null, null, null, iTween.LoopType.none, null, null);
 			camera.JB(null, iTween.EaseType.easeInOutQuad, false, null, new Vector3(5.96f, this.cameraPosition.y, -7.33f), 2.3f, null, null, null, null, iTween.LoopType.none, null, null);
 			// The 2.4 second wait outlasts the 2.3 second first leg, so the second leg starts only
 			// after the first has finished.
 			yield return new WaitForSeconds(2.4f);
 			GG.BB(camera, this.cameraZoom, 1.5f, 0f, iTween.EaseType.easeInOutQuad, "Zoom", null);
-			LLD.HLD.get_HB().JB(null, iTween.EaseType.easeInOutQuad, false, null, this.lookAtPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
+			LLD.HLD.HB.JB(null, iTween.EaseType.easeInOutQuad, false, null, this.lookAtPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
 			camera.JB(null, iTween.EaseType.easeInOutQuad, false, null, this.cameraPosition, 1.5f, null, null, null, null, iTween.LoopType.none, null, null);
 		}
 
@@ -306,7 +306,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.accuracyZones.DB();
 			yield return new WaitForSeconds(0.5f);
 			this.DropBooks();
-			PJB.PlayMusic(this.level.get_DB());
+			PJB.PlayMusic(this.level.DB);
 			// The tutorial collider becomes visible as the books land, having been hidden when
 			// created.
 			this.tutorialCollider.LM(0f);
@@ -323,9 +323,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void CreateBooks(QD parent)
 		{
-			this.books = XQ.SO.OO.NO.get_CB().BB(null, null, null, null, "Books", parent, null, false);
+			this.books = XQ.SO.OO.NO.CB.BB(null, null, null, null, "Books", parent, null, false);
 			this.books.QL = new Vector3(-1.45f, 2.509f, 4.477f);
-			this.booksMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.FQ.DQ.get_OB(), null).RB();
+			this.booksMaterial = new TM(XQ.BP.LB, XQ.WQ.FQ.DQ.OB, null).RB();
 			RK.DB(this.books, this.booksMaterial, "book_001");
 			RK.DB(this.books, this.booksMaterial, "book_002");
 			RK.DB(this.books, this.booksMaterial, "book_003");
@@ -352,17 +352,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void SetUpTarget(FJB.EJB target)
 		{
-			QD activeModel = RK.HB(this.board, target.get_GB());
-			QD inactiveModel = RK.HB(this.board, target.get_HB());
+			QD activeModel = RK.HB(this.board, target.GB);
+			QD inactiveModel = RK.HB(this.board, target.HB);
 			// Only one of the two models per target is shown and given a mesh collider; the other
 			// is hidden, so a throw can hit only the visible variant.
-			if (target.get_FB())
+			if (target.FB)
 			{
 				// The active-target material is created once and shared by every active target, so
 				// Dispose releases it a single time.
 				if (this.activeTargetMaterial == null)
 				{
-					this.activeTargetMaterial = new TM(XQ.BP.get_KB(), XQ.WQ.FQ.DQ.get_PB(), null).RB();
+					this.activeTargetMaterial = new TM(XQ.BP.KB, XQ.WQ.FQ.DQ.PB, null).RB();
 					this.activeTargetMaterial.VB.renderQueue = ABC.HB;
 				}
 				RK.DB(activeModel, this.activeTargetMaterial);
@@ -401,11 +401,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// This field is null until KC runs, and FC, GC and NC all use it.
 			this.EC = new VRC(new LKC(), true, null, true);
 			this.EC.ZB(this.objects);
-			this.tutorialTextMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.FQ.DQ.get_UB(), null).RB();
+			this.tutorialTextMaterial = new TM(XQ.BP.LB, XQ.WQ.FQ.DQ.UB, null).RB();
 			// Looks up the tutorial text object by scene name, so the scene must contain an object
 			// named TXT_schoolTutorial.
 			GameObject.Find("TXT_schoolTutorial").renderer.sharedMaterial = this.tutorialTextMaterial.VB;
-			HN factory = XQ.YO.get_DB();
+			HN factory = XQ.YO.DB;
 			Nullable<Vector3> position = new Nullable<Vector3>(new Vector3(-1.107f, 2.825f, 4.116f));
 			Nullable<Vector3> scale = new Nullable<Vector3>(new Vector3(2.375f, 0.732f, 0.408f));
 			this.tutorialCollider = factory.BB(position, new Nullable<Quaternion>(LK.KB(new Vector3(0f, 332.549f, 0f))), null, null, "TutorialCollider", this.objects, scale, false);
@@ -416,10 +416,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void CreateBoard(QD parent)
 		{
-			this.board = XQ.SO.OO.NO.get_AB().BB(null, null, null, null, null, parent, null, false);
-			this.boardMaterial = new TM(XQ.BP.get_KB(), XQ.WQ.FQ.DQ.get_SB(), null).RB();
+			this.board = XQ.SO.OO.NO.AB.BB(null, null, null, null, null, parent, null, false);
+			this.boardMaterial = new TM(XQ.BP.KB, XQ.WQ.FQ.DQ.SB, null).RB();
 			this.boardMaterial.VB.renderQueue = ABC.HB;
-			this.shadowMaterial = new TM(XQ.BP.get_BB(), XQ.WQ.FQ.DQ.get_TB(), null).RB();
+			this.shadowMaterial = new TM(XQ.BP.BB, XQ.WQ.FQ.DQ.TB, null).RB();
 			// Alpha starts at zero so the shadows stay invisible until something raises it.
 			this.shadowMaterial.VB.color = XJ.AB(this.shadowMaterial.VB.color, 0f);
 			((PD)this.board).LL.GetComponentsInChildren<MeshRenderer>().AB(new System.Action<MeshRenderer>(this.ApplyBoardMaterial));
@@ -430,7 +430,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// Accuracy zones are drawn with the shadow material, whose alpha was just set to zero
 			// above.
 			this.accuracyZones = new IJB(this.shadowMaterial.VB, RK.HB(this.board, "MASTER_ROTATE/ACCURACY_ZONES"));
-			foreach (FJB.EJB target in this.level.get_CB())
+			foreach (FJB.EJB target in this.level.CB)
 			{
 				this.SetUpTarget(target);
 			}

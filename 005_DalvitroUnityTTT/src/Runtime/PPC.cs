@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			this.graphic = YL.LR(this.material, EI.CB(new EI(112f, 72f)), BM.FB, "YouNoWinGraphic", UG.CB(new UG(0f, 94f)), UG.CB(new UG(400f, 56f)), null, false, 5f, parent, 1f, YM.BB, 1f);
 			// The grey text sits below the graphic.
-			this.text = VD.LR("YouNoWinText", "You haven't won any trophies yet!", XQ.AO.get_DD(), XJ.EB("838383"), parent, UG.CB(new UG(0f, 166f)), 0f, null, TextAnchor.UpperLeft, TextAlignment.Center, 10f, 1f, null, global::CCText.BoundingMode.Words);
+			this.text = VD.LR("YouNoWinText", "You haven't won any trophies yet!", XQ.AO.DD, XJ.EB("838383"), parent, UG.CB(new UG(0f, 166f)), 0f, null, TextAnchor.UpperLeft, TextAlignment.Center, 10f, 1f, null, global::CCText.BoundingMode.Words);
 
 			// Both items are registered with JI after they are created.
 			JI.CB(this.graphic);

@@ -74,8 +74,8 @@ this.ball = value;
 public IEnumerator SB(){
 // Created from the current shadow and ball, so NB and RB must be set first.
 this.shadowFollower = new LMB(this.get_NB(),this.get_RB());
-VMD camera = LLD.HLD.get_EB();
-QD cameraTarget = LLD.HLD.get_HB();
+VMD camera = LLD.HLD.EB;
+QD cameraTarget = LLD.HLD.HB;
 float scale = this.get_MB();
 float duration = 0.8f;
 float delay = 0.4f;
@@ -148,7 +148,7 @@ float? fadeDuration = 0.5f;
 ZJ.EB(fadingSubtitle,1f,fadeDelay,iTween.EaseType.linear,null,true,iTween.LoopType.none,null,fadeDuration);
 }
 yield return new WaitForSeconds(duration);
-ES effects = LLD.HLD.get_FB();
+ES effects = LLD.HLD.FB;
 float? effectsFade = 0.1f;
 effects.MW(null,effectsFade);
 BD.YC.IB();
@@ -165,7 +165,7 @@ if (this.get_PB() != null){
 JI.QB(this.get_PB(),null,iTween.EaseType.easeInQuad,null,null,0.5f,this.get_PB().EM + WNF.OB,null,null,iTween.LoopType.none,null,null);
 }
 yield return new WaitForSeconds(0.5f);
-LLD.HLD.get_FB().OW();
+LLD.HLD.FB.OW();
 YED.get_XC().TC(2f,1f);
 yield return new WaitForSeconds(0.5f);
 onDone();

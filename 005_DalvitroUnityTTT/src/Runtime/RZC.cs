@@ -84,12 +84,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             this._builder.FB(pos);
             this._currentBackgroundProvider = this.FindBackground(app);
-            if (this._currentBackgroundProvider == null || this._currentBackgroundProvider.LB)
+            if (this._currentBackgroundProvider == null || this._currentBackgroundProvider.IsStrategyDone)
             {
-                this._currentBackgroundProvider = this._backgroundProvider.DB().HB();
+                this._currentBackgroundProvider = this._backgroundProvider.DB().GetStrategy();
             }
             TOB.SOB.CB(this._currentBackgroundProvider);
-            return this._currentBackgroundProvider.OB(this, app, this.RB);
+            return this._currentBackgroundProvider.GetAction(this, app, this.RB);
         }
 
         public QUC YB()

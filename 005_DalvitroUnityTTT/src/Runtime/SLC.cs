@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			set_HC(b.DB.Select(x => new BDB(a, x)).ToArray());
 			// First throws if no group has get_WB() set, so exactly one group is expected to hold
 			// the player.
-			set_GC(get_HC().First(x => x.get_WB()));
+			set_GC(get_HC().First(x => x.WB));
 			// With no saved table value the constructor shows nothing, so the caller decides when
 			// to display the group screen.
 			if (!b.CB.HasValue)
@@ -58,9 +58,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 			onGroupWon = h;
 			onGroupExit = i;
 			set_HC(CreateGroups(e));
-			set_GC(get_HC().First(x => x.get_WB()));
+			set_GC(get_HC().First(x => x.WB));
 			get_GC().CC();
-			fixtures = new LZC(get_GC().get_YB());
+			fixtures = new LZC(get_GC().YB);
 			fixtures.JB();
 		}
 
@@ -85,7 +85,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public KZC get_FC()
 		{
-			return fixtures.get_LB();
+			return fixtures.LB;
 		}
 
 		public BDB get_GC()
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public OLC BC
 		{
-			get { return fixtures.get_LB().get_DB(); }
+			get { return fixtures.LB.get_DB(); }
 		}
 
 		public void IC(Action a)
@@ -166,7 +166,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void ShowNextFixture()
 		{
-			groupScreen = QNC.TN(onExit, (Action<IZ>)StartMatch, get_GC(), stageName, fixtures.get_PB());
+			groupScreen = QNC.TN(onExit, (Action<IZ>)StartMatch, get_GC(), stageName, fixtures.PB);
 			MC.EB(a => groupScreen.AO(get_FC(), a))
 				.GB(a => groupScreen.XN(a))
 				.GB(() => BD.YC.IB())
@@ -179,7 +179,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			get_GC().AC();
 			// A finishing index of 0 means top of the group and a place in the knockout; otherwise
 			// the 1-based place is reported, e.g. index 2 gives 3.
-			int index = get_GC().EC().ToList().FindIndex(a => a.get_TB());
+			int index = get_GC().EC().ToList().FindIndex(a => a.TB);
 			if (index == 0)
 				onGroupWon();
 			else
@@ -190,13 +190,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			// Both sides' results are stored before the other fixtures are simulated, so every
 			// match in the round is settled before checking for another round.
-			get_FC().get_CB().get_VB().PB(a.get_FB());
-			get_FC().get_DB().get_VB().PB(a.get_GB());
+			get_FC().CB.get_VB().PB(a.get_FB());
+			get_FC().DB.get_VB().PB(a.get_GB());
 			SimulateOtherFixtures();
 		
 			// Advance to the next round only while fixtures remain; after the last one the
 			// standings screen ends the group stage.
-			if (fixtures.get_MB()) {
+			if (fixtures.MB) {
 				fixtures.JB();
 				ShowNextFixture();
 			}
@@ -206,7 +206,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void StartMatch(IZ a)
 		{
-			SFD sfd = SFD.AC(BC.get_PB());
+			SFD sfd = SFD.AC(BC.PB);
 			onPlayMatch(sfd, a);
 		}
 
@@ -217,14 +217,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 				while (enumerator.MoveNext())
 				{
 					BDB current = enumerator.Current;
-					if (!current.get_WB()) {
-						if (current.get_VB())
-							BK.AB<OLC>(current.get_YB().Where(a => !a.get_RB()), a => a.WB(0));
+					if (!current.WB) {
+						if (current.VB)
+							BK.AB<OLC>(current.YB.Where(a => !a.RB), a => a.WB(0));
 						else {
 							// Groups without a result flag keep one random player out of four and
 							// apply WB(0) to the other three.
 							int index = UnityEngine.Random.Range(0, 4);
-							BK.AB<OLC>(current.get_YB().Where((a, b) => b != index), a => a.WB(0));
+							BK.AB<OLC>(current.YB.Where((a, b) => b != index), a => a.WB(0));
 						}
 					}
 				}
@@ -234,16 +234,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private void SimulateOtherFixtures()
 		{
 			NZC nzc = new NZC();
-			foreach (KZC allTeam in fixtures.get_KB()) {
+			foreach (KZC allTeam in fixtures.KB) {
 				// The player's own fixture is skipped because its result comes from the played
 				// match.
 				if (allTeam != get_FC())
 				{
-					IQB teamOrNull1 = JQB.KD(allTeam.get_CB().get_PB());
-					IQB teamOrNull2 = JQB.KD(allTeam.get_DB().get_PB());
-					TJD tjd = nzc.CB(gamesPerMatch, pointsPerGame, new EAD(new SFD(teamOrNull1), teamOrNull1.get_UC()), new EAD(new SFD(teamOrNull2), teamOrNull2.get_UC()));
-					allTeam.get_CB().get_VB().PB(tjd.get_FB());
-					allTeam.get_DB().get_VB().PB(tjd.get_GB());
+					IQB teamOrNull1 = JQB.KD(allTeam.CB.get_PB());
+					IQB teamOrNull2 = JQB.KD(allTeam.DB.get_PB());
+					TJD tjd = nzc.CB(gamesPerMatch, pointsPerGame, new EAD(new SFD(teamOrNull1), teamOrNull1.UC), new EAD(new SFD(teamOrNull2), teamOrNull2.UC));
+					allTeam.CB.get_VB().PB(tjd.get_FB());
+					allTeam.DB.get_VB().PB(tjd.get_GB());
 				}
 			}
 		}

@@ -25,22 +25,22 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private static QD CreateBatSelector(QD parent, SM atlas, Action onSelect)
 		{
-			var icon = YL.LR(atlas.VB, HR.get_BB(), null, "BatSelectorIcon", new QG(VG.BB(VG.BB(730f)), WG.BB(WG.BB(286f))), null, 3f, parent, 0f, YM.BB, 1f);
+			var icon = YL.LR(atlas.VB, HR.BB, null, "BatSelectorIcon", new QG(VG.BB(VG.BB(730f)), WG.BB(WG.BB(286f))), null, 3f, parent, 0f, YM.BB, 1f);
 			JI.JB(icon, () =>
 			{
-				ES.get_MB().MB().WB(0f);
+				ES.MB.MB().WB(0f);
 				onSelect();
 			});
 			return icon;
 		}
 		private static void CreateEventTitle(QD parent, string title, float size)
 		{
-			var material = new Material(XQ.BP.AP.get_IB());
+			var material = new Material(XQ.BP.AP.IB);
 
 			// The text renderer is disposed once its texture has been handed to the material.
 			using (var renderer = new XSC(null, null, null))
 			{
-				renderer.FB(UG.CB(new UG(0f, 0f)), title, XQ.AO.get_TC(), Color.white, null, TextAnchor.UpperLeft, null, size);
+				renderer.FB(UG.CB(new UG(0f, 0f)), title, XQ.AO.TC, Color.white, null, TextAnchor.UpperLeft, null, size);
 				material.mainTexture = renderer.GB();
 			}
 
@@ -51,13 +51,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 		private static void CreateEventTypeTitle(QD parent, string title, QG position)
 		{
-			RND.LR("EventTypeTitle", title, XQ.AO.WN.get_XC(), position, parent, 3f, 1f, YM.BB);
+			RND.LR("EventTypeTitle", title, XQ.AO.WN.XC, position, parent, 3f, 1f, YM.BB);
 		}
 		private static void CreatePanel(QD parent)
 		{
-			var material = new Material(XQ.BP.AP.get_NB());
-			material.SetTexture("_MainTex", XQ.WQ.FP.DP.get_AB());
-			material.SetTexture("_SubTex", XQ.WQ.FP.DP.get_DB());
+			var material = new Material(XQ.BP.AP.NB);
+			material.SetTexture("_MainTex", XQ.WQ.FP.DP.AB);
+			material.SetTexture("_SubTex", XQ.WQ.FP.DP.DB);
 			material.SetFloat("_XVert", VG.BB(VG.BB(212f)));
 			EZB.LR(UG.CB(new UG(0f, 74f)), 24, 10, material, "Panel", parent, 0f, null);
 		}
@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				BM = 4f
 			};
 
-			YL.LR(atlas.VB, HR.get_MB(), BM.FB, "Tape", null, null, 0f, group, 1f, YM.BB, 1f);
+			YL.LR(atlas.VB, HR.MB, BM.FB, "Tape", null, null, 0f, group, 1f, YM.BB, 1f);
 			VD.LR("EventFinishValue", text, XQ.AO.IB(1f, null), Color.white, group, UG.CB(new UG(292f, 14f)), 4f, null, TextAnchor.UpperCenter, TextAlignment.Center, 10f, 1f, null, global::CCText.BoundingMode.Words);
 
 			// This tilts the tape slightly, to 354 degrees around z.
@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// onComplete runs when the view tween ends, after the tape and bat picker have faded
 			// out.
 			JI.MB(this.view, 0.3f, iTween.EaseType.linear, 0.5f, null, iTween.LoopType.none, onComplete);
-			ES.get_MB().NB().WB(0.4f);
+			ES.MB.NB().WB(0.4f);
 		}
 
 		public void PB(Action onComplete)
@@ -107,7 +107,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// The view slides off by the same distance that the panels use as their off-screen
 			// offset.
 			JI.QB(this.view, null, iTween.EaseType.easeInQuad, null, null, 0.4f, (float)-WNF.OB, null, null, iTween.LoopType.none, onComplete, null);
-			ES.get_MB().NB().WB(0.1f);
+			ES.MB.NB().WB(0.1f);
 		}
 
 		public void QB(Action onComplete)
@@ -125,7 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.continueButton.XO(0.5f, 0.4f, onComplete);
 
 			ZJ.EB(this.batSelector, 1f, 0.75f, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, 0.3f, null, null);
-			ES.get_MB().ED().WB(0f);
+			ES.MB.ED().WB(0f);
 		}
 
 		public void Dispose()
@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.view = new KI("EventDetails", null, null, null, null, 0f);
 			this.view.VM = 1f;
 
-			this.atlas = new TM(XQ.BP.get_BB(), XQ.WQ.FP.get_CD(), null).RB();
+			this.atlas = new TM(XQ.BP.BB, XQ.WQ.FP.CD, null).RB();
 			CreatePanel(this.view);
 			CreateEventTypeTitle(this.view, this.eventInfo.get_UB(), this.eventInfo.get_VB());
 			CreateDetails(this.view, this.eventInfo.get_ZB(), this.eventInfo.get_AC());

@@ -78,10 +78,10 @@ namespace Dalvitro.Unity.TTT.Runtime
                     "The ball must have a target position when we have calculated its velocity vector. ({0})",
                     new object[] { ID.AB(VB.GetType()) }));
             }
-            HB.set_DP(false);
-            HB.set_GP(velocity);
-            HB.set_MP(HB.VL);
-            HB.set_NP(VB.OC);
+            HB.DP = false;
+            HB.GP = velocity;
+            HB.MP = HB.VL;
+            HB.NP = VB.OC;
             log = TL.MB(this);
             log.AB("Ball: {0}   Bat: {1}   TP: {2}   VV: {3}   PVV: {4}   End: {5}  ({6})",
                 new object[]

@@ -118,12 +118,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void VB(HOC.GOC state)
         {
-            get_SB().JB(state.get_BB()[0]);
-            get_RB().JB(state.get_BB()[1]);
-            get_QB().JB(state.get_BB()[2]);
-            get_PB().JB(state.get_BB()[3]);
-            showUnlitOnReset = state.get_BB()[3].get_DB();
-            if (state.get_BB()[3].get_EB())
+            get_SB().JB(state.BB[0]);
+            get_RB().JB(state.BB[1]);
+            get_QB().JB(state.BB[2]);
+            get_PB().JB(state.BB[3]);
+            showUnlitOnReset = state.BB[3].get_DB();
+            if (state.BB[3].get_EB())
             {
                 baseLit.KM(0f);
                 baseUnlit.KM(0f);

@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // known state.
             SM(0f);
             NJ.FB(this, delay, iTween.EaseType.easeInOutQuad, true, null, null, duration,
-                    VHG.RB.JB + get_XX(), null, null, iTween.LoopType.none, OnComplete);
+                    VHG.RB.JB + XX, null, null, iTween.LoopType.none, OnComplete);
             return this;
         }
 
@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             CI.DU = text;
             NJ.XB(this);
-            GM = CI.CN.DB + get_BY() - CN.DB;
+            GM = CI.CN.DB + BY - CN.DB;
         }
 
         public override void AR(string[] text)
@@ -86,7 +86,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             NJ.XB(this);
 
-            float[] ys = FY(DI, CN.DB, get_BY());
+            float[] ys = FY(DI, CN.DB, BY);
             for (int i = 0; i < ys.Length; i++)
             {
                 DI[i].GU = ys[i];
@@ -94,12 +94,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             // Height is the sum of line heights plus the frame extra (get_BY minus current
             // height). For example, lines of 10 and 12 with extra 4 give 26.
             float w = DI.Sum(s => s.CN.DB);
-            float h = w + get_BY() - CN.DB;
+            float h = w + BY - CN.DB;
 
             GM = h;
             // DI needs at least two entries, because DI[1] is read.
-            get_DY().GM = DI[1].GM - DI[1].CN.DB - (get_DY().CN.DB + get_CY());
-            DI[0].GM = get_DY().GM - get_CY();
+            DY.GM = DI[1].GM - DI[1].CN.DB - (DY.CN.DB + CY);
+            DI[0].GM = DY.GM - CY;
         }
 
         protected override UnityEngine.Mesh YQ(MK size)

@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 {
                     RC();
                 }
-                this.NC(bat, get_SC(), new GAD(base.HB.VL, base.HB.VL, base.HB.VL, this.DB, base.HB.get_IP()));
+                this.NC(bat, get_SC(), new GAD(base.HB.VL, base.HB.VL, base.HB.VL, this.DB, base.HB.IP));
 
             }else
             {

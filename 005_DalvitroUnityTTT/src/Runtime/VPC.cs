@@ -25,19 +25,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         public VPC(DVB trophies)
         {
             trophyDisplay = trophies;
-            root = XQ.SO.LO.get_PB().BB(default(Vector3?), default(Quaternion?), default(float?), null, "KnockoutTree_OffscreenRender", null, default(Vector3?), false);
+            root = XQ.SO.LO.PB.BB(default(Vector3?), default(Quaternion?), default(float?), null, "KnockoutTree_OffscreenRender", null, default(Vector3?), false);
             string layer0 = "Layer0";
-            layer0Material = new TM(XQ.BP.get_LB(), XQ.WQ.QP.get_IG(), layer0).RB();
+            layer0Material = new TM(XQ.BP.LB, XQ.WQ.QP.IG, layer0).RB();
             string layer1 = "Layer1";
-            layer1Material = new TM(XQ.BP.get_AB(), XQ.WQ.QP.get_IG(), layer1).RB();
+            layer1Material = new TM(XQ.BP.AB, XQ.WQ.QP.IG, layer1).RB();
             string layer2 = "Layer2";
-            layer2Material = new TM(XQ.BP.get_AB(), XQ.WQ.QP.get_IG(), layer2).RB();
+            layer2Material = new TM(XQ.BP.AB, XQ.WQ.QP.IG, layer2).RB();
             string layer3 = "Layer3";
-            layer3Material = new TM(XQ.BP.get_LB(), XQ.WQ.QP.get_IG(), layer3).RB();
+            layer3Material = new TM(XQ.BP.LB, XQ.WQ.QP.IG, layer3).RB();
             string chipDisabled = "Layer3ChipDisabled";
-            chipDisabledMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.QP.get_IG(), chipDisabled).RB();
+            chipDisabledMaterial = new TM(XQ.BP.LB, XQ.WQ.QP.IG, chipDisabled).RB();
             string chipHighlight = "Layer3ChipHighlight";
-            chipHighlightMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.QP.get_IG(), chipHighlight).RB();
+            chipHighlightMaterial = new TM(XQ.BP.LB, XQ.WQ.QP.IG, chipHighlight).RB();
             chipDisabledMaterial.ZB = new Vector2(0f, -0.1816f);
             chipHighlightMaterial.ZB = new Vector2(0.3516f, 0f);
             chipDisabledMaterial.VB.renderQueue = 9002;
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             content.LL.GetComponentsInChildren<MeshRenderer>().Where(x => x.name.StartsWith("NAME_TAG_CHIP_")).ToList().ForEach(p => p.material = pipes.VB);
             root.LL.GetComponentsInChildren<MeshRenderer>().ToList().ForEach(x => x.gameObject.layer = WJ.EB(BM.AB));
             trophyRoot = RK.HB(content, "WINNER/TROPHIES");
-            trophies.set_CB(trophyRoot);
+            trophies.CB = trophyRoot;
             foreach (Transform transform in trophyRoot.LL.GetComponentsInChildren<Transform>())
             {
                 transform.gameObject.SetActive(false);
@@ -195,7 +195,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void QC()
         {
             QD pipes = RK.HB(root, "STATIC_ITEMS/PIPES");
-            pipes.LL.renderer.material.shader = XQ.BP.get_BB();
+            pipes.LL.renderer.material.shader = XQ.BP.BB;
             float? time = new float?(0.45f);
             ZJ.EB(pipes, 0f, default(float?), global::iTween.EaseType.linear, default(float?), true, global::iTween.LoopType.none, null, time, null, null);
         }
@@ -211,7 +211,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 get_PC()[d].SB();
             }
-            get_LC().VB(bracket.get_VB());
+            get_LC().VB(bracket.VB);
         }
 
         public void SC(FOC bracket)
@@ -227,7 +227,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             for (int e = 0; e < get_MC().Length; e++)
             {
-                get_MC()[e].VB(bracket.get_ZB()[e]);
+                get_MC()[e].VB(bracket.ZB[e]);
             }
         }
 
@@ -235,7 +235,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             for (int b = 0; b < get_NC().Length; b++)
             {
-                get_NC()[b].VB(bracket.get_AC()[b]);
+                get_NC()[b].VB(bracket.AC[b]);
             }
         }
 
@@ -248,7 +248,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             for (int d = 0; d < get_OC().Length; d++)
             {
-                get_OC()[d].VB(bracket.get_BC()[d]);
+                get_OC()[d].VB(bracket.BC[d]);
             }
         }
 
@@ -265,7 +265,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             for (int e = 0; e < get_PC().Length; e++)
             {
-                get_PC()[e].VB(bracket.get_CC()[e]);
+                get_PC()[e].VB(bracket.CC[e]);
             }
         }
 

@@ -59,14 +59,14 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
 		public override void ZB(QD parent) {
 			// Model is placed at height 2.498 and turned 180 degrees about Y.
-			JB = XQ.SO.OO.NO.get_DB().BB(new Vector3(0f, 2.498f, 0f), LK.KB(new Vector3(0f, 180f, 0f)), default(float?), default(WJ), "Robot", parent, default(Vector3?), false);
+			JB = XQ.SO.OO.NO.DB.BB(new Vector3(0f, 2.498f, 0f), LK.KB(new Vector3(0f, 180f, 0f)), default(float?), default(WJ), "Robot", parent, default(Vector3?), false);
 			GB = RK.HB(JB, "ROBOT_MAN_ADV/HEAD_ADV");
 			// The jaw is looked up by path under the head, so renaming either node in the model
 			// breaks this lookup.
 			jaw = RK.HB(JB, "ROBOT_MAN_ADV/HEAD_ADV/ROTATE_JAW_ADV");
 			JB.ML.HB(0f);
 			ApplyMaterials();
-			EB = XQ.YO.get_FB().BB();
+			EB = XQ.YO.FB.BB();
 			IB = new TSC(new Vector3(0f, 3.286f, 4.909f), new Vector3(0f, 3.589f, 4.909f), GB.VL, FB);
 			// Base parts stay in the model but are hidden; ApplyMaterials skips their materials
 			// under the same flag.
@@ -129,15 +129,15 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
 		private void ApplyMaterials() {
 			if (showBase) {
-				baseMaterial = new TM(XQ.BP.get_AB(), XQ.WQ.FQ.DQ.get_RB(), default(string)).RB();
-				trayMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.FQ.DQ.get_RB(), default(string)).RB();
+				baseMaterial = new TM(XQ.BP.AB, XQ.WQ.FQ.DQ.RB, default(string)).RB();
+				trayMaterial = new TM(XQ.BP.LB, XQ.WQ.FQ.DQ.RB, default(string)).RB();
 				RK.DB(JB, baseMaterial, "BASE_AND_BALLS_ADV");
 				RK.DB(JB, baseMaterial, "MESH_AND_NET1_ADV");
 				RK.DB(JB, baseMaterial, "MESH_AND_NET_OUTER_ADV");
 				RK.DB(JB, trayMaterial, "TRAY_OUTER_ADV");
 			}
 
-			robotMaterial = new TM(XQ.BP.get_LB(), XQ.WQ.FQ.DQ.get_QB(), default(string)).RB();
+			robotMaterial = new TM(XQ.BP.LB, XQ.WQ.FQ.DQ.QB, default(string)).RB();
 			RK.DB(JB, robotMaterial, "ROBOT_MAN_ADV/ARM_L_ADV/arm_L_ADV");
 			RK.DB(JB, robotMaterial, "ROBOT_MAN_ADV/ARM_L_ADV/pauldron_L_ADV");
 			RK.DB(JB, robotMaterial, "ROBOT_MAN_ADV/ARM_L_ADV/sleeve_L_ADV");

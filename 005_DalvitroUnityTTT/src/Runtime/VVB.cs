@@ -44,8 +44,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private static void AddAttributes(QD parent, SM stars, WVB weapon) {
             WM attributes = new WM("Attributes", parent, null);
             attributes.QL = UG.CB(new UG(258f, 168f));
-            YL.LR(stars.VB, YQ.get_BB(), null, "Attributes", new QG?(UG.CB(new UG(20f, 36f))), null, 3f, attributes, 1f, default(YM), 1f);
-            YL.LR(stars.VB, YQ.get_GB(), null, "StarBase", new QG?(UG.CB(new UG(146f, 32f))), null, 3f, attributes, 1f, default(YM), 1f);
+            YL.LR(stars.VB, YQ.BB, null, "Attributes", new QG?(UG.CB(new UG(20f, 36f))), null, 3f, attributes, 1f, default(YM), 1f);
+            YL.LR(stars.VB, YQ.GB, null, "StarBase", new QG?(UG.CB(new UG(146f, 32f))), null, 3f, attributes, 1f, default(YM), 1f);
             // X positions of the four star columns, shared by the control, speed and spin rows,
             // which sit at y 102, 38 and 70.
             int[] columns = new int[] { 0x9d, 0xc2, 230, 0x10a };
@@ -55,14 +55,14 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // Reads four entries from each rating array of the weapon, so each array must have at
             // least four.
             for (int i = 0; i < 4; i++) {
-                controlStars[i] = YL.LR(stars.VB, weapon.get_HB()[i], null, "ControlStar" + i, new QG?(UG.CB(new UG((float) columns[i], 102f))), null, 4f, attributes, 1f, default(YM), 1f);
-                speedStars[i] = YL.LR(stars.VB, weapon.get_IB()[i], null, "SpeedStar" + i, new QG?(UG.CB(new UG((float) columns[i], 38f))), null, 4f, attributes, 1f, default(YM), 1f);
-                spinStars[i] = YL.LR(stars.VB, weapon.get_JB()[i], null, "SpinStar" + i, new QG?(UG.CB(new UG((float) columns[i], 70f))), null, 4f, attributes, 1f, default(YM), 1f);
+                controlStars[i] = YL.LR(stars.VB, weapon.HB[i], null, "ControlStar" + i, new QG?(UG.CB(new UG((float) columns[i], 102f))), null, 4f, attributes, 1f, default(YM), 1f);
+                speedStars[i] = YL.LR(stars.VB, weapon.IB[i], null, "SpeedStar" + i, new QG?(UG.CB(new UG((float) columns[i], 38f))), null, 4f, attributes, 1f, default(YM), 1f);
+                spinStars[i] = YL.LR(stars.VB, weapon.JB[i], null, "SpinStar" + i, new QG?(UG.CB(new UG((float) columns[i], 70f))), null, 4f, attributes, 1f, default(YM), 1f);
             }
         }
 
         private static QD CreateLock(QD parent) {
-            QD lockModel = XQ.YO.WO.get_AB().BB(null, null, null, null, null, parent, null, false);
+            QD lockModel = XQ.YO.WO.AB.BB(null, null, null, null, null, parent, null, false);
             lockModel.QL = new Vector3(0.092f, -0.189f, -0.013f);
             lockModel.RL = LK.KB(new Vector3(359f, 270f, 180f));
             RK.HB(lockModel, "LOCK").PL = BNC.GB;
@@ -105,12 +105,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         private static void AddContinueButton(QD parent, Action onContinue) {
-            TD button = RND.LR("ContinueButton", "continue", XQ.AO.WN.get_HD(), new QG?(UG.CB(new UG(420f, 307f))), parent, 5f, 1f, YM.Center);
+            TD button = RND.LR("ContinueButton", "continue", XQ.AO.WN.HD, new QG?(UG.CB(new UG(420f, 307f))), parent, 5f, 1f, YM.Center);
             JI.KB(button, onContinue);
         }
 
         private static void AddDescription(QD parent, string text) {
-            VD.LR("Description", text, XQ.AO.get_MC(), new Color?(Color.white), parent, new QG?(UG.CB(new UG(422f, 100f))), 5f, null, TextAnchor.UpperCenter, TextAlignment.Center, 10.5f, 0.87f, null, default(CCText.BoundingMode));
+            VD.LR("Description", text, XQ.AO.MC, new Color?(Color.white), parent, new QG?(UG.CB(new UG(422f, 100f))), 5f, null, TextAnchor.UpperCenter, TextAlignment.Center, 10.5f, 0.87f, null, default(CCText.BoundingMode));
         }
 
         private static EZB CreatePanel(QD parent) {
@@ -118,8 +118,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         private static YL CreateBackground() {
-            Material material = new Material(XQ.BP.get_BB());
-            material.mainTexture = XQ.WQ.get_SB();
+            Material material = new Material(XQ.BP.BB);
+            material.mainTexture = XQ.WQ.SB;
             YL background = YL.LR(material, new YK((float) WNF.OB, (float) WNF.NB), BM.FB, "_ModalBackground", new QG?(QG.LB(Vector3.zero)), new QG?(new QG(1f, 1f)), new YK?(new YK(1f, 1f)), false, 30f, null, 0f, default(YM), 1f);
             if (ignoreTap == null) {
                 ignoreTap = () => { };
@@ -135,7 +135,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         private static void AddNewWeaponBadge(QD parent, Material material) {
-            YL.LR(material, HR.get_PB(), null, "NewWeapon", new QG?(UG.CB(new UG(-75f, -86f))), null, 30f, parent, 0f, default(YM), 1f);
+            YL.LR(material, HR.PB, null, "NewWeapon", new QG?(UG.CB(new UG(-75f, -86f))), null, 30f, parent, 0f, default(YM), 1f);
         }
 
         public void QB() {
@@ -171,20 +171,20 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // the camera needs for depth testing.
             this.renderTexture = new RenderTexture((int) size.DB, (int) size.CB, 0x18, RenderTextureFormat.ARGB32);
             this.clearTexture = SG.DB(Color.clear);
-            this.starSheet = new TM(XQ.BP.get_BB(), XQ.WQ.FP.get_WC(), null).RB();
-            this.renderMaterial = new Material(XQ.BP.get_AB()) { mainTexture = this.renderTexture };
-            this.newWeaponSheet = new TM(XQ.BP.get_AB(), XQ.WQ.FP.get_CD(), null).RB();
+            this.starSheet = new TM(XQ.BP.BB, XQ.WQ.FP.WC, null).RB();
+            this.renderMaterial = new Material(XQ.BP.AB) { mainTexture = this.renderTexture };
+            this.newWeaponSheet = new TM(XQ.BP.AB, XQ.WQ.FP.CD, null).RB();
             this.root = new WM("BatUnlockedView", null, null);
             this.mainPanel = CreatePanel(this.root);
             this.background = CreateBackground();
             AddNewWeaponBadge(this.mainPanel, this.newWeaponSheet.VB);
-            AddTitle(this.mainPanel, weapon.get_KB());
-            AddDescription(this.mainPanel, weapon.get_GB().get_QB());
+            AddTitle(this.mainPanel, weapon.KB);
+            AddDescription(this.mainPanel, weapon.GB.get_QB());
             AddAttributes(this.mainPanel, this.starSheet, weapon);
             AddContinueButton(this.mainPanel, new Action(Close));
             AddRenderPanel(this.mainPanel, renderMaterial, size);
             batCamera = CreateCamera(this.renderTexture);
-            this.batModel = CreateBat(weapon.get_GB().get_RB());
+            this.batModel = CreateBat(weapon.GB.get_RB());
             // Lock is parented to the bat so it moves with it until SpinBat destroys it.
             this.lockModel = CreateLock(this.batModel);
             // Starts the panel offscreen; PlayIntro slides it in.
@@ -197,13 +197,13 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// </summary>
         private IEnumerator PlayIntro() {
             ZJ.EB(this.background, 0.85f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, 0.5f, null, null);
-            ES.get_MB().WB().WB(0f);
-            ES.get_MB().GD().WB(0f);
+            ES.MB.WB().WB(0f);
+            ES.MB.GD().WB(0f);
             yield return new WaitForSeconds(0.2f);
             JI.QB(this.mainPanel, null, iTween.EaseType.easeOutQuad, null, null, 0.5f, NG.BB(NG.BB(178f)), null, null, iTween.LoopType.none, new Action(BD.YC.IB), null);
             yield return new WaitForSeconds(0.3f);
             yield return new WaitForSeconds(0.7f);
-            ES.get_MB().MB().WB(0f);
+            ES.MB.MB().WB(0f);
             ZJ.FB(this.lockModel, null, iTween.EaseType.linear, false, null, null, 0.3f, null, 1f, null, iTween.LoopType.none, new Action(SpinBat));
         }
 
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private void Close() {
             BD.YC.HB();
             this.backHandler.CB(new Action(Close));
-            ES.get_MB().FD().WB(0.2f);
+            ES.MB.FD().WB(0.2f);
             ZJ.EB(this.background, 0f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, 0.45f, null, null);
             JI.QB(this.mainPanel, null, iTween.EaseType.easeInQuad, null, null, 0.5f, (float) WNF.OB, null, null, iTween.LoopType.none, new Action(Finish), null);
         }

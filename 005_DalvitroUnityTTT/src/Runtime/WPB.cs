@@ -14,12 +14,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
       WPB x = this;
       rules.WB((Func<MZC, bool>) (state => state.get_HC())).get_FB().CB(50, (BHB) new FDD(0f, NXC.Any)).CB(50, (BHB) new DXC(0f, NXC.Any, true));
-      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_FC())).get_FB().CB(10, (BHB) new UXB(x.get_UC())).CB(10, (BHB) new SXB(x.get_UC()));
-      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_KC())).get_FB().CB(10, (BHB) new UXB(x.get_UC())).CB(10, (BHB) new SXB(x.get_UC()));
+      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_FC())).get_FB().CB(10, (BHB) new UXB(x.UC)).CB(10, (BHB) new SXB(x.UC));
+      rules.WB((Func<MZC, bool>) (state => state.get_OC() && state.get_KC())).get_FB().CB(10, (BHB) new UXB(x.UC)).CB(10, (BHB) new SXB(x.UC));
       // Weights 4 and 1 give QXB(false) four times the weight of QXB(true).
       rules.WB((Func<MZC, bool>) (state => state.get_PC())).get_FB().CB(4, (BHB) new QXB(false)).CB(1, (BHB) new QXB(true));
       // The IB value is a constant 0.8 for every target, where XPB uses target.get_WB() instead.
-      rules.WB((Func<MZC, bool>) (state => state.get_DC())).IB((Func<GYC, float>) (target => 0.8f)).CB(10, (BHB) new SXB(x.get_UC())).CB(10, (BHB) new UXB(x.get_UC()));
+      rules.WB((Func<MZC, bool>) (state => state.get_DC())).IB((Func<GYC, float>) (target => 0.8f)).CB(10, (BHB) new SXB(x.UC)).CB(10, (BHB) new UXB(x.UC));
     }
 
     protected override void DD(NPB.IPB predicate)
@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     protected override void FD(NPB.KPB complexTriggers)
     {
-      complexTriggers.BB(20, new LXC(this.get_UC(), NXC.Any)).BB(20, new RXC(this.get_UC(), NXC.Any)).BB(10, new DXC(this.get_UC(), NXC.Any, true)).BB(10, new IXC(this.get_UC(), 0.1f, 0.15f, NXC.Any));
+      complexTriggers.BB(20, new LXC(this.UC, NXC.Any)).BB(20, new RXC(this.UC, NXC.Any)).BB(10, new DXC(this.UC, NXC.Any, true)).BB(10, new IXC(this.UC, 0.1f, 0.15f, NXC.Any));
     }
 
     protected override void GD(NPB.MPB behaviours)
@@ -51,18 +51,18 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override AFD ID()
     {
       // Read once, so the three sides of bounds and the ninth AFD argument all share this value.
-      float extent = this.get_UC();
+      float extent = this.UC;
       UnityEngine.Vector3 bounds = new UnityEngine.Vector3(extent, extent, extent);
-      float range = this.get_UC();
-      float spread = this.get_UC();
+      float range = this.UC;
+      float spread = this.UC;
       float size = 0.3f;
-      float reach = this.get_UC();
-      float baseSize = this.get_UC();
-      float power = this.get_UC();
+      float reach = this.UC;
+      float baseSize = this.UC;
+      float power = this.UC;
       float minDuration = 0.3f;
       // Arguments are positional: baseSize goes fifth and reach tenth, so moving an argument
       // changes which value it feeds.
-      return new AFD(bounds, range, spread, size, baseSize, power, 0.3f, this.get_UC(), extent, reach, 1f, 0.1f, minDuration);
+      return new AFD(bounds, range, spread, size, baseSize, power, 0.3f, this.UC, extent, reach, 1f, 0.1f, minDuration);
     }
   }
 }

@@ -157,17 +157,17 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// </summary>
         private static YH StarFor(int index, float rating) {
             if ((rating - ((float) index)) >= 0f) {
-                return DOD.get_LB();
+                return DOD.LB;
             }
             if ((rating - ((float) index)) >= -0.5f) {
-                return DOD.get_MB();
+                return DOD.MB;
             }
-            return DOD.get_KB();
+            return DOD.KB;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         public ushort get_QB () {
-            return JPB.get_VB().get_XB();
+            return JPB.VB.get_XB();
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -390,23 +390,23 @@ namespace Dalvitro.Unity.TTT.Runtime {
             set_SB(level);
             set_TB(primary.get_SB());
             // Line breaks in the secondary title become spaces so the title renders on one line.
-            set_XB(secondary.get_PC().Replace("\n", " "));
+            set_XB(secondary.PC.Replace("\n", " "));
             // Each space in the secondary text is doubled, so "a b" becomes "a  b".
-            set_ZB(secondary.get_RC().Replace(" ", "  "));
-            set_WB(secondary.get_QC());
-            set_AC(JPB.get_VB().get_UB());
+            set_ZB(secondary.RC.Replace(" ", "  "));
+            set_WB(secondary.QC);
+            set_AC(JPB.VB.get_UB());
             // Every star array holds exactly four entries, one per position from 1 to 4.
             YH[] secondaryA = new YH[4];
-            secondaryA[0] = StarFor(1, secondary.get_XC());
-            secondaryA[1] = StarFor(2, secondary.get_XC());
-            secondaryA[2] = StarFor(3, secondary.get_XC());
-            secondaryA[3] = StarFor(4, secondary.get_XC());
+            secondaryA[0] = StarFor(1, secondary.XC);
+            secondaryA[1] = StarFor(2, secondary.XC);
+            secondaryA[2] = StarFor(3, secondary.XC);
+            secondaryA[3] = StarFor(4, secondary.XC);
             set_BC(secondaryA);
             YH[] secondaryB = new YH[4];
-            secondaryB[0] = StarFor(1, secondary.get_YC());
-            secondaryB[1] = StarFor(2, secondary.get_YC());
-            secondaryB[2] = StarFor(3, secondary.get_YC());
-            secondaryB[3] = StarFor(4, secondary.get_YC());
+            secondaryB[0] = StarFor(1, secondary.YC);
+            secondaryB[1] = StarFor(2, secondary.YC);
+            secondaryB[2] = StarFor(3, secondary.YC);
+            secondaryB[3] = StarFor(4, secondary.YC);
             set_FC(secondaryB);
             YH[] primaryA = new YH[4];
             primaryA[0] = StarFor(1, primary.get_VB());

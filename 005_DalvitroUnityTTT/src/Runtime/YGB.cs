@@ -87,11 +87,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			get
 			{
-				return (YYB)this.DB.get_GB();
+				return (YYB)this.DB.GB;
 			}
 			private set
 			{
-				this.DB.set_GB((int)value);
+				this.DB.GB = (int)value;
 			}
 		}
 
@@ -328,9 +328,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 					int dandelions = json.IB("cl", new int?((int)this.HB.XB));
 					// The stored level only ever rises, so a stale cloud record cannot lower a
 					// level already reached on this device.
-					if (dandelions > this.HB.DB.get_GB())
+					if (dandelions > this.HB.DB.GB)
 					{
-						this.HB.DB.set_GB(dandelions);
+						this.HB.DB.GB = dandelions;
 					}
 					json.MB("b", this.HB.HB);
 					json.MB("e", this.HB.IB);
@@ -401,7 +401,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				// Keys "cl", "b", "e", "r" and "t" must match the ones read back in MB; "v" is
 				// written but MB never reads it.
 				json.IB("v", MMB.get_RB().ToString());
-				json.HB("cl", this.HB.DB.get_GB());
+				json.HB("cl", this.HB.DB.GB);
 				json.GB("b", this.HB.HB);
 				json.GB("e", this.HB.IB);
 				json.GB("r", this.HB.FB);

@@ -25,14 +25,14 @@ namespace Dalvitro.Unity.TTT.Runtime
       // Arena index 5 decides the table style, which picks both the table and net textures below.
       MDD arena = MDD.FC(5);
       int tableStyle = arena.get_ZC();
-      QD environment = XQ.SO.MO.get_FB().BB(new Vector3?(), new Quaternion?(), new float?(), (WJ) null, "Environment_DgOne", (QD) null, new Vector3?(), false);
-      wallMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.WP.get_IB());
-      floorMaterial = VC(XQ.BP.get_BB(), XQ.WQ.AQ.WP.get_GB());
-      ceilingMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.WP.get_HB());
-      tableMaterial = VC(XQ.BP.get_LB(), XQ.WQ.SQ.DB(tableStyle));
-      barrierMaterial = VC(XQ.BP.get_LB(), XQ.WQ.AQ.get_CB());
-      netMaterial = VC(XQ.BP.get_AB(), XQ.WQ.SQ.AB(tableStyle));
-      SM scorerMaterial = VC(XQ.BP.get_LB(), XQ.WQ.QQ.get_CB());
+      QD environment = XQ.SO.MO.FB.BB(new Vector3?(), new Quaternion?(), new float?(), (WJ) null, "Environment_DgOne", (QD) null, new Vector3?(), false);
+      wallMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.WP.IB);
+      floorMaterial = VC(XQ.BP.BB, XQ.WQ.AQ.WP.GB);
+      ceilingMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.WP.HB);
+      tableMaterial = VC(XQ.BP.LB, XQ.WQ.SQ.DB(tableStyle));
+      barrierMaterial = VC(XQ.BP.LB, XQ.WQ.AQ.CB);
+      netMaterial = VC(XQ.BP.AB, XQ.WQ.SQ.AB(tableStyle));
+      SM scorerMaterial = VC(XQ.BP.LB, XQ.WQ.QQ.CB);
       // Occlusion meshes start hidden in this arena.
       RK.HB(environment, "DRESSING/SCORERS_OCCLUSION").KM(0f);
       RK.HB(environment, "DRESSING/TABLES_OCCLUSION").KM(0f);
@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       RK.HB(environment, "GLASSTABLE_CURTAINS_REFLECTION").KM(0f);
       RK.HB(environment, "DRESSING/GLASSTABLE_BARRIERS").KM(0f);
       RK.HB(environment, "DRESSING/GLASSTABLE_BARRIERS_REFLECTION").KM(0f);
-      EB = ES.get_JB().BB();
+      EB = ES.JB.BB();
       // The floor tint is set here and again after every shader swap in PC and QC.
       floorMaterial.BC("_Color", NZB.SC(0.85f));
       return environment;
@@ -93,12 +93,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override void PC()
     {
       base.PC();
-      barrierMaterial.VB.shader = XQ.BP.get_NB();
-      ceilingMaterial.VB.shader = XQ.BP.get_NB();
-      floorMaterial.VB.shader = XQ.BP.get_GB();
-      tableMaterial.VB.shader = XQ.BP.get_NB();
-      wallMaterial.VB.shader = XQ.BP.get_NB();
-      netMaterial.VB.shader = XQ.BP.get_FB();
+      barrierMaterial.VB.shader = XQ.BP.NB;
+      ceilingMaterial.VB.shader = XQ.BP.NB;
+      floorMaterial.VB.shader = XQ.BP.GB;
+      tableMaterial.VB.shader = XQ.BP.NB;
+      wallMaterial.VB.shader = XQ.BP.NB;
+      netMaterial.VB.shader = XQ.BP.FB;
       floorMaterial.BC("_Color", NZB.SC(0.85f));
     }
 
@@ -108,12 +108,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     protected override void QC()
     {
       base.QC();
-      barrierMaterial.VB.shader = XQ.BP.get_LB();
-      ceilingMaterial.VB.shader = XQ.BP.get_LB();
-      floorMaterial.VB.shader = XQ.BP.get_BB();
-      tableMaterial.VB.shader = XQ.BP.get_LB();
-      wallMaterial.VB.shader = XQ.BP.get_LB();
-      netMaterial.VB.shader = XQ.BP.get_AB();
+      barrierMaterial.VB.shader = XQ.BP.LB;
+      ceilingMaterial.VB.shader = XQ.BP.LB;
+      floorMaterial.VB.shader = XQ.BP.BB;
+      tableMaterial.VB.shader = XQ.BP.LB;
+      wallMaterial.VB.shader = XQ.BP.LB;
+      netMaterial.VB.shader = XQ.BP.AB;
       floorMaterial.BC("_Color", NZB.SC(0.85f));
     }
 

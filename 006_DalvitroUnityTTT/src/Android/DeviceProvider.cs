@@ -3,10 +3,10 @@ using UnityEngine;
 using Lanrimex.Unity.Core.Adapters;
 using Lanrimex.Unity.Core.Devices;
 using Dalvitro.Unity.TTT.Services.Adverts;
-using Dalvitro.Unity.TTT.Xmas;
 using Dalvitro.Unity.TTT.Devices;
 using Dalvitro.Unity.TTT.Data;
 using Lanrimex.Core.Extensions;
+using Device = Lanrimex.Unity.Core.Devices.Device;
 
 namespace Dalvitro.Unity.TTT.Android
 {

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Assets;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Android

@@ -9,7 +9,6 @@ using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Services;
 using Dalvitro.Unity.TTT.Services.Adverts;
 using Dalvitro.Unity.TTT.Widgets;
-using Dalvitro.Unity.TTT.Xmas;
 using Lanrimex.Unity.Core;
 
 namespace Dalvitro.Unity.TTT.Android

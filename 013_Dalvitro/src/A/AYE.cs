@@ -41,7 +41,7 @@ namespace A
             this.controller = argsAwareger;
             // Registers this instance with the controller before anything else runs, so controller
             // callbacks can reach the view as soon as it exists.
-            this.controller.set_HD(this);
+            this.controller.HD = this;
         }
         public void WB()
         {
@@ -53,11 +53,11 @@ namespace A
             CY matchStatus;
             if (player.MB.RB != JAB.BB)
             {
-                matchStatus = GPE.HB(this.resultsSource.get_MatchResults());
+                matchStatus = GPE.HB(this.resultsSource.MatchResults);
             }
             else
             {
-                matchStatus = EPE.HB(this.resultsSource.get_MatchResults());
+                matchStatus = EPE.HB(this.resultsSource.MatchResults);
             }
             return this.ShowMatchResults(player, opponent, matchStatus, onComplete, onForfeit, onCancel, splash);
         }
@@ -97,8 +97,8 @@ namespace A
             // WB runs before the results screen opens. The same onClose is passed for all three
             // result actions, so every button on this screen ends the same way.
             this.WB();
-            FPE status = FPE.HB(this.resultsSource.get_MatchResults());
-            HZ results = this.display.CreateMatchResults(this.controller.get_GD(), player, opponent, status, onClose, onClose, onClose);
+            FPE status = FPE.HB(this.resultsSource.MatchResults);
+            HZ results = this.display.CreateMatchResults(this.controller.GD, player, opponent, status, onClose, onClose, onClose);
             results.WI(null);
             // Registered with the shared disposables so the screen is released in Dispose even if
             // the caller never closes it.
@@ -112,7 +112,7 @@ namespace A
             string title = JK.BB("{0} wins!", new object[] { winnerName });
             YIE winnerBanner = new YIE(title, YED.BD, stats);
             HPE status = HPE.HB(result, player, opponent);
-            state.results = this.display.CreateMatchResults(this.controller.get_GD(), player, opponent, status, onPlayAgain, onNextEvent, onBackToLobby);
+            state.results = this.display.CreateMatchResults(this.controller.GD, player, opponent, status, onPlayAgain, onNextEvent, onBackToLobby);
             winnerBanner.JB();
             // The HUD is hidden before the banner plays, and the results open while the banner is
             // still up. The banner's LB step then runs, and after a 0.5 second gap the results
@@ -138,7 +138,7 @@ namespace A
         public HZ HC(JX player, LX opponent, Action onClose, Action onRequeue, Action onBackToLobby)
         {
             ZY splash = this.display.CreateP1DisqualificationSplash();
-            CY status = DPE.HB(this.resultsSource.get_MatchResults());
+            CY status = DPE.HB(this.resultsSource.MatchResults);
             return this.ShowMatchResults(player, opponent, status, onClose, onRequeue, onBackToLobby, splash);
         }
         public HZ IC(JX player, LX opponent, Action onClose, Action onRequeue, Action onBackToLobby)
@@ -146,15 +146,15 @@ namespace A
             // Unlike the P1 case, the P2 splash names the opponent, and the status comes from GPE,
             // the same builder a non-matching forfeit uses.
             ZY splash = this.display.CreateP2DisqualificationSplash(opponent.IB);
-            CY status = GPE.HB(this.resultsSource.get_MatchResults());
+            CY status = GPE.HB(this.resultsSource.MatchResults);
             return this.ShowMatchResults(player, opponent, status, onClose, onRequeue, onBackToLobby, splash);
         }
         public GXE JC(JX player, LX opponent, Action onBuy)
         {
             // The side panel is updated from the player before the offer is built, so the offer
             // screen starts with current values.
-            this.sidePanel.set_HB(player.PB);
-            HXE offer = new HXE(player, opponent, this.display, this.controller.get_GD().OB, new Action(this.controller.ND));
+            this.sidePanel.HB = player.PB;
+            HXE offer = new HXE(player, opponent, this.display, this.controller.GD.OB, new Action(this.controller.ND));
             // The offer is prepared, then the HUD is hidden, then the offer screen runs, and onBuy
             // fires only after the offer step completes.
             Dalvitro.Unity.TTT.Runtime.MC.EB(new Action(offer.KB)).GB(new Action<Action>(this.HideMatchHud)).GB(new Action<Action>(offer.JB)).GB(onBuy).FB(null);
@@ -312,7 +312,7 @@ namespace A
             // The offset is read lazily through GetSafeZoneOffset, so the zone follows the
             // controller's current value rather than a copy taken here.
             this.safeZone = new WEF(this.disposables, this.matchLayer, new Func<float>(this.GetSafeZoneOffset), argSafeZoneSize, argSafeZonePosition, 0f);
-            this.voiceChat = OD.DB<OZ>().TempWidgets.CreateVoiceChat(this.matchLayer, this.controller.get_GD().SB);
+            this.voiceChat = OD.DB<OZ>().TempWidgets.CreateVoiceChat(this.matchLayer, this.controller.GD.SB);
             // Voice chat sits 210 units left of the WNF.OB edge and 145 units up. It is then
             // placed immediately with a 0 duration.
             this.voiceChat.VL = QG.LB(new QG((float)WNF.OB - (float)VG.BB(VG.BB(210f)), (float)WG.BB(WG.BB(145f))));
@@ -411,7 +411,7 @@ namespace A
             ResultsState state = new ResultsState();
             state.splash = argSplash;
             state.owner = this;
-            state.results = this.display.CreateMatchResults(this.controller.get_GD(), player, opponent, status, onContinue, onRequeue, onBackToLobby);
+            state.results = this.display.CreateMatchResults(this.controller.GD, player, opponent, status, onContinue, onRequeue, onBackToLobby);
             state.splash.VI(null);
             // The splash is shown immediately. The HUD and splash hide, and after 0.5 seconds the
             // results show. After another 0.5 seconds the splash's BJ step runs, and 0.1 seconds
@@ -453,7 +453,7 @@ namespace A
         }
         private float GetSafeZoneOffset()
         {
-            return this.controller.get_GD().OB.DC;
+            return this.controller.GD.OB.DC;
         }
         private void NotifyController()
         {

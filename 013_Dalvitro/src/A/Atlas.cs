@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
+using Texture = UnityEngine.Texture;
 
 namespace A
 {

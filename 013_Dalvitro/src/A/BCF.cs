@@ -1,4 +1,4 @@
-using CCText;
+using static CCText;
 using Dalvitro.Unity.TTT.Runtime;
 using System;
 using UnityEngine;

@@ -35,14 +35,14 @@ namespace A
             base.YC.QM(a);
             // A skin in this state cannot be equipped directly, so clicking it opens the purchase
             // dialog instead of equipping it.
-            if (a.get_QB() == PAB.OAB._)
+            if (a.QB == PAB.OAB._)
             {
                 StartPurchase(a);
                 return;
             }
             base.YC.NM();
             selectedSkin = a;
-            settings.SB = selectedSkin.get_LB();
+            settings.SB = selectedSkin.LB;
         }
 
         public void FH(MAF a)
@@ -70,7 +70,7 @@ namespace A
             // Set only by the success callback, so the closing callback unlocks and selects the
             // button only after a completed purchase.
             var flag = false;
-            var dialog = new FX(skin.get_RB(), skin.get_PB(), skin.get_HB(), delegate
+            var dialog = new FX(skin.RB, skin.PB, skin.HB, delegate
             {
                 return base.YC.LM(skin);
             }, delegate
@@ -80,7 +80,7 @@ namespace A
             {
                 flag = true;
                 selectedSkin = skin;
-                settings.SB = selectedSkin.get_LB();
+                settings.SB = selectedSkin.LB;
             }, RestoreSelection, delegate
             {
                 // Cleared before the view restores the ticker, so KS messages stop going to UB as

@@ -1,6 +1,7 @@
 using Dalvitro.Unity.TTT.Runtime;
 using System;
 using UnityEngine;
+using Material = UnityEngine.Material;
 
 namespace A
 {

@@ -22,15 +22,15 @@ namespace A
 
 		public override void IC()
 		{
-			EB.get_KC().set_CE( true );
-			EB.get_HC().VD();
+			EB.KC.set_CE( true );
+			EB.HC.VD();
 			EB.BD();
 		}
 
 		public override void RC()
 		{
-			EB.get_IC().set_CE( true );
-			EB.get_HC().WD();
+			EB.IC.set_CE( true );
+			EB.HC.WD();
 			EB.ZC();
 		}
 
@@ -41,7 +41,7 @@ namespace A
 			Dalvitro.Unity.TTT.Runtime.VCD vcd = FB.FB();
 
 			Dalvitro.Unity.TTT.Runtime.MC.EB( ( Action<Action> )( ( callback ) => {
-					this.get_HD().ZB( this.get_RE(), vcd, this.BB.PB, callback );
+					this.HD.ZB( this.get_RE(), vcd, this.BB.PB, callback );
 				} ) ).GB( () => {
 					// ID runs only after ZB has invoked its callback.
 					ID( new PBE() );
@@ -72,7 +72,7 @@ namespace A
 		protected override void FD()
 		{
 			// A null text is replaced with "" before it reaches XB.
-			this.dialog = this.get_HD().XB( ( this.get_TE() ?? "" ), this.BB.SB, this.BB.TB, 
+			this.dialog = this.HD.XB( ( this.get_TE() ?? "" ), this.BB.SB, this.BB.TB, 
 				() => this.SD(), 
 				() => this.ND(), 
 				() => this.RD() 
@@ -151,7 +151,7 @@ namespace A
 
 		protected override void FD()
 		{
-			this.dialog = this.get_HD().EC( this.get_RE(), this.BB.SB, this.BB.TB, this.get_UE(), this.BB.PB, 
+			this.dialog = this.HD.EC( this.get_RE(), this.BB.SB, this.BB.TB, this.get_UE(), this.BB.PB, 
 				() => this.SD(), 
 				() => this.ND(), 
 				() => this.RD() 
@@ -223,7 +223,7 @@ namespace A
 				this.BB.TB 
 			);
 
-			this.matchupView = this.get_HD().LC( this.matchup, this.BB.VB, () => this.OnMatchupShown() );
+			this.matchupView = this.HD.LC( this.matchup, this.BB.VB, () => this.OnMatchupShown() );
 		}
 
 		private Dalvitro.Unity.TTT.Runtime.YB noticeView;
@@ -240,7 +240,7 @@ namespace A
 
 		private void ShowNotice( Action _value_ )
 		{
-			this.noticeView = this.get_HD().NC( this.matchup, this.FB.GB(), _value_ );
+			this.noticeView = this.HD.NC( this.matchup, this.FB.GB(), _value_ );
 		}
 	}
 
@@ -328,7 +328,7 @@ namespace A
 				new Dalvitro.Unity.TTT.Runtime.TJB() 
 			);
 
-			this.get_HD().BC( 
+			this.HD.BC( 
 				() => EB.QC() 
 			);
 		}
@@ -516,15 +516,15 @@ namespace A
 		public override void IC()
 		{
 			// Same sequence as TQE.IC: set_CE(true) comes before VD and BD.
-			EB.get_KC().set_CE( true );
-			EB.get_HC().VD();
+			EB.KC.set_CE( true );
+			EB.HC.VD();
 			EB.BD();
 		}
 
 		public override void RC()
 		{
-			EB.get_IC().set_CE( true );
-			EB.get_HC().WD();
+			EB.IC.set_CE( true );
+			EB.HC.WD();
 			EB.ZC();
 		}
 

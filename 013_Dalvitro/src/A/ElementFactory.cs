@@ -2,6 +2,7 @@ namespace A {
 	using System;
 	using Dalvitro.Unity.TTT.Runtime;
 	using UnityEngine;
+	using Material = UnityEngine.Material;
 
 	/// <summary>
 	/// Extension methods on QD that create interface pieces parented to c, each falling back to a

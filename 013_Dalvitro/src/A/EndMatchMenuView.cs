@@ -76,7 +76,7 @@ namespace A
 
             // Placed 7 units beyond this view's base depth value so it draws in its own layer
             // above the view.
-            playerCard.BM = get_TI() + 7f;
+            playerCard.BM = TI + 7f;
 
             playerCard.KB(-5f);
 
@@ -250,7 +250,7 @@ namespace A
         {
             // Stored so ShowProfile and MovePlayerCardAway can change it later and EK can release
             // it.
-            fade = EMD.BB(0.0f, 0.4f, 1.0f, get_TI(), null, callback);
+            fade = EMD.BB(0.0f, 0.4f, 1.0f, TI, null, callback);
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace A
 
         public void QB(PGE PcclientcmdCsretryreply)
         {
-            retryState.set_OB(PcclientcmdCsretryreply);
+            retryState.OB = PcclientcmdCsretryreply;
             SwitchTo(retryState);
         }
 
@@ -636,13 +636,13 @@ namespace A
 
         public void PB(INE PcclientcmdCsconfirmfinish)
         {
-            confirmFinishState.set_PB(PcclientcmdCsconfirmfinish);
+            confirmFinishState.PB = PcclientcmdCsconfirmfinish;
             SwitchTo(confirmFinishState);
         }
 
         public void QB(PGE PcclientcmdCsretryreply)
         {
-            retryState.set_PB(PcclientcmdCsretryreply);
+            retryState.PB = PcclientcmdCsretryreply;
             SwitchTo(retryState);
         }
 
@@ -676,7 +676,7 @@ namespace A
             // this with a forwarding action, which runs once the player picks the second option.
             pendingAction = AB.RB;
 
-            get_NB().BL(SelectFirstOption, RunPendingAction);
+            NB.BL(SelectFirstOption, RunPendingAction);
         }
 
         public override void EB(INE PcclientcmdCsconfirmfinish)
@@ -784,7 +784,7 @@ namespace A
         /// </summary>
         public override void DB()
         {
-            ((LW)get_NB()).ZI();
+            ((LW)NB).ZI();
 
             ZLE newRules = GetConfirmFinish().VG;
 
@@ -795,19 +795,19 @@ namespace A
                 newRules.KC,
                 !newRules.LC,
                 newRules.MC,
-                get_MB().QB,
-                get_MB().RB,
+                MB.QB,
+                MB.RB,
                 OD.DB<QAB>(),
                 OD.DB<WX>(),
                 newRules.WB);
 
-            AME competeRequest = new AME(get_MB(), newParams);
+            AME competeRequest = new AME(MB, newParams);
 
-            get_MB().UB(competeRequest);
+            MB.UB(competeRequest);
 
-            get_KB().PC<HME>(
+            KB.PC<HME>(
                 new HME(),
-                get_NB().KL);
+                NB.KL);
         }
 
         public override void GB()
@@ -825,7 +825,7 @@ namespace A
 
         public override void DB()
         {
-            ((LW)get_NB()).AJ();
+            ((LW)NB).AJ();
         }
 
         public override void GB()
@@ -836,14 +836,14 @@ namespace A
         public override void EB(INE consfirfinish)
         {
             // JJ on the widget runs before the state switch.
-            get_NB().JJ();
+            NB.JJ();
 
             AB.PB(consfirfinish);
         }
 
         public override void FB(PGE retryreply)
         {
-            get_NB().JJ();
+            NB.JJ();
 
             AB.QB(retryreply);
         }
@@ -868,7 +868,7 @@ namespace A
 
         public override void DB()
         {
-            get_OB().BL(SelectFirstOption, SelectSecondOption);
+            OB.BL(SelectFirstOption, SelectSecondOption);
         }
 
         public override void FB()

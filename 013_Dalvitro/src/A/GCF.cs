@@ -54,17 +54,17 @@ namespace A
             HideTicker();
             // The purchase fade sits 10 above this view's layer and the dialogs built by LM and MM
             // sit at 11, so the dialog draws over the fade.
-            purchaseFade = EMD.BB(0f, 0.4f, 0.8f, get_TI() + 10f, null, null);
+            purchaseFade = EMD.BB(0f, 0.4f, 0.8f, TI + 10f, null, null);
         }
 
         public RV LM(MAF a)
         {
-            return new DOE(get_TI() + 11f, model.get_LB(), texts, a, OD.DB<KV>(), BM.EB);
+            return new DOE(TI + 11f, model.get_LB(), texts, a, OD.DB<KV>(), BM.EB);
         }
 
         public SV MM(MAF a)
         {
-            return new COE(get_TI() + 11f, model.get_LB(), model.get_MB(), texts, a, BM.EB);
+            return new COE(TI + 11f, model.get_LB(), model.get_MB(), texts, a, BM.EB);
         }
 
         public void NM()
@@ -97,13 +97,13 @@ namespace A
         {
             // Skips the rebuild when the same skin is already shown; shownSkin starts null, so the
             // first call always builds.
-            if (shownSkin != null && a.get_LB() == shownSkin.get_LB())
+            if (shownSkin != null && a.LB == shownSkin.LB)
             {
                 return;
             }
 
             ShowSkinName(a);
-            skinPreview.KAB(a.get_LB());
+            skinPreview.KAB(a.LB);
         }
 
         protected override void DK(Action a)
@@ -112,7 +112,7 @@ namespace A
             // in.
             QC.FH(selectedSkin);
             QM(selectedSkin);
-            backgroundFade = EMD.BB(0f, 0.4f, 0.9f, get_TI(), null, null);
+            backgroundFade = EMD.BB(0f, 0.4f, 0.9f, TI, null, null);
             JI.QB(panel, null, iTween.EaseType.easeOutQuad, null, null, new float?(0.4f), null, new float?(OG.BB(OG.BB(31f))), null, iTween.LoopType.none, a, null);
             ShowTicker();
             ES.MB.GD().WB(0f);
@@ -137,10 +137,10 @@ namespace A
 
         protected override void FK()
         {
-            prestigeIcons = new TM(OC.get_BB(), PC.get_HB().get_BB(), null).RB();
-            root = new KI("BatSkinSelector", null, null, null, null, get_TI() + 1f);
+            prestigeIcons = new TM(OC.BB, PC.HB.get_BB(), null).RB();
+            root = new KI("BatSkinSelector", null, null, null, null, TI + 1f);
             panel = FDF.RB(root, (float)VG.BB(VG.BB(300f)), false, 25, 17, 0f, new QG((float)NG.BB(NG.BB(32f)), -WNF.NB), "Vertical Red Black Panel");
-            FDF.IB(panel, texts.get_JB().get_LB(), 2f, UG.CB(new UG(100f, 26f)), XQ.AO.WN.XC, null, "FancyTitle");
+            FDF.IB(panel, texts.JB.get_LB(), 2f, UG.CB(new UG(100f, 26f)), XQ.AO.WN.XC, null, "FancyTitle");
             FDF.GB(panel, panel.MR, new Action(QC.BF), null, null, 2f, UG.CB(new UG(843f, -34f)), "CloseButton").HS = 1.2f;
             CreateTicker();
             CreateSkinButtons();
@@ -166,7 +166,7 @@ namespace A
         private void CreateSkinButtons()
         {
             var num = 0;
-            skinIcons = new TM(OC.get_CB(), PC.get_HB().get_BB(), null).RB();
+            skinIcons = new TM(OC.CB, PC.HB.get_BB(), null).RB();
             skinButtons = new List<IOE>();
             // Fixed 6 rows by 7 columns, so the model must hold at least 42 skins or skins[num]
             // goes out of range. Cells are 82 apart, so row 2, column 3 sits at (295 + 3*82, 26 +
@@ -185,7 +185,7 @@ namespace A
             tickerGroup = new KI("TickerGroup", null, null, root, null, 12f);
             prestigeButton = FDF.JB(tickerGroup, ONE.get_GB(), prestigeIcons.VB, UG.CB(new UG(-2f, 0f)), null, "Prestige", 2f, null, 1f);
             JI.JB(prestigeButton, ShowPrestigeExplained);
-            FDF.OB(tickerGroup, JK.BB(texts.get_HB().get_LB(), new object[] { model.get_IB() }), UG.CB(new UG(425f, 24f)), XQ.AO.DD, 2, TextAnchor.UpperCenter, null, 29f, Color.white, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.OB(tickerGroup, JK.BB(texts.HB.get_LB(), new object[] { model.get_IB() }), UG.CB(new UG(425f, 24f)), XQ.AO.DD, 2, TextAnchor.UpperCenter, null, 29f, Color.white, 1f, null, null, default(CCText.BoundingMode), "Text");
             // Places the ticker at WNF.NB, the same height HideTicker uses; ShowTicker raises it
             // by a scaled 70 from there.
             tickerGroup.AM = WNF.NB;
@@ -197,7 +197,7 @@ namespace A
             {
                 // Buttons are matched by skin id, and only the first match is selected; a skin not
                 // in the grid changes nothing.
-                if (item.get_GB() == skin.get_LB())
+                if (item.GB == skin.LB)
                 {
                     item.IB();
                     break;
@@ -224,7 +224,7 @@ namespace A
             // it closes.
             RK.LB(prestigeButton, true);
             ZI();
-            ((DW)(prestigeExplained = panelFactory.CreatePrestigeExplained(model.get_JB(), OnPrestigeExplainedClosed))).TI = get_TI() + 15f;
+            ((DW)(prestigeExplained = panelFactory.CreatePrestigeExplained(model.get_JB(), OnPrestigeExplainedClosed))).TI = TI + 15f;
             MC.EB(((DW)prestigeExplained).WI).GB(AJ).FB(null);
         }
 
@@ -237,7 +237,7 @@ namespace A
         private void ShowSkinName(MAF skin)
         {
             shownSkin = skin;
-            skinNameLabel.PR = shownSkin.get_NB();
+            skinNameLabel.PR = shownSkin.NB;
             skinNameLabel.OR = XQ.AO.JB(30, 0.4f, null);
         }
 
@@ -245,7 +245,7 @@ namespace A
         {
             foreach (var item in skinButtons)
             {
-                if (item.get_GB() == skin.get_LB())
+                if (item.GB == skin.LB)
                 {
                     item.JB();
                     break;

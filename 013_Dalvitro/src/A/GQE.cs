@@ -99,7 +99,7 @@ namespace A
 
         public void GD()
         {
-            base.get_HD().YC();
+            base.HD.YC();
             this.serveMessage = new UAE();
         }
 
@@ -137,13 +137,13 @@ namespace A
             // Otherwise P2 takes over, the screen is closed and control moves on.
             if (server == NAB.P1)
             {
-                base.get_HD().AD(NAB.P1);
+                base.HD.AD(NAB.P1);
                 this.screen.YR(new Action(this.ResumeServe));
             }
             else
             {
                 base.BB.ZB();
-                base.get_HD().AD(NAB.P2);
+                base.HD.AD(NAB.P2);
                 this.screen.XR();
                 base.EB.WC();
             }
@@ -178,9 +178,9 @@ namespace A
             // forced reset is asked for.
             if (this.get_CE() || this.get_DE())
             {
-                base.get_HD().AC();
+                base.HD.AC();
             }
-            this.screen = this.get_CE() ? base.get_HD().UC(new Action(this.OnServed), new Action(this.OnServeFailed)) : base.get_HD().TC(new Action(this.OnServed), new Action(this.OnServeFailed));
+            this.screen = this.get_CE() ? base.HD.UC(new Action(this.OnServed), new Action(this.OnServeFailed)) : base.HD.TC(new Action(this.OnServed), new Action(this.OnServeFailed));
         }
 
         protected override void DD()
@@ -201,7 +201,7 @@ namespace A
             this.ID<XAE>(new XAE());
             this.ID<UAE>(new UAE());
             this.ID<VBE>(new VBE());
-            base.get_HD().KC();
+            base.HD.KC();
         }
 
         private sealed class ServeGate

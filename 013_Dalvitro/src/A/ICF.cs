@@ -39,7 +39,7 @@ namespace A
         {
             // The fade is created on every show and released in EK, so each show must be paired
             // with a dispose.
-            fade = EMD.BB(0f, 0.4f, 0.8f, get_TI(), null, null);
+            fade = EMD.BB(0f, 0.4f, 0.8f, TI, null, null);
             JI.QB(panel, null, iTween.EaseType.easeOutQuad, null, null, new float?(0.4f), null, new float?(OG.BB(OG.BB(154f))), null, iTween.LoopType.none, a, null);
             ES.MB.GD().WB(0f);
         }
@@ -52,12 +52,12 @@ namespace A
 
         protected override void FK()
         {
-            root = new KI("ReputationExplained", null, null, null, null, get_TI() + 1f);
+            root = new KI("ReputationExplained", null, null, null, null, TI + 1f);
             // The panel starts 500 units off its resting height and DK tweens it in to a scaled
             // 154.
             panel = FDF.BB(root, 18, 9, MG.CB(new MG(159f, -500f)), 0f, "Black Panel");
-            FDF.AB(panel, texts.get_DB().get_LB(), UG.CB(new UG(322f, 30f)), XQ.AO.PB(0.5f, null), 2, TextAnchor.UpperCenter, null, 15f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
-            FDF.OB(panel, texts.get_AB().get_LB(), texts.get_AB().PB(321, 103), XQ.AO.MC, 2, TextAnchor.UpperCenter, null, 17f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.AB(panel, texts.DB.get_LB(), UG.CB(new UG(322f, 30f)), XQ.AO.PB(0.5f, null), 2, TextAnchor.UpperCenter, null, 15f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.OB(panel, texts.AB.get_LB(), texts.AB.PB(321, 103), XQ.AO.MC, 2, TextAnchor.UpperCenter, null, 17f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
             FDF.GB(panel, panel.MR, new Action(QC.BF), null, null, 2f, UG.CB(new UG(593f, -23f)), "CloseButton");
             var layout = OQC.KT(panel);
             layout.QL = new global::UnityEngine.Vector3((float)VG.BB(VG.BB(137f)), (float)WG.BB(WG.BB(92f)), 2f);
@@ -67,17 +67,17 @@ namespace A
 
         private void CreateFooter()
         {
-            var footer = new KI("FooterHolder", null, reputation.get_GB(), panel, null, 0f);
-            FDF.OB(footer, reputation.get_HB().get_LB(), reputation.get_HB().PB(0, 0), ((WD<XD>)reputation.get_FB()()).RB(), 2, TextAnchor.UpperCenter, null, 20f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            var footer = new KI("FooterHolder", null, reputation.GB, panel, null, 0f);
+            FDF.OB(footer, reputation.HB.get_LB(), reputation.HB.PB(0, 0), ((WD<XD>)reputation.FB()).RB(), 2, TextAnchor.UpperCenter, null, 20f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
             // When get_IB is true the footer ends after the first text, and the score line below
             // is left out.
-            if (reputation.get_IB())
+            if (reputation.IB)
             {
                 return;
             }
             // Shows the score with an R after it; a value of 12 reads "12R".
-            var text = JK.BB("{0}R", new object[] { reputation.get_JB() });
-            FDF.OB(footer, text, texts.get_CB().PB(384, 0), XQ.AO.DD, 2, TextAnchor.UpperCenter, TextAlignment.Left, 9f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            var text = JK.BB("{0}R", new object[] { reputation.JB });
+            FDF.OB(footer, text, texts.CB.PB(384, 0), XQ.AO.DD, 2, TextAnchor.UpperCenter, TextAlignment.Left, 9f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
         }
     }
 }

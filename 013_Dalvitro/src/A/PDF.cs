@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Runtime;
-using Dalvitro.Unity.TTT.Runtime.BF;
 using UnityEngine;
 
 namespace A

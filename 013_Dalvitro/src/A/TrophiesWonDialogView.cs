@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
+using Material = UnityEngine.Material;
 
 namespace A
 {

@@ -2,7 +2,7 @@ namespace A
 {
     using System;
     using Dalvitro.Unity.TTT.Runtime;
-    using Dalvitro.Unity.TTT.Runtime.ES;
+    using static Dalvitro.Unity.TTT.Runtime.ES;
     using UnityEngine;
     using Lanrimex.Core;
     using EaseType = global::iTween.EaseType;

@@ -222,21 +222,21 @@ namespace A
 
             if (rB == LAB.UB)
             {
-                return a.get_AB();
+                return a.AB;
             }
             if (rB == LAB.TB)
             {
-                return a.get_CB();
+                return a.CB;
             }
             if (rB == LAB.RB)
             {
-                return a.get_EB();
+                return a.EB;
             }
             if (rB != LAB.SB)
             {
-                return a.get_BB();
+                return a.BB;
             }
-            return a.get_GB();
+            return a.GB;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
+using Material = UnityEngine.Material;
 
 namespace A
 {

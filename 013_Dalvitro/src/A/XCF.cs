@@ -74,7 +74,7 @@ namespace A
     /// spinning and shows the opponent notice.
     /// </summary>
     protected override void DK(Action onComplete) {
-      set_LT(true);
+      LT = true;
       JI.QB(
         panel,
         null,
@@ -93,8 +93,8 @@ namespace A
       minisPanel.XO(0.4f, 0.4f, null);
       leftBat.Show();
       rightBat.Show();
-      var format = texts.get_EB().get_LB();
-      SLD.DB(JK.BB(format, new object[] { configuration.get_UB() }));
+      var format = texts.EB.get_LB();
+      SLD.DB(JK.BB(format, new object[] { configuration.UB }));
       opponentNotice.SJ();
       ES.MB.GD().WB(0);
     }
@@ -117,7 +117,7 @@ namespace A
     protected override void FK() {
       // The root sits one above the base order; the play button and minis panel are placed at +3
       // and +4 so they draw above it.
-      root = new KI("VsConfiguration", null, null, null, null, get_TI() + 1);
+      root = new KI("VsConfiguration", null, null, null, null, TI + 1);
       panel = FDF.KB(
         root,
         (float)WG.BB(WG.BB(200f)),
@@ -132,23 +132,23 @@ namespace A
       );
       FDF.IB(
         panel,
-        texts.get_GB().get_LB(),
+        texts.GB.get_LB(),
         2,
         UG.CB(new UG(80, 0)),
         XQ.AO.WN.UC,
         null,
         "FancyTitle"
       );
-      var format = texts.get_EB().get_LB();
+      var format = texts.EB.get_LB();
       opponentNotice = new VCB(
         RB,
-        JK.BB(format, new object[] { configuration.get_UB() }),
+        JK.BB(format, new object[] { configuration.UB }),
         0.5f
       );
       // All four materials are made before the rest of the screen, since every create step below
       // draws with them.
-      uiMaterial = new TM(XQ.BP.AB, APE<OBF>.PC.get_HB().get_PB(), null).RB();
-      starMaterial = new TM(XQ.BP.BB, APE<OBF>.PC.get_HB().get_PB(), null).RB();
+      uiMaterial = new TM(XQ.BP.AB, APE<OBF>.PC.HB.get_PB(), null).RB();
+      starMaterial = new TM(XQ.BP.BB, APE<OBF>.PC.HB.get_PB(), null).RB();
       arenaMaterial = new TM(XQ.BP.LB, APE<OBF>.PC.PB(null), null).RB();
       pictureMaterial = new TM(XQ.BP.BB, XQ.WQ.FP.YD, null).RB();
       // Order matters: the arena slider and bat stats need the panel and materials first, and the
@@ -161,7 +161,7 @@ namespace A
       CreateBatSlider();
       // Best-of controls are built only when this flag is set, and JM checks the same flag before
       // using them.
-      if(configuration.get_RB()) {
+      if(configuration.RB) {
         CreateBestOf();
       }
     }
@@ -180,7 +180,7 @@ namespace A
       }
       // Without this the best-of buttons are never created, and SetBestOf would fail on a null
       // array.
-      if(!configuration.get_RB()) {
+      if(!configuration.RB) {
         return;
       }
       if(configuration.IC(state.JC)) {
@@ -194,18 +194,18 @@ namespace A
         180,
         (float)WG.BB(WG.BB(50f)),
         root,
-        get_TI() + 3
+        TI + 3
       );
       minisPanel = PCD.IU(
         "Minis Panel",
         290,
         (float)WG.BB(WG.BB(50f)),
         root,
-        get_TI() + 4
+        TI + 4
       );
       FDF.IB(
         minisPanel,
-        texts.get_DB().get_LB(),
+        texts.DB.get_LB(),
         2,
         UG.CB(new UG(105, 50)),
         XQ.AO.WN.KD,
@@ -253,12 +253,12 @@ namespace A
       arenaSlider = new WEB(
         "Slider",
         panel,
-        UG.CB(configuration.get_YB()),
+        UG.CB(configuration.YB),
         uiMaterial,
         3,
         (float)VG.BB(VG.BB(330f)),
         -1,
-        configuration.get_SB(),
+        configuration.SB,
         ZNE.get_RB(),
         ZNE.get_TB(),
         ZNE.get_SB(),
@@ -268,11 +268,11 @@ namespace A
       );
       arenaLabel = VD.LR(
         "Slider Label",
-        texts.HB(null).get_LB(),
+        texts.HB(null).LB,
         XQ.AO.PB(0.5f, UnityEngine.Color.black),
         UnityEngine.Color.white,
         panel,
-        UG.CB(configuration.get_ZB()),
+        UG.CB(configuration.ZB),
         2,
         null,
         TextAnchor.MiddleCenter,
@@ -293,14 +293,14 @@ namespace A
         BM.AB,
         UG.CB(new UG(12, 227)),
         157,
-        configuration.get_TB()
+        configuration.TB
       );
       rightBat = new BatPreview(
         this,
         BM.BB,
         UG.CB(new UG(559, 227)),
         697,
-        configuration.get_UB()
+        configuration.UB
       );
     }
 
@@ -323,7 +323,7 @@ namespace A
       );
       firstRatingLabel = FDF.OB(
         panel,
-        texts.get_BB().get_LB(),
+        texts.BB.get_LB(),
         UG.CB(new UG(360, 316)),
         XQ.AO.FB(34),
         2,
@@ -339,7 +339,7 @@ namespace A
       );
       secondRatingLabel = FDF.OB(
         panel,
-        texts.get_AB().get_LB(),
+        texts.AB.get_LB(),
         UG.CB(new UG(349, 358)),
         XQ.AO.FB(34),
         2,
@@ -389,7 +389,7 @@ namespace A
       );
       FDF.OB(
         bestOfContainer,
-        texts.get_CB().get_LB(),
+        texts.CB.get_LB(),
         UG.CB(new UG(-62, 16)),
         XQ.AO.FB(34),
         2,
@@ -417,9 +417,9 @@ namespace A
     /// </summary>
     void SetArena(byte? index) {
       arenaSlider.NB = (float)configuration.BC(index);
-      arenaLabel.PR = texts.HB(index).get_LB();
+      arenaLabel.PR = texts.HB(index).LB;
       arenaMaterial.DC(APE<OBF>.PC.PB(index));
-      if(configuration.get_VB()) {
+      if(configuration.VB) {
         ES.MB.XD().WB(0);
       }
     }
@@ -427,11 +427,11 @@ namespace A
     void SetBat(byte index) {
       batInfo = CNC.MB(index);
       batSlider.NB = configuration.CC(index);
-      UpdateBats(index, configuration.get_WB());
+      UpdateBats(index, configuration.WB);
       batNameText.PR = batInfo.SB;
-      ZJ.VB(batNameText, configuration.get_QB(), false);
-      ZJ.VB(firstRatingLabel, configuration.get_QB(), false);
-      ZJ.VB(secondRatingLabel, configuration.get_QB(), false);
+      ZJ.VB(batNameText, configuration.QB, false);
+      ZJ.VB(firstRatingLabel, configuration.QB, false);
+      ZJ.VB(secondRatingLabel, configuration.QB, false);
       firstRating.SetRating(batInfo.VB);
       secondRating.SetRating(batInfo.PB);
       // The play button is turned one way for bats the configuration accepts and the other way for
@@ -452,7 +452,7 @@ namespace A
       bestOfButtons[0].SetSelected(selected == 0);
       bestOfButtons[1].SetSelected(selected == 1);
       bestOfButtons[2].SetSelected(selected == 2);
-      if(configuration.get_XB()) {
+      if(configuration.XB) {
         ES.MB.CB().WB(0);
       }
     }
@@ -526,7 +526,7 @@ namespace A
       public void SetRating(float rating) {
         foreach(var star in stars) {
           star.IS = GetStarSprite(rating);
-          ZJ.VB(star, owner.configuration.get_QB(), false);
+          ZJ.VB(star, owner.configuration.QB, false);
           rating -= 1;
         }
       }
@@ -591,7 +591,7 @@ namespace A
         renderCamera.JB();
         CreatePadlock();
         skinMaterial = new TM(
-          APE<OBF>.OC.get_BB(), 
+          APE<OBF>.OC.BB, 
           new ON(renderCamera.IB, true, null), 
           null
         ).RB();

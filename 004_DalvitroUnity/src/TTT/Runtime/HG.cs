@@ -1,34 +1,18 @@
 using System;
-using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
     public static class HG
     {
-        /// <summary>
-        /// True, with the message logged as an error, when the callback is already among the
-        /// handlers.
-        /// </summary>
         public static bool AB(Delegate handlers, Delegate callback, string message)
         {
-            if (handlers == null || Array.IndexOf(handlers.GetInvocationList(), callback) < 0)
-            {
-                return false;
-            }
-
-            Debug.LogError(message);
-            return true;
+            return handlers.AlreadyHasSubscriber(callback, message);
         }
 
-        /// <summary>
-        /// Runs the action; a null action is skipped.
-        /// </summary>
         public static void BB(Action action)
         {
-            if (action != null)
-            {
-                action();
-            }
+            action.InvokeIfNotNull();
         }
     }
 }

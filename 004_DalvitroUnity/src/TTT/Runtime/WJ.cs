@@ -105,12 +105,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public override string ToString()
         {
-            return JK.BB("Layer {0} [{1}]", new object[] { BB, LayerMask.LayerToName(BB) });
+            return JK.BB("Layer {0} [{1}]", new object[] { BB, UnityEngine.LayerMask.LayerToName(BB) });
         }
 
         private static int NameToLayer(string layerName)
         {
-            int layer = LayerMask.NameToLayer(layerName);
+            int layer = UnityEngine.LayerMask.NameToLayer(layerName);
             if (layer == -1) throw new InvalidOperationException("Could no find layer named " + layerName);
             return layer;
         }

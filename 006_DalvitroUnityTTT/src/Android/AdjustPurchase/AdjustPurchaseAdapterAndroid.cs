@@ -1,10 +1,8 @@
 using System;
 using com.adjust.sdk;
-using Dalvitro.Unity.Services.AdjustPurchase;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.AdjustPurchase;
 using Dalvitro.Unity.TTT;
-using Dalvitro.Unity.Updates;
 using Lanrimex.Core;
 using Lanrimex.Core.Diagnostics;
 using com.adjust.sdk.purchase;

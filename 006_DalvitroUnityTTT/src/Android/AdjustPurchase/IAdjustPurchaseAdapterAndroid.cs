@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Services.AdjustPurchase;
 using Dalvitro.Unity.TTT.AdjustPurchase;
 using UnityEngine;
 using com.adjust.sdk.purchase;

@@ -3,7 +3,7 @@ using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.UI.Widgets.Model.Characters;
 using UnityEngine;
 using Lanrimex.Core.Design;
-using UsedImplicitlyAttribute = Dalvitro.Unity.Design.UsedImplicitlyAttribute;
+using UsedImplicitlyAttribute = JetBrains.Annotations.UsedImplicitlyAttribute;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets.Model
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Models;

@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Adjust;
 using Dalvitro.Unity.TTT.Analytics;

@@ -6,13 +6,15 @@ using Dalvitro.Unity.TTT.Android.Play;
 namespace Dalvitro.Unity.TTT.Android.Play.UI
 {
     [DisableFastDev]
-    public class MainMenuEntryPoint : Dalvitro.Unity.TTT.Runtime.MainMenuEntryPoint
+    public class MainMenuEntryPoint : Dalvitro.Unity.TTT.EntryPoints.MainMenuEntryPointBase
     {
-        protected override INavigator CreateNavigator()
+        public MainMenuEntryPoint() : base(() =>
         {
-            // Builds the navigator for the menu scene with the Android screen factory and the
+            // Registers the Play services for the menu scene with the Android screen factory and the
             // English translations.
-            return new ScreenNavigator (new AndroidScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+            return new ServiceRegistrations (new Commons.UI.ScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+        })
+        {
         }
     }
 }

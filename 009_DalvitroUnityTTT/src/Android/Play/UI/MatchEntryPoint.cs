@@ -5,13 +5,15 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Android.Play.UI
 {
     [DisableFastDev]
-    public class MatchEntryPoint : Dalvitro.Unity.TTT.Runtime.MatchEntryPoint
+    public class MatchEntryPoint : Dalvitro.Unity.TTT.EntryPoints.MatchEntryPointBase
     {
-        protected override INavigator CreateNavigator()
+        public MatchEntryPoint() : base(() =>
         {
             // Same wiring as the other entry points, so the match scene shows the Android screens
             // with English text.
-            return new ScreenNavigator (new AndroidScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+            return new ServiceRegistrations (new Commons.UI.ScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+        })
+        {
         }
     }
 }

@@ -5,13 +5,14 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Android.Play.UI
 {
     [DisableFastDev]
-    public class MultiplayerEntryPoint : Dalvitro.Unity.TTT.Runtime.MultiplayerEntryPoint
+    public class MultiplayerEntryPoint : Dalvitro.Unity.TTT.Multiplayer.MultiplayerEntryPointBase
     {
-        protected override INavigator CreateNavigator()
+        public MultiplayerEntryPoint() : base(() =>
         {
-            // The multiplayer scene gets the Android factory, whose online lobby is the
-            // MultiplayerMenu below.
-            return new ScreenNavigator (new AndroidScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+            // The multiplayer scene gets the Android factory.
+            return new ServiceRegistrations (new Commons.UI.ScreenFactory (new Dalvitro.Unity.TTT.UI.en.Translations()));
+        })
+        {
         }
     }
 }

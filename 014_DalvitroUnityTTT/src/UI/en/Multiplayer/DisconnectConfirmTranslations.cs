@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.UI.Multiplayer;
-using Dalvitro.Unity.TTT.UI.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Translations;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 

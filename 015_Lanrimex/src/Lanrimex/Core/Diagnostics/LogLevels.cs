@@ -1,7 +1,7 @@
 namespace Lanrimex.Core.Diagnostics
 {
     /// <summary>
-    /// Values follow alphabetical order, not severity, so Error (1) is numerically below Warn (3).
+    /// Debug to Warn follow alphabetical order, not severity, so Error (1) is numerically below Warn (3).
     /// </summary>
     public enum LogLevels
     {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using Dalvitro.Unity.Design;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Core.Diagnostics
@@ -116,7 +115,7 @@ namespace Lanrimex.Core.Diagnostics
             Write(LogLevels.Error, exception.ToString());
         }
 
-        public bool IsEnabled(LogLevels messageLevel)
+        private bool IsEnabled(LogLevels messageLevel)
         {
             return level == LogLevels.All || (level != LogLevels.None && Rank(messageLevel) >= Rank(level));
         }

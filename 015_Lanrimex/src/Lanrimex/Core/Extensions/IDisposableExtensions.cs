@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Core.Extensions
 {

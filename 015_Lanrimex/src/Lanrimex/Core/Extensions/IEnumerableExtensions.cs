@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Dalvitro.Unity.Design;
 using System;
 
 namespace Lanrimex.Core.Extensions

@@ -4,7 +4,7 @@ namespace Lanrimex.Core.Networking
     using System.Collections.Generic;
     using System.IO;
 
-    using Dalvitro.Unity.Design;
+    using JetBrains.Annotations;
     using Lanrimex.Core.Extensions;
 
     /// <summary>

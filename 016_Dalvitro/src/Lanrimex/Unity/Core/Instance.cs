@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Dalvitro.Unity.Design;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Unity.Core

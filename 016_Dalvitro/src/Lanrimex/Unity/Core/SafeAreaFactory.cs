@@ -1,5 +1,5 @@
 using UnityEngine;
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 
 namespace Lanrimex.Unity.Core
 {

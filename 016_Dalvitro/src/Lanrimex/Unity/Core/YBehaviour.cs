@@ -1,6 +1,6 @@
 using System.Reflection;
 using UnityEngine;
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 
 namespace Lanrimex.Unity.Core
 {

@@ -1,4 +1,4 @@
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Unity.Core

@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime.LQ;
 using System;
 using UnityEngine;
 

@@ -1,11 +1,5 @@
 using System;
 using Lanrimex;
-using Lanrimex.Closures;
-using Lanrimex.Extensions;
-using Lanrimex.Primitives;
-using Lanrimex.Views.Interfaces;
-using Lanrimex.Views.Primitives;
-using Lanrimex.Views.UI;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

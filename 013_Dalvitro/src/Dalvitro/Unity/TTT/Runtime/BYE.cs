@@ -1,5 +1,5 @@
 using System;
-using iTween;
+using static iTween;
 using Dalvitro.Unity.TTT.DTO;
 using Lanrimex.Unity.Core;
 using UnityEngine;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Lanrimex.Core.Common;
+using JetBrains.Annotations;
 using Lanrimex.Unity.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime

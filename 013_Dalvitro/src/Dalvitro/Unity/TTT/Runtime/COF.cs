@@ -3,12 +3,6 @@ using System;
 using Dalvitro;
 using Dalvitro.Unity;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.EventType;
-using Dalvitro.Unity.TTT.Sound;
-using Dalvitro.Unity.TTT.Sprite;
-using Dalvitro.Unity.TTT.TR;
-using Dalvitro.Unity.TTT.Widget;
-using Dalvitro.Unity.TTT.MiniGame;
 
 using Lanrimex;
 using Lanrimex.Core;

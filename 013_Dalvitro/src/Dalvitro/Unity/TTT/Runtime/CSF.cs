@@ -1,6 +1,6 @@
 using System;
 using Lanrimex.Core;
-using Lanrimex.Core.Common;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -1,15 +1,6 @@
 using System;
 using Lanrimex;
-using Lanrimex.Closures;
-using Lanrimex.Collections;
-using Lanrimex.Primitives;
-using Lanrimex.Views;
-using Lanrimex.Extensions;
-using Lanrimex.Views.Primitives;
-using Lanrimex.Views.UI;
-using Lanrimex.Tweening;
 using UnityEngine;
-using Lanrimex.Views.Implementations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

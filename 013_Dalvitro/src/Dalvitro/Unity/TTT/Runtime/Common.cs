@@ -1,7 +1,6 @@
 using UnityEngine;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Multiplayer;
-using Lanrimex.Unity.Common;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private static void CreatePicture(OD parent, HM material)
         {
-            LL.XR(material.OB, EVE.get_DB(), null, "Picture", new IG?(MG.CB(new MG(37f, 102f))), new bool?(), 5f, parent, 1f, 0, 1f);
+            LL.XR(material.OB, EVE.DB, null, "Picture", new IG?(MG.CB(new MG(37f, 102f))), new bool?(), 5f, parent, 1f, 0, 1f);
         }
 
         private static TOD CreateCloseButton(Action onPressed) => 
@@ -55,29 +55,29 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private TOD CreateButtonPair(HM material)
         {
-            TOD buttons = TOD.QX(new Action(this.OnSecondaryPressed), new Action(this.OnPrimaryPressed), this.strings.get_NB().get_IB(), this.strings.get_OB().get_IB(), new float?(FG.BB(FG.BB(660f))), null, null, new float?(GG.BB(GG.BB(50f))), this.root, 9f);
+            TOD buttons = TOD.QX(new Action(this.OnSecondaryPressed), new Action(this.OnPrimaryPressed), this.strings.NB.get_IB(), this.strings.OB.get_IB(), new float?(FG.BB(FG.BB(660f))), null, null, new float?(GG.BB(GG.BB(50f))), this.root, 9f);
             return buttons;
         }
 
         private TOD CreateSingleButton()
         {
-            TOD button = TOD.YX(new Action(this.OnPrimaryPressed), this.strings.get_OB().get_IB(), new float?(NG.BB(NG.BB(254f))), null, null, new float?(GG.BB(GG.BB(50f))), null, 4f);
+            TOD button = TOD.YX(new Action(this.OnPrimaryPressed), this.strings.OB.get_IB(), new float?(NG.BB(NG.BB(254f))), null, null, new float?(GG.BB(GG.BB(50f))), null, 4f);
             return button;
         }
 
         private void CreateTitle(OD parent)
         {
-            JWF title = this.strings.get_RB();
-            YHC.XR("Title", title.get_IB(), XGC.QB, null, new float?(NG.BB(NG.BB(102f))), parent, new IG?(MG.CB(new MG(17f, 5f))), null, new float?(5f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(420f))), null, new GHC?((GHC)6), new XHC?(0), new ZHC?((ZHC)5), new float?(10.04545f), null, null, new float?(NG.BB(NG.BB(4.08f))), null, null, null, null, null, null, false);
+            JWF title = this.strings.RB;
+            YHC.XR("Title", title.IB, XGC.QB, null, new float?(NG.BB(NG.BB(102f))), parent, new IG?(MG.CB(new MG(17f, 5f))), null, new float?(5f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(420f))), null, new GHC?((GHC)6), new XHC?(0), new ZHC?((ZHC)5), new float?(10.04545f), null, null, new float?(NG.BB(NG.BB(4.08f))), null, null, null, null, null, null, false);
         }
 
         private void CreatePersonalBest(OD parent, HM material)
         {
-            LL.XR(material.OB, EVE.get_GB(), null, "PersonalBestGraphic", new IG?(MG.CB(new MG(15f, 130f))), new bool?(), 6f, parent, 1f, 0, 1f);
-            JWF personalBest = this.strings.get_IB();
-            string name = personalBest.get_IB();
-            JWF personalBestText = this.strings.get_IB();
-            YHC.XR(name, personalBestText.get_IB(), null, LQ.JN.DB, new float?(NG.BB(NG.BB(32f))), parent, new IG?(MG.CB(new MG(150f, 310f))), null, new float?(6.1f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(230f))), (UnityEngine.Texture2D) LQ.KQ.GQ.HB.LB().VB, new GHC?((GHC)13), new XHC?((XHC)1), new ZHC?((ZHC)5), null, null, null, null, null, null, null, null, null, null, false);
+            LL.XR(material.OB, EVE.GB, null, "PersonalBestGraphic", new IG?(MG.CB(new MG(15f, 130f))), new bool?(), 6f, parent, 1f, 0, 1f);
+            JWF personalBest = this.strings.IB;
+            string name = personalBest.IB;
+            JWF personalBestText = this.strings.IB;
+            YHC.XR(name, personalBestText.IB, null, LQ.JN.DB, new float?(NG.BB(NG.BB(32f))), parent, new IG?(MG.CB(new MG(150f, 310f))), null, new float?(6.1f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(230f))), (UnityEngine.Texture2D) LQ.KQ.GQ.HB.LB().VB, new GHC?((GHC)13), new XHC?((XHC)1), new ZHC?((ZHC)5), null, null, null, null, null, null, null, null, null, null, false);
         }
 
         private void Close()

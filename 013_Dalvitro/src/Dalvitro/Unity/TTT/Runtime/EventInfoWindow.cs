@@ -168,8 +168,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
       float u = 0f;
       LL.XR(av, aw, OL.FB, s, default(System.Nullable<IG>), default(System.Nullable<bool>), u, t, 1f, (MM)0, 1f);
       string ba = "Top Prize";
-      JWF x = texts.get_KB();
-      string bb = x.get_IB();
+      JWF x = texts.KB;
+      string bb = x.IB;
       KGC bc = LQ.JN.DB;
       System.Nullable<float> bd = new System.Nullable<float>(NG.BB(NG.BB(32f)));
       AI be = p;

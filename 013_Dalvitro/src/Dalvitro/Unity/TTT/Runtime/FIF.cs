@@ -1,13 +1,11 @@
 using System;
 using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Runtime.MiniGameGuestStatus;
-using Dalvitro.Unity.TTT.Runtime.MiniGameStatuses;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>Представление минигры гостя. Предоставляет доступ к контроллерам статусов.
 	/// Управляет переключением между статусами.</summary>
-	[GDG(HDG.DEBUG, "/logs/matchView.log", false, "")]
+	[Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Debug, "/logs/matchView.log", false, "")]
 	public sealed class FIF : EIF, IDisposable, YHF, ZHF {
 		private readonly TC subscriptions;
 

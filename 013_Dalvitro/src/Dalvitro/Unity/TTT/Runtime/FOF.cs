@@ -3,7 +3,6 @@ using System;
 using Dalvitro;
 using Dalvitro.Unity;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.EventType;
 using Dalvitro.Unity.TTT.Multiplayer;
 
 using UnityEngine;

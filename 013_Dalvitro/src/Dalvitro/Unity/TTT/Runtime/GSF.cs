@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AppBoxActos;
+using JetBrains.Annotations;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
-using Lanrimex.Core.Common;
 using Lanrimex.Unity.Core;
 using Lanrimex.Unity.Core.Extensions;
 

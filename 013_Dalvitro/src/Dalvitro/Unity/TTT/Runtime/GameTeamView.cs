@@ -330,7 +330,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 	using System.Collections.Generic;
 	using Dalvitro.Unity.TTT.Multiplayer;
 	using Lanrimex.Core;
-	using ZC;
 
 	public sealed class XYE : KVE<NTF>, LDB, QCB, BDB, IDisposable
 	{
@@ -650,7 +649,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	using UnityEngine;
 	using Lanrimex.Unity.Core;
-	using Lanrimex.Unity.Graphics;
 
 	public static class CZE
 	{
@@ -690,7 +688,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 	using System;
 	using UnityEngine;
 	using Lanrimex.Unity.Core;
-	using Lanrimex.Unity.Graphics;
 
 	public sealed class DZE : VGC<EZE>
 	{

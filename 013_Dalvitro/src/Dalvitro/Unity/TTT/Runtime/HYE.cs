@@ -1,6 +1,4 @@
 using System;
-using Lanrimex.Unity.Core.Pictures;
-using Lanrimex.Unity.Core.Tweens;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using Lanrimex.Core.Runtime;
-using Lanrimex.Unity.Core.Tweens;
-using Lanrimex.Unity.Core.Runtime;
 using Dalvitro.Unity.TTT.DTO;
 
 namespace Dalvitro.Unity.TTT.Runtime

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dalvitro.Unity.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
 

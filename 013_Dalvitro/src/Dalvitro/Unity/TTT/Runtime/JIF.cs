@@ -1,5 +1,3 @@
-using Dalvitro.Unity.TTT.Runtime.MiniGameGuestStatus;
-using Dalvitro.Unity.TTT.Runtime.MiniGameStatuses;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>Точка входа и старта жизненного цикла состояний минигры.

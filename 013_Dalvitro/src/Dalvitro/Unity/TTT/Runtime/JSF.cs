@@ -1,9 +1,8 @@
-using AppBoxActos;
+using JetBrains.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Lanrimex.Core.Common;
 using Lanrimex.Unity.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime

@@ -1,6 +1,5 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    using Dora;
     using System;
     using UnityEngine;
 

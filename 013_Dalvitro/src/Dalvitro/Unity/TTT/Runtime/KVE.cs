@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.DTO;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;
 

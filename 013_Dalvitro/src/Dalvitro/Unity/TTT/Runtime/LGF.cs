@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Multiplayer.Unity;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

@@ -1,7 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Runtime.MiniGameGuestStatus;
-using Dalvitro.Unity.TTT.Runtime.MiniGameStatuses;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>Статус минигры. Окно ожидания.

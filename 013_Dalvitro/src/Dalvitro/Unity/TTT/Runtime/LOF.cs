@@ -7,9 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     using System.Collections.Generic;
     using UnityEngine;
     using Lanrimex.Core;
-    using Lanrimex.Core.Sound;
     using Lanrimex.Unity.Core;
-    using Lanrimex.Unity.Core.Sound;
 
     public sealed class LOF : HOF
     {
@@ -42,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.selectedSkin = model.get_OB();
             // The controller receives this view and the model's current skin before any UI exists,
             // so it must not touch widgets during KB.
-            controller.set_IB(this);
+            controller.IB = this;
             controller.KB(this.selectedSkin);
         }
 
@@ -193,7 +191,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             foreach (PFF tile in this.tiles)
             {
-                if (tile.get_GB() == skin.get_IB())
+                if (tile.GB == skin.get_IB())
                 {
                     tile.IB();
                     break;
@@ -233,17 +231,17 @@ namespace Dalvitro.Unity.TTT.Runtime
                 int index = start;
                 for (int j = start; j < end; j++)
                 {
-                    this.tiles[j].set_GB(pageIndices[index++]);
+                    this.tiles[j].GB = pageIndices[index++];
                     // Indices past the end of the skin list happen on the last page (e.g. 24..47
                     // against 37 skins), so those tiles get the raw index through the ushort
                     // overload and no skin object.
-                    if (this.tiles[j].get_GB() < this.skins.Count)
+                    if (this.tiles[j].GB < this.skins.Count)
                     {
-                        this.tiles[j].KB(this.skins[this.tiles[j].get_GB()]);
+                        this.tiles[j].KB(this.skins[this.tiles[j].GB]);
                     }
                     else
                     {
-                        this.tiles[j].KB(this.tiles[j].get_GB());
+                        this.tiles[j].KB(this.tiles[j].GB);
                     }
                 }
                 // This check runs after the band is filled, so the last band is never skipped and
@@ -272,7 +270,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             foreach (PFF tile in this.tiles)
             {
-                if (tile.get_GB() == skin.get_IB())
+                if (tile.GB == skin.get_IB())
                 {
                     tile.JB();
                     break;

@@ -1,5 +1,4 @@
 using System;
-using iTween = global::iTween;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -128,7 +127,7 @@ namespace Dalvitro.Unity.TTT.Runtime
              kj: EG.CB(
                  new EG(0f,
                         0f)),
-             sj: this.get_QO() + 1f);
+             sj: this.QO + 1f);
          this.panel = this.CreatePanel();
 
          this.gameSelector = new JZE(
@@ -164,7 +163,7 @@ namespace Dalvitro.Unity.TTT.Runtime
          var picture = JVF.FB(
              this.header,
              this.pictureMaterial.OB,
-             WUE.get_CB(),
+             WUE.CB,
              default(IG),
              null,
              default(UnityEngine.Vector3),

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Lanrimex.Unity.Common;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -93,9 +93,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             // back.
             if (this.page >= this.pageCount)
             {
-                return MUE.get_DB();
+                return MUE.DB;
             }
-            return MUE.get_JB();
+            return MUE.JB;
         }
 
         public string SB()

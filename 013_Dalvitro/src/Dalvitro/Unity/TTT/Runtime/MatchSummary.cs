@@ -1,7 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
 	using DTO;
-	using DTO.I2G;
 	using Multiplayer;
 	using Lanrimex.Core;
 	using Lanrimex.Unity.Core;

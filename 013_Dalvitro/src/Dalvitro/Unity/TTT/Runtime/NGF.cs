@@ -1,6 +1,5 @@
 using System;
 
-using Dalvitro.Game.UI;
 
 using UnityEngine;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using AppBoxActos;
-using AppBoxCore;
+using JetBrains.Annotations;
 using Lanrimex.Core;
-using Lanrimex.Core.Common;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

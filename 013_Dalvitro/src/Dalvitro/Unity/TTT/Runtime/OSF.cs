@@ -140,9 +140,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             if (this.get_MB() != EIB.DIB.BB)
             {
-                return MUE.get_CB();
+                return MUE.CB;
             }
-            return MUE.get_BB();
+            return MUE.BB;
         }
     }
 }

@@ -1,7 +1,4 @@
-using Dalvitro.Unity.Core.Misc;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime.Assets;
-using Dalvitro.Unity.TTT.Runtime.Misc.Runtime;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

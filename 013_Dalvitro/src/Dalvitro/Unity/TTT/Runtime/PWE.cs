@@ -1,6 +1,5 @@
 using System;
 using U = UnityEngine;
-using iTween = global::iTween;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>

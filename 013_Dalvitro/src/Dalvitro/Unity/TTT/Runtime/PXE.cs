@@ -1,6 +1,5 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	using Foundation;
 	using System;
 
 	/// <summary>

@@ -2,13 +2,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	using System;
 	using DTO;
-	using DTO.I2G;
 	using Multiplayer;
 	using UnityEngine;
 	using Lanrimex.Core;
-	using Lanrimex.Runtime;
 	using Lanrimex.Unity.Core;
-	using Lanrimex.Unity.Runtime;
 
 	/// <summary>
 	/// Pause panel container. The controller's RD is pointed back at this instance in the

@@ -1,11 +1,8 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
 	using DTO;
-	using DTO.I2G;
 	using Lanrimex.Core;
-	using Lanrimex.Runtime;
 	using Lanrimex.Unity.Core;
-	using Lanrimex.Unity.Runtime;
 
 	/// <summary>
 	/// Plain holder of summary, search view and skin selector. Its properties are set once in the

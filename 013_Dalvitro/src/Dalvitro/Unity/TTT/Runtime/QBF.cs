@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Dalvitro.Unity.TTT.DTO.GAME;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
 using Lanrimex.Core;

@@ -1,7 +1,5 @@
 using System;
 
-using Dalvitro.Core;
-using Dalvitro.Core.Game;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>

@@ -37,10 +37,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.FQ();
             BPD.APD fade = BPD.BB(0f, 0.4f, 0.9f, 14f, null, null);
             MKF dialog = MKF.XR(16, 10, new EVF(), null, null, null, 15f, "Dialogue");
-            JWF title = this.texts.get_RB();
-            string key = title.get_IB();
-            JWF bodyText = this.texts.get_QB();
-            string text = bodyText.get_IB();
+            JWF title = this.texts.RB;
+            string key = title.IB;
+            JWF bodyText = this.texts.QB;
+            string text = bodyText.IB;
             bool useButtonText = false;
             FVF dialogInfo = new FVF(key, text, delegate {
                 fade.CB(0f, 0.4f);

@@ -80,14 +80,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected override void NS()
         {
             // Draws one unit above the base depth so the view sits over what lies beneath it.
-            this.root = new AI("MiniGameSelectHostView", null, EG.CB(new EG(0f, 0f)), null, null, base.get_QO() + 1f);
+            this.root = new AI("MiniGameSelectHostView", null, EG.CB(new EG(0f, 0f)), null, null, base.QO + 1f);
             this.panel = this.CreatePanel();
             this.gameList = new JZE(this.panel, 5, this.hostName, KVE<RSF>.VE, KVE<RSF>.WE, this.settings, this.texts);
             // The avatar must exist before the header picture is built, since the picture uses its
             // OB.
             this.avatar = new IM(Dalvitro.Unity.TTT.Runtime.LQ.LO.BB, KVE<RSF>.WE.get_GB().get_JB(), null).LB();
             this.header = TOD.YX(new System.Action(YE.FJ), this.texts.get_EB().get_IB(), null, new float?(80f), null, new float?(OG.BB(OG.BB(50f))), this.root, 4f);
-            RD picture = ZH.JB(JVF.FB(this.header, this.avatar.OB, new OH?(WUE.get_CB()), default(IG), null, default(Vector3), 2f, 1f, "Picture", 0), new System.Action(YE.FJ));
+            RD picture = ZH.JB(JVF.FB(this.header, this.avatar.OB, new OH?(WUE.CB), default(IG), null, default(Vector3), 2f, 1f, "Picture", 0), new System.Action(YE.FJ));
             this.cancelButton = new IVF(this.texts.get_BB().get_IB(), OG.BB(OG.BB(50f)), new System.Action(this.OnCancel), this.root, 4f);
             ((OD) picture).YL = IG.LB(new IG(((AI) this.header).CN.DB - picture.CN.DB - NG.BB(NG.BB(20f)), OG.BB(OG.BB(20f))));
             // The panel starts in its off-screen rest pose so the entry slide begins from there.

@@ -1,5 +1,4 @@
 using System;
-using iTween = global::iTween;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

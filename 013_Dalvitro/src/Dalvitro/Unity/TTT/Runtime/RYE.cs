@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Dalvitro.Unity.Core.Misc;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime.Assets;
-using Dalvitro.Unity.TTT.Runtime.Misc.Runtime;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

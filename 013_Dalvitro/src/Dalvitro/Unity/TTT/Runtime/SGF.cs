@@ -2,8 +2,6 @@ namespace Dalvitro.Unity.TTT.Runtime {
     using System;
     using UnityEngine;
 
-    using Dalvitro.Game.UI;
-    using Dalvitro.Unity.TTT.Cameras;
     using Dalvitro.Unity.TTT.DTO;
 
     /// <summary>

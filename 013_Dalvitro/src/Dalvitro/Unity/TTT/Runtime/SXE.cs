@@ -1,7 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
 	using UnityEngine;
-	using Foundation;
 	using System;
 
 	/// <summary>

@@ -1,15 +1,6 @@
 using System;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Campaign;
-using Dalvitro.Unity.TTT.DTO.Game;
-using Dalvitro.Unity.TTT.DTO.Limitless;
-using Dalvitro.Unity.TTT.DTO.Promotion;
-using Dalvitro.Unity.TTT.DTO.Shop;
-using Dalvitro.Unity.TTT.DTO.Story;
-using Dalvitro.Unity.TTT.DTO.Work;
-using Dalvitro.Unity.TTT.Runtime.Tutorial;
 using Dalvitro.Unity.TTT.UI;
 using UnityEngine;
 using UnityEngine.UI;

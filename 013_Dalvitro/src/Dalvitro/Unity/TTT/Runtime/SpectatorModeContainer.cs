@@ -2,9 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	using System;
 	using DTO;
-	using DTO.I2G;
 	using Lanrimex.Core;
-	using Lanrimex.Runtime;
 	using Lanrimex.Unity.Core;
 
 	public sealed class SpectatorModeContainer : KVE< SpectatorModeController >, CEB, ARF, ZDB, QCB, IDisposable

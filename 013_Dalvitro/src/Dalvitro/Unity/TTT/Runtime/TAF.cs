@@ -1,9 +1,5 @@
 using DG.Tweening;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Campaign;
-using Dalvitro.Unity.TTT.DTO.Promotion;
-using Dalvitro.Unity.TTT.DTO.SaveTheWorld;
-using Dalvitro.Unity.TTT.DTO.Work;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;

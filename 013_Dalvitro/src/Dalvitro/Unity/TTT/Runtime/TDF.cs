@@ -1,10 +1,7 @@
 using System;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Season;
 using Dalvitro.Unity.TTT.Runtime;
-using Lanrimex.Core.Message;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Object = UnityEngine.Object;

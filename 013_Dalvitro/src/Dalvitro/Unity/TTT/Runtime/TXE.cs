@@ -2,9 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	using DTO;
 	using Dalvitro.Unity.TTT.Multiplayer;
-	using MonoPun.UI;
 	using UnityEngine;
-	using Foundation;
 	using System;
 
 	/// <summary>

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
-using Dalvitro.Unity.TTT.Runtime.Tutorial;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,12 +1,11 @@
 using System;
 using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Runtime.MiniGameGuestStatus;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>Представление минигры гостя. Простая роль внешнего представления.
 	/// Предоставляет API доступ к контроллерам и представлениям статусов.
 	/// Управляет переключениями между контроллерами статусов.</summary>
-	[GDG(HDG.DEBUG, "/logs/miniGameView.log", false, "")]
+	[Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Debug, "/logs/miniGameView.log", false, "")]
 	public sealed class UIF : AIF, IDisposable, BIF, CIF {
 		/// <summary>
 		/// Never assigned, so Dispose passes null to IJ.AB.

@@ -4,7 +4,6 @@ using Dalvitro.Unity;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Runtime;
 using Dalvitro.Unity.TTT.UI;
-using QA;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

@@ -1,11 +1,6 @@
 using System;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Leaderboard;
-using Dalvitro.Unity.TTT.DTO.Profile;
-using Dalvitro.Unity.TTT.DTO.Quest;
-using Dalvitro.Unity.TTT.DTO.Shop;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,7 +1,6 @@
 using System;
 
 using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Network;
 
 using Lanrimex.Unity.Core;
 

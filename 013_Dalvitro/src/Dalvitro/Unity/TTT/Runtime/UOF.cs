@@ -2,8 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
-using Lanrimex.Core.System;
-using Lanrimex.Core.UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

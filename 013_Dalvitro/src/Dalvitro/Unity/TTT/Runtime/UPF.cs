@@ -1,6 +1,4 @@
-using Dalvitro.Unity.TTT.DTO.Promotion;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Campaign;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

@@ -1,8 +1,6 @@
 using System;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Campaign;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -2,7 +2,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	using DTO;
 	using Dalvitro.Unity.TTT.Multiplayer;
-	using MonoPun.UI;
 
 	/// <summary>
 	/// PlayerNameParent作成情報

@@ -1,8 +1,5 @@
 using System;
-using Dalvitro.Unity.Core.Entity;
-using Dalvitro.Unity.Core.Misc;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime.Assets;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

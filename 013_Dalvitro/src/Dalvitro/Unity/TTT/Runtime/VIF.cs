@@ -1,10 +1,6 @@
 using System;
-using DeviceSpecs;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Promotion;
-using Dalvitro.Unity.TTT.Localization;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;

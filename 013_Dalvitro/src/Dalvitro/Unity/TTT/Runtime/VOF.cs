@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DTO.Profile;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Lanrimex.Unity.Core.Pictures;
-using Lanrimex.Unity.Core.Tweens;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Lanrimex.Core;
-using Lanrimex.Core.Runtime;
 
 using UnityEngine;
 

@@ -1,10 +1,6 @@
 using System;
-using Dalvitro.Core.Extention;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Account;
-using Dalvitro.Unity.TTT.DTO.Promotion;
 using Dalvitro.Unity.TTT.Multiplayer;
 using UnityEngine;
 using UnityEngine.EventSystems;

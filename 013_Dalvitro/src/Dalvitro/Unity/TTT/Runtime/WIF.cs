@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.TTT.Runtime.MiniGameGuestStatus;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>Представление минигры гостя.</summary>

@@ -1,6 +1,5 @@
 using System;
 
-using Dalvitro.Core;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
-using Dalvitro.Unity.TTT.DTO.Profile;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,8 +3,6 @@ using System;
 using Dalvitro;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Network;
-using Dalvitro.Unity.TTT.TR;
 
 using Lanrimex.Core;
 using Lanrimex.Unity.Core;

@@ -1,15 +1,5 @@
 using System;
 using Lanrimex;
-using Lanrimex.Closures;
-using Lanrimex.DataTypes;
-using Lanrimex.Extensions;
-using Lanrimex.Pools;
-using Lanrimex.UI;
-using Lanrimex.Views;
-using Lanrimex.Views.Implementations;
-using Lanrimex.Views.Interfaces;
-using Lanrimex.Views.Primitives;
-using Lanrimex.Views.UI;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

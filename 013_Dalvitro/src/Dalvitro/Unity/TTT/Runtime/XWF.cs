@@ -1,6 +1,4 @@
 using Lanrimex.Core;
-using Lanrimex.Core.Runtime;
-using Lanrimex.Unity.Core.Runtime;
 
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Runtime.Tutorial;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Notification;
-using Dalvitro.Unity.TTT.DTO.Profile;
 using Dalvitro.Unity.TTT.Runtime;
 
 namespace Dalvitro.Unity.TTT.Runtime

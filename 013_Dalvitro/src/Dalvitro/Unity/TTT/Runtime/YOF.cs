@@ -1,8 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;
-using Lanrimex.Core.System;
-using Lanrimex.Core.UnityEngine;
 using Lanrimex.Unity.Core;
 
 namespace Dalvitro.Unity.TTT.Runtime

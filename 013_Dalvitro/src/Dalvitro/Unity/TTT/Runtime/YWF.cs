@@ -1,8 +1,6 @@
 using System;
 
 using Lanrimex.Core;
-using Lanrimex.Core.Runtime;
-using Lanrimex.Unity.Core.Runtime;
 
 using UnityEngine;
 

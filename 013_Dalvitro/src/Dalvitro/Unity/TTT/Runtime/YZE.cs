@@ -1,8 +1,5 @@
 using DG.Tweening;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Account;
-using Dalvitro.Unity.TTT.DTO.Limitless;
-using Dalvitro.Unity.TTT.DTO.Promotion;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;

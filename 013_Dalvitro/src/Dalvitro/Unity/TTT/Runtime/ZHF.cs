@@ -1,5 +1,3 @@
-using Dalvitro.Unity.TTT.DataProvider;
-using Dalvitro.Unity.TTT.Runtime.Tutorial;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

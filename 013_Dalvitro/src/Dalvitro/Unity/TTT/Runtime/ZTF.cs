@@ -1,5 +1,4 @@
 using System;
-using DeviceSpecs;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;
 

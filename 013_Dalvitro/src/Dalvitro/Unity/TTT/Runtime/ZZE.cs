@@ -1,12 +1,6 @@
 using System;
-using Dalvitro.Core.Extention;
-using DeviceSpecs;
 using DG.Tweening;
-using Dalvitro.Unity.TTT.DataProvider;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.DTO.Account;
-using Dalvitro.Unity.TTT.DTO.Campaign;
-using Dalvitro.Unity.TTT.DTO.Promotion;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

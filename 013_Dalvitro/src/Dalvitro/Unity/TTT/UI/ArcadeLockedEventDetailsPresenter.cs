@@ -1,9 +1,8 @@
 using System;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Extensions;
-using Dalvitro.Unity.TTT.State.Interface;
 
 namespace Dalvitro.Unity.TTT.UI
 {

@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.UI {
     using System;
     using Extensions;
-    using Dalvitro.Unity.TTT.Assets;
-    using Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
+    using static Dalvitro.Unity.TTT.Assets;
+    using static Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
     using Dalvitro.Unity.TTT.Audio;
     using Dalvitro.Unity.TTT.UI.Atlases;
     using Dalvitro.Unity.TTT.UI.Translations.Screens;
@@ -13,6 +13,7 @@ namespace Dalvitro.Unity.TTT.UI {
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
     using Lanrimex.Unity.Core;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
     using Interfaces.Ui;
     using Scenes.MainMenu.Widgets;
 

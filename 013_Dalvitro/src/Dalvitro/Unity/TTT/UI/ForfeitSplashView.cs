@@ -1,9 +1,8 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Text.Displayables;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Widget;

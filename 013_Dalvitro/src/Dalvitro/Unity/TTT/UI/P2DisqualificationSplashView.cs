@@ -2,18 +2,16 @@ using System;
 using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Multiplayer.Interface;
-using Dalvitro.Unity.Text.Displayables;
 using Dalvitro.Unity.Ui.Orthographic;
-using Dalvitro.Unity.UnityAssets;
+using static Dalvitro.Unity.UnityAssets;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using UnityEngine;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 
 namespace Dalvitro.Unity.TTT.UI
 {

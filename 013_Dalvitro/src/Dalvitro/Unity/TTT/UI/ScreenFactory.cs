@@ -1,6 +1,9 @@
 using System;
 using A;
 using Dalvitro.Unity.TTT.Runtime;
+using BEF = A.BEF;
+using CEF = A.CEF;
+using IEF = A.IEF;
 
 namespace Dalvitro.Unity.TTT.UI
 {

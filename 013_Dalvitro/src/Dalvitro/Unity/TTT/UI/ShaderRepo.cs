@@ -1,6 +1,6 @@
 using Dalvitro.Unity.Assets;
 using UnityEngine;
-using Dalvitro.Unity.UnityAssets;
+using static Dalvitro.Unity.UnityAssets;
 
 namespace Dalvitro.Unity.TTT.UI
 {

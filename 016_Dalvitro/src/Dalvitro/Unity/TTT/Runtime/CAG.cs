@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Design;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -9,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Builds an ad tag entry for a provider; the condition and factory receive the entry being
         /// built.
         /// </summary>
-        [UsedImplicitly]
+        [NVF]
         VZF DB(int providerOrder, Func<VZF, Boolean> condition,
             Func<VZF, IAG> factory);
     }

@@ -1,4 +1,4 @@
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -1,4 +1,5 @@
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
+using Lanrimex.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -87,49 +88,49 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             var ar = width / (float) height;
 
-            if (TWF.KB(ar, 3f / 2f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 3f / 2f, 2))
             {
                 MB = SZF.BB;
                 return;
             }
 
-            if (TWF.KB(ar, 4f / 3f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 4f / 3f, 2))
             {
                 MB = SZF.CB;
                 return;
             }
 
-            if (TWF.KB(ar, 16f / 9f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 16f / 9f, 2))
             {
                 MB = SZF.DB;
                 return;
             }
 
-            if (TWF.KB(ar, 5f / 3f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 5f / 3f, 2))
             {
                 MB = SZF.EB;
                 return;
             }
 
-            if (TWF.KB(ar, 2f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 2f, 2))
             {
                 MB = SZF.FB;
                 return;
             }
 
-            if (TWF.KB(ar, 37f / 18f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 37f / 18f, 2))
             {
                 MB = SZF.GB;
                 return;
             }
 
-            if (TWF.KB(ar, 13f / 6f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 13f / 6f, 2))
             {
                 MB = SZF.HB;
                 return;
             }
 
-            if (TWF.KB(ar, 1.6f, 2))
+            if (NumberExtensions.RoughlyEquals(ar, 1.6f, 2))
             {
                 MB = SZF.IB;
                 return;

@@ -2,7 +2,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     #region Using Directives
 
-    using Dalvitro.Unity.Design;
+    using JetBrains.Annotations;
+    using Lanrimex.Core.Extensions;
     using UnityEngine;
 
     #endregion
@@ -135,15 +136,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // Checks run in order 3:2, 4:3, 16:9, and the first match wins.
             var ratio = (float)currentWidth / (float)currentHeight;
-            if (JJF.JB(ratio, 1.5f, 2))
+            if (NumberExtensions.RoughlyEquals(ratio, 1.5f, 2))
             {
                 KB = IMF.BB;
             }
-            else if (JJF.JB(ratio, 1.3333334f, 2))
+            else if (NumberExtensions.RoughlyEquals(ratio, 1.3333334f, 2))
             {
                 KB = IMF.CB;
             }
-            else if (JJF.JB(ratio, 1.7777778f, 2))
+            else if (NumberExtensions.RoughlyEquals(ratio, 1.7777778f, 2))
             {
                 KB = IMF.DB;
             }

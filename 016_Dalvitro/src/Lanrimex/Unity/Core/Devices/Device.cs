@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 using Lanrimex.Unity.Core.Adapters;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Dalvitro.Unity.Design;
+using JetBrains.Annotations;
 using Lanrimex.Core.Extensions;
 
 namespace Lanrimex.Unity.Core.Natives

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalvitro.Unity.Design;
 
 namespace Lanrimex.Unity.Core.Natives
 {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Dalvitro.Unity.Design;
 using Object = UnityEngine.Object;
 
 namespace Lanrimex.Unity.Core.Natives

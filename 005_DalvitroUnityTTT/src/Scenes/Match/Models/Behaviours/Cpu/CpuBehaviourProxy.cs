@@ -1,4 +1,4 @@
-using M = Dalvitro.M;
+using M = Dalvitro.Unity.M;
 
 using System;
 using Dalvitro.Unity.States;

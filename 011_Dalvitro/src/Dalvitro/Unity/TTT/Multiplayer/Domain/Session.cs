@@ -1,4 +1,5 @@
 using System;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Interfaces.GameServices;

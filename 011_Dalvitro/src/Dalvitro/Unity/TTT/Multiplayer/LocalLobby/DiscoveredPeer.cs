@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using static Dalvitro.Unity.TTT.Assets.Fonts;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.LocalLobby
 {

@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 
                 color: color,
                 width: SX.f(657.0834f),
-                textAnchor: TextAnchor2.LowerRight,
+                textAnchor: TextAnchor2.BottomRight,
                 textAlignment: TextAlignment2.Center);
         }
 

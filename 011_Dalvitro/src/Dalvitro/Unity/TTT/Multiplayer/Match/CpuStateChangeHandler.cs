@@ -65,19 +65,19 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
             switch (msg.State)
             {
-                case CpuStates.Waiting: controller.Waiting_YouAreWaitingForTheMatchToStart();
+                case CpuStates.Waiting_YouAreWaitingForTheMatchToStart: controller.Waiting_YouAreWaitingForTheMatchToStart();
                     break;
-                case CpuStates.Serving: controller.Serving_ItsALetService();
+                case CpuStates.Serving_ItsALetService: controller.Serving_ItsALetService();
                     break;
-                case CpuStates.Receiving_1: controller.Receiving_YouAreWaitingForTheBallToCrossTheNet();
+                case CpuStates.Receiving_YouAreWaitingForTheBallToCrossTheNet: controller.Receiving_YouAreWaitingForTheBallToCrossTheNet();
                     break;
-                case CpuStates.Receiving_2: controller.Receiving_TheBallIsInPlay();
+                case CpuStates.Receiving_TheBallIsInPlay: controller.Receiving_TheBallIsInPlay();
                     break;
-                case CpuStates.Receiving_Let: controller.Receiving_ItsALetService();
+                case CpuStates.Receiving_ItsALetService: controller.Receiving_ItsALetService();
                     break;
-                case CpuStates.Rallying_1: controller.Rallying_YouAreWaitingForTheBallToCrossTheNet();
+                case CpuStates.Rallying_YouAreWaitingForTheBallToCrossTheNet: controller.Rallying_YouAreWaitingForTheBallToCrossTheNet();
                     break;
-                case CpuStates.Rallying_2: controller.Rallying_TheBallIsInPlay();
+                case CpuStates.Rallying_TheBallIsInPlay: controller.Rallying_TheBallIsInPlay();
                     break;
                 default:
                     logger.Debug("{0}  Ignoring:   {1}", Time.frameCount, msgName);

@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 
                 color: ColorExtensions.FromRGBA(236, 236, 0, 255),
                 width: SX.f(990),
-                textAnchor: TextAnchor2.UpperRight,
+                textAnchor: TextAnchor2.TopRight,
                 textAlignment: TextAlignment2.Right);
 
             Context.Eventing.Update += OnUpdate;

@@ -3,6 +3,7 @@ using System.Collections;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
+using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using UnityEngine;

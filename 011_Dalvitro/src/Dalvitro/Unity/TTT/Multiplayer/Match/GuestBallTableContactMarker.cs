@@ -76,7 +76,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 instance.StopAllTweens(true);
                 // Hiding waits 0.3 s and then fades over 0.15 s, so the mark lingers briefly after
                 // the host hides it.
-                instance.FadeTo(0, 0.15f, iTween.EaseType.linear, delay: 0.3f);
+                instance.FadeTo(alpha: 0, time: 0.15f, easeType: iTween.EaseType.linear, delay: 0.3f);
             }
         }
 

@@ -1,8 +1,10 @@
 using Dalvitro.Unity;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Design;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Data;
+using static Dalvitro.Unity.TTT.Instances.Common;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
@@ -95,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             Context.Eventing.SubscribeToEvent<ReplayPoint>(OnReplayPoint, eventToken);
             Context.Eventing.SubscribeToEvent<ServeWhenReady>(OnServeWhenReady, eventToken);
 
-            Track.CurrentEventName = EventName.VersusMatch;
+            Track.CurrentEventName = EventName.Vs;
         }
 
         /// <summary>
@@ -159,7 +161,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             MatchContext.CameraFreeToFollow = false;
             MatchContext.Resume();
 
-            var cameraBallRetreat = Common.Camera.AddCameraRetreat(ball);
+            var cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball);
             cameraBallRetreat.Enabled = true;
             cameraBallRetreatUpdater = new GuestCameraBallRetreatUpdater(
                 network,

@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             TickerUnity.LoadResources();
 
             InputDispatcher.Instance
-                           .AddGuiLayerDetector(Common.GuiCamera)
+                           .AddGuiLayerDetector(UnityInstances.Common.GuiCamera)
                            .AddWorldLayerDetector();
 
             // The remote clock has to run before MatchStarting, because GuestMatch reads

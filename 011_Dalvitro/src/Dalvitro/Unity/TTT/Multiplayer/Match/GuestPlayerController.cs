@@ -12,6 +12,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Match.Proxies;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages;
 using Dalvitro.Unity.TTT.Multiplayer.Match.GuestHumanPlayer;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
+using static Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Match
 {

@@ -122,7 +122,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             Eventing.SubscribeToEvent<MatchBroadcastEvents.ReadyForNextPoint>(OnReadyForNextPoint, disposeToken);
             Eventing.SubscribeToEvent<ServeWhenReady>(OnServeWhenReady, disposeToken);
 
-            Track.CurrentEventName = EventName.VersusMatch;
+            Track.CurrentEventName = EventName.Vs;
         }
 
         private static HostPlayerController CreateP1Controller(
@@ -169,11 +169,11 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         /// </summary>
         private void ConfigureCameraBallFollowing()
         {
-            Common.CameraFollowGrp.Ball = ball;
-            Common.CameraFollowGrp.SwitchStyleTo(CameraStyle.Ball);
+            Instances.Common.CameraFollowGrp.Ball = ball;
+            Instances.Common.CameraFollowGrp.SwitchStyleTo(CameraStyle.Ball);
             MatchContext.CameraFreeToFollow = false;
             MatchContext.Resume();
-            cameraBallRetreat = Common.Camera.AddCameraRetreat(ball);
+            cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball);
             cameraBallRetreat.Enabled = true;
         }
 
@@ -227,18 +227,18 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
         private void OnBallHitFarSide(IBall ball)
         {
-            umpireMediator.BallHitEnvironment(CollidableObjects.FarSideOfTable);
+            umpireMediator.BallHitEnvironment(CollidableObjects.FarSide);
             ball.OnHitTable();
             contactMarker.BallHitFarSide(ball.Position);
             p1Notifications.Record.BallHitFarSideOfTable();
             // Player 2 sits at the other end, so the host's far side is that player's near side,
             // and the reverse applies in the next handler.
-            p2Notifications.Record.BallHitNearSideOfTable(CollidableObjects.FarSideOfTable);
+            p2Notifications.Record.BallHitNearSideOfTable(CollidableObjects.FarSide);
         }
 
         private void OnBallHitNearSide(IBall ball, CollidableObjects collidedWith)
         {
-            umpireMediator.BallHitEnvironment(CollidableObjects.NearSideOfTable);
+            umpireMediator.BallHitEnvironment(CollidableObjects.NearSide);
             ball.OnHitTable();
             contactMarker.BallHitNearSide(ball.Position, collidedWith);
             p1Notifications.Record.BallHitNearSideOfTable(collidedWith);

@@ -3,7 +3,9 @@ using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Behaviours.Inputs;
 using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.BroadcastEvents;
-using Dalvitro.Unity.TTT.Data;
+using BatControl = Dalvitro.Unity.TTT.Data.BatControl;
+using BatGrip = Dalvitro.Unity.TTT.Data.BatGrip;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human;
@@ -283,7 +285,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
     private void OnBatControlStyleChanged(BatControl control)
     {
-      if (control == BatControl.TouchMove)
+      if (control == BatControl.Relative)
       {
         this.SwitchBatControl((IHumanBatPositioner) new HumanRelativeBatPositioner((IBat) this.bat, this.inputPlane));
       }
@@ -298,9 +300,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     private void OnBatGripChanged(BatGrip grip)
     {
       ((PlayerBat) this.bat).Grip = grip;
-      // A backhand grip lets the follower keep the bat 0.1 lower over the table, at 2.9 instead of
+      // The penhold grip lets the follower keep the bat 0.1 lower over the table, at 2.9 instead of
       // 3.
-      this.ballFollower.MinimumYOverTable = grip == BatGrip.Backhand ? 2.9f : 3f;
+      this.ballFollower.MinimumYOverTable = grip == BatGrip.Penhold ? 2.9f : 3f;
     }
 
     private void OnBatOffsetChanged(float offset)

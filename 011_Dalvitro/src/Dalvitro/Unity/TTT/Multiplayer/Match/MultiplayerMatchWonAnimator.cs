@@ -99,8 +99,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
 		private IEnumerator AnimateIn(float t)
 		{
-			var camera = Common.Camera;
-			var watchMe = Common.WatchMe;
+			var camera = Instances.Common.Camera;
+			var watchMe = Instances.Common.WatchMe;
 
 			// Side is used as a sign: the camera, the watch point and the table are mirrored
 			// toward the winner by multiplying or negating x.

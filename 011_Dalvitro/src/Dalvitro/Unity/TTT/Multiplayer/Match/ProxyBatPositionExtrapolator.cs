@@ -1,3 +1,4 @@
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using System;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.UI.Overlays;
 
 namespace Dalvitro.Unity.TTT.UI.AdReward
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
 using EaseType = iTween.EaseType;
-using Dalvitro.Unity.Audio.Engine;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Collections;
-using Dalvitro.Unity.TTT.DTO.Singleplayer.Progression;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
@@ -19,6 +16,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using WaitForSeconds = UnityEngine.WaitForSeconds;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.AdReward
 {

@@ -1,7 +1,7 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.ProceduralAssets;
@@ -11,7 +11,6 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using System;
 using UnityEngine;
-using iTween = global::iTween;
 
 namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
 {

@@ -3,13 +3,13 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
     using System;
     using System.Collections.Generic;
     using Scenes.MainMenu.Widgets.BatSelector;
-    using Assets.Textures;
+    using static Assets.Textures;
     using Dalvitro.Unity.Extensions;
     using Layer = Dalvitro.Unity.Layer;
     using Models;
-    using Assets.Meshes;
+    using static Assets.Meshes;
     using Dalvitro.Unity.Widgets;
-    using Instances;
+    using static Instances;
 
     /// <summary>
     /// Owns the bat carousel: a spindle that holds one parent per bat, plus a shadow. Nothing

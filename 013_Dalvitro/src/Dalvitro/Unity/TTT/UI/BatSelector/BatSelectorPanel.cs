@@ -9,6 +9,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
     using LayerMask = Dalvitro.Unity.LayerMask;
     using Environment = Scenes.Match.Controllers.Environment;
     using Lanrimex.Unity.Core;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
     using Dalvitro.Unity.Widgets;
     using Resolution = Dalvitro.Unity.Widgets.Resolution;
 

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models;

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI.Atlases;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career;
 using Dalvitro.Unity.Ui.Orthographic;

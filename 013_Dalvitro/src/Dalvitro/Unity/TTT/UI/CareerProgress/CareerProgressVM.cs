@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets.Textures.Natives;
+using static Dalvitro.Unity.TTT.Assets.Textures.Natives;
 using Dalvitro.Unity.TTT.Atlases;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;

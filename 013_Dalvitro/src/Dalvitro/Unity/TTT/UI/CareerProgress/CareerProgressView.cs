@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Assets.Textures;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets.Textures;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
@@ -14,6 +14,7 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Material = UnityEngine.Material;
 using WaitForSeconds = UnityEngine.WaitForSeconds;
 

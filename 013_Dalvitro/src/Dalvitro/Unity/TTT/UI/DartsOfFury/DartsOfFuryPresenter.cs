@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using UnityEngine;
 

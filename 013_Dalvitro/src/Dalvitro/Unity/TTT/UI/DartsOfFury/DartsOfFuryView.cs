@@ -2,7 +2,7 @@ using System;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Atlases;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;

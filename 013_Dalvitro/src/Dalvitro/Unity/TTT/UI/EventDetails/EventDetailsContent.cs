@@ -1,6 +1,5 @@
 using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.TTT.UI.Widgets;
-using Dalvitro.Unity.TTT.UIAnimations;
 
 namespace Dalvitro.Unity.TTT.UI.EventDetails
 {

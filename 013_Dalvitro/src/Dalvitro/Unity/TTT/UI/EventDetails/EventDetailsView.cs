@@ -1,18 +1,13 @@
 using System;
-using Dalvitro.Unity.Audio.Sfx;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Screens;
-using Dalvitro.Unity.Screens.Splash;
 using Dalvitro.Unity.TTT.Atlases;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Scenes.Game.Loading;
 using Dalvitro.Unity.TTT.Scenes.MainMenu;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.UI.EventDetails.Arcade;
 using Dalvitro.Unity.TTT.UI.EventDetails.Training;
-using Dalvitro.Unity.TTT.UI.Theme.Popups;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
@@ -20,6 +15,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.EventDetails
 {

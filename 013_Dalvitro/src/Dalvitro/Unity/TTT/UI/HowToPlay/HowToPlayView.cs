@@ -1,21 +1,19 @@
 using System;
 using JetBrains.Annotations;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes;
 using Dalvitro.Unity.Ui.Orthographic;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Input;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.UI.Widget;
-using Dalvitro.Unity.TTT.UI.Interfaces;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;
 using Panel = Dalvitro.Unity.TTT.UI.Widgets.Panel;
 

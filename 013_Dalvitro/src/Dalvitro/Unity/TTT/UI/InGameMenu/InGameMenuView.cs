@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Widgets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI.Atlases;
 using Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab;
 using Dalvitro.Unity.Ui.Orthographic;

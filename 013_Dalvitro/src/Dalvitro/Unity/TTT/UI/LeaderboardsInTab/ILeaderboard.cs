@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.UI.Widgets.PlayerWithScore;
 
 namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
 {

@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

@@ -1,5 +1,4 @@
 using System.Linq;
-using Dalvitro.Unity.Data;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Interfaces.Ui;

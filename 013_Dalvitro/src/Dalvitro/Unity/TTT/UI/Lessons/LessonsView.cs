@@ -16,6 +16,7 @@ using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.Lessons
 {

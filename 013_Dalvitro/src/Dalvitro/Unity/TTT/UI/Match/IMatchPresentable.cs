@@ -5,7 +5,7 @@ using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
-using Dalvitro.Unity.TTT.Scenes.Match.Controllers.Notifications;
+using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Notifications;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut;
 using Dalvitro.Unity.TTT.UI.Serving;

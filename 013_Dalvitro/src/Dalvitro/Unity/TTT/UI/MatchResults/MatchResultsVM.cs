@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.UI.MatchResults {
     using global::Dalvitro.Unity.Extensions;
-    using global::Dalvitro.Unity.TTT.Assets.Textures.Natives;
+    using static global::Dalvitro.Unity.TTT.Assets.Textures.Natives;
     using global::Dalvitro.Unity.TTT.Atlases;
-    using global::Dalvitro.Unity.TTT.Models.Trophies;
+    using static global::Dalvitro.Unity.TTT.Models.Trophies;
     using global::Dalvitro.Unity.TTT.Scenes.Match.Models;
     using global::Dalvitro.Unity.TTT.UI.Translations.Screens;
     using global::Dalvitro.Unity.Ui.Orthographic;

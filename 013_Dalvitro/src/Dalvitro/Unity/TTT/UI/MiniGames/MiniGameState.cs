@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Models.Multiplayer;
-using Dalvitro.Unity.TTT.Multiplayer.Messages;
 using Dalvitro.Unity.TTT.UI.MiniGames.Interfaces;
 using Lanrimex.Core.Networking;
 using IBroadcastEvent = Dalvitro.Unity.IBroadcastEvent;

@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.UI.Atlases;
 using Dalvitro.Unity.TTT.UI.Widgets;

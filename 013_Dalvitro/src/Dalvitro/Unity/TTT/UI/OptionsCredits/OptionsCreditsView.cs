@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Interfaces.Ui;

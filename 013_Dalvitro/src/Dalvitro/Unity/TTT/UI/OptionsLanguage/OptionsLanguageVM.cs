@@ -3,7 +3,7 @@ using System.Linq;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.TTT.Models;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 
 namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
 {

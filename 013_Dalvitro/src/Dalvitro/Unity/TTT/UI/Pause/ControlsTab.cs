@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Pause
 {
     using System;
-    using Annotations;
+    using JetBrains.Annotations;
     using Extensions;
     using Data;
     using Scenes.Match.ViewModels;

@@ -1,7 +1,6 @@
 namespace Dalvitro.Unity.TTT.UI.Pause
 {
     using System;
-    using Annotations;
     using Extensions;
     using Models;
     using Dalvitro.Unity.TTT.Widgets;

@@ -6,12 +6,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Scenes.Match.ViewModels;
     using UI.InGameMenu;
     using Atlases;
-    using Audio.Sfx;
+    using static Audio.Sfx;
     using BatSkinSelector.Tab;
     using Chains;
     using Data;
     using UnityEngine;
-    using Annotations;
+    using JetBrains.Annotations;
     using Extensions;
     using Interfaces;
     using Interfaces.Ui;

@@ -1,7 +1,6 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Models.Extensions;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.Ui.Orthographic;

@@ -1,15 +1,14 @@
 using System;
 using UnityEngine;
 using Lanrimex.Unity.Core;
-using iTween = global::iTween;
-using Dalvitro.Unity.TTT.Assets;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
-using Dalvitro.Unity.Distributable;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

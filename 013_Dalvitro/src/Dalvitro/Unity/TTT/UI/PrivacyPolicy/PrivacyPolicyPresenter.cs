@@ -1,4 +1,4 @@
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Services;
 using Dalvitro.Unity.TTT.UI.Widget.LegalDialog;
 using System;

@@ -1,6 +1,5 @@
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Data.Settings;
-using Dalvitro.Unity.TTT.UI.Screens;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widget.LegalDialog;
 using Dalvitro.Unity.TTT.UI.Widgets;

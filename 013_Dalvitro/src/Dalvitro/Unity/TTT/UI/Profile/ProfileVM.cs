@@ -1,5 +1,5 @@
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Models.Repositories;

@@ -3,8 +3,7 @@ using Dalvitro.Unity.Behaviours.Inputs;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.Translations;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.Views.Pause;
@@ -21,6 +20,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using iTweenEase = iTween.EaseType;
 using LanrimexMathfCx = Lanrimex.Core.Extensions.NumberExtensions;
 

@@ -2,17 +2,14 @@ using System;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT;
-using Dalvitro.Unity.TTT.Assets.Models.MainMenu;
-using Dalvitro.Unity.TTT.Interfaces.Scenes.Match;
-using Dalvitro.Unity.TTT.Scenes.Match.Common.Presenters.Common;
+using static Dalvitro.Unity.TTT.Assets.Models.MainMenu;
 using Dalvitro.Unity.TTT.Scenes.Match.Views.Pause;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;
-using Dalvitro.Unity.Ui.QuickGames;
-using Dalvitro.Unity.Ui.Style;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.QuickGame
 {

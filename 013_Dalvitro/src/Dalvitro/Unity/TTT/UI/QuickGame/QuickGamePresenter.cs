@@ -3,7 +3,6 @@ using Dalvitro.Unity;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Scenes.Match.Common;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.UI.QuickGame

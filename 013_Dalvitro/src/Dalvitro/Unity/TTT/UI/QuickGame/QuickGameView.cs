@@ -13,8 +13,6 @@ using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
-using Dalvitro.Unity.Ui.QuickGames;
-using Dalvitro.Unity.Ui.Style.Shaders;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Track = Dalvitro.Unity.TTT.Analytics.Track;

@@ -1,8 +1,7 @@
 using System;
-using Dalvitro.Unity.App;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets.Models.MainMenu;
+using static Dalvitro.Unity.TTT.Assets.Models.MainMenu;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
@@ -14,7 +13,8 @@ using Dalvitro.Unity.TTT.Widgets.Miletix;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
-using Dalvitro.Unity.TTT.Assets;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using static Dalvitro.Unity.TTT.Assets;
 
 
 namespace Dalvitro.Unity.TTT.UI.QuickGame

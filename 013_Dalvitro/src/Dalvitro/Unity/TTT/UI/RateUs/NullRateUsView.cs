@@ -1,7 +1,6 @@
 using System;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.UI.Screens;
 using Lanrimex.Unity.Core.Devices;
 
 namespace Dalvitro.Unity.TTT.UI.RateUs

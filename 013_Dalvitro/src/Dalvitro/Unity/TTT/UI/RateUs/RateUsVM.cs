@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Data.Settings;
+using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 
 namespace Dalvitro.Unity.TTT.UI.RateUs

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.UI.Translations;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;

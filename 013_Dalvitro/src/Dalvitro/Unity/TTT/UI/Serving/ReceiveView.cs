@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 	using Audio;
 	using Chains;
 	using Extensions;
-	using Context;
+	using static Context;
 	using Ui.Orthographic;
 	using UI.Widget;
 	using Styles = Assets.Styles;

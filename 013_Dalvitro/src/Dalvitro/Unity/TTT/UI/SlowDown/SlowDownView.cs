@@ -14,7 +14,7 @@ using Widget;
 	using Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career;
 	using Audio;
 	using Chains;
-	using Context;
+	using static Context;
 	using Extensions;
 	using Interfaces.Ui;
 	using Scenes.MainMenu.ViewModels.Career;

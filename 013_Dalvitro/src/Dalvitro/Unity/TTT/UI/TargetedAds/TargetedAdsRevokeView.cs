@@ -1,4 +1,4 @@
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widget.LegalDialog;
 

@@ -1,6 +1,5 @@
 using System;
-using Dalvitro.Unity.Interfaces.Ui.Widgets;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.UI.Atlases;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;

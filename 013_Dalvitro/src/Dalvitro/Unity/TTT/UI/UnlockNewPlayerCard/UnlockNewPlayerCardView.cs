@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
@@ -11,6 +11,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
 {

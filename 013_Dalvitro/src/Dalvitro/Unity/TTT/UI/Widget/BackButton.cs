@@ -2,10 +2,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
     using System;
     using global::Dalvitro.Unity.Extensions;
     using global::Dalvitro.Unity.Services;
-    using global::Dalvitro.Unity.TTT.Assets;
-    using global::Dalvitro.Unity.TTT.Assets.Textures;
+    using static global::Dalvitro.Unity.TTT.Assets;
+    using static global::Dalvitro.Unity.TTT.Assets.Textures;
     using global::Dalvitro.Unity.TTT.Atlases;
-    using global::Dalvitro.Unity.TTT.Audio.Sfx;
+    using static global::Dalvitro.Unity.TTT.Audio.Sfx;
     using global::Dalvitro.Unity.TTT.Interfaces;
     using global::Dalvitro.Unity.TTT.Interfaces.Ui;
     using global::Dalvitro.Unity.TTT.UI.Translations.Screens;

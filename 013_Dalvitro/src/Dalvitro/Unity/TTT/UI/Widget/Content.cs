@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.UI.Widget {
     using System;
-    using global::Dalvitro.Unity.Context;
+    using static global::Dalvitro.Unity.Context;
     using global::Dalvitro.Unity.Extensions;
-    using global::Dalvitro.Unity.TTT.Assets;
+    using static global::Dalvitro.Unity.TTT.Assets;
     using global::Dalvitro.Unity.TTT.UI.Widgets;
     using global::Dalvitro.Unity.Ui.Orthographic;
     using TextAnchor2 = global::Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2;

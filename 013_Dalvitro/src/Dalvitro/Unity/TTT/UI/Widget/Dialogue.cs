@@ -7,6 +7,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Core.Design;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Lanrimex.Core.Extensions;
 using EaseType = iTween.EaseType;
 using Layer = Dalvitro.Unity.Layer;

@@ -1,5 +1,4 @@
 using System;
-using Lanrimex.Core.Framework.Patterns;
 
 namespace Dalvitro.Unity.TTT.UI.Widget {
     /// <summary>

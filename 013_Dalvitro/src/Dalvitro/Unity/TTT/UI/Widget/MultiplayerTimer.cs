@@ -2,7 +2,7 @@ using System;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 
 namespace Dalvitro.Unity.TTT.UI.Widget

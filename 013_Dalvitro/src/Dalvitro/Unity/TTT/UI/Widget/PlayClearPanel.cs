@@ -4,8 +4,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 	using Dalvitro.Unity.Ui.Orthographic;
 	using Dalvitro.Unity.Widgets;
 	using Dalvitro.Unity.Extensions;
-	using Dalvitro.Unity.TTT.Assets;
+	using static Dalvitro.Unity.TTT.Assets;
 	using Lanrimex.Unity.Core;
+	using IInstance = Dalvitro.Unity.Widgets.IInstance;
 	using Dalvitro.Unity.TTT.Multiplayer;
 	using System;
 	using Dalvitro.Unity.TTT.UI.Widgets;

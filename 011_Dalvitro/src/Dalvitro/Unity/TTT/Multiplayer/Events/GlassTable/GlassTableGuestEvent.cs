@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
 
 			// The network subscription is made in Start, not in the constructor, so a remote
 			// forfeit is only routed once the event has begun.
-			session.Network.SubscribeTo<EventForfeitedCommand>(OnP2Forfeited, disposer: this);
+			session.Network.SubscribeTo<EventForfeitedCommand>(OnP2Forfeited, token: this);
 
 			// Entering the initial state is the step that makes context.State non-null.
 			context.TransitionTo_InitialState();

@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
 
 			// The network subscription is made in Start, so a remote forfeit is only routed once a
 			// state exists.
-			session.Network.SubscribeTo<EventForfeitedCommand>(OnP2Forfeited, disposer: this);
+			session.Network.SubscribeTo<EventForfeitedCommand>(OnP2Forfeited, token: this);
 
 			context.TransitionTo_InitialState();
 		}

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;

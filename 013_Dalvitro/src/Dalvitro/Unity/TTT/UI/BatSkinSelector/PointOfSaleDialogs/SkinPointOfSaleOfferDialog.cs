@@ -1,9 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Translations;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
-using Dalvitro.Unity.TTT.Enums;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 using Dalvitro.Unity.TTT.UI.Atlases;
@@ -15,6 +13,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Core;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 {

@@ -1,6 +1,6 @@
 using System;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 using Dalvitro.Unity.TTT.UI.Atlases;
@@ -9,6 +9,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Models;

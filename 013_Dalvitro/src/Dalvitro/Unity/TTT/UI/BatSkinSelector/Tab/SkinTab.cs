@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Audio;

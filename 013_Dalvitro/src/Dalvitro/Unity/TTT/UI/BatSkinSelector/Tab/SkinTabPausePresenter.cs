@@ -1,4 +1,4 @@
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models;

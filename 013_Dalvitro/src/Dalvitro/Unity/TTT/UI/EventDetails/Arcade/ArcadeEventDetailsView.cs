@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.UI.LeaderboardsInTab;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;

@@ -2,7 +2,7 @@ using System;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
-using Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
+using static Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;

@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
+using static Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
@@ -11,6 +11,7 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.EventDetails.Old
 {

@@ -1,9 +1,7 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes.DataModel;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career;
 using Dalvitro.Unity.TTT.UI.EventDetails.Arcade;
-using Dalvitro.Unity.TTT.UI.EventDetails.League;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Widgets;

@@ -1,8 +1,6 @@
-using Dalvitro.Unity.Scenes.DataModel;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.UI.EventDetails.Arcade;
-using Dalvitro.Unity.TTT.UI.EventDetails.League;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 
 namespace Dalvitro.Unity.TTT.UI.EventDetails.Training

@@ -8,6 +8,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout.Horizontal
     using Scenes.Match.CareerEvents.Tournaments;
     using Scenes.Match.Controllers;
     using Scenes.Match.Models;
+    using Player = Scenes.Match.CareerEvents.Tournaments.Player;
     using Scenes.Match.Models.MatchPlay;
     using Translations.Screens.Widget;
     using UnityEngine;

@@ -4,7 +4,6 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career.TrophyStrategies;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
-using Dalvitro.Unity.TTT.UI.Knockout.Vertical.CareerModel;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Widget;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

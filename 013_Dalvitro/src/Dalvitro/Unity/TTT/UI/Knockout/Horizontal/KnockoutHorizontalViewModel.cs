@@ -4,7 +4,6 @@ using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career.TrophyStrategies;
-using Dalvitro.Unity.TTT.UI.Knockout.Vertical.CareerModel;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Widget;
 
 namespace Dalvitro.Unity.TTT.UI.Knockout.Horizontal {

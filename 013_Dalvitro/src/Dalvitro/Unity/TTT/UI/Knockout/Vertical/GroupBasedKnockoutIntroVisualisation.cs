@@ -1,9 +1,9 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;

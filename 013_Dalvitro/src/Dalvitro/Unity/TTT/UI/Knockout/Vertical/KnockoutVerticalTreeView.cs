@@ -1,9 +1,9 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Assets.Models.Career;
-using Dalvitro.Unity.TTT.Assets.Textures;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets.Models.Career;
+using static Dalvitro.Unity.TTT.Assets.Textures;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career.TrophyStrategies;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

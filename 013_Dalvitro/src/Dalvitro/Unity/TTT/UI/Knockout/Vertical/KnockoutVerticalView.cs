@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Knockout.Vertical
 {
 	using System;
-	using Audio.Sfx;
+	using static Audio.Sfx;
 	using Chains;
 	using Extensions;
 	using Dalvitro.Unity.Widgets;

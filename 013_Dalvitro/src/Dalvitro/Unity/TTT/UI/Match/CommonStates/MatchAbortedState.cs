@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.DTO.UI.MainMenu;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.UI.Match.Interfaces;

@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.Analytics;
-using Dalvitro.Unity.TTT.DTO.UI.MainMenu;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;

@@ -2,7 +2,6 @@ using System;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
-using Dalvitro.Unity.TTT.Presenter;
 using Dalvitro.Unity.TTT.UI.Match.Interfaces;
 using Dalvitro.Unity.TTT.UI.Serving;
 

@@ -1,13 +1,10 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
-using Dalvitro.Unity.TTT.Multiplayer.Screens.Multiplayer.DisconnectConfirm;
-using Dalvitro.Unity.TTT.Multiplayer.Views;
-using Dalvitro.Unity.TTT.UI.Multiplayer.Extensions;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -16,6 +13,7 @@ using static Dalvitro.Unity.TTT.Widgets.Fade;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.DisconnectConfirm {
     /// <summary>

@@ -5,7 +5,6 @@ using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models.Domain;
-using Dalvitro.Unity.TTT.MiniGames.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;

@@ -2,7 +2,6 @@ using System;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
-using Dalvitro.Unity.TTT.UI.Multiplayer.Extensions;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.Widgets;
 

@@ -1,11 +1,11 @@
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 {
 	using System;
-	using Audio.Sfx;
+	using static Audio.Sfx;
 	using Interfaces.Ui;
 	using Dalvitro.Unity.Chains;
 	using Dalvitro.Unity.Extensions;
-	using Dalvitro.Unity.TTT.Assets;
+	using static Dalvitro.Unity.TTT.Assets;
 	using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 	using Dalvitro.Unity.Widgets;
 	using Translations.Screens.Multiplayer;
@@ -13,6 +13,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 	using Widget;
 	using Widgets;
 	using Lanrimex.Unity.Core;
+	using IInstance = Dalvitro.Unity.Widgets.IInstance;
 	using EaseType = global::iTween.EaseType;
 	using Fade = Dalvitro.Unity.TTT.Widgets.Fade;
 

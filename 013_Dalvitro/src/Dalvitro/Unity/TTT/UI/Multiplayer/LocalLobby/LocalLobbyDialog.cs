@@ -5,7 +5,7 @@ using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Multiplayer.LocalLobby;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Widget;
-using Dalvitro.Unity.TTT.Widgets.Fade;
+using static Dalvitro.Unity.TTT.Widgets.Fade;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 {

@@ -4,8 +4,6 @@ using System;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.UI.MiniGames;
-using Dalvitro.Unity.TTT.UI.Rematch;
-using Dalvitro.Unity.TTT.UI.Tournaments.Grading;
 
 #endregion
 

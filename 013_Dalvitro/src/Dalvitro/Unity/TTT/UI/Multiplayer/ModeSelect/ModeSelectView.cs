@@ -1,5 +1,5 @@
 using System;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Behaviours;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
@@ -13,6 +13,7 @@ using Dalvitro.Unity.Widgets;
 using Dalvitro.Unity.Extensions;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect

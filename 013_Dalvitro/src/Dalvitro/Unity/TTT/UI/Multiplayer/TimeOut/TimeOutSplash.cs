@@ -2,7 +2,7 @@ using System;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.UI.Widget;

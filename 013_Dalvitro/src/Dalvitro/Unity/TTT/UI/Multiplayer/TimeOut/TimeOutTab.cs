@@ -1,8 +1,7 @@
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Data;
-using Dalvitro.Unity.TTT.Draggable;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.UI.InGameMenu;
 using Dalvitro.Unity.TTT.UI.Temp;

@@ -1,6 +1,6 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
@@ -14,6 +14,7 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Style = Dalvitro.Unity.TTT.UI.Widgets.Style;
 using Color = UnityEngine.Color;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;

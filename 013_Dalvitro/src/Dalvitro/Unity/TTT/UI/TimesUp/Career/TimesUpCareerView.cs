@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes.Cil;
 using Dalvitro.Unity.TTT;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
@@ -18,6 +17,7 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Dalvitro.Unity.TTT.Audio;
 
 

@@ -1,5 +1,3 @@
-using Dalvitro.Framework.Utilities;
-using Lanrimex.Core.Framework.Utilities;
 
 namespace Dalvitro.Unity.TTT.UI.Translations.Screens
 {

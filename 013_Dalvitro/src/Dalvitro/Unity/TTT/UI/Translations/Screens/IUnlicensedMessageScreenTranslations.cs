@@ -1,6 +1,4 @@
-using Dalvitro.Framework.Utilities;
 using Dalvitro.Unity.TTT.UI.Translations;
-using Lanrimex.Core.Framework.Utilities;
 namespace Dalvitro.Unity.TTT.UI.Translations.Screens
 {
     //Key (IUnlicensedTranslatable) 

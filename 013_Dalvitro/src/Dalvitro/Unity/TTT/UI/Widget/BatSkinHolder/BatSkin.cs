@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
-using Dalvitro.Unity.TTT.Assets.Models;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets.Models;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

@@ -1,10 +1,10 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 {
-	using Data.Settings;
+	using static Data.Settings;
 	using Extensions;
 	using Interfaces.Ui;
-	using Dalvitro.Unity.TTT.Assets;
-	using Dalvitro.Unity.TTT.Assets.Models;
+	using static Dalvitro.Unity.TTT.Assets;
+	using static Dalvitro.Unity.TTT.Assets.Models;
 	using Dalvitro.Unity.TTT.Models.Multiplayer;
 	using Dalvitro.Unity.TTT.Translations;
 	using Dalvitro.Unity.TTT.UI.Temp;

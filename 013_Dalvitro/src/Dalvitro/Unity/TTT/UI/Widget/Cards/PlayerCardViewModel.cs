@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 {
 	using Dalvitro.Unity.Extensions;
-	using Dalvitro.Unity.TTT.Data.Settings;
+	using static Dalvitro.Unity.TTT.Data.Settings;
 	using Dalvitro.Unity.TTT.Models.Domain;
 	using Dalvitro.Unity.TTT.Models.Multiplayer;
 	using Dalvitro.Unity.TTT.UI.Temp;

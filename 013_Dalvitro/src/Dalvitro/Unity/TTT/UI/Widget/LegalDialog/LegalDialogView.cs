@@ -1,9 +1,9 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;

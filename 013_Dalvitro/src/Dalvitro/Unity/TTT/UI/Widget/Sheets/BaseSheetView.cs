@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
 {
     using System;
-    using Assets;
+    using static Assets;
     using Atlases;
     using Extensions;
     using Scenes.Match.Views.Pause;

@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.EventIntro.States
 
 		protected override void OnEnter()
 		{
-			matchup = Services.SL.Get<IScreenFactory>().Multiplayer.CreateMatchup(Model.Player1, Model.Player2);
+			matchup = Unity.Services.SL.Get<IScreenFactory>().Multiplayer.CreateMatchup(Model.Player1, Model.Player2);
 			// OnReady runs once the match-up presentation finishes.
 			enteringArena = View.MatchUp(matchup, OnReady);
 		}

@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
     using Dalvitro.Unity.TTT.Audio;
     using Dalvitro.Unity.Extensions;
     using Dalvitro.Unity.TTT.Data;
+    using static Dalvitro.Unity.TTT.Instances.Common;
     using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
     using Dalvitro.Unity.TTT.Multiplayer.Match;
     using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
@@ -186,16 +187,16 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             onBallHitGlass(this.ball.Position);
             rules.HandleEvent(new BallHitsTheFarSide());
 
-            // Calculate fills this in through ref, and it becomes the ball's new target.
+            // Calculate fills this in as its out value, and it becomes the ball's new target.
             var intendedTarget = default(Vector3);
 
             var bounceForceVariance = new Range2(0.65f, 0.45f);
 
             Vector3 velocity = HalfTableBounceVelocityCalculator.Calculate(
-                intendedTarget: ref intendedTarget,
-                spanOfBallLaunchVelocityXs: bounceForceVariance,
-                strikePosition: this.ball.StrikePosition,
-                bouncePosition: this.ball.Position,
+                targetPos: out intendedTarget,
+                timeRange: bounceForceVariance,
+                strikePos: this.ball.StrikePosition,
+                ballPos: this.ball.Position,
                 bounceVelocity: this.ball.Rigidbody.Velocity,
                 launchVelocity: this.ball.LaunchVelocity);
 

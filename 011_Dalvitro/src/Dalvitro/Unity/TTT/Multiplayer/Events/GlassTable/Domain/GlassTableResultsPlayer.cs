@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
         public void UpdateForForfeit()
         {
-            UpdateForNaughtyPlayer(MatchOutcomes.Forfeit);
+            UpdateForNaughtyPlayer(MatchOutcomes.Forfeited);
         }
 
         public void UpdateForLoss()

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             // Releases the claim so that the target can be claimed again.
             target.Claimed = false;
 
-            target.HitByP1(multiplier, onComplete: null);
+            target.HitByP1(multiplier, oc: null);
 
             if (target == this.iceTarget)
                 this.onP1HitIceTarget();
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
             target.Claimed = false;
 
-            target.HitByP2(onComplete: null);
+            target.HitByP2(oc: null);
 
             if (target == this.iceTarget)
                 this.onP2HitIceTarget();

@@ -4,6 +4,8 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.Behaviours.Human;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using static Dalvitro.Unity.TTT.Models.SetData.Cpu;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Multiplayer.Events.Common;
 using UnityEngine;
 using Dalvitro.Unity.Extensions;

@@ -15,14 +15,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain
 			: base(luckyDipRepo) { Outcome = MatchOutcomes.Unplayed; }
 
 		public void UpdateForForfeit() { base.UpdateForNaughtyPlayer(MatchOutcomes.ForfeitLoss); }
-		public void UpdateForLoss() { base.UpdateForGoodPlayer(MatchOutcomes.Loss, 0); }
-		public void UpdateForWin() { base.UpdateForGoodPlayer(MatchOutcomes.Win, winnerBonus); }
+		public void UpdateForLoss() { base.UpdateForGoodPlayer(MatchOutcomes.Lost, 0); }
+		public void UpdateForWin() { base.UpdateForGoodPlayer(MatchOutcomes.Won, winnerBonus); }
 		/// <summary>
 		/// The bonus scales the full win bonus by the fraction of time left. For example, 0.5 gives
 		/// 25 and 1.0 gives 50. The cast truncates, and a value above about 5.1 would overflow the
 		/// byte.
 		/// </summary>
-		public void UpdateForWinByDefault(float normalisedTimeRemainiwng) { base.UpdateForGoodPlayer(MatchOutcomes.WinByDefault, (byte) (winnerBonus * normalisedTimeRemainiwng)); }
+		public void UpdateForWinByDefault(float normalisedTimeRemainiwng) { base.UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus * normalisedTimeRemainiwng)); }
 
 		/// <summary>
 		/// A tie earns 5 good-sport points. Every other outcome passed here earns 10.

@@ -75,9 +75,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos {
         public uint Reputation { get; private set; }
 
         public byte[] Serialise() {
-            // Outgoing skin ids above Bats.SkinIdLimit are sent as 0 rather than as their real
+            // Outgoing skin ids above the peer's maximum are sent as 0 rather than as their real
             // value.
-            var batSkinId = BatSkinId <= Bats.SkinIdLimit ? BatSkinId : 0;
+            var batSkinId = Capabilities.LimitSkinId(BatSkinId);
             return Serialiser
                 .Add(BestBatId)
                 .Add(FlagId)

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
 {
     using Dalvitro.Unity.Extensions;
-    using Dalvitro.Unity.TTT.Audio.Sfx;
+    using static Dalvitro.Unity.TTT.Audio.Sfx;
     using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
     using Dalvitro.Unity.TTT.Multiplayer.Networking.Ui;
     using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
@@ -12,6 +12,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
     using Dalvitro.Unity.Ui.Orthographic;
     using Dalvitro.Unity.Widgets;
     using Lanrimex.Unity.Core;
+    using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
     /// <summary>
     /// Class EventTypeSelectGuestView.

@@ -11,6 +11,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
-using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.NetObjs;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
 {

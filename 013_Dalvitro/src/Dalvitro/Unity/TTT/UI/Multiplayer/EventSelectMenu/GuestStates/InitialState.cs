@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
-using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.NetObjs;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
 {

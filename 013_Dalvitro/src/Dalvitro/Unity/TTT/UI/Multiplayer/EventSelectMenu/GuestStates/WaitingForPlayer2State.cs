@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
-using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.NetObjs;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates

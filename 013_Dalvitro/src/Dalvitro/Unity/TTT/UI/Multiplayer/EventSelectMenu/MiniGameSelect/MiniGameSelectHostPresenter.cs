@@ -1,9 +1,5 @@
 using System;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.TTT.DTO.App;
-using Dalvitro.Unity.TTT.Interfaces.Multiplayer.Services;
-using Dalvitro.Unity.TTT.MiniGames.Interfaces;
-using Dalvitro.Unity.TTT.Models.App;
 using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Ui;

@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Scenes;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;
@@ -19,6 +18,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Graphic = Dalvitro.Unity.Ui.Orthographic.Graphic;
 using Math = System.Math;
 using Sfx = Dalvitro.Unity.TTT.Audio.Sfx;

@@ -1,13 +1,11 @@
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Models;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes;
 using Dalvitro.Unity.TTT.Scenes.Match.Views.Pause;
-using Dalvitro.Unity.TTT.UI.Multiplayer.VersusConfig;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.UI.Widget;

@@ -1,7 +1,7 @@
 using System;
 using JetBrains.Annotations;
 using Dalvitro.Unity.Chains;
-using Dalvitro.Unity.Context;
+using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Interfaces.Ui;

@@ -1,7 +1,6 @@
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 {
     using System;
-    using Constants;
     using Dalvitro.Unity;
     using Widgets;
     using Translations.Screens.Multiplayer;

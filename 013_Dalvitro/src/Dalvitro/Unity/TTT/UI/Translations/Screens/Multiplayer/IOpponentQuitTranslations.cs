@@ -1,4 +1,3 @@
-using Dalvitro.Framework.Utilities;
 
 namespace Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer {
     //Key (OpponentQuitMessageTranslatable) 

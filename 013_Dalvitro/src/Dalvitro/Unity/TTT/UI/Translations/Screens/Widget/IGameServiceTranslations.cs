@@ -1,4 +1,3 @@
-using Dalvitro.Framework.Utilities;
 using Dalvitro.Unity.TTT.UI.Translations;
 namespace Dalvitro.Unity.TTT.UI.Translations.Screens.Widget
 {

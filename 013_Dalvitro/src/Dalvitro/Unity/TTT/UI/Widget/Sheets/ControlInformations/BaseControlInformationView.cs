@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 {
     using System;
-    using Audio.Sfx;
+    using static Audio.Sfx;
     using Extensions;
     using UI.Translations.Screens.Widget;
     using Widgets;

@@ -1,7 +1,6 @@
-using Dalvitro.Extensions;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.UI.Atlases;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;

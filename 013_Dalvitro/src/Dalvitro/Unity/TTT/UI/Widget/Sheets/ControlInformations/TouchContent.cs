@@ -1,12 +1,9 @@
 using System.Collections;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets.Shaders;
-using Dalvitro.Unity.TTT.Assets.Textures.Atlases;
-using Dalvitro.Unity.TTT.Presentation.Audio;
+using static Dalvitro.Unity.TTT.Assets.Shaders;
+using static Dalvitro.Unity.TTT.Assets.Textures.Atlases;
 using Dalvitro.Unity.TTT.UI.Atlases;
-using Dalvitro.Unity.TTT.UI.Languages.Translations;
 using Dalvitro.Unity.TTT.UI.Widgets;
-using Dalvitro.Unity.TTT.UI.Widgets.Sheets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

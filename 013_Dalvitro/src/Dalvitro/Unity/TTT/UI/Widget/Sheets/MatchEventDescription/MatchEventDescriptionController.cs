@@ -1,5 +1,4 @@
 using System;
-using Dalvitro.Unity.Analytics;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;

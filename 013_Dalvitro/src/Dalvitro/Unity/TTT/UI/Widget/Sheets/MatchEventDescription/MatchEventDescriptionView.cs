@@ -1,9 +1,9 @@
 using System;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
-using Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Widget;

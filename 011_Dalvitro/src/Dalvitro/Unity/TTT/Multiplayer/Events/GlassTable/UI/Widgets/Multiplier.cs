@@ -1,7 +1,7 @@
 using System;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
-using Extensions = Dalvitro.Unity.Extensions.InstanceExtensionsFor_iTween;
+using TweenExtensions = Dalvitro.Unity.Extensions.InstanceExtensionsFor_iTween;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 {
@@ -46,18 +46,18 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
         /// </summary>
         public void SetAlpha(int i)
         {
-            Extensions.SetAlpha(MultiplierX, i);
-            Extensions.SetAlpha(MultiplierValue, i);
+            TweenExtensions.SetAlpha(MultiplierX, i);
+            TweenExtensions.SetAlpha(MultiplierValue, i);
         }
 
         /// <summary>
         /// Only the "x" label's fade calls Disable when it ends, which hides both labels and the
         /// group.
         /// </summary>
-        public void FadeTo(float time, int alpha)
+        public void FadeTo(float time, int alpha = 0)
         {
-            Extensions.FadeTo(MultiplierX, time, alpha, onComplete:Disable);            
-            Extensions.FadeTo(MultiplierValue, time, alpha);
+            TweenExtensions.FadeTo(MultiplierX, alpha, time: time, onComplete: Disable);            
+            TweenExtensions.FadeTo(MultiplierValue, alpha, time: time);
         }
     }
 }

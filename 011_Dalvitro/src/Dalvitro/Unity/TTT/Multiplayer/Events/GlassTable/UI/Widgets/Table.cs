@@ -1,4 +1,6 @@
 using System;
+using static Dalvitro.Unity.TTT.Audio.Sfx;
+using static Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Models;

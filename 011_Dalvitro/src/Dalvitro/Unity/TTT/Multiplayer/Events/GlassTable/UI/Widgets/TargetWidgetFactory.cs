@@ -1,4 +1,5 @@
 using System;
+using static Dalvitro.Unity.TTT.Assets.Models.MiniGames.GlassTable;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
 using Dalvitro.Unity.TTT.UI;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -46,9 +47,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
         private static Multiplier CreateMultiplierLabel(IInstance parent, float posY, Vector3 scale)
         {
             var valueContainer = new OverlayGroup("Multiplier", parent: parent) {LocalPosition = new Vector3(-0.4f, posY, 0), LocalRotation = Vector3Extensions.ToQuaternion(Vector3.zero), LocalScale = Vector3.one};
-            var multiplierValueLabel = Label.Create("value", string.Empty, font: Fonts.Bicubik, size: (SX)40f, position: new SPoint(0, 0), zIndex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, textAlignment: TextAlignment2.Right, textAnchor: TextAnchor2.LowerRight, parent: valueContainer);
+            var multiplierValueLabel = Label.Create("value", string.Empty, font: Fonts.Bicubik, size: (SX)40f, position: new SPoint(0, 0), zIndex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, textAlignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomRight, parent: valueContainer);
             // The "x" sits 0.054 lower so its baseline matches the larger number.
-            var multiplierXLabel = Label.Create("x", "x", font: Fonts.Bicubik, size: (SX)25f, position: new SPoint(0, -0.054f), zIndex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, textAlignment: TextAlignment2.Left, textAnchor: TextAnchor2.LowerLeft, parent: valueContainer);
+            var multiplierXLabel = Label.Create("x", "x", font: Fonts.Bicubik, size: (SX)25f, position: new SPoint(0, -0.054f), zIndex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, textAlignment: TextAlignment2.Left, textAnchor: TextAnchor2.BottomLeft, parent: valueContainer);
 
             multiplierXLabel.LocalRotation = multiplierValueLabel.LocalRotation = Vector3Extensions.ToQuaternion(Vector3.zero);
             multiplierXLabel.LocalScale = multiplierValueLabel.LocalScale = scale;
@@ -64,14 +65,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             // which sits at height 4.25.
             target.SetLocalPositionY(0);
             return new StandardTargetWidget(
-                parent: this,
-                bounds: new CircleTargetBoundsProvider(0.44f),
-                container: target,
+                disposer: this,
+                boundsProvider: new CircleTargetBoundsProvider(0.44f),
+                instance: target,
                 active: target.FindChild("active"),
                 hit: target.FindChild("hit"),
                 miss: target.FindChild("miss"),
-                label: parent,
-                multiplierValueLabel: CreateMultiplierLabel(parent, 0, new Vector3(0.0055f, 0.0055f, 0)));
+                text: parent,
+                multiplierLabel: CreateMultiplierLabel(parent, 0, new Vector3(0.0055f, 0.0055f, 0)));
         }
 
         /// <summary>
@@ -98,14 +99,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             IInstance p = t.FindChild("text 2");
             t.SetLocalPositionY(0);
             return new StandardTargetWidget(
-                parent: this,
-                bounds: new CircleTargetBoundsProvider(0.5f),
-                container: t,
+                disposer: this,
+                boundsProvider: new CircleTargetBoundsProvider(0.5f),
+                instance: t,
                 active: t.FindChild("active 2"),
                 hit: t.FindChild("hit 2"),
                 miss: t.FindChild("miss 2"),
-                label: p,
-                multiplierValueLabel: CreateMultiplierLabel(p, 0, new Vector3(0.0054f, 0.0054f, 0)));
+                text: p,
+                multiplierLabel: CreateMultiplierLabel(p, 0, new Vector3(0.0054f, 0.0054f, 0)));
         }
 
         /// <summary>
@@ -118,14 +119,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             IInstance parent = target.FindChild("text 1");
             target.SetLocalPositionY(0);
             return new StandardTargetWidget(
-                parent: this,
-                bounds: new CircleTargetBoundsProvider(0.29f),
-                container: target,
+                disposer: this,
+                boundsProvider: new CircleTargetBoundsProvider(0.29f),
+                instance: target,
                 active: target.FindChild("active 1"),
                 hit: target.FindChild("hit 1"),
                 miss: target.FindChild("miss 1"),
-                label: parent,
-                multiplierValueLabel: CreateMultiplierLabel(parent, 0.05f, new Vector3(0.0053f, 0.0053f, 0)));
+                text: parent,
+                multiplierLabel: CreateMultiplierLabel(parent, 0.05f, new Vector3(0.0053f, 0.0053f, 0)));
         }
 
         public IceTargetWidget CreateIce(Action onMoved)

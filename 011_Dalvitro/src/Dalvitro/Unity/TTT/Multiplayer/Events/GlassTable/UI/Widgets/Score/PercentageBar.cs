@@ -69,8 +69,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
             var fGreen = P1NormalisedValue(p1Score, p2Score);
             var fRed = 1 - fGreen;
 
-            percentageGreen.ScaleTo(scaleTo: new UnityEngine.Vector3(fGreen, 1, 1), time: tweenTime, easeType: tweenType);
-            percentageRed.ScaleTo(scaleTo: new UnityEngine.Vector3(fRed, 1, 1), time: tweenTime, easeType: tweenType);
+            percentageGreen.ScaleTo(scale: new UnityEngine.Vector3(fGreen, 1, 1), time: tweenTime, easeType: tweenType);
+            percentageRed.ScaleTo(scale: new UnityEngine.Vector3(fRed, 1, 1), time: tweenTime, easeType: tweenType);
 
             // While green holds less than the whole bar, the left end stays green right away. At
             // 100 percent, both ends turn green after the tween finishes.

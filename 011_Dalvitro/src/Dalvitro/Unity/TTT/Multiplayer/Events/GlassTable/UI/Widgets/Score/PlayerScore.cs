@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
             /// Construction also resets the shared cursor, so all digits start at the same x until
             /// SetPoints lays them out.
             /// </summary>
-            public ScoreDigit(float initialPosX, IInstance container, GuiPivotPoints pivot, Sprite sprite, string name, bool isVisible)
+            public ScoreDigit(float initialPosX, IInstance container, GuiPivotPoints pivot, Sprite sprite, string name, bool isVisible = false)
             {
                 posX = initialPosX;
                 graphic = CreateScore(container, sprite, pivot, new Point(posX, 0.29f), name, isVisible);

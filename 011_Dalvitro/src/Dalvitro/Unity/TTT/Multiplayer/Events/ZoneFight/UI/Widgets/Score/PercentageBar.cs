@@ -1,3 +1,4 @@
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Core;
 using Lanrimex.Core.Extensions;

@@ -1,3 +1,4 @@
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using System;

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
+using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

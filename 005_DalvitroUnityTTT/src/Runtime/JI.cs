@@ -1,0 +1,255 @@
+using System;
+using System.Collections;
+using Dalvitro.Unity.Behaviours;
+using Dalvitro.Unity.Chains;
+using UnityEngine;
+using EaseType = iTween.EaseType;
+using LoopType = iTween.LoopType;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// Tween, layout and input helpers for overlays. Every helper returns the same overlay, so
+    /// calls can be chained.
+    /// </summary>
+    public static class JI
+    {
+        /// <summary>
+        /// Moves only along y, so the bottom edge lands margin units above the screen bottom.
+        /// </summary>
+        public static TD BB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, time: time, y: NBG.PB - overlay.UM.CB - margin, name: name,
+                loop: loop, onComplete: onComplete);
+        }
+
+        /// <summary>
+        /// Only an overlay parent has a size; with any other parent, or none, nothing changes.
+        /// </summary>
+        public static TD CB(TD overlay)
+        {
+            var parent = overlay.UL as TD;
+            if (parent == null)
+            {
+                return overlay;
+            }
+            var x = (parent.UM.DB - overlay.UM.DB) / 2;
+            overlay.QL = new Vector3(x, overlay.QL.y, overlay.QL.z);
+            return overlay;
+        }
+
+        public static TD DB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            string name = null)
+        {
+            var x = (NBG.SB - overlay.UM.DB) / 2;
+            return QB(overlay, delay, easeType, time: time, x: x, name: name);
+        }
+
+        /// <summary>
+        /// Colliders on inactive children are turned off too. With a duration, input comes back on
+        /// after that many seconds; without one it stays off until HB.
+        /// </summary>
+        public static TD GB(TD overlay, float? duration = null)
+        {
+            if (!overlay.CM)
+            {
+                return overlay;
+            }
+            foreach (var collider in overlay.LL.GetComponentsInChildren<BoxCollider>(true))
+            {
+                collider.enabled = false;
+            }
+            if (!duration.HasValue)
+            {
+                return overlay;
+            }
+            HB(overlay, duration);
+            return overlay;
+        }
+
+        public static TD HB(TD overlay, float? delay = null)
+        {
+            Wait.For(delay ?? 0f).Then(() =>
+            {
+                if (!overlay.CM)
+                {
+                    return;
+                }
+                foreach (var collider in overlay.LL.GetComponentsInChildren<BoxCollider>(true))
+                {
+                    collider.enabled = true;
+                }
+            });
+            return overlay;
+        }
+
+        public static TD IB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, time: time, x: 0 + margin, name: name, loop: loop,
+                onComplete: onComplete);
+        }
+
+        /// <summary>
+        /// A collider is added only when there is none; the click listener is added on every call.
+        /// </summary>
+        public static TD JB(TD overlay, Action onClick)
+        {
+            return JB(overlay, point => onClick());
+        }
+
+        public static TD JB(TD overlay, Action<Vector3> onClick)
+        {
+            if (overlay.LL.GetComponent<BoxCollider>() == null)
+            {
+                overlay.IM<BoxCollider>();
+            }
+            overlay.IM<InputSubscriber>().InputEndedInside += onClick;
+            return overlay;
+        }
+
+        public static TD KB(TD overlay, Action onClick)
+        {
+            return JB(overlay, onClick);
+        }
+
+        public static TD MB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            string name = null, LoopType loop = LoopType.none, Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, time: time, y: NBG.PB, name: name, loop: loop,
+                onComplete: onComplete);
+        }
+
+        public static TD NB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            string name = null, LoopType loop = LoopType.none)
+        {
+            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.UM.DB, name: name, loop: loop);
+        }
+
+        public static TD OB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            string name = null, LoopType loop = LoopType.none, Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, time: time, x: NBG.SB, name: name, loop: loop,
+                onComplete: onComplete);
+        }
+
+        public static TD PB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+            string name = null, LoopType loop = LoopType.none, Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.UM.CB, name: name, loop: loop,
+                onComplete: onComplete);
+        }
+
+        /// <summary>
+        /// With neither delay nor time the move is applied at once and no tween runs; the ease,
+        /// loop, name and callbacks are then ignored.
+        /// </summary>
+        public static TD QB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+            Vector2? position = null, float? time = null, float? x = null, float? y = null, string name = null,
+            LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
+        {
+            if (!overlay.CM)
+            {
+                return overlay;
+            }
+            if (delay == null && time == null)
+            {
+                if (position != null)
+                {
+                    overlay.VL = new Vector3(position.Value.x, position.Value.y);
+                }
+                if (x != null)
+                {
+                    overlay.VL = new Vector3(x.Value, overlay.VL.y, overlay.VL.z);
+                }
+                if (y != null)
+                {
+                    overlay.VL = new Vector3(overlay.VL.x, y.Value, overlay.VL.z);
+                }
+                return overlay;
+            }
+            var args = new Hashtable();
+            if (delay != null)
+            {
+                args.Add("delay", delay.Value);
+            }
+            args.Add("easetype", easeType);
+            if (isLocal != null)
+            {
+                args.Add("islocal", isLocal.Value);
+            }
+            args.Add("looptype", loop);
+            if (!string.IsNullOrEmpty(name))
+            {
+                args.Add("name", name);
+            }
+            if (position != null)
+            {
+                args.Add("position", new Vector3(position.Value.x, position.Value.y));
+            }
+            if (time != null)
+            {
+                args.Add("time", time.Value);
+            }
+            if (x != null)
+            {
+                args.Add("x", x.Value);
+            }
+            if (y != null)
+            {
+                args.Add("y", y.Value);
+            }
+            iTweenCallbackBehaviour.AddOnStartCallBack(onStart, overlay.LL, args);
+            iTweenCallbackBehaviour.AddOnCompleteCallBack(onComplete, overlay.LL, args);
+            iTween.MoveTo(overlay.LL, args);
+            return overlay;
+        }
+
+        public static TD RB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+            float? time = null, float margin = 0, string name = null, LoopType loop = LoopType.none,
+            Action onComplete = null)
+        {
+            return QB(overlay, delay, easeType, isLocal, time: time, x: NBG.RB.LB - overlay.UM.DB - margin,
+                name: name, loop: loop, onComplete: onComplete);
+        }
+
+        public static TD SB(TD overlay)
+        {
+            if (!overlay.CM)
+            {
+                return overlay;
+            }
+            RK.OB(overlay);
+            return overlay;
+        }
+
+        /// <summary>
+        /// Throws when the material has no main texture.
+        /// </summary>
+        public static YK UB(UnityEngine.Material material)
+        {
+            return new YK(material.mainTexture.width, material.mainTexture.height);
+        }
+
+        /// <summary>
+        /// Reverses each triangle's three indices, which flips its facing; the array given is left
+        /// as it is.
+        /// </summary>
+        public static int[] VB(int[] indices)
+        {
+            if (indices.Length % 3 != 0)
+            {
+                throw new InvalidOperationException("The int array must contain a multiple of 3 integers.");
+            }
+            var triangles = new int[indices.Length];
+            for (var i = 0; i < indices.Length; i += 3)
+            {
+                triangles[i] = indices[i + 2];
+                triangles[i + 1] = indices[i + 1];
+                triangles[i + 2] = indices[i];
+            }
+            return triangles;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// The path a hit gives the ball.
+    /// </summary>
+    public interface NXB
+    {
+    }
+}

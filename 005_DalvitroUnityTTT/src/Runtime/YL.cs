@@ -1,0 +1,214 @@
+using Dalvitro.Unity.Ui.Orthographic;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A textured quad whose mesh is scaled to its size in pixels, with its UVs cut from a sprite
+    /// region of the material's main texture.
+    /// </summary>
+    public class YL : SD, TD
+    {
+        private readonly Mesh mesh;
+        private readonly YK textureSize;
+        private IG spritePosition;
+        private YK spriteSize;
+
+        /// <summary>
+        /// Without a sprite region the whole quad is taken from the texture origin.
+        /// </summary>
+        protected YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, IG? spritePosition,
+            YK? spriteSize, bool rotateVerticesLeft, float zOrder, QD parent, float alpha, YM pivot, float scale = 1f)
+            : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
+        {
+            this.spritePosition = spritePosition ?? IG.HB;
+            this.spriteSize = spriteSize ?? size;
+            mesh = CreateMesh(pivot);
+            mesh.uv = CreateUvs();
+            if (rotateVerticesLeft)
+            {
+                RotateVerticesLeft();
+            }
+        }
+
+        /// <summary>
+        /// The mesh is used as given, with its own vertices and UVs.
+        /// </summary>
+        protected YL(UnityEngine.Material material, Mesh mesh, YK size, WJ layer, string name, IG? position,
+            float zOrder, QD parent, float alpha, float scale)
+            : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
+        {
+            this.mesh = LL.AddComponent<MeshFilter>().mesh = mesh;
+        }
+
+        /// <summary>
+        /// Shared setup; the material must have a main texture, since its size maps sprite pixels
+        /// to UVs.
+        /// </summary>
+        private YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, float zOrder,
+            QD parent, float alpha, float scale)
+        {
+            textureSize = new YK(material.mainTexture.width, material.mainTexture.height);
+            var location = position ?? IG.HB;
+            LL = new GameObject(name);
+            UM = size;
+            PL = layer ?? Runtime.BM.FB;
+            UL = parent;
+            QL = new Vector3(location.BB, location.CB, zOrder);
+            YL = new Vector3(size.DB * scale, size.CB * scale, 0);
+            LL.AddComponent<MeshRenderer>();
+            LL.GetComponent<Renderer>().material = material;
+            if (alpha != 1f)
+            {
+                var instanceMaterial = LL.GetComponent<Renderer>().material;
+                if (instanceMaterial.HasProperty("_Color"))
+                {
+                    var colour = instanceMaterial.color;
+                    colour.a = alpha;
+                    instanceMaterial.color = colour;
+                }
+            }
+        }
+
+        public static YL LR(UnityEngine.Material material, Mesh mesh, YK size, WJ layer = null, string name = "Graphic?",
+            IG? position = null, float zOrder = 0f, QD parent = null, float alpha = 1f, float scale = 1f)
+        {
+            return new YL(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
+        }
+
+        public static YL LR(UnityEngine.Material material, YK size, WJ layer = null, string name = "Graphic?",
+            IG? position = null, IG? spritePosition = null, YK? spriteSize = null, bool rotateVerticesLeft = false,
+            float zOrder = 0f, QD parent = null, float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+        {
+            return new YL(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
+                parent, alpha, pivot, scale);
+        }
+
+        /// <summary>
+        /// The sprite gives both the size on screen and the texture region; the rotation falls
+        /// back to the sprite's own flag.
+        /// </summary>
+        public static YL LR(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
+            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, QD parent = null,
+            float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+        {
+            return new YL(material, sprite.HB, layer, name, position, sprite.FB, sprite.HB,
+                rotateVerticesLeft ?? sprite.GB, zOrder, parent, alpha, pivot, scale);
+        }
+
+        public static YL RQ(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
+            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, QD parent = null,
+            float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+        {
+            return LR(material, sprite, layer, name, position, rotateVerticesLeft, zOrder, parent, alpha, pivot, scale);
+        }
+
+        public static UnityEngine.Material GS(UnityEngine.Texture texture, Shader shader)
+        {
+            return new UnityEngine.Material(shader) { mainTexture = texture };
+        }
+
+        public UnityEngine.Material MR
+        {
+            get { return LL.GetComponent<Renderer>().sharedMaterial; }
+        }
+
+        public YK UM { get; private set; }
+
+        public float VM
+        {
+            get { return GM; }
+            set { GM = value; }
+        }
+
+        /// <summary>
+        /// The size is taken from the sprite before a rotation swaps width and height.
+        /// </summary>
+        public YH IS
+        {
+            set
+            {
+                spritePosition = value.FB;
+                spriteSize = value.HB;
+                UM = value.HB;
+                YL = new Vector3(value.HB.DB, value.HB.CB, YL.z);
+                if (value.GB)
+                {
+                    YL = new Vector3(YL.y, YL.x, YL.z);
+                }
+                mesh.uv = CreateUvs();
+            }
+        }
+
+        public IG JS
+        {
+            set
+            {
+                spritePosition = value;
+                mesh.uv = CreateUvs();
+            }
+        }
+
+        protected override void RM()
+        {
+            base.RM();
+            Object.Destroy(mesh);
+        }
+
+        /// <summary>
+        /// A unit square offset by the pivot, in the order bottom left, bottom right, top left,
+        /// top right, as CreateUvs gives its corners.
+        /// </summary>
+        private Mesh CreateMesh(YM pivot)
+        {
+            var newMesh = LL.AddComponent<MeshFilter>().mesh;
+            var offset = PivotOffset(pivot);
+            newMesh.vertices = new[]
+            {
+                new Vector3(offset.x + 0, offset.y + 0),
+                new Vector3(offset.x + 1, offset.y + 0),
+                new Vector3(offset.x + 0, offset.y + 1),
+                new Vector3(offset.x + 1, offset.y + 1)
+            };
+            newMesh.triangles = TriangleBuilder.WindCounterClockwise(2, 2);
+            newMesh.RecalculateNormals();
+            return newMesh;
+        }
+
+        private static Vector2 PivotOffset(YM pivot)
+        {
+            var column = (int) pivot % 3;
+            var row = (int) pivot / 3;
+            return new Vector2(-0.5f * column, -0.5f * row);
+        }
+
+        /// <summary>
+        /// UV y grows upward while sprite y is measured downward, so the sprite's y is flipped
+        /// against the texture height.
+        /// </summary>
+        private Vector2[] CreateUvs()
+        {
+            float w = textureSize.DB;
+            float h = textureSize.CB;
+            float left = 1.0f / w * spritePosition.BB;
+            float right = left + 1.0f / w * spriteSize.DB;
+            float top = 1.0f / h * (h - spritePosition.CB);
+            float bottom = top - 1.0f / h * spriteSize.CB;
+            return new[]
+            {
+                new Vector2(left, top),
+                new Vector2(right, top),
+                new Vector2(left, bottom),
+                new Vector2(right, bottom)
+            };
+        }
+
+        private void RotateVerticesLeft()
+        {
+            var vertices = mesh.vertices;
+            mesh.vertices = new[] { vertices[2], vertices[0], vertices[3], vertices[1] };
+            mesh.RecalculateNormals();
+            YL = new Vector3(YL.y, YL.x, YL.z);
+        }
+    }
+}

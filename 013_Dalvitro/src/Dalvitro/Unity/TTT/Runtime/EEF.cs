@@ -1,0 +1,12 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface EEF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface FDF
+    {
+        BQF AB { get; }
+        BQF BB { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public enum IVC
+    {
+        Boost,
+        Gold,
+        Reputation
+    }
+}

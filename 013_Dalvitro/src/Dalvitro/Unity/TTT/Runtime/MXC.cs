@@ -1,0 +1,9 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public enum MXC
+    {
+        TE,
+        XE,
+        YE
+    }
+}

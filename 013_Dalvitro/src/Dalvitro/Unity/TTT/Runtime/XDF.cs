@@ -1,0 +1,13 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface XDF
+    {
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+        JWF GB { get; }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface YVE : IDisposable
+    {
+    }
+}
