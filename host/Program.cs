@@ -3,6 +3,7 @@
 // input: a line "tap X Y" taps the screen there, any other line names a KeyCode to press.
 using System;
 using System.Collections.Concurrent;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using Dalvitro.Unity.TTT;
 using UnityEngine;
@@ -17,6 +18,8 @@ internal static class Program
 			return 2;
 		}
 		int frames = args.Length > 1 ? int.Parse(args[1]) : -1;
+		// As the engine does, an exception on another thread is logged and the program goes on.
+		ExceptionHandling.SetUnhandledExceptionHandler(e => { UnityEngine.Debug.LogException(e); return true; });
 		if (!Load(args[0]))
 		{
 			return 1;

@@ -4,7 +4,7 @@ using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity
 {
-    public class ActionsToken : IDisposeToken
+    public class ActionsToken : IDisposeToken, IDisposer
     {
         /// <summary>
         /// Actions run once, in the order they were added, when the token is disposed.
@@ -23,6 +23,11 @@ namespace Dalvitro.Unity
             // Actions added after disposal are dropped silently and never run.
             if (IsDisposed) return;
             list.Add(action);
+        }
+
+        public void Add(IDisposable disposable)
+        {
+            Add(disposable.Dispose);
         }
 
         public void Dispose()

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity
             {
                 go.name = name;
                 instance.LocalScale = new Vector3(0.1f, 0.04f, 0.1f);
-                go.GetComponent<Renderer>().material = new Material(UnityAssets.Shaders.SelfIllum) { mainTexture = ProceduralAssets.Textures.CreateSingleColour(color) };
+                go.GetComponent<Renderer>().material = new Material(UnityAssets.Shaders.SelfIllum) { mainTexture = TTT.ProceduralAssets.Textures.CreateSingleColour(color) };
             }
             return instance;
         }

@@ -1,3 +1,7 @@
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Lanrimex.Core.Networking;
 using Xunit;
 
@@ -5,6 +9,46 @@ namespace Tests.Lanrimex
 {
 	public class NetworkingTests
 	{
+		[Fact]
+		public void TwoAdaptersOverLoopbackDeliverPayloadsAndAckThem()
+		{
+			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			// The interfaces stay open: closing one ends its pending receive with an exception on a
+			// pool thread, which the engine logs but a test host does not survive.
+			{
+				var sender = new NetworkAdapter(new UdpNetworkInterface(a, b), 77);
+				var receiver = new NetworkAdapter(new UdpNetworkInterface(b, a), 77);
+				var received = new BlockingCollection<StdPacket>();
+				var acked = new BlockingCollection<uint>();
+				receiver.ReceivedPacket += received.Add;
+				sender.PacketsAcked += ids => { foreach (uint id in ids) acked.Add(id); };
+
+				uint first = sender.Send(new byte[] { 1, 2, 3 });
+				Assert.True(received.TryTake(out StdPacket packet, 5000));
+				Assert.Equal(new byte[] { 1, 2, 3 }, packet.Payload);
+				Assert.Equal(first, packet.SeqId);
+
+				receiver.Send(new byte[] { 9 });
+				Assert.True(acked.TryTake(out uint ack, 5000));
+				Assert.Equal(first, ack);
+			}
+		}
+
+		[Fact]
+		public void AnAdapterDropsDatagramsOfAnotherProtocol()
+		{
+			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			{
+				var sender = new NetworkAdapter(new UdpNetworkInterface(a, b), 1);
+				var receiver = new NetworkAdapter(new UdpNetworkInterface(b, a), 2);
+				int count = 0;
+				receiver.ReceivedPacket += p => Interlocked.Increment(ref count);
+				sender.Send(new byte[] { 1 });
+				Thread.Sleep(300);
+				Assert.Equal(0, count);
+			}
+		}
+
 		[Fact]
 		public void IncomingPacketTrackerAcksTheEarlierPacketsInItsBitField()
 		{
@@ -15,6 +59,14 @@ namespace Tests.Lanrimex
 			Assert.Equal(0b10u, tracker.BitField);
 			tracker.Record(50);
 			Assert.Equal(0u, tracker.BitField);
+		}
+
+		private static IPEndPoint FreeLoopback()
+		{
+			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+			{
+				return (IPEndPoint) probe.Client.LocalEndPoint;
+			}
 		}
 	}
 }

@@ -128,21 +128,21 @@ namespace Dalvitro.Unity.Assets
 
 			switch (gq)
 			{
-				case GraphicQualities.Hi:
+				case GraphicQualities.HIGH:
 
 					subpath = "HI";
 					w = width * 2;
 					h = height * 2;
 					break;
 
-				case GraphicQualities.Ultra:
+				case GraphicQualities.ULTRA:
 
 					subpath = "UL";
 					w = width * 4;
 					h = height * 4;
 					break;
 
-				default: //	GraphicQualities.Lo
+				default: //	GraphicQualities.LOW
 
 					subpath = "LO";
 					w = width;
@@ -168,13 +168,13 @@ namespace Dalvitro.Unity.Assets
 
 			// When the Ultra or the Lo file is missing, both fall back to the Hi variant and its
 			// doubled size. The Hi file is not checked after the fallback.
-			if (graphicQuality == GraphicQualities.Ultra && !File.Exists(testPath))
+			if (graphicQuality == GraphicQualities.ULTRA && !File.Exists(testPath))
 			{
-				GetHiLoDetails(path, width, height, ext, GraphicQualities.Hi, out w, out h, out subpath, out testPath);
+				GetHiLoDetails(path, width, height, ext, GraphicQualities.HIGH, out w, out h, out subpath, out testPath);
 			}
-			else if (graphicQuality == GraphicQualities.Lo && !File.Exists(testPath))
+			else if (graphicQuality == GraphicQualities.LOW && !File.Exists(testPath))
 			{
-				GetHiLoDetails(path, width, height, ext, GraphicQualities.Hi, out w, out h, out subpath, out testPath);
+				GetHiLoDetails(path, width, height, ext, GraphicQualities.HIGH, out w, out h, out subpath, out testPath);
 			}
 
 			// The loader receives the path without its extension; ext is passed separately.

@@ -9,6 +9,7 @@ using Dalvitro.Unity.Design;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Object = UnityEngine.Object;
+using Camera = UnityEngine.Camera;
 
 namespace Dalvitro.Unity.Extensions
 {

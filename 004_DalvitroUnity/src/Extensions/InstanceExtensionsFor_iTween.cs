@@ -3,6 +3,7 @@ using System.Collections;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Animation = UnityEngine.Animation;
 
 namespace Dalvitro.Unity.Extensions
 {

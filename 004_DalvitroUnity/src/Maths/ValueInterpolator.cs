@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.Maths
             // This check lets Dispose and Stop run after the underlying object is already gone.
             if (instance.StillExists)
             {
-                instance.StopAllTweens(deleteTweens: true);
+                instance.StopAllTweens(true);
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Data
 
             availableR = new IntDatum(StoreKeys.Career.Ads.GetAvailableReputation(id), 0, store);
             // Changes to awarded reputation notify the owner so that it can recompute unlocks.
-            reputationAwarded = new IntDatum(StoreKeys.Career.Ads.GetReputation(id), 0, store, onChanged:(o,n) => reputationUpdated());
+            reputationAwarded = new IntDatum(StoreKeys.Career.Ads.GetReputation(id), 0, store, changed:(o,n) => reputationUpdated());
         }
 
         public int AvailableReputation

@@ -45,13 +45,13 @@ namespace Dalvitro.Unity.TTT.Data
 
             // Lazy creation means remote config is only read on first access. A rise in the stored
             // count raises BoostAwarded with the difference, and a decrease raises nothing.
-            boostApplications = new Lazy<IntDatum>(() => new IntDatum("Career.BoostApplications", remoteConfigAdapter.GetInt("initial_boost", 3)(), store, onChanged: (o, n) =>
+            boostApplications = new Lazy<IntDatum>(() => new IntDatum("Career.BoostApplications", remoteConfigAdapter.GetInt("initial_boost", 3)(), store, changed: (o, n) =>
             {
                 if (n > o)
                     boostAwarded(n - o);
             }));
 
-            boostLevel = new FloatDatum("Career.BoostLevel", 0f, store, onChanged: (o, n) =>
+            boostLevel = new FloatDatum("Career.BoostLevel", 0f, store, changed: (o, n) =>
             {
                 Context.Eventing.BroadcastEvent(new BoostLevelChangedEvent(n));
             });
@@ -327,7 +327,7 @@ namespace Dalvitro.Unity.TTT.Data
                 // A negative amount is rejected with a logged error and leaves state unchanged.
                 if (r < 0)
                 {
-                    Debug.LogError("You can only add positive R. Call SubtractReputation instead.");
+                    UnityEngine.Debug.LogError("You can only add positive R. Call SubtractReputation instead.");
                     return;
                 }
                 positiveReputation.Value += r;
@@ -343,7 +343,7 @@ namespace Dalvitro.Unity.TTT.Data
             {
                 if (r < 0)
                 {
-                    Debug.LogError("You can only subtract positive R. Passing negative R would be adding R. Call AddReputation instead.");
+                    UnityEngine.Debug.LogError("You can only subtract positive R. Passing negative R would be adding R. Call AddReputation instead.");
                     return;
                 }
 

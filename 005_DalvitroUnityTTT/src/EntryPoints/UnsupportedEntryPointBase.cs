@@ -7,6 +7,7 @@ using Dalvitro.Unity.TTT.Devices;
 using Dalvitro.Unity.TTT.Interfaces;
 using UnityEngine;
 using Lanrimex.Unity.Core.Devices;
+using Device = Dalvitro.Unity.TTT.Devices.Device;
 
 namespace Dalvitro.Unity.TTT.EntryPoints
 {

@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			YB = b;
 			// The same id array is passed for opponents and padding, so it needs exactly 6 entries
 			// to pass both checks.
-			players = CreatePlayers(JPB.VB.get_UB(), JPB.VB.get_SB(), d, d);
+			players = CreatePlayers(JPB.VB.UB, JPB.VB.SB, d, d);
 			XB = new NKB(a.get_GB(), a.get_JB());
 			groupStage = new SLC(a.get_IB(), b.get_AC(), b.get_WB(), (IList<OLC>)players, ID, ZC, LE, JE);
 			knockoutStage = new HMC(a, ID, ZC, OnKnockedOut, OnChampion);
@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private void OnKnockedOut()
 		{
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.GB.get_FB().DB();
+			PIB.GB.FB.DB();
 			UJ.AB(knockoutStage);
 		
 			// Place is 5 minus get_EB(); e.g. 3 gives 2nd, "Finalist", and the colour for place 2.
@@ -206,7 +206,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			LHB.IHB.YGB.BB(BAD.BB);
 			LHB.IHB.YGB.AB(1);
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.GB.get_FB().FB();
+			PIB.GB.FB.FB();
 			MD(1);
 			QC();
 			SC();

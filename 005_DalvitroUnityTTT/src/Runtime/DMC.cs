@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public DMC(SVB a, AAC b, int[] d) : base(a)
 		{
 			YB = b;
-			players = CreatePlayers(JPB.VB.get_UB(), JPB.VB.get_SB(), d, d);
+			players = CreatePlayers(JPB.VB.UB, JPB.VB.SB, d, d);
 			// The bracket needs exactly 32 entries, so any other count is rejected before the
 			// knockout is built.
 			if (players.Length != 32)
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		protected override void AD(TJD a)
 		{
-			PIB.GB.get_FB().DB();
+			PIB.GB.FB.DB();
 			GD();
 			QC();
 			FD();
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			LHB.IHB.YGB.BB(BAD.BB);
 			LHB.IHB.YGB.AB(1);
 			Dalvitro.Unity.TTT.Runtime.BD.YC.HB();
-			PIB.GB.get_FB().FB();
+			PIB.GB.FB.FB();
 			MD(1);
 			QC();
 			SC();

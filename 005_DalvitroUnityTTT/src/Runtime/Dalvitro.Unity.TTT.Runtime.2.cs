@@ -1178,9 +1178,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// </summary>
         public Runtime.BWD XB() {
             Runtime.BWD data = new Runtime.BWD();
-            data.AB = this.gameStarter.TB.get_CB();
+            data.AB = this.gameStarter.TB.CB;
             data.BB = this.serveCount;
-            data.CB = this.get_RB().TB.get_CB();
+            data.CB = this.get_RB().TB.CB;
             data.DB = this.alternateEveryPoint;
             return data;
         }

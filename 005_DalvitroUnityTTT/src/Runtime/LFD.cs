@@ -127,7 +127,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		private void QD ( Action a ) {
 			GQB.DQB.TPB.GB () ;
 			// Both restart paths wait for the dialog's confirm before running the action.
-			this.IB = Dalvitro.Unity.TTT.Runtime.MD.CB.CB <AHB> () .TempWidgets.CreateCareerEventRestartLegacyDialog ( true , a ) ;
+			this.IB = MD.CB.CB <AHB> () .TempWidgets.CreateCareerEventRestartLegacyDialog ( true , a ) ;
 			this.IB.TO () ;
 		}
 

@@ -215,7 +215,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 new float?(0f),
                 delegate ()
                     {
-                        LLD.HLD.get_EB().KX();
+                        LLD.HLD.EB.KX();
                     });
         }
 

@@ -24,10 +24,10 @@ this.layout = layout;
 // Convert the one-based value to an index into both sides' per-entry arrays.
 int index = result.IB - 1;
 // The first side's total is reduced by one before display while the second side's is not.
-int firstTotal = result.FB.get_DB() - 1;
+int firstTotal = result.FB.DB - 1;
 YCD score;
-int secondTotal = result.GB.get_DB();
-score = new YCD(firstTotal,result.FB.get_CB()[index],secondTotal,result.GB.get_CB()[index]);
+int secondTotal = result.GB.DB;
+score = new YCD(firstTotal,result.FB.CB[index],secondTotal,result.GB.CB[index]);
 this.sequence = new RMB(game,score,layout);
 this.input = OD.DB<KV>();
 }

@@ -690,7 +690,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             KRB.get_GB().get_FB().HB();
             // The dialog is kept in IB; the onConfirm action passed to it drives the retry or
             // resume path.
-            IB = Dalvitro.Unity.TTT.Runtime.MD.CB.CB<AHB>().get_TempWidgets().CreateCareerTournamentRestartLegacyDialog(onConfirm);
+            IB = MD.CB.CB<AHB>().get_TempWidgets().CreateCareerTournamentRestartLegacyDialog(onConfirm);
             ((QCB)IB).TO(null);
         }
     }

@@ -371,13 +371,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 				activeModel.IM<MeshCollider>();
 				// The lambda captures the loop's target and this model, so each hit reports its
 				// own target index and model rather than the last one set up.
-				RK.CB(activeModel, new SK((hitObject, hitPoint) => this.onTargetHit(target.get_EB(), activeModel)));
+				RK.CB(activeModel, new SK((hitObject, hitPoint) => this.onTargetHit(target.EB, activeModel)));
 				return;
 			}
 			activeModel.KM(0f);
 			inactiveModel.LM(0f);
 			inactiveModel.IM<MeshCollider>();
-			RK.CB(inactiveModel, new SK((hitObject, hitPoint) => this.onInactiveTargetHit(target.get_EB(), inactiveModel)));
+			RK.CB(inactiveModel, new SK((hitObject, hitPoint) => this.onInactiveTargetHit(target.EB, inactiveModel)));
 		}
 
 		private void CreateControls()

@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public OLC BC
 		{
-			get { return fixtures.LB.get_DB(); }
+			get { return fixtures.LB.DB; }
 		}
 
 		public void IC(Action a)
@@ -190,8 +190,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			// Both sides' results are stored before the other fixtures are simulated, so every
 			// match in the round is settled before checking for another round.
-			get_FC().CB.get_VB().PB(a.get_FB());
-			get_FC().DB.get_VB().PB(a.get_GB());
+			get_FC().CB.VB.PB(a.FB);
+			get_FC().DB.VB.PB(a.GB);
 			SimulateOtherFixtures();
 		
 			// Advance to the next round only while fixtures remain; after the last one the
@@ -239,11 +239,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 				// match.
 				if (allTeam != get_FC())
 				{
-					IQB teamOrNull1 = JQB.KD(allTeam.CB.get_PB());
-					IQB teamOrNull2 = JQB.KD(allTeam.DB.get_PB());
+					IQB teamOrNull1 = JQB.KD(allTeam.CB.PB);
+					IQB teamOrNull2 = JQB.KD(allTeam.DB.PB);
 					TJD tjd = nzc.CB(gamesPerMatch, pointsPerGame, new EAD(new SFD(teamOrNull1), teamOrNull1.UC), new EAD(new SFD(teamOrNull2), teamOrNull2.UC));
-					allTeam.CB.get_VB().PB(tjd.get_FB());
-					allTeam.DB.get_VB().PB(tjd.get_GB());
+					allTeam.CB.VB.PB(tjd.FB);
+					allTeam.DB.VB.PB(tjd.GB);
 				}
 			}
 		}

@@ -122,8 +122,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             get_RB().JB(state.BB[1]);
             get_QB().JB(state.BB[2]);
             get_PB().JB(state.BB[3]);
-            showUnlitOnReset = state.BB[3].get_DB();
-            if (state.BB[3].get_EB())
+            showUnlitOnReset = state.BB[3].DB;
+            if (state.BB[3].EB)
             {
                 baseLit.KM(0f);
                 baseUnlit.KM(0f);

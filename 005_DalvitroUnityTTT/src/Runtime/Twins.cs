@@ -6,3 +6,4 @@ global using OG = Dalvitro.Unity.TTT.Runtime.WG;
 global using MG = Dalvitro.Unity.TTT.Runtime.UG;
 global using EG = Dalvitro.Unity.TTT.Runtime.UG;
 global using LAB = Dalvitro.Unity.TTT.Runtime.CardLevel;
+global using MD = Dalvitro.Unity.TTT.Runtime.OD;

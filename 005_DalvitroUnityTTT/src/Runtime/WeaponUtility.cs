@@ -167,7 +167,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
         [System.Runtime.CompilerServices.SpecialName]
         public ushort get_QB () {
-            return JPB.VB.get_XB();
+            return JPB.VB.XB;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -394,7 +394,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // Each space in the secondary text is doubled, so "a b" becomes "a  b".
             set_ZB(secondary.RC.Replace(" ", "  "));
             set_WB(secondary.QC);
-            set_AC(JPB.VB.get_UB());
+            set_AC(JPB.VB.UB);
             // Every star array holds exactly four entries, one per position from 1 to 4.
             YH[] secondaryA = new YH[4];
             secondaryA[0] = StarFor(1, secondary.XC);

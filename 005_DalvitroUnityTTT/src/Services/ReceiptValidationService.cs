@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Services
 
     public void Start()
     {
-      Debug.Log("***************** ReceiptValidationService.Start");
+      UnityEngine.Debug.Log("***************** ReceiptValidationService.Start");
       // Must be started before purchases occur, or they won't flag the player as a spender.
       Context.Eventing.SubscribeToEvent<ProductPurchasedEvent>(e => { Profile.HasSpent = true; });
     }

@@ -137,10 +137,10 @@ namespace A
 
         protected override void FK()
         {
-            prestigeIcons = new TM(OC.BB, PC.HB.get_BB(), null).RB();
+            prestigeIcons = new TM(OC.BB, PC.HB.BB, null).RB();
             root = new KI("BatSkinSelector", null, null, null, null, TI + 1f);
             panel = FDF.RB(root, (float)VG.BB(VG.BB(300f)), false, 25, 17, 0f, new QG((float)NG.BB(NG.BB(32f)), -WNF.NB), "Vertical Red Black Panel");
-            FDF.IB(panel, texts.JB.get_LB(), 2f, UG.CB(new UG(100f, 26f)), XQ.AO.WN.XC, null, "FancyTitle");
+            FDF.IB(panel, texts.JB.LB, 2f, UG.CB(new UG(100f, 26f)), XQ.AO.WN.XC, null, "FancyTitle");
             FDF.GB(panel, panel.MR, new Action(QC.BF), null, null, 2f, UG.CB(new UG(843f, -34f)), "CloseButton").HS = 1.2f;
             CreateTicker();
             CreateSkinButtons();
@@ -166,7 +166,7 @@ namespace A
         private void CreateSkinButtons()
         {
             var num = 0;
-            skinIcons = new TM(OC.CB, PC.HB.get_BB(), null).RB();
+            skinIcons = new TM(OC.CB, PC.HB.BB, null).RB();
             skinButtons = new List<IOE>();
             // Fixed 6 rows by 7 columns, so the model must hold at least 42 skins or skins[num]
             // goes out of range. Cells are 82 apart, so row 2, column 3 sits at (295 + 3*82, 26 +
@@ -185,7 +185,7 @@ namespace A
             tickerGroup = new KI("TickerGroup", null, null, root, null, 12f);
             prestigeButton = FDF.JB(tickerGroup, ONE.get_GB(), prestigeIcons.VB, UG.CB(new UG(-2f, 0f)), null, "Prestige", 2f, null, 1f);
             JI.JB(prestigeButton, ShowPrestigeExplained);
-            FDF.OB(tickerGroup, JK.BB(texts.HB.get_LB(), new object[] { model.get_IB() }), UG.CB(new UG(425f, 24f)), XQ.AO.DD, 2, TextAnchor.UpperCenter, null, 29f, Color.white, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.OB(tickerGroup, JK.BB(texts.HB.LB, new object[] { model.get_IB() }), UG.CB(new UG(425f, 24f)), XQ.AO.DD, 2, TextAnchor.UpperCenter, null, 29f, Color.white, 1f, null, null, default(CCText.BoundingMode), "Text");
             // Places the ticker at WNF.NB, the same height HideTicker uses; ShowTicker raises it
             // by a scaled 70 from there.
             tickerGroup.AM = WNF.NB;

@@ -56,8 +56,8 @@ namespace A
             // The panel starts 500 units off its resting height and DK tweens it in to a scaled
             // 154.
             panel = FDF.BB(root, 18, 9, MG.CB(new MG(159f, -500f)), 0f, "Black Panel");
-            FDF.AB(panel, texts.DB.get_LB(), UG.CB(new UG(322f, 30f)), XQ.AO.PB(0.5f, null), 2, TextAnchor.UpperCenter, null, 15f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
-            FDF.OB(panel, texts.AB.get_LB(), texts.AB.PB(321, 103), XQ.AO.MC, 2, TextAnchor.UpperCenter, null, 17f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.AB(panel, texts.DB.LB, UG.CB(new UG(322f, 30f)), XQ.AO.PB(0.5f, null), 2, TextAnchor.UpperCenter, null, 15f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.OB(panel, texts.AB.LB, texts.AB.PB(321, 103), XQ.AO.MC, 2, TextAnchor.UpperCenter, null, 17f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
             FDF.GB(panel, panel.MR, new Action(QC.BF), null, null, 2f, UG.CB(new UG(593f, -23f)), "CloseButton");
             var layout = OQC.KT(panel);
             layout.QL = new global::UnityEngine.Vector3((float)VG.BB(VG.BB(137f)), (float)WG.BB(WG.BB(92f)), 2f);
@@ -68,7 +68,7 @@ namespace A
         private void CreateFooter()
         {
             var footer = new KI("FooterHolder", null, reputation.GB, panel, null, 0f);
-            FDF.OB(footer, reputation.HB.get_LB(), reputation.HB.PB(0, 0), ((WD<XD>)reputation.FB()).RB(), 2, TextAnchor.UpperCenter, null, 20f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
+            FDF.OB(footer, reputation.HB.LB, reputation.HB.PB(0, 0), ((WD<XD>)reputation.FB()).RB(), 2, TextAnchor.UpperCenter, null, 20f, null, 1f, null, null, default(CCText.BoundingMode), "Text");
             // When get_IB is true the footer ends after the first text, and the score line below
             // is left out.
             if (reputation.IB)

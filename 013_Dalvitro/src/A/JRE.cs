@@ -35,7 +35,7 @@ namespace A
 		{
 			get
 			{
-				return AB.JB;
+				return AB.get_JB();
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace A
 		{
 			get
 			{
-				return LB.HE;
+				return LB.get_HE();
 			}
 		}
 

@@ -33,7 +33,7 @@ namespace A
 		{
 			get
 			{
-				return AB.JB;
+				return AB.get_JB();
 			}
 		}
 

@@ -201,13 +201,13 @@ namespace A
 		/// </summary>
 		public void GotoBadAuthState(string error)
 		{
-			cnState.RE = error;
+			cnState.set_RE(error);
 			ChangeToState(cnState);
 		}
 
 		public void GotoErrorState(string error)
 		{
-			eState.TE = error;
+			eState.set_TE(error);
 			ChangeToState(eState);
 		}
 
@@ -227,8 +227,8 @@ namespace A
 		/// </summary>
 		public void GotoInitializeMatchResourcesState(VCD matchData, string sTakeoverText)
 		{
-			InitializeResources.UE = matchData;
-			InitializeResources.RE = sTakeoverText;
+			InitializeResources.set_UE(matchData);
+			InitializeResources.set_RE(sTakeoverText);
 			ChangeToState(InitializeResources);
 		}
 
@@ -290,8 +290,8 @@ namespace A
 
 		public void GotoUseActivatableCardWithChallengeState(bool first, bool second)
 		{
-			useActivatableCardWithChallengeState.CE = first;
-			useActivatableCardWithChallengeState.DE = second;
+			useActivatableCardWithChallengeState.set_CE(first);
+			useActivatableCardWithChallengeState.set_DE(second);
 			ChangeToState(useActivatableCardWithChallengeState);
 		}
 

@@ -409,13 +409,13 @@ namespace A
         /// </summary>
         public void OC(string a)
         {
-            this.YB.RE = a;
+            this.YB.set_RE(a);
             this.NC(this.YB);
         }
 
         public void PC(string a)
         {
-            this.BC.TE = a;
+            this.BC.set_TE(a);
             this.NC(this.BC);
         }
 
@@ -434,8 +434,8 @@ namespace A
         /// </summary>
         public void SC(VCD a, string b)
         {
-            this.DC.UE = a;
-            this.DC.RE = b;
+            this.DC.set_UE(a);
+            this.DC.set_RE(b);
             this.NC(this.DC);
         }
 
@@ -500,8 +500,8 @@ namespace A
 
         public void BD(bool a, bool b)
         {
-            this.KC.CE = a;
-            this.KC.DE = b;
+            this.KC.set_CE(a);
+            this.KC.set_DE(b);
             this.NC(this.KC);
         }
 

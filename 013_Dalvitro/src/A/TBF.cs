@@ -38,8 +38,8 @@ namespace A
             this.mediumFont = XQ.AO.JB(25, 0.3f, Color.black).RB();
             this.smallFont = XQ.AO.JB(20, 0.3f, Color.black).RB();
             this.set_LB(new List<TBF.SBF>());
-            this.title = a.AB.get_LB();
-            this.set_MB(a.BB.get_LB());
+            this.title = a.AB.LB;
+            this.set_MB(a.BB.LB);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace A
       screen = new KI("MultiplayerMenu",null,null,null,null,1.0F);
       backButton = ZCF.JB(screen,QC.JE);
       pingDisplay = new WEF(RB,screen,GetPing,new QG(WNF.OB-VG.BB(VG.BB(155F)),-WG.BB(WG.BB(15F))),new QG(WNF.OB-VG.BB(VG.BB(155F)),WG.BB(WG.BB(61F))),0.0F);
-      voiceChat = OD.DB<OZ>().TempWidgets.CreateVoiceChat(screen,((AAB)QC.HE).SB);
+      voiceChat = OD.DB<OZ>().TempWidgets.CreateVoiceChat(screen,((AAB)QC.get_HE()).SB);
       voiceChat.VL = QG.LB(new QG(WNF.OB-VG.BB(VG.BB(278F)),-WG.BB(WG.BB(52F))));
     }
     public void BL(System.Action cb,System.Action onCancel) {
@@ -108,7 +108,7 @@ namespace A
       EAB eff = widgets.CreateVersusConfigGuest(selectedEvent,con,opp);
       SwapPanel(eff);
     }
-    private float GetPing() => ((AAB)QC.HE).OB.DC;
+    private float GetPing() => ((AAB)QC.get_HE()).OB.DC;
     public void JL() {
       ZI();
       DDD.MP = new CCB();
@@ -144,7 +144,7 @@ namespace A
       ID<VAE>(OnGameEvent);
       connection.QC<PJE>(OnReadyPacket,GD);
     }
-    public void PE() { stateMachine.KB.CB(); }
+    public void PE() { stateMachine.get_KB().CB(); }
     public void IE() {
       LHB.EB("Event Select");
       connection.HC(15000);
@@ -159,12 +159,12 @@ namespace A
       // SendSelection is passed to the connection here and removed through RC in WC, so a
       // selection is only sent while this controller is active.
       connection.XC(SendSelection);
-      stateMachine.KB.JB(data,isHost);
+      stateMachine.get_KB().JB(data,isHost);
     }
     public void TE(YX data) {
       LHB.BB();
       connection.XC(SendSelection);
-      stateMachine.KB.IB(data,isHost);
+      stateMachine.get_KB().IB(data,isHost);
     }
     public void KE() {
       LHB.BB();
@@ -188,12 +188,12 @@ namespace A
         stateMachine.NB();
       }
     }
-    private void OnGameEvent(VAE e) => stateMachine.KB.FB();
+    private void OnGameEvent(VAE e) => stateMachine.get_KB().FB();
     private void OnReadyPacket(PJE p) {
       // Unsubscribes before advancing, so a repeated ready packet cannot push the state machine
       // twice.
       connection.WC<PJE>(OnReadyPacket);
-      stateMachine.KB.GB();
+      stateMachine.get_KB().GB();
     }
   }
   

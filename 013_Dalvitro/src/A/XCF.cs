@@ -93,7 +93,7 @@ namespace A
       minisPanel.XO(0.4f, 0.4f, null);
       leftBat.Show();
       rightBat.Show();
-      var format = texts.EB.get_LB();
+      var format = texts.EB.LB;
       SLD.DB(JK.BB(format, new object[] { configuration.UB }));
       opponentNotice.SJ();
       ES.MB.GD().WB(0);
@@ -132,14 +132,14 @@ namespace A
       );
       FDF.IB(
         panel,
-        texts.GB.get_LB(),
+        texts.GB.LB,
         2,
         UG.CB(new UG(80, 0)),
         XQ.AO.WN.UC,
         null,
         "FancyTitle"
       );
-      var format = texts.EB.get_LB();
+      var format = texts.EB.LB;
       opponentNotice = new VCB(
         RB,
         JK.BB(format, new object[] { configuration.UB }),
@@ -147,8 +147,8 @@ namespace A
       );
       // All four materials are made before the rest of the screen, since every create step below
       // draws with them.
-      uiMaterial = new TM(XQ.BP.AB, APE<OBF>.PC.HB.get_PB(), null).RB();
-      starMaterial = new TM(XQ.BP.BB, APE<OBF>.PC.HB.get_PB(), null).RB();
+      uiMaterial = new TM(XQ.BP.AB, APE<OBF>.PC.HB.PB, null).RB();
+      starMaterial = new TM(XQ.BP.BB, APE<OBF>.PC.HB.PB, null).RB();
       arenaMaterial = new TM(XQ.BP.LB, APE<OBF>.PC.PB(null), null).RB();
       pictureMaterial = new TM(XQ.BP.BB, XQ.WQ.FP.YD, null).RB();
       // Order matters: the arena slider and bat stats need the panel and materials first, and the
@@ -205,7 +205,7 @@ namespace A
       );
       FDF.IB(
         minisPanel,
-        texts.DB.get_LB(),
+        texts.DB.LB,
         2,
         UG.CB(new UG(105, 50)),
         XQ.AO.WN.KD,
@@ -323,7 +323,7 @@ namespace A
       );
       firstRatingLabel = FDF.OB(
         panel,
-        texts.BB.get_LB(),
+        texts.BB.LB,
         UG.CB(new UG(360, 316)),
         XQ.AO.FB(34),
         2,
@@ -339,7 +339,7 @@ namespace A
       );
       secondRatingLabel = FDF.OB(
         panel,
-        texts.AB.get_LB(),
+        texts.AB.LB,
         UG.CB(new UG(349, 358)),
         XQ.AO.FB(34),
         2,
@@ -389,7 +389,7 @@ namespace A
       );
       FDF.OB(
         bestOfContainer,
-        texts.CB.get_LB(),
+        texts.CB.LB,
         UG.CB(new UG(-62, 16)),
         XQ.AO.FB(34),
         2,

@@ -56,7 +56,7 @@ namespace A {
       // ZI runs before anything slides out. The action runs only when the card finishes moving, at
       // 0.4s.
       ZI();
-      matchMakingCard.LAB.EB();
+      matchMakingCard.get_LAB().EB();
       Animate(leftText, -WNF.OB, 0f);
       Animate(matchMakingCard, WNF.OB * 2, 0f, action);
       // "vs" drops to -WNF.NB, which is below the screen, over 0.3s, so it is gone before the
@@ -131,7 +131,7 @@ namespace A {
       // Cards start off-screen, at -WNF.OB for the left text and WNF.OB * 2 for the card, and
       // slide toward the centre. The negative delay on leftText starts it at once.
       globalControls.NB(QC.EE);
-      matchMakingCard.LAB.DB();
+      matchMakingCard.get_LAB().DB();
       leftText.TN.GB();
       Animate(leftText, center.BB - (float)VG.BB(VG.BB(152f)), -5f);
       Animate(matchMakingCard, center.BB + (float)VG.BB(VG.BB(220f)), 5f);

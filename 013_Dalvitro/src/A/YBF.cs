@@ -74,12 +74,12 @@ namespace A
 		{
 			get
 			{
-				return model.VB;
+				return model.get_VB();
 			}
 			set
 			{
-				model.VB = value;
-				prestigeLabel.PR = model.WB;
+				model.set_VB(value);
+				prestigeLabel.PR = model.get_WB();
 			}
 		}
 
@@ -91,12 +91,12 @@ namespace A
 		{
 			get
 			{
-				return model.XB;
+				return model.get_XB();
 			}
 			set
 			{
-				model.XB = value;
-				reputationLabel.PR = model.YB;
+				model.set_XB(value);
+				reputationLabel.PR = model.get_YB();
 			}
 		}
 
@@ -255,11 +255,11 @@ namespace A
 				nameLabel.PR = name;
 				return;
 			}
-			model.SB = name;
-			nameLabel.OR = model.TB;
+			model.set_SB(name);
+			nameLabel.OR = model.get_TB();
 			nameLabel.PR = name;
 			// The button size is refreshed from the model after the name is stored in it.
-			nameButton.YL = new Vector3(model.UB, (float)WG.BB(WG.BB(67f)));
+			nameButton.YL = new Vector3(model.get_UB(), (float)WG.BB(WG.BB(67f)));
 			if (color.HasValue)
 			{
 				nameLabel.NR = color.Value;
@@ -288,10 +288,10 @@ namespace A
 
 		private void CreateAvatar()
 		{
-			figure = KMD.LR(model.PB, model.RB, "Kuto for " + base.TL);
-			portrait = QMD.HB(model.BC);
+			figure = KMD.LR(model.get_PB(), model.get_RB(), "Kuto for " + base.TL);
+			portrait = QMD.HB(model.get_BC());
 			// Mode AZB.DB selects OMD.MB; every other mode uses OMD.NB.
-			avatar = ((model.OB == AZB.DB) ? OMD.MB(figure, portrait) : OMD.NB(figure, portrait));
+			avatar = ((model.get_OB() == AZB.DB) ? OMD.MB(figure, portrait) : OMD.NB(figure, portrait));
 		}
 
 		private void CreateLevelTexts(out XD style)
@@ -304,19 +304,19 @@ namespace A
 
 		private void CreateNameField()
 		{
-			nameLabel = FDF.AB(this, model.SB, UG.CB(new UG(14f, -272f)), model.TB, 4, TextAnchor.UpperCenter, null, 11f, null, 1f, null, null, default(BoundingMode), "PlayerName");
-			nameButton = FDF.FB(this, OnNameClicked, UG.CB(new UG(13f, -228f)), new YK(model.UB, (float)WG.BB(WG.BB(70f))), null, 2f, "PlayerName ClickableButton");
+			nameLabel = FDF.AB(this, model.get_SB(), UG.CB(new UG(14f, -272f)), model.get_TB(), 4, TextAnchor.UpperCenter, null, 11f, null, 1f, null, null, default(BoundingMode), "PlayerName");
+			nameButton = FDF.FB(this, OnNameClicked, UG.CB(new UG(13f, -228f)), new YK(model.get_UB(), (float)WG.BB(WG.BB(70f))), null, 2f, "PlayerName ClickableButton");
 		}
 
 		private void CreatePrestigeField(XD style)
 		{
-			prestigeLabel = FDF.AB(this, model.WB, UG.CB(new UG(-76f, 222f)), style, 2, TextAnchor.MiddleCenter, TextAlignment.Center, 5f, null, 1f, null, null, default(BoundingMode), "PrestigePoints");
+			prestigeLabel = FDF.AB(this, model.get_WB(), UG.CB(new UG(-76f, 222f)), style, 2, TextAnchor.MiddleCenter, TextAlignment.Center, 5f, null, 1f, null, null, default(BoundingMode), "PrestigePoints");
 			prestigeButton = FDF.FB(this, OnPrestigeClicked, UG.CB(new UG(-77f, 187f)), EI.CB(new EI(107f, 94f)), null, 2f, "PrestigeClickableButton");
 		}
 
 		private void CreateReputationField(XD style)
 		{
-			reputationLabel = FDF.AB(this, model.YB, UG.CB(new UG(101f, 222f)), style, 2, TextAnchor.MiddleCenter, TextAlignment.Center, 5f, null, 1f, null, null, default(BoundingMode), "ReputationPoints");
+			reputationLabel = FDF.AB(this, model.get_YB(), UG.CB(new UG(101f, 222f)), style, 2, TextAnchor.MiddleCenter, TextAlignment.Center, 5f, null, 1f, null, null, default(BoundingMode), "ReputationPoints");
 			reputationButton = FDF.FB(this, OnReputationClicked, UG.CB(new UG(100f, 187f)), EI.CB(new EI(107f, 94f)), null, 2f, "ReputationClickableButton");
 		}
 

@@ -15,17 +15,6 @@ namespace A
 }
 namespace A
 {
-	internal class AssemblyInfoAttribute : System.Attribute
-	{
-		/// <summary>
-		/// The argument is taken and ignored; the attribute stores nothing.
-		/// </summary>
-		public AssemblyInfoAttribute(string str)
-		{}
-	}
-}
-namespace A
-{
 	public sealed class MultiplayerMatchResultsSplashTranslations : DZE
 	{
 		public MultiplayerMatchResultsSplashTranslations()
@@ -905,7 +894,7 @@ namespace A
 }
 namespace Dalvitro.Unity.TTT.UI.en
 {
-	public class Translations : A.BEF
+	public partial class Translations : A.BEF
 	{
 		/// <summary>
 		/// Multiplayer is built once here and kept for the life of this object, while every other

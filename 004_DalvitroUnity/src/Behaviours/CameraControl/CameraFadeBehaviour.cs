@@ -1,5 +1,5 @@
 using System.Reflection;
-using UnityAssets;
+using static Dalvitro.Unity.UnityAssets;
 using UnityEngine;
 
 namespace Dalvitro.Unity.Behaviours.CameraControl

@@ -29,6 +29,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static float FB(float n) { return n.Floor(); }
 
+        public static float GB(float normal) { return normal.InvertNormal(); }
+
+        public static float HB(float f, float min, float max) { return f.Norm(min, max); }
+
         public static float IB(float f, float p) { return f.Pow(p); }
 
         public static int IB(int f, int p) { return f.Pow(p); }

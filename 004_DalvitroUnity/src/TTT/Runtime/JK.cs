@@ -17,9 +17,19 @@ namespace Dalvitro.Unity.TTT.Runtime
             return s.IsNullOrEmpty();
         }
 
-        public static string HB(string s, char beginning)
+        public static string GB(string s, char beginning)
         {
             return s.MustNotBeginWith(beginning);
+        }
+
+        public static string HB(string s, char ending)
+        {
+            return s.MustNotEndWith(ending);
+        }
+
+        public static string JB(string s, string value)
+        {
+            return s.SubstringFromLast(value);
         }
     }
 }

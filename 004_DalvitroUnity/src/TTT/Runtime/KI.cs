@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             LL = new GameObject(name);
             QG at = position ?? QG.HB;
             UM = size ?? new YK(0f, 0f);
-            PL = layer ?? Runtime.BM.FB;
+            PL = layer ?? TTT.Runtime.BM.FB;
             UL = parent;
             QL = new Vector3(at.BB, at.CB, zOrder);
         }

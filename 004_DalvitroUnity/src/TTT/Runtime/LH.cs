@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             maxWidth = r;
             LL = new GameObject();
             TL = a;
-            PL = m ?? BM.FB;
+            PL = m ?? TTT.Runtime.BM.FB;
             UL = l;
             QL = QG.LB(b);
             positioner = LL.AddComponent<MH>();

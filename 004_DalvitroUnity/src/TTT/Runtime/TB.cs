@@ -1,4 +1,3 @@
-using Dalvitro.Unity.Runtime;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime

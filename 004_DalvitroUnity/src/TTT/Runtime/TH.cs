@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // With no origin given, QG.HB is used.
             origin = requested.HasValue ? requested.GetValueOrDefault() : QG.HB;
             UM = a;
-            PL = b ?? BM.FB;
+            PL = b ?? TTT.Runtime.BM.FB;
             UL = m;
             QL = new Vector3(origin.BB, origin.CB, l);
             YL = new Vector3(a.DB, a.CB);

@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             LL = ((PD)position.BB()).LL;
 			QG dims = dimensions ?? QG.HB;
             TL = id;
-            PL = worldSpace ?? BM.FB;
+            PL = worldSpace ?? TTT.Runtime.BM.FB;
             UL = above;
             QL = new Vector3(dims.BB, dims.CB, zCoord);
             YL = new Vector3((float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)));

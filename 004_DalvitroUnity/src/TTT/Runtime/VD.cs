@@ -54,12 +54,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             TL = id;
-            PL = worldSpace ?? BM.FB;
+            PL = worldSpace ?? TTT.Runtime.BM.FB;
             UL = above;
 
             // Only these two world spaces get the flipped rotation and font scale; other spaces
             // keep the defaults.
-            if (WJ.CB(PL, BM.FB) || WJ.CB(PL, BM.GB))
+            if (WJ.CB(PL, TTT.Runtime.BM.FB) || WJ.CB(PL, TTT.Runtime.BM.GB))
             {
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 // Releases the old font before taking the new one, so each label holds exactly one
                 // font reference.
-                PM.AB<XD>((WD<XD>)this.font);
+                TTT.Runtime.PM.AB<XD>((WD<XD>)this.font);
                 this.font = value.RB();
                 // Rebuilds the whole text component because CCText takes the font and material at
                 // setup.
@@ -262,7 +262,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // remains on the renderer.
             textMesh.renderer.material = font.VB;
 
-            if (WJ.CB(PL, BM.FB) || WJ.CB(PL, BM.GB))
+            if (WJ.CB(PL, TTT.Runtime.BM.FB) || WJ.CB(PL, TTT.Runtime.BM.GB))
             {
                 YL = font.UB;
             }

@@ -87,7 +87,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <inheritdoc />
-        public abstract Material VB { get; }
+        public abstract UnityEngine.Material VB { get; }
 
         protected abstract void XB();
 

@@ -1,8 +1,6 @@
 using Dalvitro.Unity.Extensions;
-using Dalvitro.Unity.Extensions.Deprecated;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Core.Units;
 
 namespace Dalvitro.Unity.Ui.Orthographic
 {
@@ -234,7 +232,7 @@ namespace Dalvitro.Unity.Ui.Orthographic
 
 		public Sprite Sprite
 		{
-			get { return new Sprite(spritePosition.x, spritePosition.y, spriteSize.Width, spriteSize.Height); }
+			get { return new Sprite(spritePosition.x, spritePosition.y, spriteSize.Width, spriteSize.Height, false); }
 			set
 			{
 				spritePosition = value.Location;

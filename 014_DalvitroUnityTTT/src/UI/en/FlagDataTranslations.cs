@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 	/// wording lives in the text table and this class only maps interface members to keys. Every
 	/// getter builds a new LocalText on each read.
 	/// </summary>
-	public class FlagDataTranslations : Translations.Screens.Widget.IFlagDataTranslations
+	public class FlagDataTranslations : UI.Translations.Screens.Widget.IFlagDataTranslations
 	{
 		/// <summary>
 		/// TableTennis, UnitedNationsOfMiletix and Pirate are flag entries that are not countries,

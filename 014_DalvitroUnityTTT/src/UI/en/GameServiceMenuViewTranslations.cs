@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 	/// <summary>
 	/// English texts for the signed-in game service menu.
 	/// </summary>
-	public class GameServiceMenuViewTranslations : Translations.Screens.Widget.IGameServiceMenuViewTranslations
+	public class GameServiceMenuViewTranslations : UI.Translations.Screens.Widget.IGameServiceMenuViewTranslations
 	{
 		public LocalText Achievements { get { return new LocalText (Text.GameServiceMenuView_Achievements); } }
 

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 	/// <summary>
 	/// English texts for the sign-in and online service screens.
 	/// </summary>
-	public class GameServiceTranslations : Translations.Screens.Widget.IGameServiceTranslations
+	public class GameServiceTranslations : UI.Translations.Screens.Widget.IGameServiceTranslations
 	{
 		public LocalText AreYouSignedInToGameCenter { get { return new LocalText (Text.GameService_AreYouSignedInToGameCenter); } }
 

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 	/// <summary>
 	/// English texts for multiplayer table timing messages.
 	/// </summary>
-	public class GlassTableTranslations : Translations.Screens.Multiplayer.IGlassTableTranslations
+	public class GlassTableTranslations : UI.Translations.Screens.Multiplayer.IGlassTableTranslations
 	{
 		public LocalText ExtraTime { get { return new LocalText (Text.GlassTable_ExtraTime); } }
 

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 	/// <summary>
 	/// English texts for group stage exits and championship point in a group based knockout event.
 	/// </summary>
-	public class GroupBasedKnockoutEventTranslations : Translations.Screens.Widget.IGroupBasedKnockoutEventTranslations
+	public class GroupBasedKnockoutEventTranslations : UI.Translations.Screens.Widget.IGroupBasedKnockoutEventTranslations
 	{
 		public LocalText ChampionshipPoint { get { return new LocalText (Text.GroupBasedKnockoutEvent_ChampionshipPoint); } }
 

@@ -5,8 +5,8 @@ using Dalvitro.Unity.TTT.UI.Translations.Screens.Widget;
 namespace Dalvitro.Unity.TTT.UI.en
 {
 	/// <summary>
-	/// Banner texts. Where a referenceSize or subtitleFontSize is passed, this class fixes the
-	/// English sizing; banners that omit them use LocalText's defaults.
+	/// Banner texts. Where a y or fontSize is passed, this class fixes the English placement and
+	/// sizing; banners that omit them use the view's defaults.
 	/// </summary>
 	public class MatchStatusTranslations : IMatchStatusTranslations
 	{
@@ -14,13 +14,13 @@ namespace Dalvitro.Unity.TTT.UI.en
 
 		public LocalText Go
 		{
-			// The largest reference size in this class, 260, for the one-word start banner.
-			get { return new LocalText(Text.MatchStatus_Go, referenceSize: 260); }
+			// The largest y in this class, 260, for the one-word start banner.
+			get { return new LocalText(Text.MatchStatus_Go, y: 260); }
 		}
 
 		public LocalText LetSubtitle
 		{
-			get { return new LocalText(Text.MatchStatus_LetSubtitle, referenceSize: 85); }
+			get { return new LocalText(Text.MatchStatus_LetSubtitle, y: 85); }
 		}
 
 		public LocalText LetTitle
@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 
 		public LocalText SuddenDeathSubtitle
 		{
-			get { return new LocalText(Text.MatchStatus_SuddenDeathSubtitle, referenceSize: 95); }
+			get { return new LocalText(Text.MatchStatus_SuddenDeathSubtitle, y: 95); }
 		}
 
 		public LocalText SuddenDeathTitle
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 
 		public LocalText TieBreakSubtitle
 		{
-			get { return new LocalText(Text.MatchStatus_TieBreakSubtitle, referenceSize: 95); }
+			get { return new LocalText(Text.MatchStatus_TieBreakSubtitle, y: 95); }
 		}
 
 		public LocalText TieBreakTitle
@@ -49,24 +49,24 @@ namespace Dalvitro.Unity.TTT.UI.en
 		}
 
 		/// <summary>
-		/// Shares the get_ready_EM key with YourServeSubtitle but uses referenceSize 85 rather than
-		/// 75, so the two banners can size differently.
+		/// Shares the get_ready_EM key with YourServeSubtitle but uses y 85 rather than 75, so the
+		/// two banners can sit differently.
 		/// </summary>
 		public LocalText YouReceiveSubtitle
 		{
-			get { return new LocalText(Text.get_ready_EM, subtitleFontSize: 38, referenceSize: 85); }
+			get { return new LocalText(Text.get_ready_EM, fontSize: 38, y: 85); }
 		}
 
 		public LocalText YouReceiveTitle
 		{
-			// This title uses referenceSize 32, while the other titles here pass no size.
-			get { return new LocalText(Text.MatchStatus_YouReceiveTitle, referenceSize: 32); }
+			// This title uses y 32, while the other titles here pass no position.
+			get { return new LocalText(Text.MatchStatus_YouReceiveTitle, y: 32); }
 		}
 
 		public LocalText YourServeSubtitle
 		{
-			// Same key and subtitle font size (38) as YouReceiveSubtitle, with referenceSize 75.
-			get { return new LocalText(Text.get_ready_EM, subtitleFontSize: 38, referenceSize: 75); }
+			// Same key and font size (38) as YouReceiveSubtitle, with y 75.
+			get { return new LocalText(Text.get_ready_EM, fontSize: 38, y: 75); }
 		}
 
 		public LocalText YourServeTitle

@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.UI.en
         /// </summary>
         public LocalText FooterAll
         {
-            get { return new LocalText(Text.ReputationExplained_FooterAll, size: 58); }
+            get { return new LocalText(Text.ReputationExplained_FooterAll, fontSize: 58); }
         }
 
         public LocalText FooterText

@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.UI.en
 		public IHowToPlayTranslations HowToPlay => new HowToPlayTranslations();
 		public IInGameNotifications InGameNotifications => new InGameNotificationsTranslations();
 		public IKnockoutEventTranslations KnockoutEvent => new KnockoutEventTranslations();
-		public string Lang => "en";
+		string ITranslations.Lang => "en";
 		public ILeagueWonAfterLosingLastMatchAnimatorTranslations LeagueWonAfterLosingLastMatchAnimator => new LeagueWonAfterLosingLastMatchAnimatorTranslations();
 		ILessonsTranslations ITranslations.Lessons => new LessonsTranslations();
 		public IMainMenuViewTranslations MainMenuView => new MainMenuViewTranslations();

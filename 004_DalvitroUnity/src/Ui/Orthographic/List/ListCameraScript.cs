@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 		[Obfuscation(Feature = "renaming")]
 		public void Awake()
 		{
-			clearTexture = ProceduralAssets.Textures.CreateSingleColour(Color.clear);
+			clearTexture = TTT.ProceduralAssets.Textures.CreateSingleColour(Color.clear);
 		}
 
 		[Obfuscation(Feature = "renaming")]

@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
         /// </summary>
         private IEnumerator Display(Action oc)
         {
-            Debug.Log("NameEntryScreen.Display: getting keyboard.");
+            UnityEngine.Debug.Log("NameEntryScreen.Display: getting keyboard.");
             keyboard = SL.Get<IKeyboard>();
             // Handlers are attached before Initialise, so any value the keyboard reports during
             // setup still reaches the label.
@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             // The ping-pong fade hints that the label can be tapped; UpdateText stops it as soon
             // as the text differs from the stored name.
             playerLabel.FadeTo(0.4f, null, iTween.EaseType.linear, null, true, iTween.LoopType.pingPong, null, 0.5f);
-            Debug.Log("NameEntryScreen.Display: keyboard.show()");
+            UnityEngine.Debug.Log("NameEntryScreen.Display: keyboard.show()");
             keyboard.Show();
             Context.Input.Enable();
             oc();

@@ -1,6 +1,7 @@
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Animation = UnityEngine.Animation;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 {

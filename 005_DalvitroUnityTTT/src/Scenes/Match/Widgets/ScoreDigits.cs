@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             Rotation = new Vector3(90, 0, 0).ToQuaternion();
             margin = 10;   // margin between the digits
 
-            this.SetAlpha(alpha, applyToChildren:false);
+            this.SetAlpha(alpha, visitChildren:false);
         }
 
 

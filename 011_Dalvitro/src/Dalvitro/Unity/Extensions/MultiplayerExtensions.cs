@@ -14,12 +14,6 @@ namespace Dalvitro.Unity.Extensions
             return disposable;
         }
 
-        public static T DisposeWith<T>(this T disposable, ActionsToken token) where T : IDisposable
-        {
-            token.Add(disposable.Dispose);
-            return disposable;
-        }
-
         /// <summary>
         /// The view from the other end of the table: both coordinates change sign.
         /// </summary>

@@ -4,6 +4,8 @@ using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 
 namespace Dalvitro.Unity.TTT.UI.en.Multiplayer
 {
+    using Translations = Dalvitro.Unity.TTT.Translations;
+
     /// <summary>
     /// Yes and No come from the generic yes and no entries shared across the table. Only Body and
     /// Title belong to this dialog.

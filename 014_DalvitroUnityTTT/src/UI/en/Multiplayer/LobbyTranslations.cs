@@ -4,6 +4,8 @@ using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 
 namespace Dalvitro.Unity.TTT.UI.en.Multiplayer
 {
+    using Translations = Dalvitro.Unity.TTT.Translations;
+
     /// <summary>
     /// Lobby dialogs come mostly as Title and Body pairs. Every property here maps to its own
     /// Lobby_ entry except the three noted below.

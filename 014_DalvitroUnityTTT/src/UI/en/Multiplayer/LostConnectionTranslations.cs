@@ -4,6 +4,8 @@ using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 
 namespace Dalvitro.Unity.TTT.UI.en.Multiplayer
 {
+    using Translations = Dalvitro.Unity.TTT.Translations;
+
     /// <summary>
     /// Body and BodyLocal are kept apart so the local-only case can show its own message. BodyLocal
     /// is the same entry the game-service lost-connection screen uses.

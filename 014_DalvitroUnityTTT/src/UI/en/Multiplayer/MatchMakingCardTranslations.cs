@@ -1,6 +1,8 @@
 using Dalvitro.Unity.TTT.UI.Translations;
 namespace Dalvitro.Unity.TTT.UI.en.Multiplayer
 {
+    using Translations = Dalvitro.Unity.TTT.Translations;
+
     /// <summary>
     /// Searching shares Searching_EL with LobbyTranslations.StatusAutoMatch, so the wording changes
     /// in both places at once.

@@ -6,13 +6,13 @@ namespace Dalvitro.Unity.TTT.UI.en.Multiplayer
     /// English wording for the notice shown when the opponent leaves a match. Each getter returns a
     /// new LocalText on every read.
     /// </summary>
-    public class OpponentQuitTranslations : Translations.Screens.Multiplayer.IOpponentQuitTranslations
+    public class OpponentQuitTranslations : UI.Translations.Screens.Multiplayer.IOpponentQuitTranslations
     {
-        public Translations.LocalText Body { get { return new Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text.OpponentQuit_Body); } }
+        public UI.Translations.LocalText Body { get { return new UI.Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text.OpponentQuit_Body); } }
         /// <summary>
         /// Continue reuses the shared _continue entry rather than a screen-specific key.
         /// </summary>
-        public Translations.LocalText Continue { get { return new Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text._continue); } }
-        public Translations.LocalText Title { get { return new Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text.OpponentQuit_Title); } }
+        public UI.Translations.LocalText Continue { get { return new UI.Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text._continue); } }
+        public UI.Translations.LocalText Title { get { return new UI.Translations.LocalText(Dalvitro.Unity.TTT.Translations.Text.OpponentQuit_Title); } }
     }
 }

@@ -2,11 +2,13 @@ using Dalvitro.Unity.TTT.UI.Translations;
 
 namespace Dalvitro.Unity.TTT.UI.en.Multiplayer 
 {
+    using Translations = Dalvitro.Unity.TTT.Translations;
+
     /// <summary>
     /// English wording for the two-player match setup screen. Every property builds a fresh
     /// LocalText per access, so no instance is shared between callers.
     /// </summary>
-    public class VersusConfigTranslations : Translations.Screens.Multiplayer.IVersusConfigTranslations
+    public class VersusConfigTranslations : UI.Translations.Screens.Multiplayer.IVersusConfigTranslations
     {
         /// <summary>
         /// The paddle control and speed selectors use the shared control_CN and speed_CN entries,

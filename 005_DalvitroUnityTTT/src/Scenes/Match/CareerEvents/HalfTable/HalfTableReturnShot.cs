@@ -9,6 +9,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
     using Lanrimex.Unity.Core.Devices;
     using UnityEngine;
     using IDevice = Lanrimex.Unity.Core.Devices.IDevice;
+    using Device = Dalvitro.Unity.TTT.Devices.Device;
 
     /// <summary>
     /// Return shot for the half table: sets a target from swipe displacement, snaps it toward a

@@ -9,6 +9,6 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Skittles
         Easy=1,
         Medium=2,
         Hard=3,
-        VeryHard=4
+        SuperHard=4
     }
 }

@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
     /// </summary>
     public void RecordPlayerDefeats()
     {
-      SortPlayersInWinningOrderForcingHumanToTop().Skip(1).ForEach(p => p.Defeated());
+      SortPlayersInWinningOrderForcingHumanToTop().Skip(1).ForEach(p => p.Defeated(0));
     }
 
     public TournamentGroupGameState SaveGameState()

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Runtime {
   public sealed class AXE : YWE {
     public AXE(NUC i, TDF n) {
-      set_RB(n.FB.get_IB());
+      set_RB(n.FB.IB);
       set_SB(MG.CB(new MG(208f, 105f)));
       set_MB(new ZWE(i, n));
     }

@@ -31,17 +31,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			RD.HV( i );
 
-			if ( i.OB ) RD.HV( KD );
+			if ( i.get_OB() ) RD.HV( KD );
 
 			// A change that needs confirmation is applied only after the dialog agrees; any other
 			// change is committed at once.
-			if ( i.MB == EIB.DIB.MustConfirm )
+			if ( i.get_MB() == EIB.DIB.MustConfirm )
 				SJ( i );
 			else 
 			{
 				RD.EV();
 				KD = i;
-				QC.SB = KD.IB;
+				QC.SB = KD.get_IB();
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			// notYet records that the change was accepted, so the dialog's closing step knows to
 			// run GV.
-			var y = new VEB( i.NB, i.LB, i.GB, () => RD.CV( i ), () => RD.DV( i ), 
+			var y = new VEB( i.get_NB(), i.get_LB(), i.get_GB(), () => RD.CV( i ), () => RD.DV( i ), 
 				() => { notYet = true; KD = i; QC.SB = KD.IB; }, 
 				UJ,	
 				() => 

@@ -55,13 +55,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private TOD CreateButtonPair(HM material)
         {
-            TOD buttons = TOD.QX(new Action(this.OnSecondaryPressed), new Action(this.OnPrimaryPressed), this.strings.NB.get_IB(), this.strings.OB.get_IB(), new float?(FG.BB(FG.BB(660f))), null, null, new float?(GG.BB(GG.BB(50f))), this.root, 9f);
+            TOD buttons = TOD.QX(new Action(this.OnSecondaryPressed), new Action(this.OnPrimaryPressed), this.strings.NB.IB, this.strings.OB.IB, new float?(FG.BB(FG.BB(660f))), null, null, new float?(GG.BB(GG.BB(50f))), this.root, 9f);
             return buttons;
         }
 
         private TOD CreateSingleButton()
         {
-            TOD button = TOD.YX(new Action(this.OnPrimaryPressed), this.strings.OB.get_IB(), new float?(NG.BB(NG.BB(254f))), null, null, new float?(GG.BB(GG.BB(50f))), null, 4f);
+            TOD button = TOD.YX(new Action(this.OnPrimaryPressed), this.strings.OB.IB, new float?(NG.BB(NG.BB(254f))), null, null, new float?(GG.BB(GG.BB(50f))), null, 4f);
             return button;
         }
 

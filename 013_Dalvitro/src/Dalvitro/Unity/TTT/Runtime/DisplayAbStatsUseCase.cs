@@ -75,21 +75,21 @@ namespace Dalvitro.Unity.TTT.Runtime
         public override void HB(OSF skin)
         {
             IB.SC(skin);
-            if (skin.OB)
+            if (skin.get_OB())
             {
                 IB.SC(BB);
                 return;
             }
             // Skins in the EIB.DIB.AB state open a purchase dialog instead of being selected right
             // away.
-            if (skin.MB == EIB.DIB.AB)
+            if (skin.get_MB() == EIB.DIB.AB)
             {
                 ShowPurchase(skin);
                 return;
             }
             IB.PC();
             BB = skin;
-            settings.SB = BB.IB;
+            settings.SB = BB.get_IB();
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             var enter = false;
             // The enter flag is set only by the callback that makes the bought skin current, so RC
             // runs only after that callback.
-            var dialog = new VEB(skin.NB, skin.LB, skin.GB, () => IB.MC(skin), () => IB.OC(skin), () =>
+            var dialog = new VEB(skin.get_NB(), skin.get_LB(), skin.get_GB(), () => IB.MC(skin), () => IB.OC(skin), () =>
             {
                 enter = true;
                 BB = skin;

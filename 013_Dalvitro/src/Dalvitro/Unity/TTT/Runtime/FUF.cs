@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public DCB CV(OSF i)
 		{
-			return this.dialogFactory.CreatePointOfSaleOfferDialog(this.QO + 11f, this.data.GB, i.JB, OL.EB);
+			return this.dialogFactory.CreatePointOfSaleOfferDialog(this.QO + 11f, this.data.GB, i.get_JB(), OL.EB);
 		}
 
 		public ECB DV(OSF i)
@@ -113,11 +113,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			// Reshowing the skin already on display is skipped, so repeated calls for the same
 			// skin leave the label and holder untouched.
-			bool flag = this.displayedSkin != null && i.IB == this.displayedSkin.IB;
+			bool flag = this.displayedSkin != null && i.get_IB() == this.displayedSkin.get_IB();
 			if (!flag)
 			{
 				this.ShowSkinName(i);
-				this.skinHolder.ACB(i.IB);
+				this.skinHolder.ACB(i.get_IB());
 			}
 		}
 
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				// Skins are matched by IB rather than by reference, and only the first matching
 				// tile is changed.
-				bool flag = pFF.GB == i.IB;
+				bool flag = pFF.GB == i.get_IB();
 				if (flag)
 				{
 					pFF.IB();
@@ -260,7 +260,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private void ShowSkinName(OSF i)
 		{
 			this.displayedSkin = i;
-			this.batNameLabel.DU = this.displayedSkin.KB;
+			this.batNameLabel.DU = this.displayedSkin.get_KB();
 			// The style and size are set again on every name change, matching the values used when
 			// the label was created.
 			this.batNameLabel.ST = LQ.JN.DB;
@@ -274,7 +274,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			foreach (PFF pFF in this.tiles)
 			{
-				bool flag = pFF.GB == i.IB;
+				bool flag = pFF.GB == i.get_IB();
 				if (flag)
 				{
 					pFF.JB();

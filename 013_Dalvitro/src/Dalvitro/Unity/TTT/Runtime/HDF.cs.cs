@@ -15,13 +15,13 @@ namespace Dalvitro.Unity.TTT.Runtime
             base.set_WB(UOC.DB(4));
             if (base.get_QB())
             {
-                base.get_WB()[0].FB = strings.HB.get_IB();
-                base.get_WB()[1].FB = strings.MB.get_IB();
+                base.get_WB()[0].FB = strings.HB.IB;
+                base.get_WB()[1].FB = strings.MB.IB;
             }
             else
             {
-                base.get_WB()[0].FB = strings.EB.get_IB();
-                base.get_WB()[1].FB = strings.KB.get_IB();
+                base.get_WB()[0].FB = strings.EB.IB;
+                base.get_WB()[1].FB = strings.KB.IB;
                 // Without a new best the rows move up to 38 from 95, because the badge graphic is
                 // not drawn.
                 base.set_VB(38f);
@@ -30,9 +30,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             // No previous best shows "-" rather than 0, although the comparison above treated it
             // as 0.
             base.get_WB()[1].GB = (previousBest == null) ? "-" : XJ.BB("{0:N0}", previousBest);
-            base.get_WB()[2].FB = strings.AB.get_IB();
+            base.get_WB()[2].FB = strings.AB.IB;
             base.get_WB()[2].GB = XJ.BB("{0:N0}", firstStat);
-            base.get_WB()[3].FB = strings.DB.get_IB();
+            base.get_WB()[3].FB = strings.DB.IB;
             base.get_WB()[3].GB = XJ.BB("{0:N0}", secondStat);
         }
     }

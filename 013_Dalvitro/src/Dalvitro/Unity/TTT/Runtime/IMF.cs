@@ -5,9 +5,9 @@ namespace Dalvitro.Unity.TTT.Runtime
    /// <summary>
    /// Completes at once and holds no resources, so Dispose has nothing to release.
    /// </summary>
-   public sealed class IMF : FMF, IDisposable
+   public sealed class IMQ : FMF, IDisposable
    {
-      public IMF()
+      public IMQ()
       {
       }
 

@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void AddSkinName()
         {
-            YHC.XR("Title", skin.KB, null, LQ.JN.DB, NG.BB(NG.BB(40f)), panel, MG.CB(new MG(422f, 77f)), null,
+            YHC.XR("Title", skin.get_KB(), null, LQ.JN.DB, NG.BB(NG.BB(40f)), panel, MG.CB(new MG(422f, 77f)), null,
                 2f + YHC.JU(0.1f), null, null, null, NG.BB(NG.BB(370f)), null,
                 GHC.Context, XHC.Layer, ZHC.LeftAndRightTopToBottom,
                 null, null, null, NG.BB(NG.BB(4f)), null, null, null, null, null, null, false);
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // When no style was given, WTC.GB is used instead.
             preview = new WDC(number, panel, MG.CB(new MG(110f, 196f)), UH.CB(new UH(210f, 240f)), null,
-                skin.IB, context ?? WTC.GB);
+                skin.get_IB(), context ?? WTC.GB);
         }
 
         private void AddBody(string text)

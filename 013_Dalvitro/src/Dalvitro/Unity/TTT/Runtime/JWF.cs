@@ -1,27 +1,43 @@
+using Dalvitro.Unity.TTT.UI.Translations;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// One translated text, as the translation tables hand it out.
+    /// One translated text as the obfuscated screens read it: the same text as LocalText, under
+    /// other member names (HB the font size, IB the text, LB fills its placeholders).
     /// </summary>
     public sealed class JWF
     {
+        private readonly LocalText text;
+
         public JWF(string text)
+            : this(text, null, null, null)
         {
-            IB = text;
         }
 
-        public int? HB { get; private set; }
+        public JWF(string text, int? size, int? x, int? y)
+        {
+            this.text = new LocalText(text, size, x, y);
+        }
 
-        public string IB { get; private set; }
+        private JWF(LocalText text)
+        {
+            this.text = text;
+        }
+
+        public int? HB
+        {
+            get { return text.FontSize; }
+        }
+
+        public string IB
+        {
+            get { return text.Text; }
+        }
 
         public JWF LB(params object[] args)
         {
-            return new JWF(string.Format(IB, args));
-        }
-
-        public override string ToString()
-        {
-            return IB;
+            return new JWF(text.FillText(args));
         }
     }
 }

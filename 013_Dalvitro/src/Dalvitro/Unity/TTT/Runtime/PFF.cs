@@ -20,14 +20,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             skin = skinInfo;
             onSelected = selected;
-            var container = new AI("GameCircle" + skinInfo.IB, null, MG.CB(position), parent, null, 5f);
-            sticker = LL.XR(atlas.OB, skinInfo.HB, null, "Sticker", MG.CB(new MG(4f, 4f)), null, 1f, container,
-                skinInfo.FB, MM.Default, 1f);
+            var container = new AI("GameCircle" + skinInfo.get_IB(), null, MG.CB(position), parent, null, 5f);
+            sticker = LL.XR(atlas.OB, skinInfo.get_HB(), null, "Sticker", MG.CB(new MG(4f, 4f)), null, 1f, container,
+                skinInfo.get_FB(), MM.Default, 1f);
             outline = LL.XR(atlas.OB, skinInfo.PB(), null, "Outline", null, null, 2f, container, 1f, MM.Default, 1f);
             // This handler captures the constructor's skin; KB(OSF) attaches OnClicked, which
             // reports the skin set later.
             ZH.JB(sticker, () => selected(skinInfo));
-            GB = skinInfo.IB;
+            GB = skinInfo.get_IB();
         }
 
         public ushort GB
@@ -63,8 +63,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void JB()
         {
-            sticker.HS = skin.HB;
-            NJ.VB(sticker, skin.FB, false);
+            sticker.HS = skin.get_HB();
+            NJ.VB(sticker, skin.get_FB(), false);
             
             outline.HS = skin.PB();
             TR.MB.MD().WB(0f);
@@ -75,10 +75,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void KB(OSF newSkin)
         {
-            GB = newSkin.IB;
+            GB = newSkin.get_IB();
             skin = newSkin;
-            sticker.HS = skin.HB;
-            NJ.VB(sticker, skin.FB, false);
+            sticker.HS = skin.get_HB();
+            NJ.VB(sticker, skin.get_FB(), false);
             outline.HS = skin.PB();
             NJ.VB(outline, 1f, false);
             

@@ -235,7 +235,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				{
 					new HQF(this.SpeedUpButton, this.__gameView.MB, YE.SpeedUpUp, true, 0f),
 					new GQF(this.__gameView.KB, YE.SpeedDefault, this.DefaultSpeedButton, 0f),
-					new LOF(skinSelector, speedDownSpin, skinSelector.QB)
+					new LOF(skinSelector, speedDownSpin, skinSelector.get_QB())
 				};
 			}
 			else
@@ -244,7 +244,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 				otherSpins[0] = new IQF(this.SpeedSelector, this.__gameView.OB, YE.Hide, YE.Reopen, YE.SpeedUpUp);
 				otherSpins[1] = new HQF(this.SpeedUpButton, this.__gameView.MB, YE.SpeedDefault, true, 0f);
-				otherSpins[2] = new LOF(skinSelector, speedDownSpin, skinSelector.QB);
+				otherSpins[2] = new LOF(skinSelector, speedDownSpin, skinSelector.get_QB());
 
 				spins = otherSpins;
 			}

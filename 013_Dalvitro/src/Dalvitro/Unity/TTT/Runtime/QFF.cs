@@ -16,17 +16,17 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public override void HB(OSF skin)
         {
-            if (skin.OB)
+            if (skin.get_OB())
             {
                 return;
             }
-            if (skin.MB == EIB.DIB.AB)
+            if (skin.get_MB() == EIB.DIB.AB)
             {
                 return;
             }
             // The setting is stored before the view highlights the skin.
             IB.PC();
-            settings.NB = skin.IB;
+            settings.NB = skin.get_IB();
             IB.SC(skin);
         }
     }

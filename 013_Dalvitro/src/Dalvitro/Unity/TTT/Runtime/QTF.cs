@@ -49,11 +49,11 @@ namespace Dalvitro.Unity.TTT.Runtime
              EDD: this);
          this.cardMaterial = new IM(
              nOE: LQ.LO.BB,
-             mOB: CFF.DB.get_FB().get_HB().get_BB(),
+             mOB: CFF.DB.FB.get_HB().get_BB(),
              sj: null).LB();
          this.buttonMaterial = new IM(
              nOE: LQ.LO.BB,
-             mOB: CFF.DB.get_FB().get_HB().get_CB(),
+             mOB: CFF.DB.FB.get_HB().get_CB(),
              sj: null).LB();
 
          // Node paths such as "SCALE/ROTATOR" must exist in the card model, because later lookups
@@ -364,9 +364,9 @@ namespace Dalvitro.Unity.TTT.Runtime
       {
          this.set_IB(
              new List<RTF>());
-         this.selectText = i.AB.get_IB();
+         this.selectText = i.AB.IB;
          this.set_JB(
-             i.BB.get_IB());
+             i.BB.IB);
       }
 
       /// <summary>
@@ -546,7 +546,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                  y: OG.BB(OG.BB(0.6f)),
                  z: 1f));
          this.set_NB(
-             CFF.DB.get_FB().get_IB().AB(
+             CFF.DB.FB.get_IB().AB(
                  i.MB));
          this.set_WB(
              new QPD(

@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// This disposable panel contract exposes sixteen members, most of which take a string together
     /// with one or two callbacks.
     /// </summary>
-    public interface UKF : ZDB, QCB, IDisposable
+    public interface UKQ : ZDB, QCB, IDisposable
     {
         /// <summary>
         /// p0 defaults to null, so callers may leave it out and the implementation has to cope with

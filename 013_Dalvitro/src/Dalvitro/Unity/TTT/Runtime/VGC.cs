@@ -3,15 +3,18 @@ using System;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Base of the screen controllers: holds the view that drives them (RD), which the view sets
-    /// on itself. AE ends the screen by disposing the view, which disposes this controller in turn.
+    /// Base of the screen controllers, the twin of ZYB: it holds the view that drives it (RD), which
+    /// the view sets on itself. When the flag is set the controller owns the view, and AE ends the
+    /// screen by disposing it, which disposes this controller in turn.
     /// </summary>
     public abstract class VGC<A> : IDisposable where A : class, IDisposable
     {
+        private readonly bool ownsView;
         private bool disposed;
 
         protected VGC(bool onInitialize)
         {
+            ownsView = onInitialize;
         }
 
         public A RD { get; set; }
@@ -28,11 +31,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         protected void AE()
         {
-            if (RD != null)
+            if (!ownsView || disposed)
             {
-                RD.Dispose();
+                return;
             }
-            Dispose();
+            UJ.AB(RD);
         }
 
         protected virtual void QD()

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A single read-only element; this is the ForfeitSplash type in VPF.
     /// </summary>
-    public interface VKF
+    public interface VKQ
     {
         BQF AB { get;}
     }

@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         YTE OverlayMessages { get;}
         CQF OpponentQuit { get;}
-        VKF ForfeitSplash { get;}
+        VKQ ForfeitSplash { get;}
         YPF ForfeitConfirm { get;}
         ZPF DisconnectConfirm { get;}
         /// <summary>

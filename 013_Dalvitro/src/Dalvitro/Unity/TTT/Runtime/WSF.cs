@@ -79,15 +79,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             // The panel is built at -VHG.PB, off screen, and MS slides it in.
             this.panel = JVF.AB(this.root, 22, 15, new IG(FG.BB(FG.BB(86f)), (float) -VHG.PB), 0f, "Black Panel");
             JWF heading = this.texts.DB;
-            YHC.XR(heading.IB, this.texts.DB.get_IB(), null, LQ.JN.DB, new float?(NG.BB(NG.BB(41f))), this.panel, MG.CB(new MG(528f, 125f)), null, new float?(2f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(470f))), null, (GHC) 7, (XHC) 1, (ZHC) 5, null, null, null, new float?(NG.BB(NG.BB(4f))), null, null, null, null, null, null, false);
+            YHC.XR(heading.IB, this.texts.DB.IB, null, LQ.JN.DB, new float?(NG.BB(NG.BB(41f))), this.panel, MG.CB(new MG(528f, 125f)), null, new float?(2f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(470f))), null, (GHC) 7, (XHC) 1, (ZHC) 5, null, null, null, new float?(NG.BB(NG.BB(4f))), null, null, null, null, null, null, false);
             JWF message = this.texts.AB;
             JWF messageText = this.texts.AB;
             OD parent = this.panel;
             YHC.XR(message.IB, messageText.IB, null, LQ.JN.BB, new float?(NG.BB(NG.BB(32f))), parent, new IG(NG.BB(NG.BB(528f)), OG.BB(OG.BB(190f))), null, new float?(2f + YHC.JU(0.1f)), null, null, null, new float?(NG.BB(NG.BB(400f))), null, (GHC) 1, (XHC) 1, (ZHC) 0, null, null, null, null, null, null, null, null, null, null, false);
             JVF.FB(this.panel, this.avatar.OB, QUE.BB, MG.CB(new MG(8f, 11f)), null, new Vector3(), 2f, 1f, "Picture", 0);
             JVF.HB(this.panel, QUE.AB, this.avatar.OB, (MM) 1, 2f, MG.CB(new MG(520f, -48f)), "Icon");
-            JVF.MB(this.panel, this.texts.CB.get_IB(), new Action(this.OnYes), this.texts.CB.NB(588, 380), 2f, "YesButton", (GHC) 1, (XHC) 1, (ZHC) 5, new float?(NG.BB(NG.BB(160f))));
-            this.noButton = JVF.IB(this.panel, this.texts.BB.get_IB(), new Action(this.OnNo), this.texts.BB.NB(448, 380), 2f, "NoButton", (GHC) 1, (XHC) 1, (ZHC) 5, new float?(NG.BB(NG.BB(160f))));
+            JVF.MB(this.panel, this.texts.CB.IB, new Action(this.OnYes), this.texts.CB.NB(588, 380), 2f, "YesButton", (GHC) 1, (XHC) 1, (ZHC) 5, new float?(NG.BB(NG.BB(160f))));
+            this.noButton = JVF.IB(this.panel, this.texts.BB.IB, new Action(this.OnNo), this.texts.BB.NB(448, 380), 2f, "NoButton", (GHC) 1, (XHC) 1, (ZHC) 5, new float?(NG.BB(NG.BB(160f))));
             this.closeButton = JVF.CB(this.panel, this.panel.YR, new Action(this.OnNo), 0, null, null, 2f, MG.CB(new MG(740f, -29f)), "CloseButton");
             // When the countdown runs out it calls YE.HJ, which confirms the forfeit.
             this.countdown = JVF.KB(this.panel, new Action(YE.HJ), 0.5f, 5, 1f, new Vector3(NG.BB(NG.BB(710f)), OG.BB(OG.BB(406f)), 2f), null, 2f, default(Quaternion), Vector3.zero, true, false, "Timer/Countdown");

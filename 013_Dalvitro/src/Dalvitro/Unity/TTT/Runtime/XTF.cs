@@ -43,11 +43,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// </summary>
 		public uint BO
 		{
-			get { return PK.QB; }
+			get { return PK.get_QB(); }
 			set
 			{ 
-				PK.QB = value;
-				JL.DU = PK.RB;
+				PK.set_QB(value);
+				JL.DU = PK.get_RB();
 			}
 		}
 		/// <summary>
@@ -56,11 +56,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// </summary>
 		public uint CO
 		{
-			get { return PK.SB; }
+			get { return PK.get_SB(); }
 			set
 			{
-				PK.SB = value;
-				ML.DU = PK.TB;
+				PK.set_SB(value);
+				ML.DU = PK.get_TB();
 			}
 		}
 
@@ -210,7 +210,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				return;
 			}
 
-			PK.PB = i;
+			PK.set_PB(i);
 			HL.ST = LQ.JN.DB;
 
 			HL.DU = i;
@@ -266,10 +266,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void GCB()
 		{
-			BL = HPD.XR( PK.MB, PK.OB, "Kuto for " + base.AM );
-			CL = OPD.OB( PK.WB );
+			BL = HPD.XR( PK.get_MB(), PK.get_OB(), "Kuto for " + base.AM );
+			CL = OPD.OB( PK.get_WB() );
 			// The badge mode of the display decides which MPD factory pairs the two sources.
-			ZK = PK.LB == YGC.Badge ? MPD.QB( BL, CL ) : MPD.RB( BL, CL );
+			ZK = PK.get_LB() == YGC.Badge ? MPD.QB( BL, CL ) : MPD.RB( BL, CL );
 		}
 
 		private void HCB()
@@ -292,7 +292,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private void ICB()
 		{
-			HL = YHC.XR( "PlayerName", PK.PB, null, LQ.JN.DB, (float)(NG)60f, 
+			HL = YHC.XR( "PlayerName", PK.get_PB(), null, LQ.JN.DB, (float)(NG)60f, 
 				this, new MG( 14f, DGC.AB( -268f, -278f, -278f, -278f, -278f ) ), null, 3f, textWidth: (float)(NG)320f, lineWidth: (float)(NG)4.6f,
 					hAlign: GHC.BaselineLeft, vAlign: XHC.Center, alignment: ZHC.ShrinkToFit );
 
@@ -304,7 +304,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			IG pos = new MG( -77f, 187f );
 			MK size = new UH( 107f, 94f );
 
-			JL = YHC.XR( "PrestigePoints", PK.RB, null, LQ.JN.DB, (float)(NG)26f, 
+			JL = YHC.XR( "PrestigePoints", PK.get_RB(), null, LQ.JN.DB, (float)(NG)26f, 
 				this, new MG( -76f, 222f ), null, 2f, textWidth: (float)(NG)120f, lineWidth: (float)(NG)3f,
 					hAlign: GHC.LowerCenter, vAlign: XHC.Center, alignment: ZHC.ShrinkToFit );
 
@@ -316,7 +316,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			IG pos = new MG( 100f, 187f );
 			MK size = new UH( 107f, 94f );
 
-			ML = YHC.XR( "ReputationPoints", PK.TB, null, LQ.JN.DB, (float)(NG)26f, 
+			ML = YHC.XR( "ReputationPoints", PK.get_TB(), null, LQ.JN.DB, (float)(NG)26f, 
 				this, new MG( 101f, 222f ), null, 2f, textWidth: (float)(NG)120f, lineWidth: (float)(NG)3f,
 					hAlign: GHC.LowerCenter, vAlign: XHC.Center, alignment: ZHC.ShrinkToFit );
 

@@ -10,10 +10,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
     }
 
     public void CB(OD i, UnityEngine.Material n) {
-      string o = XJ.BB("{0} {1}", new object[]{texts.GB.get_IB(), info.EB});
+      string o = XJ.BB("{0} {1}", new object[]{texts.GB.IB, info.EB});
       RWE.NB(o, i, default(System.Nullable<IG>));
-      YHC p = RWE.AB(texts.AB.get_IB(), i, default(System.Nullable<IG>));
-      YHC q = RWE.KB(texts.HB.get_IB(), i, default(System.Nullable<IG>));
+      YHC p = RWE.AB(texts.AB.IB, i, default(System.Nullable<IG>));
+      YHC q = RWE.KB(texts.HB.IB, i, default(System.Nullable<IG>));
       float r = GetValueColumnX(p, q);
       RWE.BB(info.DB, i, new System.Nullable<IG>(new IG(r, (float)OG.BB(OG.BB(255f)))));
       RWE.LB(info.FB, i, new System.Nullable<IG>(new IG(r, (float)OG.BB(OG.BB(265f)))));

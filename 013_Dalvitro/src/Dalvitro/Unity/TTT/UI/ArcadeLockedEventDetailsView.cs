@@ -1,5 +1,6 @@
 namespace Dalvitro.Unity.TTT.UI {
     using System;
+    using Dalvitro.Unity.Extensions;
     using Extensions;
     using static Dalvitro.Unity.TTT.Assets;
     using static Dalvitro.Unity.TTT.Assets.Models.MainMenu.Arcade;

@@ -3,6 +3,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using System;
+using Dalvitro.Unity.Extensions;
 using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Atlases;
 using static Dalvitro.Unity.TTT.Audio.Sfx;

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 font: Fonts.TrebuchetMs,
                 fontSize: SX.f(22),
                 position: new PPoint(20, 20),
-                zIndex: 60 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 60 + Label.AddZIndexDebugValue(0.1f),
                 
                 color: color,
                 width: SX.f(259.2857f),
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 font: Fonts.TrebuchetMs,
                 fontSize: SX.f(22),
                 position: new PPoint(200, 20),
-                zIndex: 60 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 60 + Label.AddZIndexDebugValue(0.1f),
                 
                 color: color,
                 width: SX.f(259.2857f));
@@ -52,12 +52,12 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 font: Fonts.TrebuchetMs,
                 fontSize: SX.f(57),
                 position: new PPoint(480, 20),
-                zIndex: 60 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 60 + Label.AddZIndexDebugValue(0.1f),
                 
                 color: color,
                 width: SX.f(657.0834f),
                 textAnchor: TextAnchor2.BottomRight,
-                textAlignment: TextAlignment2.Center);
+                alignment: TextAlignment2.Center);
         }
 
         public void Dispose()

@@ -27,12 +27,12 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 font: Fonts.TrebuchetMs,
                 fontSize: SX.f(24 + 4),
                 position: new Point(YScreen.Usable.Right - SX.f(20), YScreen.height - SX.f(20)),
-                zIndex: 98 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 98 + Label.AddZIndexDebugValue(0.1f),
                 
                 color: ColorExtensions.FromRGBA(236, 236, 0, 255),
                 width: SX.f(990),
                 textAnchor: TextAnchor2.TopRight,
-                textAlignment: TextAlignment2.Right);
+                alignment: TextAlignment2.Right);
 
             Context.Eventing.Update += OnUpdate;
         }

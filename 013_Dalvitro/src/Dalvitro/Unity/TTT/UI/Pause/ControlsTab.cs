@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Pause
 {
     using System;
+    using Dalvitro.Unity.Extensions;
     using JetBrains.Annotations;
     using Extensions;
     using Data;

@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Pause
 {
     using System;
+    using Dalvitro.Unity.Extensions;
     using Extensions;
     using Models;
     using Dalvitro.Unity.TTT.Widgets;

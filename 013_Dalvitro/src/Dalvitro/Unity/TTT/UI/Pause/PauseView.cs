@@ -3,6 +3,8 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     #region using
 
     using System;
+
+    using Dalvitro.Unity.Extensions;
     using Scenes.Match.ViewModels;
     using UI.InGameMenu;
     using Atlases;

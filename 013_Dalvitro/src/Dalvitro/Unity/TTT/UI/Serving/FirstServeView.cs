@@ -4,6 +4,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 	using Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut;
 	using Dalvitro.Unity.TTT.UI.Widget;
 	using System;
+	using Dalvitro.Unity.Extensions;
 	using Dalvitro.Unity.TTT.UI.Translations.Screens;
 	using Chains;
 	using Extensions;

@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Serving
 {
 	using System;
+	using Dalvitro.Unity.Extensions;
 	using Dalvitro.Unity;
 	using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 	using Dalvitro.Unity.TTT.UI.Translations.Screens;

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.UI.SlowDown
 	using Widgets;
 using Widget;
 	using System;
+	using Dalvitro.Unity.Extensions;
 	using UnityEngine;
 	using Dalvitro.Unity;
 	using Dalvitro.Unity.TTT.Interfaces.Ui;

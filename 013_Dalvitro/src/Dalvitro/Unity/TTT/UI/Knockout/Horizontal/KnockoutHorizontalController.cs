@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Knockout.Horizontal
 {
     using System;
+    using Dalvitro.Unity.Extensions;
     using System.Collections.Generic;
     using DTO;
     using Extensions;

@@ -11,6 +11,7 @@ using Dalvitro.Unity.TTT.UI.Widget.Cards;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
+using Dalvitro.Unity.Extensions;
 using UnityEngine;
 using Graphic = Dalvitro.Unity.Ui.Orthographic.Graphic;
 using Sprite = Dalvitro.Unity.Ui.Orthographic.Sprite;

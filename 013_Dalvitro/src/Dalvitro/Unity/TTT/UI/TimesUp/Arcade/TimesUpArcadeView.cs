@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Chains;
 using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.TTT.Audio;

@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Extensions;
 using System.Collections.Generic;
 using static Dalvitro.Unity.TTT.Assets;
 using static Dalvitro.Unity.TTT.Audio.Sfx;

@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 	using Dalvitro.Unity.Ui.Orthographic;
 	using Dalvitro.Unity.Widgets;
 	using System;
+	using Dalvitro.Unity.Extensions;
 	using UnityEngine;
 	using Widgets;
 	using PlayerCardModel = Dalvitro.Unity.TTT.Assets.Models.PlayerCard;

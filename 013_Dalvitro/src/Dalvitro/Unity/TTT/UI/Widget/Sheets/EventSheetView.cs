@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
 {
     using System;
+    using Dalvitro.Unity.Extensions;
     using Extensions;
     using Scenes.Match;
     using Scenes.Match.CareerEvents;

@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Extensions;
 using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

@@ -3,7 +3,6 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
     using System;
     using Interfaces;
     using Dalvitro.Unity.Extensions;
-    using Lanrimex.Core.Extensions;
 
     /// <summary>
     /// Freezes one player for 4500 ms of event time after the other player hits an ice target, then

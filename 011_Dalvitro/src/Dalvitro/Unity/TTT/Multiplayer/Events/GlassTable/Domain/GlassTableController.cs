@@ -3,7 +3,6 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
     using System;
     using Interfaces;
     using Dalvitro.Unity.Extensions;
-    using Lanrimex.Core.Extensions;
     using Networking.Commands;
     using Lanrimex.Core;
 

@@ -53,24 +53,24 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI
 			Label.Create("P1 Score",
 			             p1.ToString("N0"),
 			             Styles.TitleSilver,
-			             location: parent,
+			             parent: parent,
 			             fontSize: (float) (SX) 48f,
-			             localPosition: new SPoint(45, 55),
-			             localZ: 2 + Label.AddZIndexDebugValue(0.1f),
+			             position: new SPoint(45, 55),
+			             zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 			             textAnchor: TextAnchor2.MiddleLeft,
-			             minFontSize: 11.52f,
-			             letterSpacing: (float) (SX) 3.072f);
+			             minSize: 11.52f,
+			             tracking: (float) (SX) 3.072f);
 
 			Label.Create("P2 Score",
 			             p2.ToString("N0"),
 			             Styles.TitleSilver,
-			             location: parent,
+			             parent: parent,
 			             fontSize: (float) (SX) 48f,
-			             localPosition: new SPoint(340, 55),
-			             localZ: 2 + Label.AddZIndexDebugValue(0.1f),
+			             position: new SPoint(340, 55),
+			             zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 			             textAnchor: TextAnchor2.MiddleRight,
-			             minFontSize: 11.52f,
-			             letterSpacing: (float) (SX) 3.072f);
+			             minSize: 11.52f,
+			             tracking: (float) (SX) 3.072f);
 
 			percentageBarModel.Parent = parent;
 			percentageBarModel.LocalPosition = new SPoint(62, 85);

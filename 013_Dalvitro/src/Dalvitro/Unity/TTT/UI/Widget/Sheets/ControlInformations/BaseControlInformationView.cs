@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 {
     using System;
+    using Dalvitro.Unity.Extensions;
     using static Audio.Sfx;
     using Extensions;
     using UI.Translations.Screens.Widget;

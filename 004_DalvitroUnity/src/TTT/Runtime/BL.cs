@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// A transform's position, rotation and local scale at one moment.
+    /// </summary>
+    public struct BL
+    {
+        private readonly MTransform value;
+
+        public BL(Vector3 position, Quaternion rotation, Vector3 localScale)
+        {
+            value = new MTransform(position, rotation, localScale);
+        }
+
+        public bool GB(BL other)
+        {
+            return value.Equals(other.value);
+        }
+    }
+}

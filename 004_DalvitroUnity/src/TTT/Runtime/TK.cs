@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public delegate void TK(GameObject go, BL previous, BL current);
+}
