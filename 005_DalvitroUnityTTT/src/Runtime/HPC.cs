@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     void CreateNameText( float alpha ) {
       // The label starts empty and fully transparent (alpha 0.0f from the constructor) until
       // PlayerName is set and it is faded in.
-      this.nameText = VD.RQ( "PlayerName", string.Empty, VQ.YN.OC, Color.white, this.textRoot, new QG( 0.0f, 0.0f ), 0.0f, null, TextAnchor.UpperLeft, TextAlignment.Left, 7.7f, 1.0f, null, default( CCText.BoundingMode ) );
+      this.nameText = VD.LR( "PlayerName", string.Empty, VQ.YN.OC, Color.white, this.textRoot, new QG( 0.0f, 0.0f ), 0.0f, null, TextAnchor.UpperLeft, TextAlignment.Left, 7.7f, 1.0f, null, default( CCText.BoundingMode ) );
       // Render queue 9100 draws the name after anything on a lower queue, so it stays over the
       // chip.
       this.nameText.AL.renderer.material.renderQueue = 9100;

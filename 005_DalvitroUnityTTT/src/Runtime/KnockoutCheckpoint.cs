@@ -109,7 +109,7 @@ public sealed class KPC : IDisposable
 
     private void CreateNameText(float alpha)
     {
-      nameText = VD.RQ("PlayerName", string.Empty, XQ.AO.OC, Color.white, textParent, new QG(0f, 0f), 0f, null, TextAnchor.UpperLeft, TextAlignment.Left, 7.7f, 1f, null, default(CCText.BoundingMode));
+      nameText = VD.LR("PlayerName", string.Empty, XQ.AO.OC, Color.white, textParent, new QG(0f, 0f), 0f, null, TextAnchor.UpperLeft, TextAlignment.Left, 7.7f, 1f, null, default(CCText.BoundingMode));
       nameText.AL.renderer.material.renderQueue = 9100;
       nameText.HL = LK.KB(new Vector3(90f, 0f, 0f));
       nameText.FL = new Vector3((float)VG.BB(VG.BB(5.5f)), 1f, 0.77f);

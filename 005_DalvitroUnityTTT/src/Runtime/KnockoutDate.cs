@@ -51,19 +51,19 @@ public sealed class LPC : JPC
     private static void CreateArena(QD parent, Material material, string area)
     {
       YL.RQ(material, HR.AB, BM.FB, "Arena", UG.CB(new UG(222f, 238f)), null, 3f, parent, 1f, default(YM), 1f);
-      VD.RQ("ArenaValue", area, XQ.AO.MC, null, parent, UG.CB(new UG(432f, 234f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+      VD.LR("ArenaValue", area, XQ.AO.MC, null, parent, UG.CB(new UG(432f, 234f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
     }
 
     private static void CreateSessionCoach(QD parent, Material material, string coach)
     {
       YL.RQ(material, HR.QB, BM.FB, "SessionCoach", UG.CB(new UG(222f, 184f)), null, 3f, parent, 1f, default(YM), 1f);
-      VD.RQ("SessionCoachValue", coach, XQ.AO.RC, null, parent, UG.CB(new UG(478f, 184f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+      VD.LR("SessionCoachValue", coach, XQ.AO.RC, null, parent, UG.CB(new UG(478f, 184f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
     }
 
     private static void CreateSessionDetails(QD parent, Material material, string detail)
     {
       YL.RQ(material, HR.RB, BM.FB, "SessionDetails", UG.CB(new UG(222f, 264f)), null, 3f, parent, 1f, default(YM), 1f);
-      VD.RQ("SessionDetailsValue", detail, XQ.AO.MC, null, parent, UG.CB(new UG(432f, 264f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 13.7f, 0.8f, null, default(CCText.BoundingMode));
+      VD.LR("SessionDetailsValue", detail, XQ.AO.MC, null, parent, UG.CB(new UG(432f, 264f)), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 13.7f, 0.8f, null, default(CCText.BoundingMode));
     }
 
     #endregion

@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // The label starts with empty text and is turned 180 degrees on Y below, the same
             // angle used on the targets.
-            VD label = VD.RQ("Multiplier", String.Empty, XQ.AO.LB(0.4f, UnityEngine.Color.black), UnityEngine.Color.white, parent, new QG(0.7f, 0.13f), 1, HMC.AB, UnityEngine.TextAnchor.MiddleRight, UnityEngine.TextAlignment.Right, 10);
+            VD label = VD.LR("Multiplier", String.Empty, XQ.AO.LB(0.4f, UnityEngine.Color.black), UnityEngine.Color.white, parent, new QG(0.7f, 0.13f), 1, HMC.AB, UnityEngine.TextAnchor.MiddleRight, UnityEngine.TextAlignment.Right, 10);
             label.HL = LK.KB(new UnityEngine.Vector3(0, 180, 0));
             return label;
         }

@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
       QD valueParent = parent;
       XD valueFont = VQ.YN.MC;
       float valueZ = 3.0f;
-      VD.RQ( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
+      VD.LR( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
     }
 
     static void AddChallengeRow( QD parent, Material material, string value ) {
@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
       QD valueParent = parent;
       XD valueFont = VQ.YN.MC;
       float valueZ = 3.0f;
-      VD.RQ( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
+      VD.LR( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
     }
 
     static void AddChallengerRow( QD parent, Material material, string value ) {
@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
       QD valueParent = parent;
       XD valueFont = VQ.YN.RC;
       float valueZ = 3.0f;
-      VD.RQ( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
+      VD.LR( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
     }
 
     static void AddEntryStakeRow( QD parent, Material material, string value ) {
@@ -81,7 +81,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
       QD valueParent = parent;
       XD valueFont = VQ.YN.MC;
       float valueZ = 3.0f;
-      VD.RQ( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
+      VD.LR( valueName, value, valueFont, null, valueParent, valuePosition, valueZ, null, TextAnchor.MiddleLeft, TextAlignment.Left, 10.0f, 1.0f, null, 0 );
     }
 
     /// <summary>

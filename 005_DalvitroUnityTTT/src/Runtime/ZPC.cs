@@ -15,13 +15,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 			YL.RQ(material, HR.AB, Dalvitro.Unity.TTT.Runtime.BM.FB, "Arena", new QG?(UG.CB(new UG(222f, 238f))), null, 3f, parent, 1f, YM.Center, 1f);
 			// The value sits at y 234, four units above its label at 238, unlike the stake row
 			// whose label and value share y 266.
-			VD.RQ("ArenaValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 234f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+			VD.LR("ArenaValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 234f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
 		}
 
 		private static void DrawChallenge(QD parent, Material material, string value)
 		{
 			YL.RQ(material, HR.CB, Dalvitro.Unity.TTT.Runtime.BM.FB, "Challenge", new QG?(UG.CB(new UG(222f, 296f))), null, 3f, parent, 1f, YM.Center, 1f);
-			VD.RQ("ChallengeValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 298f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+			VD.LR("ChallengeValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 298f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
 		}
 
 		private static void DrawChallenger(QD parent, Material material, string value)
@@ -29,13 +29,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 			YL.RQ(material, HR.DB, Dalvitro.Unity.TTT.Runtime.BM.FB, "Challenger", new QG?(UG.CB(new UG(222f, 186f))), null, 3f, parent, 1f, YM.Center, 1f);
 			// Challenger text uses the RC style and starts at x 430, twenty units further right
 			// than the other values at 410.
-			VD.RQ("ChallengerValue", value, XQ.AO.RC, null, parent, new QG?(UG.CB(new UG(430f, 184f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+			VD.LR("ChallengerValue", value, XQ.AO.RC, null, parent, new QG?(UG.CB(new UG(430f, 184f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
 		}
 
 		private static void DrawEntryStake(QD parent, Material material, string value)
 		{
 			YL.RQ(material, HR.GB, Dalvitro.Unity.TTT.Runtime.BM.FB, "EntryStake", new QG?(UG.CB(new UG(222f, 266f))), null, 3f, parent, 1f, YM.Center, 1f);
-			VD.RQ("EntryStakeValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 266f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
+			VD.LR("EntryStakeValue", value, XQ.AO.MC, null, parent, new QG?(UG.CB(new UG(410f, 266f))), 3f, null, TextAnchor.UpperLeft, TextAlignment.Left, 10f, 1f, null, default(CCText.BoundingMode));
 		}
 
 		public void BB(QD a, Material b)

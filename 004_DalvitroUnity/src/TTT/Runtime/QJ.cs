@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using Dalvitro;
+using Dalvitro.Unity.Behaviours;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -20,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // awake first.
             AsyncExec.CreateInstance(StartCoroutine);
 
-            manageableCache = d.NB;
+            manageableCache = InputDispatcher.Instance;
 
             // The static flag makes this one-time hook run only for the first instance in the
             // process, even across scenes.
@@ -111,7 +112,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #region Members
 
-        private LB manageableCache;
+        private IInputDispatcher manageableCache;
         private static bool IsFirstLibraryToAwake = true;
         private VC updateableServices;
         #endregion

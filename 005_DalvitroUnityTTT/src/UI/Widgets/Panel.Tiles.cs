@@ -14,17 +14,12 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
       Size = CalculateSize(width, height);
       tiles = new StandardInstance(new GameObject("Tiles"), "Tiles", Layer) { Parent = this };
       CreateMesh(width, height);
-      tiles.GameObject.AddComponent<MeshRenderer>();
+      tiles.GameObject.AddComponent<MeshRenderer>().sharedMaterial = material;
       Material = material;
       tiles.LocalScale = new Vector3(Size.Width, Size.Height, 1f);
       if(opacityMaterial != null) {
         AddOpacity(opacityMaterial);
       }
-    }
-
-    public Material Material {
-      get { return tiles.GameObject.GetComponent<Renderer>().sharedMaterial; }
-      set { tiles.GameObject.GetComponent<Renderer>().sharedMaterial = value; }
     }
   }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml.Serialization;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Serializer;
 using ProtoBuf;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers

@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       private void OnAccepted()
       {
          AB.CB.RD.VT();
-         SB(new XMF(AB));
+         SB(new XMJ(AB));
       }
 
       private void OnTimeout()

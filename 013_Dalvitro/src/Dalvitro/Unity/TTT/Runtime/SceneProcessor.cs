@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Logs go to this path under the default setting.
     /// </summary>
-    [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Default, "/logs/miniGameView.log", false, "")]
+    [Lanrimex.Core.Diagnostics.Logger(Lanrimex.Core.Diagnostics.LogLevels.Debug, "/logs/miniGameView.log", false, "")]
     public sealed class SceneProcessor : AIF, IDisposable, BIF, CIF
     {
         private readonly TC _handle;

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Base contract shared by HMF, XMF, FMF and GMF.
+    /// Base contract shared by HMF, XMF, FMG and GMG.
     /// </summary>
     public interface EMF
     {

@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Gets the ZC.
         /// </summary>
-        UMF ZC
+        UMG ZC
         {
             get;
         }

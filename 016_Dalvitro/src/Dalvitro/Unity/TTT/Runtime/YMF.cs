@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Per-difficulty data exposed through JMF.PC and SMF's selector.
+    /// Per-difficulty data exposed through JMF.PC and SMG's selector.
     /// </summary>
     public interface YMF
     {

@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
     /// Logging for this presenter is configured here at NoLog, so the M.Log call in Dispose writes
     /// nothing unless the level is raised.
     /// </summary>
-    [Logger(LogLevels.NoLog, "/logs/matchView.log")]
+    [Logger(LogLevels.None, "/logs/matchView.log")]
     public class MatchHostPresenter : IMatchPresenter, IDisposable, StateMac, StatePres
     {
         public Logger Logger { get; private set; }

@@ -9,7 +9,7 @@ using Dalvitro.Unity.TTT.UI.MiniGames.Interfaces;
 using Lanrimex.Core.Diagnostics;
 
 namespace Dalvitro.Unity.TTT.UI.MiniGames {
-    [Logger(LogLevels.Default, @"/logs/miniGameView.log")]
+    [Logger(LogLevels.Debug, @"/logs/miniGameView.log")]
     public class MiniGameGuestPresenter : IMiniGamePresenter {
         IMiniGameState state;
         readonly ActionsToken eventsToken;

@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-   public sealed class YMF : OMF
+   public sealed class YMJ : OMF
    {
-      public YMF(TMF machine)
+      public YMJ(TMF machine)
          : base(machine)
       {
       }

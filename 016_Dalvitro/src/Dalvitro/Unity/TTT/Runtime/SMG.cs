@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Selects one LMF for a difficulty, using the predicate to filter and the selector to map to
     /// YMF.
     /// </summary>
-    public interface SMF
+    public interface SMG
     {
         /// <summary>
         /// Filters the specified type of differently from current mode.

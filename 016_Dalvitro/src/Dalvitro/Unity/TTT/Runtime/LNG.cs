@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Loader for asset bundles and scenes; disposing is expected to release what it loaded.
     /// </summary>
-    public interface LNF : System.IDisposable
+    public interface LNG : System.IDisposable
     {
         #region Public Methods and Operators
 

@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Same shape as HMF and FMF, but a distinct type.
+    /// Same shape as HMF and GMG, but a distinct type.
     /// </summary>
-    public interface GMF : EMF
+    public interface FMG : EMF
     {
         #region Public Methods and Operators
         /// <summary>

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     ///     The console logging command utility.
     /// </summary>
     [DIF]
-    public static class UNF
+    public static class UNG
     {
         #region Static Methods
 

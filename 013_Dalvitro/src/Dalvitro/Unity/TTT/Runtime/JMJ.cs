@@ -2,7 +2,7 @@ using System;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class JMF : ZZB<HMF>
+    public sealed class JMJ : ZZB<HMJ>
     {
         // Fields
 
@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         // Constructor
 
-        public JMF(Action backAction, Action rpsAction) : base(true)
+        public JMJ(Action backAction, Action rpsAction) : base(true)
         {
             _backAction = backAction;
             _rpsAction = rpsAction;

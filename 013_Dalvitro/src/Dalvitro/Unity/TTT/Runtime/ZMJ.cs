@@ -3,11 +3,11 @@ namespace Dalvitro.Unity.TTT.Runtime
    /// <summary>
    /// Gives 18 seconds to read new cards; on timeout it calls CB.GC and waits for others.
    /// </summary>
-   public sealed class ZMF : OMF
+   public sealed class ZMJ : OMF
    {
       private SG timer;
 
-      public ZMF(TMF machine)
+      public ZMJ(TMF machine)
          : base(machine)
       {
       }

@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Same shape as HMF and GMF, but a distinct type.
+    /// Same shape as HMF and FMG, but a distinct type.
     /// </summary>
-    public interface FMF : EMF
+    public interface GMG : EMF
     {
         #region Public Methods and Operators
         /// <summary>

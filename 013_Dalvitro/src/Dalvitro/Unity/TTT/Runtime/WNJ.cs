@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Guest lobby view. Panels and dialogs are layered by QO: panels 10, disconnect prompt 30,
     /// opponent quit 50.
     /// </summary>
-    public sealed class WNF : KVE<UNF>, DGB, VNF, ZDB, QCB, IDisposable
+    public sealed class WNJ : KVE<UNF>, DGB, VNF, ZDB, QCB, IDisposable
     {
         private static int instanceCount;
 
@@ -210,7 +210,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.voiceChat.SN(0.3f);
         }
 
-        public WNF(UNF controller, DHB widgetFactory) : base(controller)
+        public WNJ(UNF controller, DHB widgetFactory) : base(controller)
         {
             this.widgetFactory = widgetFactory;
             controller.RD = this;

@@ -5,9 +5,9 @@ namespace Dalvitro.Unity.TTT.Runtime
    /// <summary>
    /// Completes at once and holds no resources, so Dispose has nothing to release.
    /// </summary>
-   public sealed class HMF : GMF, IDisposable
+   public sealed class HMJ : GMF, IDisposable
    {
-      public HMF()
+      public HMJ()
       {
       }
 

@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Four-value enum exposed through JMF.ZC.
     /// </summary>
-    public enum UMF
+    public enum UMG
     {
         AB,
         BB,

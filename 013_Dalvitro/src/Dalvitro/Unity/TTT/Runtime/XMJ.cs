@@ -3,9 +3,9 @@ namespace Dalvitro.Unity.TTT.Runtime
    /// <summary>
    /// Player turn; each event leads to a different follow-up state.
    /// </summary>
-   public sealed class XMF : OMF
+   public sealed class XMJ : OMF
    {
-      public XMF(TMF machine)
+      public XMJ(TMF machine)
          : base(machine)
       {
       }
@@ -22,7 +22,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
       public override void NB()
       {
-         SB(new ZMF(AB));
+         SB(new ZMJ(AB));
       }
 
       public override void OB()
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
       public override void RB()
       {
-         SB(new YMF(AB));
+         SB(new YMJ(AB));
       }
    }
 }

@@ -1,0 +1,26 @@
+using Dalvitro.Unity.Ui.Orthographic;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// An orthographic camera for one layer, laid out in screen units; a GuiCamera seen as a
+    /// scene node.
+    /// </summary>
+    public sealed class WL : SD
+    {
+        private readonly GuiCamera camera;
+
+        public WL(string name, int depth, WJ layer, QD parent = null)
+        {
+            camera = new GuiCamera(name, depth, new Layer(layer));
+            LL = camera.GameObject;
+            UL = parent;
+        }
+
+        public Rect ES
+        {
+            get { return camera.ViewPort; }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
+using Xunit;
+
+namespace Tests.Saving
+{
+	public class SavedGameTests : IDisposable
+	{
+		private readonly string file = Path.Combine(UnityEngine.Application.persistentDataPath, "GameState");
+
+		[Fact]
+		public void ASavedGameReadsBackWithItsTimedEvent()
+		{
+			GameState.WriteToDisk(new SavedGameState
+			{
+				DeviceId = "d",
+				Event = new EventGameState
+				{
+					Timed = new SkittlesGameState
+					{
+						Scorer = new SkittlesScorerGameState { BallsHit = 3 },
+						View = new TimedEventViewGameState { CameraPosition = new Vector3Dto(1, 2, 3) }
+					}
+				}
+			});
+			var skittles = Assert.IsType<SkittlesGameState>(GameState.ReadFromDisk().Event.Timed);
+			Assert.Equal(3, skittles.Scorer.BallsHit);
+			Assert.Equal(3, skittles.View.CameraPosition.Z);
+		}
+
+		[Fact]
+		public void AnAlteredSaveIsRefused()
+		{
+			GameState.WriteToDisk(new SavedGameState { DeviceId = "d" });
+			File.AppendAllText(file, "AAAA");
+			var refused = Assert.Throws<InvalidOperationException>(() => GameState.ReadFromDisk());
+			Assert.Equal("Game State Hash Failed", refused.Message);
+		}
+
+		public void Dispose()
+		{
+			GameState.DeleteFromDisk();
+		}
+	}
+}
