@@ -29,9 +29,9 @@ namespace Tests.Match
 			Points(home, 11);
 			Assert.Equal(new[] { "home game point", "home game" }, calls);
 			calls.Clear();
-			Points(away, 10);
-			scorer.FoulCommited(away);
-			Assert.Equal(new[] { "away game point", "home match" }, calls);
+			scorer.FoulCommited(home);
+			Points(home, 11);
+			Assert.Equal(new[] { "home match point", "home match" }, calls);
 		}
 
 		[Fact]

@@ -1,8 +1,9 @@
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Diagnostics;
 
 namespace A
 {
-	[NJF(OJF.Console, "/logs/miniGameView.log", false, "")]
+	[Logger(LogLevels.Debug, "/logs/miniGameView.log", false, "")]
 	public sealed class GRE : MQE, System.IDisposable, NQE, OQE
 	{
 		private readonly VC disposables;
@@ -18,7 +19,7 @@ namespace A
 			SB = new UPE(this, this);
 		}
 
-		public MJF PB
+		public Logger PB
 		{
 			get;
 			private set;

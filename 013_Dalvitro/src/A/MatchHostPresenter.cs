@@ -2,12 +2,12 @@ namespace A
 {
 	using System;
 	using Dalvitro.Unity.TTT.Runtime;
+	using Lanrimex.Core.Diagnostics;
 
 	/// <summary>
-	/// The attribute sends this presenter's log output to the match view log file when running in
-	/// the editor.
+	/// The attribute sends this presenter's log output to the match view log file.
 	/// </summary>
-	[NJF(OJF.InEditor, "/logs/matchView.log", false, "")]
+	[Logger(LogLevels.Debug, "/logs/matchView.log", false, "")]
 	public sealed class MatchHostPresenter : QQE, IDisposable, KQE, LQE
 	{
 		private readonly VC clDisposer;
@@ -22,7 +22,7 @@ namespace A
 
 		public UQE eState { get; private set; }
 
-		public MJF dcseState { get; private set; }
+		public Logger dcseState { get; private set; }
 
 		/// <summary>
 		/// Gets a reference to the <see cref="IAB"/> wireframe.

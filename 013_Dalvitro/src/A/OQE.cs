@@ -1,4 +1,5 @@
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Diagnostics;
 
 namespace A;
 
@@ -7,7 +8,7 @@ namespace A;
 /// </summary>
 public interface OQE
 {
-    MJF PB { get; }
+    Logger PB { get; }
 
     BX QB { get; }
 

@@ -2,14 +2,15 @@ namespace A
 {
     using Dalvitro.Unity.TTT.Multiplayer;
     using Dalvitro.Unity.TTT.Runtime;
+    using Lanrimex.Core.Diagnostics;
     using System;
 
-    [NJF(OJF.Warn, "/logs/miniGameView.log", false, "")]
+    [Logger(LogLevels.Warn, "/logs/miniGameView.log", false, "")]
     public sealed class PQE : MQE, IDisposable, NQE, OQE
     {
         private readonly VC runtimeService;
         private QPE currentState;
-        private MJF logContext;
+        private Logger logContext;
         private BX game;
         private UPE servingState;
         private JBB settings;
@@ -33,7 +34,7 @@ namespace A
             this.set_SB(new UPE(this, this));
         }
 
-        public MJF PB
+        public Logger PB
         {
             get => 
                 this.logContext;

@@ -2,19 +2,20 @@ namespace A
 {
     using CatlikeCoding.TextBox;
     using Dalvitro.Unity.TTT.Runtime;
+    using Lanrimex.Core.Diagnostics;
     using System;
 
     /// <summary>
     /// Class attribute arguments are kept as they are; the log path is the one given here.
     /// </summary>
-    [NJF(default(OJF), "/logs/matchView.log", false, "")]
+    [Logger(default(LogLevels), "/logs/matchView.log", false, "")]
     public sealed class RQE : QQE, IDisposable, KQE, LQE
     {
         private readonly VC subscriptions;
         private KOE currentState;
         private TQE ybState;
         private UQE bcState;
-        private MJF matchData;
+        private Logger matchData;
         private MOE qdState;
         private IAB services;
         private WQE dcState;
@@ -116,7 +117,7 @@ namespace A
                 this.bcState = value;
             }
         }
-        public MJF ED
+        public Logger ED
         {
             get
             {

@@ -1,5 +1,5 @@
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Domain
 {

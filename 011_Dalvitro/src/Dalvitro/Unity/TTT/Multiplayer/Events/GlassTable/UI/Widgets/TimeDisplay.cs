@@ -3,7 +3,7 @@ using System.Collections;
 using System.Globalization;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 using UnityEngine;
 using Object = UnityEngine.Object;

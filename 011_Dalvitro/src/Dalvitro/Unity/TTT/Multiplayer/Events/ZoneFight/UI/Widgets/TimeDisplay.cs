@@ -4,7 +4,7 @@ using Dalvitro.Unity.Extensions;
 using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.UI.Widgets
 {
