@@ -5,7 +5,8 @@
 
 Builds the game, and leaves out each file of the named parts that has an error, until the build
 passes for them. With --retry it first takes every file of the named parts in again. Errors that
-stand in files of other parts are named at the end; they are left to those parts.
+stand in files of other parts are named at the end; they are left to those parts. A part's
+copies.props names the files that stay out for good (second copies, files that cannot compile).
 """
 import os, re, subprocess, sys
 

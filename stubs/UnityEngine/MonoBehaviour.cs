@@ -6,6 +6,8 @@ namespace UnityEngine
 {
 	public class MonoBehaviour : Behaviour
 	{
+		public static void print(object message) { Debug.Log(message); }
+
 		public Coroutine StartCoroutine(IEnumerator routine) { return PlayerLoop.Start(this, routine); }
 
 		public void StopCoroutine(Coroutine routine) { PlayerLoop.Stop(this, c => c == routine); }

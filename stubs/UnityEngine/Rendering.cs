@@ -77,6 +77,8 @@ namespace UnityEngine
 	{
 		private Texture2D() : this(2, 2, TextureFormat.RGBA32, false) { }
 
+		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 		{
 			w = width;

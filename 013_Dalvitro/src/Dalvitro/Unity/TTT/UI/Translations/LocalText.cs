@@ -29,6 +29,8 @@ namespace Dalvitro.Unity.TTT.UI.Translations
             Y = y;
         }
 
+        public static implicit operator LocalText(string text) => new LocalText(text);
+
         public int? FontSize { get; private set; }
 
         /// <summary>
