@@ -1,4 +1,3 @@
-using iTween = global::iTween;
 using System;
 using System.Collections;
 using UnityEngine;

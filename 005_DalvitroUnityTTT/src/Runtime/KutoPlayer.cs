@@ -1,6 +1,5 @@
 using System;
 
-using iTween = global::iTween;
 
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using iTween = global::iTween;
 using global::Lanrimex.IO;
 using Dalvitro.Unity.TTT;
 using global::Lanrimex.Unity.MonoBehavior;

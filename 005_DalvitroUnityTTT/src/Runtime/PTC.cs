@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CCText;
+using static CCText;
 using iT = global::iTween;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;

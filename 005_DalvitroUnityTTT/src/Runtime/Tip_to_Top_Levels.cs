@@ -1,5 +1,5 @@
 using System;
-using CCText;
+using static CCText;
 using Dalvitro.Core;
 using Dalvitro.Move;
 using Dalvitro.Move.Widgets;

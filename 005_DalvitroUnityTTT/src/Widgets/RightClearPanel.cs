@@ -4,7 +4,6 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using iTween = global::iTween;
 using YScreen = Lanrimex.Unity.Core.YScreen;
 
 namespace Dalvitro.Unity.TTT.Widgets

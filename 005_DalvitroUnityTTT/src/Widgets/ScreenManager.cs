@@ -3,7 +3,6 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using iTween = global::iTween;
 using YScreen = Lanrimex.Unity.Core.YScreen;
 
 namespace Dalvitro.Unity.TTT.Widgets

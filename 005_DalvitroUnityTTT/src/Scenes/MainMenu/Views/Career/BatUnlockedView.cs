@@ -6,7 +6,6 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Lanrimex.Unity.Core;
-using iTween = global::iTween;
 using ChainsStart = Dalvitro.Unity.Chains.Start;
 using EmptyInstance = Dalvitro.Unity.Widgets.EmptyInstance;
 using Atlases = Dalvitro.Unity.TTT.Atlases;

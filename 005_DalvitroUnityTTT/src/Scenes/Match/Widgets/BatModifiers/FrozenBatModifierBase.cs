@@ -1,7 +1,6 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
-using iTween = global::iTween;
 using Vector3 = UnityEngine.Vector3;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers
