@@ -22,6 +22,16 @@ namespace Dalvitro.Unity
             return Lanrimex.Core.Diagnostics.Y.Log4(owner);
         }
 
+        public static Lanrimex.Core.Diagnostics.Logger Log4Type<T>()
+        {
+            return Lanrimex.Core.Diagnostics.Y.Log4Type<T>();
+        }
+
+        public static Lanrimex.Core.Diagnostics.Logger Log4Type(Type type)
+        {
+            return new Lanrimex.Core.Diagnostics.Logger(type);
+        }
+
         public static void SetLogger(Action<string> log, Action<string> logWarning, Action<string> logError)
         {
             M.log = log;

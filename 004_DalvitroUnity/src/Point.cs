@@ -16,6 +16,11 @@ namespace Dalvitro.Unity
             this.y = y;
         }
 
+        public static Point operator +(Point a, Point b)
+        {
+            return new Point(a.x + b.x, a.y + b.y);
+        }
+
         public static implicit operator Vector3(Point p)
         {
             return new Vector3(p.x, p.y, 0f);

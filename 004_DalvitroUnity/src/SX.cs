@@ -14,6 +14,11 @@ namespace Dalvitro.Unity
             this.value = value;
         }
 
+        public static float f(float value)
+        {
+            return (SX)value;
+        }
+
         public static explicit operator SX(float f)
         {
             return new SX(Resolution.AutoScaleX(f));

@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.Extensions
             return Mathf.Floor(n);
         }
 
-        public static int Floor(this int n, int lowerBound)
+        public static int Floor(this int n, int lowerBound = 0)
         {
             return n >= lowerBound ? n : lowerBound;
         }
@@ -286,7 +286,7 @@ namespace Dalvitro.Unity.Extensions
             return Math.Abs((n - other)) <= thresh;
         }
 
-        public static float Round(this float n, int precision)
+        public static float Round(this float n, int precision = 0)
         {
             // Math.Round on a double uses banker's rounding, so 2.5 rounds to 2.
             return (float)Math.Round(n, precision);
@@ -354,6 +354,26 @@ namespace Dalvitro.Unity.Extensions
         public static float Sqrt(this float n)
         {
             return Mathf.Sqrt(n);
+        }
+
+        public static float SX(this float n)
+        {
+            return (Unity.SX)n;
+        }
+
+        public static float SX(this int n)
+        {
+            return (Unity.SX)n;
+        }
+
+        public static float SY(this float n)
+        {
+            return (Unity.SY)n;
+        }
+
+        public static float SY(this int n)
+        {
+            return (Unity.SY)n;
         }
 
         public static float SwapSign(this float n)

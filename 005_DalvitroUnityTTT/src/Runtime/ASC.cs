@@ -134,13 +134,13 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 return new EVD
                 {
-                    FB = true
+                    Workbench = true
                 };
             }
 
             return this.activeSession.JE() ?? new EVD
             {
-                FB = true
+                Workbench = true
             };
         }
 

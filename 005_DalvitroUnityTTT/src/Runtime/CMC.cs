@@ -117,7 +117,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				HB = currentStage == groupStage
 			};
 			KC(fud);
-			return new CVD() { FB = (GUD)fud };
+			return new CVD() { GroupBasedKnockout = (GUD)fud };
 		}
 	
 		protected override string XC(BAD a)

@@ -94,37 +94,37 @@ namespace Dalvitro.Unity.TTT.Runtime
             try
             {
                 DVD beforeData = ACB.FB();
-                // EB switches to scene index 2 instead of picking a mode; ACB.EB below is skipped
+                // IsEvent switches to scene index 2 instead of picking a mode; ACB.EB below is skipped
                 // in that case.
-                if (beforeData.EB)
+                if (beforeData.IsEvent)
                 {
                     UnityEngine.Application.LoadLevel(2);
                     return;
                 }
-                if (beforeData.DB)
+                if (beforeData.IsMainMenu)
                 {
                     // Flags are checked in order, so the first one set picks the mode.
-                    if (beforeData.BB.AB)
+                    if (beforeData.MainMenu.Arcade)
                     {
                         MP = new VIB();
                     }
-                    else if (beforeData.BB.BB)
+                    else if (beforeData.MainMenu.BinderClub)
                     {
                         MP = new ZIB(SZB.AB);
                     }
-                    else if (beforeData.BB.CB)
+                    else if (beforeData.MainMenu.BinderNational)
                     {
                         MP = new ZIB(SZB.BB);
                     }
-                    else if (beforeData.BB.DB)
+                    else if (beforeData.MainMenu.BinderInternational)
                     {
                         MP = new ZIB(SZB.CB);
                     }
-                    else if (beforeData.BB.EB)
+                    else if (beforeData.MainMenu.QuickGame)
                     {
                         MP = new AJB();
                     }
-                    else if (beforeData.BB.FB)
+                    else if (beforeData.MainMenu.Workbench)
                     {
                         MP = new XBB();
                     }

@@ -77,7 +77,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				PB = players.Select(a => a.XB()).ToArray()
 			};
 			KC(fud);
-			return new CVD() { DB = (IUD)fud };
+			return new CVD() { Knockout = (IUD)fud };
 		}
 
 		protected override string XC(BAD a)

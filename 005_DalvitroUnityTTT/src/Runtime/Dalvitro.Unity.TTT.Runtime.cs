@@ -69,8 +69,8 @@ public sealed class DCD : FBC, IDisposable {
 	public CVD KC() {
 		if(disposed) return null;
 		var ret = new CVD();
-		ret.AB = new YVD();
-    ret.AB.AB = machine.JE();
+		ret.QuickGame = new YVD();
+    ret.QuickGame.AB = machine.JE();
 		return ret;
 	}
 
@@ -246,7 +246,7 @@ public sealed class ICD : HBC  {
 		var ret = new IVD {NB = stake,
 			EB = machine.JE()};
     KC(ret);
-		return new CVD {BB = ret};
+		return new CVD {Throwdown = ret};
 	}
 
 	override public void PC() {

@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             KC(a);
             QB.AD(a);
             var d = new CVD();
-            d.CB = a;
+            d.Timed = a;
             return d;
         }
 

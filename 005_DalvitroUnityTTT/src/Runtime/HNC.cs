@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             DVD p_piece = new DVD();
 
-            p_piece.BB = screen.JE();
+            p_piece.MainMenu = screen.JE();
 
             return p_piece;
         }

@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public EVD JE()
         {
-            return new EVD {EB = true};
+            return new EVD {QuickGame = true};
         }
 
         public void OE(Action done)

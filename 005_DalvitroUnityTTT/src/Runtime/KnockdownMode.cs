@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             KC(state);
             this.QB.AD(state);
             CVD result = new CVD();
-            result.CB = state;
+            result.Timed = state;
             return result;
         }
 

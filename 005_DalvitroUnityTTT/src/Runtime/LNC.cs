@@ -117,13 +117,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 			EVD a = new EVD ();
 			switch (leaderboardType) {
 			case SZB.BB:
-				a.CB = true;
+				a.BinderNational = true;
 				break;
 			case SZB.CB:
-				a.DB = true;
+				a.BinderInternational = true;
 				break;
 			default:
-				a.BB = true;
+				a.BinderClub = true;
 				break;
 			}
 			return a;

@@ -149,35 +149,35 @@ namespace Dalvitro.Unity.TTT.Runtime
                 }
 
                 DVD a = ACB.FB();
-                if (!a.EB)
+                if (!a.IsEvent)
                 {
                     LoadMainMenu();
                     return;
                 }
 
-                // Only the first matching flag is used, in the order JB, KB, GB, HB, IB, LB; if
+                // Only the first matching flag is used, in the order checked below; if
                 // none is set, the main menu is loaded.
-                if (a.CB.JB)
+                if (a.Event.IsQuickGame)
                 {
                     RestoreDcdGame(a);
                 }
-                else if (a.CB.KB)
+                else if (a.Event.IsThrowdown)
                 {
                     RestoreIcdGame(a);
                 }
-                else if (a.CB.GB)
+                else if (a.Event.IsGroupBasedKnockout)
                 {
                     RestoreCmcGame(a);
                 }
-                else if (a.CB.HB)
+                else if (a.Event.IsKnockout)
                 {
                     RestoreDmcGame(a);
                 }
-                else if (a.CB.IB)
+                else if (a.Event.IsLeague)
                 {
                     RestoreJmcGame(a);
                 }
-                else if (a.CB.LB)
+                else if (a.Event.IsTimedEvent)
                 {
                     RestoreIbcGame(a);
                 }
@@ -204,7 +204,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                CMC ld = new CMC(a.CB.FB);
+                CMC ld = new CMC(a.Event.GroupBasedKnockout);
 
                 JCD.CB = ld;
             }
@@ -219,7 +219,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                DMC item = new DMC(a.CB.DB);
+                DMC item = new DMC(a.Event.Knockout);
                 JCD.CB = item;
             }
             catch (Exception e)
@@ -233,7 +233,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                JMC m = new JMC(a.CB.EB);
+                JMC m = new JMC(a.Event.League);
                 JCD.CB = m;
             }
             catch (Exception e)
@@ -247,7 +247,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                DCD dcd = new DCD(a.CB.AB);
+                DCD dcd = new DCD(a.Event.QuickGame);
                 JCD.CB = dcd;
             }
             catch (Exception e)
@@ -261,7 +261,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                ICD icd = new ICD(a.CB.BB);
+                ICD icd = new ICD(a.Event.Throwdown);
                 JCD.CB = icd;
             }
             catch (Exception e)
@@ -275,13 +275,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             try
             {
-                // The role is looked up by the saved instance number, and LB chooses whether AC or
+                // The role is looked up by the saved instance number, and IsCareerEvent chooses whether AC or
                 // ZB is used to create the game.
-                int instanceNo = a.CB.CB.AB.BB;
+                int instanceNo = a.Event.Timed.Details.Id;
                 PZB role = RZB.VB(instanceNo);
                 IBC ibc;
                 // ReSharper disable once ConvertIfStatementToConditionalTernaryExpression
-                if (a.CB.CB.LB)
+                if (a.Event.Timed.IsCareerEvent)
                 {
                     ibc = (IBC) role.AC();
                 }
@@ -292,7 +292,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // JCD.CB is set before UC restores the saved state; if UC throws, JCD.CB keeps the
                 // partly restored game while the main menu loads.
                 JCD.CB = ibc;
-                ibc.UC(a.CB.CB);
+                ibc.UC(a.Event.Timed);
             }
             catch (Exception e)
             {
@@ -346,7 +346,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             DVD dvd = new DVD();
 
-            dvd.CB = JCD.CB.KC();
+            dvd.Event = JCD.CB.KC();
             return dvd;
         }
 

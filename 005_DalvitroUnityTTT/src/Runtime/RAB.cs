@@ -1,6 +1,5 @@
 using System;
 using Dalvitro.Unity.TTT.DTO;
-using Lanrimex.Unity.Extensions.ComponentExtensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public DVD GB ()
 		{
 			DVD a = new DVD ();
-			a.BB = view.JE ();
+			a.MainMenu = view.JE ();
 			return a;
 		}
 	}

@@ -580,7 +580,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       this.KC(state);
       this.QB.AD(state);
       CVD result = new CVD();
-      result.CB = state;
+      result.Timed = state;
       return result;
     }
 

@@ -1,7 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     using Dalvitro.Unity.TTT.DTO;
-    using Lanrimex.Unity.JET.Runtime;
 
     /// Base implementation of the player adapter
     public class VW : UW

@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.QB.AD(data);
 			return new CVD
 			{
-				CB = data
+				Timed = data
 			};
 		}
 

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public DVD GB()
 		{
 			DVD state = new DVD();
-			state.BB = AB.JE();
+			state.MainMenu = AB.JE();
 			return state;
 		}
 

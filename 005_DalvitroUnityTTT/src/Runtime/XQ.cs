@@ -1633,7 +1633,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             static readonly Dictionary<string, NN> textureCache =
                 new Dictionary<string, NN> ();
-            static readonly BB maskCombiner = OD.DB<BB> ();
+            static readonly Dalvitro.Unity.Assets.INativeTextureLoader maskCombiner = OD.DB<Dalvitro.Unity.Assets.INativeTextureLoader> ();
             static readonly FAB flagCatalog = OD.DB<FAB> ();
             static NN connectionStrength, disconnect, keyboard;
 
@@ -1699,7 +1699,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 var colourFile = NI.KB (path, GN.DB);
                 // An empty or missing mask path falls back to the colour file's own mask.
                 var maskFile = JK.CB (maskPath) ? NI.KB (path, GN.DB, "Mask") : NI.KB (maskPath, GN.DB);
-                var combined = maskCombiner.EB (scaledWidth, scaledHeight, colourFile, maskFile, extension);
+                var combined = maskCombiner.LoadAlphaMasked (scaledWidth, scaledHeight, colourFile, maskFile, extension);
                 texture = new ON (combined, true, null);
                 textureCache.Add (path, texture);
                 return texture;

@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public DVD GB()
         {
             var dVD = new DVD();
-            dVD.BB = _view.JE();
+            dVD.MainMenu = _view.JE();
             return dVD;
         }
 

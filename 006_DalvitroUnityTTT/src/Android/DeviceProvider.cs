@@ -30,9 +30,9 @@ namespace Dalvitro.Unity.TTT.Android
         {
             var ram = GetTotalSystemMemory() > 800;
             var texSize = adapter.GetMaxTextureSize() >= 2048;
-            // High needs both more than 800 after scaling and a max texture size of at least 2048.
-            // Otherwise Medium.
-            var qual = ram && texSize ? GraphicQualities.High : GraphicQualities.Medium;
+            // HIGH needs both more than 800 after scaling and a max texture size of at least 2048.
+            // Otherwise LOW.
+            var qual = ram && texSize ? GraphicQualities.HIGH : GraphicQualities.LOW;
             // The flag depends on screen width being between 1500 and 1919.
             return new DeviceCapabilities(0, Screen.width.Between(1500, 1919), false, qual);
         }

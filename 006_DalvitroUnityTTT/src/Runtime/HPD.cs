@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Receives string messages from the native side through its public method and forwards them to
     /// whatever callback was last set.
     /// </summary>
-    public sealed class HPD : MonoBehaviour
+    public sealed class ISD : MonoBehaviour
     {
 
         Action<string> callback;

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 
 namespace A
 {
@@ -15,8 +16,8 @@ namespace A
 		/// <inheritdoc />
 		protected override void TB(Action callback = null)
 		{
-			// The optional callback goes to UIF.AB as given, even when null.
-			UIF.AB(callback);
+			// The optional callback goes to InvokeIfNotNull as given, even when null.
+			callback.InvokeIfNotNull();
 		}
 
 		/// <inheritdoc />

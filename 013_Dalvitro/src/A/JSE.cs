@@ -1,5 +1,7 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using JetBrains.Annotations;
+using Lanrimex.Core.Extensions;
 using UnityEngine;
 
 namespace A
@@ -49,7 +51,7 @@ namespace A
             SZ(a);
         }
 
-        [DIF]
+        [PublicAPI]
         public void SZ(Action a = null)
         {
             // Slides below the bottom edge by 150 scaled units, then runs the hide cleanup.
@@ -57,7 +59,7 @@ namespace A
                 WNF.NB + (float)WG.BB(WG.BB(150f)), null, iTween.LoopType.none, () => OnHidden(a), null);
         }
 
-        [DIF]
+        [PublicAPI]
         public void TZ(Action a = null)
         {
             JI.QB(this, null, iTween.EaseType.linear, null, null, 0.4f, null,
@@ -69,7 +71,7 @@ namespace A
             UZ(a);
         }
 
-        [DIF]
+        [PublicAPI]
         public void UZ(Action a = null)
         {
             // Moves to the shown x and one screen height below, so the slide starts from
@@ -80,7 +82,7 @@ namespace A
                 _shownPosition.CB, null, iTween.LoopType.none, () => OnShown(a), null);
         }
 
-        [DIF]
+        [PublicAPI]
         public void VZ()
         {
             // Same as showing from below, but starts one screen height above.
@@ -96,10 +98,10 @@ namespace A
             _isShown = true;
             // Ticking begins only once fully shown, and OnHidden stops it again.
             _ticker.DB(Tick);
-            UIF.AB(onDone);
+            onDone.InvokeIfNotNull();
         }
 
-        [DIF]
+        [PublicAPI]
         public void LV(CSE a, Action b = null)
         {
             // The old content finishes its own exit before being disposed and replaced.
@@ -123,7 +125,7 @@ namespace A
                 }
                 else
                 {
-                    UIF.AB(b);
+                    b.InvokeIfNotNull();
                 }
             });
         }
@@ -144,7 +146,7 @@ namespace A
         protected override void RM()
         {
             base.RM();
-            VIF.AB(_content);
+            _content.DisposeIfNotNull();
             _ticker.BB(Tick);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 
 namespace A
 {
@@ -25,7 +26,7 @@ namespace A
         {
             _dialogue.RQ(() =>
             {
-                UIF.AB(a);
+                a.InvokeIfNotNull();
                 // Runs after the caller's callback, once hiding has completed.
                 BD.YC.IB();
             });
@@ -42,8 +43,8 @@ namespace A
 
         public void Dispose()
         {
-            VIF.AB(_dialogue);
-            VIF.AB(_fade);
+            _dialogue.DisposeIfNotNull();
+            _fade.DisposeIfNotNull();
         }
 
         public void FB(Action a)
@@ -55,7 +56,7 @@ namespace A
 
         public void GB(string a, Action b)
         {
-            ESE dialogue = new ESE(_texts.AC.LB.NJF(a), _texts.ZB.LB, b);
+            ESE dialogue = new ESE(_texts.AC.LB.Fill(a), _texts.ZB.LB, b);
             Show(dialogue);
             ES.MB.GD().WB(0);
         }
@@ -70,28 +71,28 @@ namespace A
         public void IB(string a, Action b, Action c)
         {
             // The close action is separate from the confirm action, so closing does not confirm.
-            DSE dialogue = new DSE(_texts.VB.LB, _texts.TB.LB.NJF(a), _texts.UB.LB, b, 15.9f, null, true, AOD.BB, c);
+            DSE dialogue = new DSE(_texts.VB.LB, _texts.TB.LB.Fill(a), _texts.UB.LB, b, 15.9f, null, true, AOD.BB, c);
             Show(dialogue);
             ES.MB.GD().WB(0);
         }
 
         public void JB(string a, Action b)
         {
-            BDF dialogue = new BDF(_texts.XB.LB, _texts.WB.LB.NJF(a), b, 15.9f, null, false, AOD.BB);
+            BDF dialogue = new BDF(_texts.XB.LB, _texts.WB.LB.Fill(a), b, 15.9f, null, false, AOD.BB);
             Show(dialogue);
             ES.MB.GD().WB(0);
         }
 
         public void KB(string a, Action b, Action c)
         {
-            MFF dialogue = new MFF(_texts.BB.LB, _texts.AB.LB.NJF(a), b, c);
+            MFF dialogue = new MFF(_texts.BB.LB, _texts.AB.LB.Fill(a), b, c);
             Show(dialogue);
             ES.MB.DD().WB(0);
         }
 
         public void LB(string a, Action b)
         {
-            ESE dialogue = new ESE(_texts.KC.LB, _texts.JC.LB.NJF(a), b, 14f);
+            ESE dialogue = new ESE(_texts.KC.LB, _texts.JC.LB.Fill(a), b, 14f);
             Show(dialogue);
             ES.MB.GD().WB(0);
         }
@@ -109,7 +110,7 @@ namespace A
 
         public void OB(string a, Action b)
         {
-            UEF dialogue = new UEF(_texts.CC.LB, _texts.BC.LB.NJF(a),
+            UEF dialogue = new UEF(_texts.CC.LB, _texts.BC.LB.Fill(a),
                 a_: () => CloseAndRecreate(b));
             Show(dialogue);
             ES.MB.GD().WB(0);

@@ -29,7 +29,7 @@ namespace A
         public virtual void OB() { }
         public virtual void PB(string text) { }
         public virtual void QB() { }
-        public virtual void RB(Dalvitro.Unity.TTT.Runtime.YIF data) { }
+        public virtual void RB(Lanrimex.Core.Networking.ConnectionMessage data) { }
         public virtual void SB() { }
 
         /// <summary>

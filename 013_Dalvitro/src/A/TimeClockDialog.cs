@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 using UnityEngine;
 
 namespace A
@@ -53,9 +54,9 @@ namespace A
 
         protected override void SB()
         {
-            // onExit is optional and defaults to null; it is passed to UIF.AB rather than being
+            // onExit is optional and defaults to null; it is passed to InvokeIfNotNull rather than being
             // invoked here.
-            UIF.AB(onExit);
+            onExit.InvokeIfNotNull();
         }
 
         protected override void TB(Action onTimeOut = null)
@@ -64,7 +65,7 @@ namespace A
             // callback passed on.
             spinner.EB();
             BD.YC.HB();
-            UIF.AB(onTimeOut);
+            onTimeOut.InvokeIfNotNull();
         }
 
         protected override void UB()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 using UnityEngine;
 using Material = UnityEngine.Material;
 
@@ -22,7 +23,7 @@ namespace A
         {
             // Rows are capped at six; every found trophy still counts toward the totals in
             // CreateTrophies, so a seventh trophy adds to the gains but gets no row.
-            int shown = JJF.BB(trophyIds.Length, 6);
+            int shown = trophyIds.Length.Cap(6);
             int trophies = 0;
             int reputation = 0;
             // Totals are accumulated through ref parameters while the row array is built, so the
@@ -467,10 +468,10 @@ namespace A
             // The mesh is static and shared, so disposing any one row destroys it for every row;
             // rows are only disposed together when the dialog closes.
             UnityEngine.Object.Destroy(mesh);
-            VIF.AB(background);
-            VIF.AB(mainLabel);
-            VIF.AB(subLabel);
-            VIF.AB(root);
+            background.DisposeIfNotNull();
+            mainLabel.DisposeIfNotNull();
+            subLabel.DisposeIfNotNull();
+            root.DisposeIfNotNull();
         }
 
         private void ApplyIcon()

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 using UnityEngine;
 using Material = UnityEngine.Material;
 
@@ -334,7 +335,7 @@ namespace A
 
 			// Clip edge follows the slide value through the profile mapping, clamped between 350
 			// and -100 before it reaches both panel materials.
-			var maxX = JJF.DB(profile.SB(value), (float) VG.BB(VG.BB(350f)), -(float) VG.BB(VG.BB(100f)));
+			var maxX = profile.SB(value).Denorm((float) VG.BB(VG.BB(350f)), -(float) VG.BB(VG.BB(100f)));
 
 			// Both materials must get the same _MaxX or the plain and textured halves of the panel
 			// would clip at different edges.

@@ -1,5 +1,6 @@
 using System;
 using Dalvitro.Unity.TTT.Runtime;
+using Lanrimex.Core.Extensions;
 using UnityEngine;
 
 namespace A {
@@ -336,22 +337,22 @@ namespace A {
       TB(new CTE(AB));
     }
     /// <inheritdoc />
-    public override void RB(YIF startMutator) {
+    public override void RB(Lanrimex.Core.Networking.ConnectionMessage startMutator) {
       // A malformed opening command is logged instead of thrown, so the state stays in GTE rather
       // than moving to FTE.
       try {
         RJE oldOpponentUsername = ReadCommand(startMutator);
-        TB(new FTE(AB, startMutator.DB, oldOpponentUsername));
+        TB(new FTE(AB, startMutator.RemoteEndPoint, oldOpponentUsername));
       }
       catch(Exception ex) {
         TL.IB(ex);
       }
     }
 
-    private RJE ReadCommand(YIF pvpInformation) {
+    private RJE ReadCommand(Lanrimex.Core.Networking.ConnectionMessage pvpInformation) {
       var cloudNine = new EME();
       // Only the payload from offset 17 onward is decoded as commands.
-      var pvpCommandBytes = TIF.GB<byte>(pvpInformation.CB, 17);
+      var pvpCommandBytes = pvpInformation.Data.TrimLeft(17);
       var oldOpponentUsernameCommandCloudNined = cloudNine.AB(pvpCommandBytes);
       // Exactly one command is accepted. Zero or several commands are treated as an error.
       if(oldOpponentUsernameCommandCloudNined.Length != (1))

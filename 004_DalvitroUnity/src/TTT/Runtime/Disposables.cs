@@ -8,6 +8,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class Disposables
     {
+        public static T Attach<T>(T disposable, IDisposalScope scope) where T : IDisposable
+        {
+            scope.Add(disposable);
+            return disposable;
+        }
+
         public static void Dispose(IDisposable disposable)
         {
             disposable.DisposeIfNotNull();

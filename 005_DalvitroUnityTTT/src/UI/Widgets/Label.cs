@@ -183,7 +183,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
       bool ignoreScaling = false
       ) {
 
-      TextLabel label = TextLabel.Create(
+      Model.TextLabel label = Model.TextLabel.Create(
         name,
         text,
         style,
@@ -306,7 +306,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
       base.Dispose();
     }
 
-    private TextLabel label;
+    private Model.TextLabel label;
 
     public void ResumeAndRender() {
       label.ResumeAndRender();

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using static Dalvitro.Unity.TTT.Data.Settings;
 using Dalvitro.Unity.TTT.UI.Widgets.Model.Characters;
 using UnityEngine;
-using Lanrimex.Core.Design;
+using Dalvitro.Unity.Design;
 using UsedImplicitlyAttribute = JetBrains.Annotations.UsedImplicitlyAttribute;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets.Model

@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Android.Play.Store
 			var id = purchaseId + "_" + DateTimeExtensions.ToUnixTimestamp(DateTime.UtcNow);
 			var raw = "DEVELOPER_PAYLOAD_SECRET" +
 			          SystemInfo.deviceModel + productId;
-			var payload = new AesEncryptor(1).Encrypt(raw, id);
+			var payload = new Encryptor(1).Encrypt(raw, id);
 
 			return payload;
 		}
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Android.Play.Store
 				}
 				catch (Exception e)
 				{
-					M.Log(e);
+					M.Log(e.ToString());
 					StoreUnavailable();
 				}
 			});
@@ -193,14 +193,14 @@ namespace Dalvitro.Unity.TTT.Android.Play.Store
 
 			switch (response.State)
 			{
-				case PurchaseVerificationState.Verified:
+				case PurchaseVerificationState.Passed:
 					
-					AdjustTracker.ProductPurchased (price, currencyCode);
+					AdjustTracker.ProductPurchased (price, currencyCode, details.TransactionId);
 					Eventing.BroadcastEvent(new ProductPurchasedEvent(details.ProductId));
 
 					break;
 
-				case PurchaseVerificationState.VerificationFailed:
+				case PurchaseVerificationState.Failed:
 					
 					AdjustTracker.FraudulentPurchaseDetected();
 									
@@ -213,14 +213,14 @@ namespace Dalvitro.Unity.TTT.Android.Play.Store
 					
 					break;
 
-				case PurchaseVerificationState.RevenueUnknown:
+				case PurchaseVerificationState.Unknown:
 
 					Eventing.BroadcastEvent(new ProductPurchasedEvent(details.ProductId));
 					AdjustTracker.RevenueUnknown();
 
 					break;
 
-				case PurchaseVerificationState.Skipped:
+				case PurchaseVerificationState.NotSupported:
 					
 					Eventing.BroadcastEvent(new ProductPurchasedEvent(details.ProductId));
 

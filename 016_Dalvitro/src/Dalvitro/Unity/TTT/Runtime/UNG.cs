@@ -2,6 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     #region Using Directives
 
+    using JetBrains.Annotations;
     using UnityEngine;
 
     #endregion
@@ -9,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     ///     The console logging command utility.
     /// </summary>
-    [DIF]
+    [PublicAPI]
     public static class UNG
     {
         #region Static Methods
@@ -23,21 +24,21 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <param name="args">
         ///     The arguments to be formatted into the message.
         /// </param>
-        [DIF]
+        [PublicAPI]
         public static void AB(string message, params object[] args)
         {
             // The message is formatted by LJF.CB and then written as a normal console entry.
             UnityEngine.Debug.Log(LJF.CB(message, args));
         }
 
-        [DIF]
+        [PublicAPI]
         public static void BB(string message, params object[] args)
         {
             // Same formatting as AB, but written at error severity.
             UnityEngine.Debug.LogError(LJF.CB(message, args));
         }
 
-        [DIF]
+        [PublicAPI]
         public static void CB(string message, params object[] args)
         {
             // Same formatting as AB, but written at warning severity.

@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
     public class MatchGuestPresenter : IMatchPresenter, IDisposable, IMatchStateMachine, IMatchStatePresenter
     {
         private readonly ActionsToken eventsToken;
-        private Notifications notifications;
+        private Scenes.Match.Controllers.Notifications notifications;
         private IMatchState state;
 
         public BetweenGamesState BetweenGamesState { get; private set; }
@@ -131,7 +131,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
 
             // Notifications is built after the network subscriptions, so a match notification
             // arriving inside the constructor would find it null.
-            notifications = new Notifications();
+            notifications = new Scenes.Match.Controllers.Notifications();
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ namespace Dalvitro.Unity.TTT.UI.Match
     using PointComplete                   = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents.PointComplete;
 
     using InitialState                    = Dalvitro.Unity.TTT.UI.Match.CommonStates.InitialState;
-    using MatchPresenterState             = Dalvitro.Unity.TTT.UI.Match.CommonStates.MatchPresenterState;
     using MultiplayerMenuState            = Dalvitro.Unity.TTT.UI.Match.HostStates.MultiplayerMenuState;
     using WaitingToStartTheMatchState     = Dalvitro.Unity.TTT.UI.Match.CommonStates.WaitingToStartTheMatchState;
     using MatchStartingState              = Dalvitro.Unity.TTT.UI.Match.CommonStates.MatchStartingState;

@@ -14,6 +14,7 @@ using Dalvitro.Unity.TTT.RemoteConfig;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
+using Dalvitro.Unity.TTT.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.Events.Widgets;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Match;
@@ -115,6 +116,22 @@ namespace Dalvitro.Unity.TTT.UI.Match
             // overlays.
             forfeitConfirm.ZOrder = 80;
             forfeitConfirm.PrepareAndDisplay(null);
+        }
+
+
+        public void DisplayLostConnection(Action oc, ConnectionTypes connectionType)
+        {
+            DisableInput();
+            ClearScreen();
+            forfeitConfirm.DisposeIfNotNull();
+            var lostConnection = screenFactory.CreateLostConnection(true, connectionType, oc).DisposeWith(disposeToken);
+            Start.With(lostConnection.Prepare)
+                .Then(() =>
+                {
+                    GoModal();
+                    lostConnection.Display();
+                })
+                .Run();
         }
 
 

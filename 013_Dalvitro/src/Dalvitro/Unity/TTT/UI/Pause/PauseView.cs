@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Extensions;
     using Interfaces;
     using Interfaces.Ui;
-    using MainMenu.Widgets;
+    using Scenes.MainMenu.Widgets;
     using Models;
     using Ui.Orthographic;
     using Scenes.Match.Controllers;
@@ -31,8 +31,6 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Dalvitro.Unity.Widgets;
     using Dalvitro.Unity.TTT.Widgets;
     using Lanrimex.Unity.Core;
-    using Widget = Widgets.Widget;
-    using History = Data.Settings.History;
 
     #endregion
 
@@ -355,7 +353,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         void SwitchToHistoricTab()
         {
             // Stored values other than 0 and 1 all open the third tab.
-            switch (History.PauseTab)
+            switch (Data.Settings.History.PauseTab)
             {
                 case 0:
                 {
@@ -381,12 +379,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         /// </summary>
         static bool CheckPauseTab(int tabNumber)
         {
-            if (History.PauseTab == tabNumber)
+            if (Data.Settings.History.PauseTab == tabNumber)
             {
                 return true;
             }
 
-            History.PauseTab = tabNumber;
+            Data.Settings.History.PauseTab = tabNumber;
 
             return false;
         }

@@ -38,6 +38,20 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
             blockingDialog.Open(oc);
         }
 
+        public void HideContactingStoreDialog()
+        {
+            if (blockingDialog == null) return;
+            var closing = blockingDialog;
+            blockingDialog = null;
+            closing.Close(closing.Dispose);
+        }
+
+        private void CloseRequested(Action oc)
+        {
+            Effects.OptionsOverlayClose().Play();
+            dialogue.Close(oc);
+        }
+
         public void Dispose()
         {
             this.dialogue.DisposeIfNotNull();

@@ -5,7 +5,6 @@ using Dalvitro.Unity.TTT.Models.Domain;
 using Dalvitro.Unity.TTT.Models.Repositories;
 using Dalvitro.Unity.TTT.UI.Widget.BatFan;
 using Dalvitro.Unity.Ui.Orthographic;
-using ProfileSettings = Dalvitro.Unity.TTT.Data.Settings.Profile;
 
 namespace Dalvitro.Unity.TTT.UI.Profile
 {
@@ -73,17 +72,17 @@ namespace Dalvitro.Unity.TTT.UI.Profile
 
         public string PlayerNameMask
         {
-            get { return ProfileSettings.NameMask; }
+            get { return Settings.Profile.NameMask; }
         }
 
         public int PlayerNameMaxLength
         {
-            get { return ProfileSettings.NameMaxLength; }
+            get { return Settings.Profile.NameMaxLength; }
         }
 
         public int PlayerNameMinLength
         {
-            get { return ProfileSettings.NameMinLength; }
+            get { return Settings.Profile.NameMinLength; }
         }
 
         public ushort SkinId

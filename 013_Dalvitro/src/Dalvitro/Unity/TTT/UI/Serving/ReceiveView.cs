@@ -14,12 +14,11 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 	using static Context;
 	using Ui.Orthographic;
 	using UI.Widget;
-	using Styles = Assets.Styles;
 	
 	public class ReceiveView : View<NullPresenter>
 	{
 		private readonly IOverlayMessagesTranslations translations;
-		protected Widgets.IInstance instance;
+		protected Dalvitro.Unity.Widgets.IInstance instance;
 		private Label text;
 		private Chains.PipelineToken token;
 

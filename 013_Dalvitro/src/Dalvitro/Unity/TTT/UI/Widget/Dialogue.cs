@@ -5,7 +5,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Core.Design;
+using JetBrains.Annotations;
 using Lanrimex.Unity.Core;
 using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using Lanrimex.Core.Extensions;

@@ -79,6 +79,25 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 			isEnabled = true;
 		}
 
+		public void AnimateOut(System.Action oc = null) {
+			panel.StopAllTweens();
+			isInPlace = false;
+			panel.MoveOffScreenRight(easeType: iTween.EaseType.easeInOutQuad, time: 0.4f, onComplete: oc);
+		}
+
+		public void EnablePlay() {
+			if (isEnabled)
+				return;
+			panel.StopAllTweens();
+			lockGraphic.Disable();
+			silverTextLabel.Disable();
+			silverTextLabel.Parent = panel;
+			blueTextLabel.Parent = panel;
+			blueTextLabel.Enable();
+			blueTextLabel.MakeClickableWithAnimation(onPlay);
+			AnimateIn();
+		}
+
 		public void DisablePlay() {
 			// Return when play is already disabled or the panel has never animated in.
 			if (!isEnabled)

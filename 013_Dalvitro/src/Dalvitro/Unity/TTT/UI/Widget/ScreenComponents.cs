@@ -79,7 +79,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         public static Dalvitro.Unity.TTT.UI.Widgets.Label AddContinueButton(this IInstance parent,
             string text,
             Action onClick,
-            GuiPivotPoints pivot = GuiPivotPoints.BottomCenter,
+            GuiPivotPoints pivot = GuiPivotPoints.BottomCentre,
             Point position = new Point(),
             float zOrder = 2,
             string name = "ContinueButton")
@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             string text,
             float zOrder = 2,
             Point position = new Point(),
-            GuiPivotPoints pivot = GuiPivotPoints.BottomCenter,
+            GuiPivotPoints pivot = GuiPivotPoints.BottomCentre,
             string name = "FancyTitle")
         {
             // Label.Create takes these arguments by position, so their order must match its
@@ -233,9 +233,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             Point position = new Point(),
             float zOrder = 2,
             string name = "NoButton",
-            Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2? textAnchor = Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2.LowerRight,
+            Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2? textAnchor = Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2.BottomRight,
             Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2? alignment = Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Right,
-            Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX? overflowX = Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX.Default,
+            Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX? overflowX = null,
             float? width = null)
         {
             return parent.AddTextButton(
@@ -294,7 +294,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         public static Dalvitro.Unity.TTT.UI.Widgets.Label AddTextButton(
             this IInstance parent,
             string text,
-            GuiPivotPoints pivot = GuiPivotPoints.BottomCenter,
+            GuiPivotPoints pivot = GuiPivotPoints.BottomCentre,
             Action onClick = null,
             float zOrder = 2,
             Point position = new Point(),
@@ -379,9 +379,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             Point position = new Point(),
             float zOrder = 2,
             string name = "YesButton",
-            TextAnchor2? textAnchor = UI.Widgets.TextAnchor2.UpperLeft,
+            TextAnchor2? textAnchor = UI.Widgets.TextAnchor2.TopLeft,
             TextAlignment2? alignment = UI.Widgets.TextAlignment2.Left,
-            TextOverflowX? overflowX = UI.Widgets.TextOverflowX.Default,
+            TextOverflowX? overflowX = null,
             float? width = null)
         {
             return parent.AddTextButton(

@@ -136,6 +136,16 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          presenter.Ready();
       }
 
+      public void P1ReadyFirst()
+      {
+         title.StopBeingClickable();
+         AddTimerToPanel(p1ReadyFirstTime);
+         panel.MoveAdd(time: 0.3f, x: -expandWidth);
+         title.MoveAdd(time: 0.3f, x: expandWidth);
+         timer.SetVolume(1f);
+         timer.FadeTo(1, 0.15f, delay: 0.2f);
+      }
+
       public void P1ReadySecond()
       {
          timer.Stop();

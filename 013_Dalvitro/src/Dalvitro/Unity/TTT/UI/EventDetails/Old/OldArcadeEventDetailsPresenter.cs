@@ -103,11 +103,11 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Old
 			}
 
 			// The current event and the arcade accessor have to be set before the level switch,
-			// because the arcade level reads them.
+			// because the match level reads them.
 			EventContext.CurrentEvent = eventController;
 			EventContext.DirectAccessor = new ArcadeDirectAccess ();
 
-			SwitchLevel.To(Dalvitro.Unity.TTT.Levels.Arcade, null, 1.1f);
+			SwitchLevel.To(Dalvitro.Unity.TTT.Levels.Match, null, 1.1f);
 		}
 
 		public void OnRequestedSelect()

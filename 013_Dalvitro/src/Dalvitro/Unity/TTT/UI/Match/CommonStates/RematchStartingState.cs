@@ -2,7 +2,6 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
 using Dalvitro.Unity.TTT.UI.Match.Interfaces;
-using IShowsResultDialog = Dalvitro.Unity.TTT.UI.Match.Interfaces.IShowsResultDialog;
 
 namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
 {

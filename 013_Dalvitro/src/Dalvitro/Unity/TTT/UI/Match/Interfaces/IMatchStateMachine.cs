@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.Interfaces
         NetworkFailedState NetworkFailedState { get; }
         OutOfSyncState OutOfSyncState { get; }
         RallyingState RallyingState { get; }
-        ReceivingState ReceivingState { get; }
+        CommonStates.ReceivingState ReceivingState { get; }
         RematchStartingState RematchStartingState { get; }
         ServingState ServingState { get; }
         TimeOutState TimeOutState { get; }

@@ -32,6 +32,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
 		private IDisconnectButton disconnectButton;
 		private IDisconnectConfirm disconnectConfirm;
 		private OverlayGroup       instance;
+		private ILostConnection    lostConnection;
 		private IOpponentQuit      opponentQuit;
 		private IEventSelectGuestScreen    screen;
 		private StrengthMonitor strengthMonitor;
@@ -75,6 +76,15 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
 		{
 			var newScreen = screenFactory.CreateVersusConfigGuest(p1Player, p2Player, connectionType);
 			DisplayScreen(newScreen);
+		}
+
+
+		public void LostConnection()
+		{
+			DisableInput();
+			lostConnection = screenFactory.CreateLostConnection(false, presenter.Session.ConnectionType, SwitchToMainMenu);
+			lostConnection.ZOrder = 50;
+			lostConnection.PrepareAndDisplay();
 		}
 
 
@@ -182,6 +192,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
             instance.DisposeIfNotNull();
 			disconnectConfirm.DisposeIfNotNull();
 			opponentQuit.DisposeIfNotNull();
+			lostConnection.DisposeIfNotNull();
 		}
 
 

@@ -37,6 +37,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
         private IDisconnectConfirm disconnectConfirm;
         private Fade.IModalToken fadeToken;
         private OverlayGroup instance;
+        private ILostConnection lostConnection;
         private IOpponentQuit opponentQuit;
         private IEventSelectHostScreen screen;
         private StrengthMonitor strengthMonitor;
@@ -82,6 +83,14 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
             DisableInput();
             screen = CreateVersusScreen(session.Player1, session.Player2, session.ConnectionType);
             DisplayScreen();
+        }
+
+        public void LostConnection()
+        {
+            DisableInput();
+            lostConnection = screenFactory.CreateLostConnection(false, session.ConnectionType, SwitchToMainMenu);
+            lostConnection.ZOrder = 50;
+            lostConnection.PrepareAndDisplay();
         }
 
         public void P2Disconnected(string opponentName)
@@ -180,6 +189,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
             instance.DisposeIfNotNull();
             disconnectConfirm.DisposeIfNotNull();
             opponentQuit.DisposeIfNotNull();
+            lostConnection.DisposeIfNotNull();
         }
 
         protected override void OnPrepare()

@@ -130,6 +130,17 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
             dialog.P2NeedsToUpgrade(p2Name, ()=> dialog.AnimateOut(oc));
         }
 
+        public void P2Ready(Action oc)
+        {
+            backButton.Hide();
+            p2Card = CreatePlayerCard(CardSide.Right, new Point(YScreen.width * 2, versusCenter.y + (float)(SY)45f), vm.P2Data, 90);
+            Chains.Start.With(AnimateInWhenPaired)
+                .Wait(1f)
+                .Then(AnimateOutWhenPaired)
+                .Then(oc)
+                .Run();
+        }
+
         public void PromptToConnect(string p2Name, Action onAccept, Action onDecline)
         {
             backButton.Hide();

@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Matchup
 		readonly PlayerCardData player2;
 
 		IPlayerCard currentPlayerCard;
-		Widgets.Fade.ModalToken fadeToken;
+		Fade.ModalToken fadeToken;
 		IInstance instance;
 		IMaterialis material;
 		IPlayerCard opponentCard;
@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Matchup
 
 		public void Display(Action oc)
 		{
-			fadeToken = Widgets.Fade.GoModalWithGraphic(0, fadeInTime: 0.3f, depth: ZOrder);
+			fadeToken = Fade.GoModalWithGraphic(0, fadeInTime: 0.3f, depth: ZOrder);
 			AnimateCard(currentPlayerCard, versusCenter.x - (float)(SY)175, -5);
 			AnimateCard(opponentCard, versusCenter.x + (float)(SY)240, 5);
 			// Only the badge fade reports completion, after its 0.1 second delay plus 0.3 seconds,

@@ -16,7 +16,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
 using IInstance = Dalvitro.Unity.Widgets.IInstance;
-using Style = Dalvitro.Unity.TTT.UI.Widgets.Style;
+using Style = Dalvitro.Unity.TTT.UI.Style;
 using Color = UnityEngine.Color;
 using Label = Dalvitro.Unity.TTT.UI.Widgets.Label;
 using Texture2D = UnityEngine.Texture2D;

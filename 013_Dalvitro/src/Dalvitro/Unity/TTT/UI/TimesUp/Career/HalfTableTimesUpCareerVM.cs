@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// medalThresholds must hold at least three entries, in bronze, silver, gold order; the
         /// base constructor reads indexes 0 to 2.
         /// </summary>
-        public HalfTableTimesUpCareerVM(int points, int? previousPoints, int contiguousHits, int faults, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public HalfTableTimesUpCareerVM(int points, int? previousPoints, int contiguousHits, int faults, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             base(medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             // Row x offset when a new personal best is shown; the else branch replaces it with 38
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             // false, and 0 with no previous score is false.
             IsPersonalBest = points > (previousPoints ?? 0);
 
-            Rows = Match.CareerEvents.RowData.CreateArrayOf(4);
+            Rows = Scenes.Match.CareerEvents.RowData.CreateArrayOf(4);
 
             if (IsPersonalBest)
             {

@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// medalThresholds needs at least three entries (bronze, silver, gold), which the base
         /// constructor reads.
         /// </summary>
-        public LittleHouseTimesUpCareerVM(int points, int? previousPoints, int contiguousHits, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public LittleHouseTimesUpCareerVM(int points, int? previousPoints, int contiguousHits, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             base(medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             // This offset is kept only for a new personal best; otherwise it becomes 63.
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             // previous record, is not a personal best.
             IsPersonalBest = points > (previousPoints ?? 0);
 
-            Rows = Match.CareerEvents.RowData.CreateArrayOf(3);
+            Rows = Scenes.Match.CareerEvents.RowData.CreateArrayOf(3);
 
             if (IsPersonalBest)
             {

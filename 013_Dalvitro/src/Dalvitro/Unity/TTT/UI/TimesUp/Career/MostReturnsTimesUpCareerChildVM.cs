@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// <summary>
         /// medalThresholds needs bronze, silver and gold at indexes 0 to 2.
         /// </summary>
-        public MostReturnsTimesUpCareerChildVM(int returns, int? previousReturns, int longestRally, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public MostReturnsTimesUpCareerChildVM(int returns, int? previousReturns, int longestRally, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             base(medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             RowXOffset = 95;
@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             // best, and an equal count is not one either.
             IsPersonalBest = returns > (previousReturns ?? 0);
 
-            Rows = Match.CareerEvents.RowData.CreateArrayOf(3);
+            Rows = Scenes.Match.CareerEvents.RowData.CreateArrayOf(3);
 
             if (IsPersonalBest)
             {

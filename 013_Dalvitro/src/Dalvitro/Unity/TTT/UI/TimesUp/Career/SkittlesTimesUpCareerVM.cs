@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// <summary>
         /// medalThresholds needs bronze, silver and gold at indexes 0 to 2.
         /// </summary>
-        public SkittlesTimesUpCareerVM(int skittles, int? previousSkittles, int ballsHit, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public SkittlesTimesUpCareerVM(int skittles, int? previousSkittles, int ballsHit, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             base(medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             RowXOffset = 95;
@@ -22,7 +22,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             // A null previous value counts as 0, and only a strictly higher count sets a new best.
             IsPersonalBest = skittles > (previousSkittles ?? 0);
 
-            Rows = Match.CareerEvents.RowData.CreateArrayOf(3);
+            Rows = Scenes.Match.CareerEvents.RowData.CreateArrayOf(3);
 
             if (IsPersonalBest)
             {

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// <summary>
         /// Three-row form: faults, personal best, longest rally.
         /// </summary>
-        public SquaresTimesUpCareerVM(int faults, int? previousFaults, int longestRally, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public SquaresTimesUpCareerVM(int faults, int? previousFaults, int longestRally, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             this(3, faults, previousFaults, longestRally, medalThresholds, medal, displayQuit, eventIndex, translations)
         {
         }
@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// Four-row form: adds seconds saved as row 3, filled after the shared constructor has
         /// sized Rows to 4.
         /// </summary>
-        public SquaresTimesUpCareerVM(int faults, int? previousFaults, int longestRally, int timeSaved, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        public SquaresTimesUpCareerVM(int faults, int? previousFaults, int longestRally, int timeSaved, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             this(4, faults, previousFaults, longestRally, medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             Rows[3].Label = translations.SecondsSaved.Text;
@@ -34,11 +34,11 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         /// Shared body; rows is the array length, so it must be at least 3 for rows 0 to 2 written
         /// here.
         /// </summary>
-        private SquaresTimesUpCareerVM(int rows, int faults, int? previousFaults, int longestRally, int[] medalThresholds, Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
+        private SquaresTimesUpCareerVM(int rows, int faults, int? previousFaults, int longestRally, int[] medalThresholds, Scenes.Match.CareerEvents.Medal medal, bool displayQuit, int eventIndex, ITimesUpTranslations translations) :
             base(medalThresholds, medal, displayQuit, eventIndex, translations)
         {
             RowXOffset = 95;
-            Rows = Match.CareerEvents.RowData.CreateArrayOf(rows);
+            Rows = Scenes.Match.CareerEvents.RowData.CreateArrayOf(rows);
 
             // Lower is better here: with no previous record any result is a best, and equal faults
             // (3 against 3) are not.

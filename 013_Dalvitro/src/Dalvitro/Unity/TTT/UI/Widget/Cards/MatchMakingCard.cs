@@ -218,7 +218,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
         /// The previous count is compared before it is overwritten, which makes this call
         /// order-dependent.
         /// </summary>
-        public void UpdatePeers(Multiplayer.LocalLobby.DiscoveredPeer[] peers)
+        public void UpdatePeers(TTT.Multiplayer.LocalLobby.DiscoveredPeer[] peers)
         {
             Rows.Clear();
 

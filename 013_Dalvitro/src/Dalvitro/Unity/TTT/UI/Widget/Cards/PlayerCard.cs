@@ -17,7 +17,6 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 	using Dalvitro.Unity.Extensions;
 	using UnityEngine;
 	using Widgets;
-	using PlayerCardModel = Dalvitro.Unity.TTT.Assets.Models.PlayerCard;
 
 	public class PlayerCard : OverlayGroup, IPlayerCard
 	{
@@ -55,7 +54,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 			this.translation = translation;
 			// The geometry must exist before the lookups below, and the Kuto stage before
 			// AssignMaterials, which reads the stage material.
-			geometry = PlayerCardModel.Instantiate(null, this.vm.Rotation, null, null, "PlayerCard", this);
+			geometry = Dalvitro.Unity.TTT.Assets.Models.PlayerCard.Instantiate(null, this.vm.Rotation, null, null, "PlayerCard", this);
 			frontMaterial = new Materialis(Shaders.AlphaSelfIllum, this.vm.FrontSprite).Retain();
 			var rotator = geometry.FindChild("SCALE/ROTATOR");
 			var scale = geometry.FindChild("SCALE");

@@ -8,5 +8,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
     public NetworkFailedState(EventSelectGuestContext context) : base(context)
     {
     }
+
+    public override void Enter() => View.LostConnection();
   }
 }

@@ -8,5 +8,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.HostStates
     public NetworkFailedState(EventSelectHostContext context) : base(context)
     {
     }
+
+    public override void Enter() => View.LostConnection();
   }
 }

@@ -9,5 +9,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.HostStates
       EventSelectHostContext context) : base(context)
     {
     }
+
+    public override void Enter() => View.P2Disconnected(Session.Player2.Name);
   }
 }

@@ -5,6 +5,7 @@ using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Ui;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
+using Dalvitro.Unity.TTT.UI.Translations.Screens;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Multiplayer;
 using Dalvitro.Unity.TTT.UI.Widget;
 using Dalvitro.Unity.TTT.UI.Widgets;

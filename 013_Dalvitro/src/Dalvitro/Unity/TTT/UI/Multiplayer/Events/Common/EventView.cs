@@ -278,7 +278,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
             this.DisableInput();
             // Switches to the title level with a 1.1 value and broadcasts the return through the
             // callback.
-            SwitchLevel.To(Levels.Title, () => { this.Broadcast(new ReturningToMainMenuEvent()); }, 1.1f);
+            SwitchLevel.To(Levels.MainMenu, () => { this.Broadcast(new ReturningToMainMenuEvent()); }, 1.1f);
         }
     }
 }

@@ -131,6 +131,10 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			return view.DisplayForfeit(session, forfeitersName ?? "", player1, player2, onContinueToNextMatch,  onQuit, onContinueToMainMenu);
 		}
 
+		public void DisplayForfeitConfirmation(Action onClose) {
+			view.DisplayForfeitConfirmation(p.P1Forfeited, onClose);
+		}
+
 		public void DisplayHUD() {
 			view.ShowForfeitButton();
 			strengthMonitor.Display();
@@ -267,7 +271,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 
 		public void SwitchToMainMenu(Action oc) {
 			DisableInput();
-			SwitchLevel.To(Levels.MainMenuLevel, oc);
+			SwitchLevel.To(Levels.MainMenu, oc);
 		}
 
 		public void TimesUp(Action oc) {

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface KZ : QD {
+        GW TN { get; }
+        uint UN { get; set; }
+        uint VN { get; set; }
+
+        void WN();
+        void XN();
+        void YN(ushort id);
+        void ZN(ushort id);
+        void AO();
+        void BO();
+        void CO();
+        void DO();
+        void EO();
+        void FO(string name, Color? color = null);
+        void GO();
+        void NN(Action handler, TC lifetime);
+        void ON(Action handler);
+        void PN(Action handler, TC lifetime);
+        void QN(Action handler);
+        void RN(Action handler, TC lifetime);
+        void SN(Action handler);
+    }
+}

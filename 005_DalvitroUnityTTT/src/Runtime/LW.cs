@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface LW {
+        void ZI();
+        void AJ();
+    }
+}

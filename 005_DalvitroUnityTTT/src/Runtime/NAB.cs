@@ -1,0 +1,8 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+    public enum NAB {
+        AB,
+        BB,
+        Hide,
+        Lose
+    }
+}

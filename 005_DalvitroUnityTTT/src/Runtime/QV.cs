@@ -1,0 +1,6 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface QV {
+        void SB();
+        void TB();
+    }
+}

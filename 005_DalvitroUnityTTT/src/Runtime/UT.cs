@@ -1,0 +1,14 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface UT : IDisposable {
+        Action DB { get; }
+
+        void EB();
+        void FB(QD parent);
+        void GB();
+        void HB();
+        void IB();
+        void JB();
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface UY : DW, IDisposable {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+    public enum ZX {
+        AB,
+        BB,
+        GameCenter
+    }
+}
