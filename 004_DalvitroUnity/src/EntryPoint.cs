@@ -44,6 +44,7 @@ namespace Dalvitro.Unity
             if (startingUp)
             {
                 startingUp = false;
+                Trace.Listeners.Add(new Lanrimex.Unity.Core.Diagnostics.UnityTraceListener());
                 OnStartingUp();
             }
 

@@ -156,7 +156,17 @@ namespace UnityEngine
 		public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? names[layer] : ""; }
 		public static int NameToLayer(string layerName) { return Array.IndexOf(names, layerName); }
 
+		// The built-in layers, then the project's user layers from slot 8, as listed in Layers.txt
+		// beside the program.
 		private static readonly string[] names = Enumerable.Range(0, 32).Select(i => i == 0 ? "Default" : i == 1 ? "TransparentFX" : i == 2 ? "Ignore Raycast" : i == 4 ? "Water" : i == 5 ? "UI" : "").ToArray();
+
+		static LayerMask()
+		{
+			var file = Path.Combine(AppContext.BaseDirectory, "Layers.txt");
+			if (!File.Exists(file)) return;
+			var user = File.ReadAllLines(file).Select(l => l.Trim()).Where(l => l.Length > 0).Take(24).ToArray();
+			Array.Copy(user, 0, names, 8, user.Length);
+		}
 	}
 
 	public sealed class TouchScreenKeyboard

@@ -104,7 +104,7 @@ namespace Dalvitro.Unity.TTT.Analytics
         #region Applicable to all event types (I.e. use these for Multiplayer, unless Tiered is specified)
 
         /// <summary>
-        /// Lost, Won and Draw are 0 to 2, and Bronze to Gold are 3 to 5. Value 6 is unused.
+        /// Lost, Won and Draw are 0 to 2, Bronze to Gold are 3 to 5, and Aborted is 6.
         /// </summary>
         Lost,
 
@@ -112,11 +112,13 @@ namespace Dalvitro.Unity.TTT.Analytics
 
         Draw,
 
+        Aborted = 6,
+
         #endregion
 
         #region Use for Arcade, Career and Quick Game battles that have discreet Tiers affecting trophy status
 
-        Bronze,
+        Bronze = 3,
 
         Silver,
 

@@ -19,14 +19,14 @@ namespace Dalvitro.Unity.TTT.Models
 		private readonly IntDatum state;
 		private readonly string name;
 
-		public BatSkin(ushort id, string name, string iTunesId, string playId, IDataStore store, int weight, States initialState = States.Locked)
+		public BatSkin(ushort id, string name, string iTunesId, string playId, IDataStore store, int weight, States state = States.Locked)
 		{
 			Id = id;
 			this.name = name;
 			Weight = weight;
 			StoreId = Application.platform == RuntimePlatform.Android ? playId : iTunesId;
-			// initialState only applies when the store holds no saved value for this key.
-			state = new IntDatum(StoreKeys.BatSkins(id), (int)initialState, store);
+			// state only applies when the store holds no saved value for this key.
+			this.state = new IntDatum(StoreKeys.BatSkins(id), (int)state, store);
 		}
 
 		public string CcyCode { get; private set; }

@@ -5,6 +5,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
+using Dalvitro.Unity.Services;
 
 namespace Dalvitro.Unity.TTT.Models
 {
@@ -66,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Models
                 case TournamentType.League: return new LeagueEvent(eventDetails, evtDetails, opponentIds);
                 // Knockout events alone are created through the screen factory from the service
                 // locator, so that service must be registered before this runs.
-                case TournamentType.Knockout: return Services.SL.Get<IScreenFactory>().Tournament.CreateKnockoutEvent(eventDetails, evtDetails, opponentIds);
+                case TournamentType.Knockout: return SL.Get<IScreenFactory>().Tournament.CreateKnockoutEvent(eventDetails, evtDetails, opponentIds);
                 case TournamentType.GroupBasedKnockout: return new GroupBasedKnockoutEvent(eventDetails, evtDetails, opponentIds);
                 // Any other tournament type yields null, so callers must handle a missing
                 // controller.

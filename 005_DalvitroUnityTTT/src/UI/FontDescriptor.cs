@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dalvitro.Unity.Extensions;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.UI
@@ -76,7 +77,7 @@ namespace Dalvitro.Unity.TTT.UI
                 // Inputs are assumed sorted by ascending Size; the loop stops at the first entry
                 // whose Size is at or above the requested size, so unsorted inputs give wrong
                 // ranges.
-                if (size < s.Size || Runtime.Numbers.PartialEquality(size, s.Size, 5))
+                if (size < s.Size || size.RoughlyEquals(s.Size, 5))
                 {
                     break;
                 }
@@ -111,9 +112,9 @@ namespace Dalvitro.Unity.TTT.UI
 
             // Example: entries at sizes 10 and 20 with Inside 0.2 and 0.4, size 15 gives pos 0.5
             // and Inside 0.3.
-            var pos = Runtime.Numbers.InverseLerp(size, inputBefore.Size, inputAfter.Size);
-            inside = Runtime.Numbers.Lerp(pos, inputBefore.Inside, inputAfter.Inside);
-            outside = Runtime.Numbers.Lerp(pos, inputBefore.Outside, inputAfter.Outside);
+            var pos = size.Norm(inputBefore.Size, inputAfter.Size);
+            inside = pos.Denorm(inputBefore.Inside, inputAfter.Inside);
+            outside = pos.Denorm(inputBefore.Outside, inputAfter.Outside);
         }
 
         /// <summary>

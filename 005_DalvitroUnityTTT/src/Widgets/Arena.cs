@@ -5,6 +5,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Dalvitro.Unity.Extensions;
 using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.Widgets

@@ -1,6 +1,7 @@
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.Widgets
 {

@@ -505,11 +505,11 @@ namespace Dalvitro.Unity.TTT.Widgets
             switch (button)
             {
                 case MessageBoxButtons.Cancel:
-                    return new[] { this.CreateCancelButton(GuiPivotPoints.Centre) };
+                    return new[] { this.CreateCancelButton(GuiPivotPoints.MiddleCentre) };
                 case MessageBoxButtons.Continue:
                     return new[] { this.CreateContinueButton() };
                 case MessageBoxButtons.Ok:
-                    return new[] { this.CreateOkButton(GuiPivotPoints.Centre) };
+                    return new[] { this.CreateOkButton(GuiPivotPoints.MiddleCentre) };
                 case MessageBoxButtons.OkCancel:
                     return this.CreateOkCancelButtons();
                 case MessageBoxButtons.YesNo:
@@ -582,8 +582,8 @@ namespace Dalvitro.Unity.TTT.Widgets
         /// </summary>
         private IOverlay[] CreateOkCancelButtons()
         {
-            var button1 = this.CreateOkButton(GuiPivotPoints.UpperLeft);
-            var button2 = this.CreateCancelButton(GuiPivotPoints.UpperLeft);
+            var button1 = this.CreateOkButton(GuiPivotPoints.TopLeft);
+            var button2 = this.CreateCancelButton(GuiPivotPoints.TopLeft);
             SX gap = (SX)30;
             var totalWidth = button2.Size.Width + (float)gap + button1.Size.Width + (SX)10;
             var left = (this.Size.Width - totalWidth) / 2;

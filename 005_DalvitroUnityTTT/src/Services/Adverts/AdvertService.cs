@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
     private void ShowTargetedAdsConsent(Action onComplete)
     {
       // The prompt appears only once per install; later calls pass straight through.
-      if (History.ShownTargetedAdsConsentPrompt)
+      if (Settings.History.ShownTargetedAdsConsentPrompt)
       {
         if (onComplete != null) onComplete();
         return;
@@ -103,7 +103,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
       screenFactory.CreateTargetedAdsConsent(() =>
       {
         // Set only once the prompt is closed, so dismissing it early still counts as shown.
-        History.ShownTargetedAdsConsentPrompt = true;
+        Settings.History.ShownTargetedAdsConsentPrompt = true;
         if (onComplete != null) onComplete();
       }).PrepareAndDisplay();
     }

@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     private IOverlay currOverlay;
 
     public EventCountdown(string name = "Countdown") {
-      graphic = Graphic.Create(Materials.OverlayScorerAtlas, ScorerAtlas.Score_3, parent: null, zIndex: 0f, name: name, position: new Point(YScreen.width / 2f, (float)(PY)260f), pivot: GuiPivotPoints.Center);
+      graphic = Graphic.Create(Materials.OverlayScorerAtlas, ScorerAtlas.Score_3, parent: null, zIndex: 0f, name: name, position: new Point(YScreen.width / 2f, (float)(PY)260f), pivot: GuiPivotPoints.MiddleCentre);
       graphic.Disable();
       sfx = Sfx.Effects.Countdown();
     }
@@ -95,7 +95,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
           Changed(i);
           if(i == 0) {
             // A new Go status is made on every run and stored in instance.
-            instance = Services.SL.Get<IScreenFactory>().TempWidgets.CreateMatchStatus(MatchStatusType.Go, false);
+            instance = SL.Get<IScreenFactory>().TempWidgets.CreateMatchStatus(MatchStatusType.Go, false);
             instance.LocalPosition = new Point(YScreen.width / 2f, (float)(PY)260f);
             instance.SetAlpha(1f);
             currOverlay = instance;

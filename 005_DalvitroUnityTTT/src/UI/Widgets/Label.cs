@@ -7,6 +7,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 
 using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets {
   /// <summary>
@@ -224,8 +225,8 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     private Label() {
     }
 
-    public static float AddZIndexDebugValue(float bump) {
-      return bump;
+    public static float AddZIndexDebugValue(float z = 0f) {
+      return z;
     }
     /// <summary>
     /// Any value not matched below falls back to TopLeft.
@@ -256,19 +257,19 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
 
     public static TextAnchor2 Convert(GuiPivotPoints pivot) {
       switch(pivot) {
-        case GuiPivotPoints.BottomCenter:
+        case GuiPivotPoints.BottomCentre:
           return TextAnchor2.BottomCenter;
         case GuiPivotPoints.BottomLeft:
           return TextAnchor2.BottomLeft;
         case GuiPivotPoints.BottomRight:
           return TextAnchor2.BottomRight;
-        case GuiPivotPoints.Center:
+        case GuiPivotPoints.MiddleCentre:
           return TextAnchor2.MiddleCenter;
-        case GuiPivotPoints.CenterLeft:
+        case GuiPivotPoints.MiddleLeft:
           return TextAnchor2.MiddleLeft;
-        case GuiPivotPoints.CenterRight:
+        case GuiPivotPoints.MiddleRight:
           return TextAnchor2.MiddleRight;
-        case GuiPivotPoints.TopCenter:
+        case GuiPivotPoints.TopCentre:
           return TextAnchor2.TopCenter;
         case GuiPivotPoints.TopLeft:
           return TextAnchor2.TopLeft;

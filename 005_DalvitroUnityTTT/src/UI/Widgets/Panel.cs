@@ -4,6 +4,7 @@ using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 
 using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets {
   public partial class Panel : OverlayGroup {

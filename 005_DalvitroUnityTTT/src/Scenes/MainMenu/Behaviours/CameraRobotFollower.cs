@@ -1,4 +1,5 @@
 using UnityEngine;
+using Dalvitro.Unity.Extensions;
 using Instances = Dalvitro.Unity.TTT.Instances;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Behaviours

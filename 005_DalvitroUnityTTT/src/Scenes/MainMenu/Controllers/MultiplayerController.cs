@@ -145,7 +145,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 		/// </summary>
 		private IEnumerator TestForDisplayForumLink()
 		{
-			DateTime previous = History.LastForumCheck;
+			DateTime previous = Settings.History.LastForumCheck;
 			if (DateTime.UtcNow - previous < TimeSpan.FromHours(1))
 			{
 				yield break;
@@ -157,21 +157,21 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 			{
 				// On a network error the link is hidden and LastForumCheck is not updated, so the
 				// next visit tries again.
-				History.DisplayForum = false;
+				Settings.History.DisplayForum = false;
 				yield break;
 			}
 			try
 			{
-				History.DisplayForum = www.text == "1";
+				Settings.History.DisplayForum = www.text == "1";
 			}
 			catch
 			{
-				History.DisplayForum = false;
+				Settings.History.DisplayForum = false;
 			}
 			finally
 			{
 				// The time is stamped whether or not reading the text succeeded.
-				History.LastForumCheck = DateTime.UtcNow;
+				Settings.History.LastForumCheck = DateTime.UtcNow;
 			}
 		}
 	}

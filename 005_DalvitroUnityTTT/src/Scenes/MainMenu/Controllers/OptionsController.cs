@@ -20,6 +20,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
   using Lanrimex.Unity.Core;
   using Object = UnityEngine.Object;
   using UI;
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
   using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
   public class OptionsController : IMainMenuChildController, ITrackableScreen

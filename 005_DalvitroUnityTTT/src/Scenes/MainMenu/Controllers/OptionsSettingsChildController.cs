@@ -10,6 +10,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.ViewModels;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
+using Dalvitro.Unity.Services;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 {
@@ -30,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
             this.prepareToReturnToParentMenu = prepareToReturnToParentMenu;
             this.returnToParentMenu = returnToParentMenu;
 
-            nativeBackListener = Services.SL.Get<INativeBackListener>();
+            nativeBackListener = SL.Get<INativeBackListener>();
             nativeBackListener.Push(OnNativeBackPressed);
 
             // Snapshot is taken at construction, so changes are measured from when the panel was

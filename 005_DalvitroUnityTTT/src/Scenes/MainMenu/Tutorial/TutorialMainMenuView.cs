@@ -10,6 +10,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
     using MainMenu.Controllers.School;
     using Services;
     using UnityEngine;
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
     using Environment = Match.Controllers.Environment;
     using Vignette = TTT.Widgets.Vignette;
 
@@ -145,7 +147,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 
         private static void ShowPrivacyPolicyDialog(Action onContinue)
         {
-            Services.SL.Get<IScreenFactory>().CreatePrivacyPolicy(onContinue).PrepareAndDisplay();
+            SL.Get<IScreenFactory>().CreatePrivacyPolicy(onContinue).PrepareAndDisplay();
         }
     }
 }

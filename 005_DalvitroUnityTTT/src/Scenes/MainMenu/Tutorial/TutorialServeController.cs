@@ -8,6 +8,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
     using Match.Models.Behaviours.Events;
     using Match.Models.Behaviours.Human;
     using Match.Widgets;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Drives a single near-end human player through serving in the tutorial, turning view

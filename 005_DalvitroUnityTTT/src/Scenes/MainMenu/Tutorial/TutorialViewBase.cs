@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             // Retained here and released in Dispose, so each LoadResources call needs a matching
             // Dispose.
             this.Material = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.LessonsAtlas).Retain();
-            this.BackButton = Services.SL.Get<IScreenFactory>().TempWidgets.CreateBackButton();
+            this.BackButton = SL.Get<IScreenFactory>().TempWidgets.CreateBackButton();
             this.graphicCache = new GraphicCache();
             // The subclass loads the robot before the robot environment colliders are created.
             this.OnLoadResources();

@@ -22,6 +22,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     using Ui.Orthographic;
     using Widgets;
     using Lanrimex.Unity.Core;
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
     using EaseType = global::iTween.EaseType;
     using MainMenuMiscAtlas = Atlases.MainMenuMiscAtlas;
 

@@ -10,6 +10,7 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using Dalvitro.Unity.Services;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 {

@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     using Match.ViewModels;
     using UI.Widgets;
     using UnityEngine;
+using Dalvitro.Unity.Services;
     using static global::Dalvitro.Unity.TTT.Widgets.Fade;
     using Label = UI.Widgets.Label;
     using Resolution = global::Dalvitro.Unity.Widgets.Resolution;

@@ -15,6 +15,7 @@ using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using static Dalvitro.Unity.TTT.Models.Trophies;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Services.Adverts;
+using Dalvitro.Unity.Services;
 
 #endregion
 
@@ -96,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
                 lastUnlocked,
                 Settings.Career.Reputation);
             analytics = new CareerEventAnalytics(Settings.Career.Reputation, Settings.Career.BoostApplications);
-            remoteConfigAdvertBridge = Services.SL.Get<IRemoteConfigAdvertBridge>();
+            remoteConfigAdvertBridge = SL.Get<IRemoteConfigAdvertBridge>();
             playTimeTracker = new PlayTimeTracker();
         }
 
@@ -173,7 +174,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         protected void OnQuitEvent() {
             playTimeTracker.PauseAndSave();
             RateUsScheduler.Instance.Record.ResetPositiveOccurrence();
-            ITempWidgetFactory temp = Services.SL.Resolver.Get<IScreenFactory>().TempWidgets;
+            ITempWidgetFactory temp = SL.Resolver.Get<IScreenFactory>().TempWidgets;
             quitDialog = isCareerEvent
                 ? temp.CreateCareerQuitLegacyDialog(OnQuitYes)
                 : temp.CreateArcadeQuitLegacyDialog(OnQuitYes);
@@ -183,7 +184,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         protected void OnRestartEvent() {
             playTimeTracker.PauseAndSave();
             RateUsScheduler.Instance.Record.ResetPositiveOccurrence();
-            restartDialog = Services.SL.Resolver.Get<IScreenFactory>().TempWidgets
+            restartDialog = SL.Resolver.Get<IScreenFactory>().TempWidgets
                 .CreateCareerEventRestartLegacyDialog(false, OnRestartYes);
             restartDialog.PrepareAndDisplay();
         }
@@ -193,7 +194,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         /// and then the privacy policy dialog is shown if it has not yet been agreed to.
         /// </summary>
         protected void RecoverToCareerProgress(CareerProgressGameState state) {
-            careerProgress = Services.SL.Get<IScreenFactory>().CreateRecoverCareerProgress(
+            careerProgress = SL.Get<IScreenFactory>().CreateRecoverCareerProgress(
                 state.ViewModel, state.TrophyIds, EndEvent);
             Widgets.Fade.GoModal();
             careerProgress.PrepareAndDisplay();
@@ -216,7 +217,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         /// one.
         /// </summary>
         protected void ShowCareerProgress(string finish, Medal medal, bool requiresFade, string prosOpinion = "") {
-            careerProgress = Services.SL.Get<IScreenFactory>().CreateCareerProgress(startingDetails,
+            careerProgress = SL.Get<IScreenFactory>().CreateCareerProgress(startingDetails,
                 finish,
                 medal,
                 requiresFade,
@@ -275,7 +276,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
             if (Settings.History.AgreedToPrivacyPolicy) {
                 onContinue?.Invoke();
             } else {
-                IScreenFactory screenFactory = Services.SL.Get<IScreenFactory>();
+                IScreenFactory screenFactory = SL.Get<IScreenFactory>();
                 screenFactory.CreatePrivacyPolicy(onContinue).PrepareAndDisplay();
             }
         }

@@ -11,6 +11,7 @@ using UnityEngine;
 using ScoreCard = Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.ScoreCard;
 using SummaryScoreCard = Dalvitro.Unity.TTT.Scenes.Match.Models.SummaryScoreCard;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
+using Dalvitro.Unity.Services;
 
 #endregion
 
@@ -124,7 +125,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
             TickerUnity.LoadResources();
             SummaryScoreCard summaryScoreCard = new SummaryScoreCard(scoreCard);
             resultScreen =
-                Services.SL.Get<IScreenFactory>().CreateResultsForMatch(
+                SL.Get<IScreenFactory>().CreateResultsForMatch(
                     matchDetails.Player1, matchDetails.Player2, summaryScoreCard, requestQuit, requestRestart,
                     () => onContinue(resultScreen, scoreCard));
             Chains.Start

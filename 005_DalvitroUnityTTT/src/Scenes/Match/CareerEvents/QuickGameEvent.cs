@@ -15,6 +15,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Services.Adverts;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
+using Dalvitro.Unity.Services;
 
 #endregion
 
@@ -70,7 +71,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         }
 
         private QuickGameEvent() {
-            remoteConfigAdvertBridge = Services.SL.Get<IRemoteConfigAdvertBridge>();
+            remoteConfigAdvertBridge = SL.Get<IRemoteConfigAdvertBridge>();
             playTimeTracker = new PlayTimeTracker();
         }
         
@@ -146,7 +147,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         private void RequestQuit() {
             Context.Input.Disable();
             RateUsScheduler.Instance.Record.ResetPositiveOccurrence();
-            quitDialog = Services.SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateQuickGameQuitLegacyDialog(OnQuitYes);
+            quitDialog = SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateQuickGameQuitLegacyDialog(OnQuitYes);
             quitDialog.PrepareAndDisplay();
         }
 
@@ -173,7 +174,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         }
 
         private void PresentRestartDialog(Action onYes) {
-            restartDialog = Services.SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateQuickGameRestartLegacyDialog(onYes);
+            restartDialog = SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateQuickGameRestartLegacyDialog(onYes);
             restartDialog.PrepareAndDisplay();
         }
 

@@ -10,6 +10,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using TTT.Interfaces;
     using TTT.Interfaces.Ui;
     using Widgets;
+using Dalvitro.Unity.Extensions;
     using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
     /// <summary>

@@ -10,6 +10,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using TTT.BroadcastEvents;
     using TTT.Data;
     using TTT.Interfaces;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Controller that manages the overlay dialog for boosting the meter

@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Interfaces;
     using Scenes.Match.Views;
     using Services;
+using Dalvitro.Unity.Services;
 
     /// <summary>
     /// Orchestrator that manages the overlay dialog for boosting the meter

@@ -4,6 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Extensions;
     using UnityEngine;
     using Widgets;
+using Dalvitro.Unity.Extensions;
     using DalvitroBehaviour = Dalvitro.Unity.Behaviours.DalvitroBehaviour;
 
     /// <summary>

@@ -17,6 +17,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Scenes.Match.Widgets;
     using Services;
     using Widgets;
+using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.Services;
     using ArenaData = Dalvitro.Unity.TTT.Models.ArenaData;
     using IInstance = Dalvitro.Unity.Widgets.IInstance;
     using MatchDetails = Dalvitro.Unity.TTT.Models.MatchDetails;
@@ -530,7 +532,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private void CreateRecordButton()
         {
-            recordButton = Services.SL.Get<IScreenFactory>().TempWidgets.CreateRecordButton(overlays, (float)(SX)88f, (float)(SY)209f, disposeToken);
+            recordButton = SL.Get<IScreenFactory>().TempWidgets.CreateRecordButton(overlays, (float)(SX)88f, (float)(SY)209f, disposeToken);
         }
 
         /// <summary>
@@ -660,7 +662,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
             // The restart lambda reads resultScreen when it runs, after the field has been
             // assigned.
-            resultScreen = Services.SL.Get<IScreenFactory>().CreateResultsForGame(
+            resultScreen = SL.Get<IScreenFactory>().CreateResultsForGame(
                 playerControllers[1].Player,
                 playerControllers[2].Player,
                 new SummaryScoreCard(umpire.ScoreCard),

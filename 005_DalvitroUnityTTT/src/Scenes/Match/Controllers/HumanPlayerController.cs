@@ -123,16 +123,16 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             inputSubscriber.InputEnded += InputEnded;
             Context.Eventing.SubscribeToEvent<InMatchHumanBatChange>(OnBatChanged, disposeToken);
             Context.Eventing.SubscribeToEvent<P1SkinChangedEvent>(OnSkinChanged, disposeToken);
-            Preferences.GripChanged += OnBatGripChanged;
-            Preferences.OffsetChanged += OnBatOffsetChanged;
-            Preferences.OpacityChanged += OnBatOpacityChanged;
-            Preferences.TouchChanged += OnBatControlStyleChanged;
+            Settings.Preferences.GripChanged += OnBatGripChanged;
+            Settings.Preferences.OffsetChanged += OnBatOffsetChanged;
+            Settings.Preferences.OpacityChanged += OnBatOpacityChanged;
+            Settings.Preferences.TouchChanged += OnBatControlStyleChanged;
             // Applies the saved settings once at start, since the change events only fire on later
             // edits; the control style must come first because it creates the positioner the
             // offset needs.
-            OnBatControlStyleChanged(Preferences.Touch);
-            OnBatGripChanged(Preferences.Grip);
-            OnBatOpacityChanged(Preferences.Opacity);
+            OnBatControlStyleChanged(Settings.Preferences.Touch);
+            OnBatGripChanged(Settings.Preferences.Grip);
+            OnBatOpacityChanged(Settings.Preferences.Opacity);
         }
 
         public IBat Bat => bat;
@@ -150,10 +150,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
                 return;
             disposed = true;
             disposeToken.Dispose();
-            Preferences.GripChanged -= OnBatGripChanged;
-            Preferences.OffsetChanged -= OnBatOffsetChanged;
-            Preferences.OpacityChanged -= OnBatOpacityChanged;
-            Preferences.TouchChanged -= OnBatControlStyleChanged;
+            Settings.Preferences.GripChanged -= OnBatGripChanged;
+            Settings.Preferences.OffsetChanged -= OnBatOffsetChanged;
+            Settings.Preferences.OpacityChanged -= OnBatOpacityChanged;
+            Settings.Preferences.TouchChanged -= OnBatControlStyleChanged;
             BallServer.DisposeIfNotNull();
             bat.DisposeIfNotNull();
             batPositionTracker.DisposeIfNotNull();
@@ -305,7 +305,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
                 bat.Disable();
                 SwitchBatControl(new HumanAbsoluteBatPositioner(bat, inputPlane));
                 // Only the absolute positioner takes the offset preference when switching.
-                batPositioner.Offset = Preferences.Offset;
+                batPositioner.Offset = Settings.Preferences.Offset;
             }
         }
 

@@ -4,6 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using CpuScripts.Shots.Returns;
     using Extensions;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
     public class TopSpinner : ITopSpinner
     {

@@ -61,21 +61,21 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.ViewModels
         {
             public float Ambient
             {
-                get { return Preferences.Ambient*10; }
-                set { Preferences.Ambient = value/10f; }
+                get { return Settings.Preferences.Ambient*10; }
+                set { Settings.Preferences.Ambient = value/10f; }
             }
 
             public float Ball
             {
-                get { return Preferences.Ball*10; }
-                set { Preferences.Ball = value/10f; }
+                get { return Settings.Preferences.Ball*10; }
+                set { Settings.Preferences.Ball = value/10f; }
 
             }
 
             public float Music
             {
-                get { return Preferences.Music*10; }
-                set { Preferences.Music = value/10f; }
+                get { return Settings.Preferences.Music*10; }
+                set { Settings.Preferences.Music = value/10f; }
             }
         }
 
@@ -87,20 +87,20 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.ViewModels
             /// </summary>
             public bool Grip
             {
-                get { return Preferences.Grip == BatGrip.Penhold; }
-                set { Preferences.Grip = (value) ? BatGrip.Penhold : BatGrip.Shakehand; }
+                get { return Settings.Preferences.Grip == BatGrip.Penhold; }
+                set { Settings.Preferences.Grip = (value) ? BatGrip.Penhold : BatGrip.Shakehand; }
             }
 
             public float Offset
             {
-                get { return Preferences.Offset*10; }
-                set { Preferences.Offset = value/10f; }
+                get { return Settings.Preferences.Offset*10; }
+                set { Settings.Preferences.Offset = value/10f; }
             }
 
             public float Opacity
             {
-                get { return Preferences.Opacity*10; }
-                set { Preferences.Opacity = value/10f; }
+                get { return Settings.Preferences.Opacity*10; }
+                set { Settings.Preferences.Opacity = value/10f; }
             }
 
             /// <summary>
@@ -108,8 +108,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.ViewModels
             /// </summary>
             public bool Touch
             {
-                get { return Preferences.Touch == BatControl.Relative; }
-                set { Preferences.Touch = (value) ? BatControl.Relative : BatControl.Absolute; }
+                get { return Settings.Preferences.Touch == BatControl.Relative; }
+                set { Settings.Preferences.Touch = (value) ? BatControl.Relative : BatControl.Absolute; }
             }
         }
 
@@ -117,7 +117,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.ViewModels
         {
             public ushort Id
             {
-                get { return Profile.Skin; }
+                get { return Settings.Profile.Skin; }
             }
         }
     }

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Design;
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
     using Object = UnityEngine.Object;
 
     /// <summary>

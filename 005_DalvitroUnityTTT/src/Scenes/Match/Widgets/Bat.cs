@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
     using Widgets.BatModifiers;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// A paddle built from a model with handle, rubber and skin parts; the rubber and skin share

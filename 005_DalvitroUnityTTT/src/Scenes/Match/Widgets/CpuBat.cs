@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Extensions;
     using JetBrains.Annotations;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
     public class CpuBat : PlayerBat, ICpuBat
     {

@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Extensions;
     using UnityEngine;
     using Widgets;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Holds the player's ball at the serve position, makes it follow the bat, and releases it on a

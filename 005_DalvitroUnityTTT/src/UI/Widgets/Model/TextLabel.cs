@@ -359,7 +359,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
             }
             catch (Exception e)
             {
-                Debug.Log("Error rendering text: [" + text + "]\n" + e);
+                UnityEngine.Debug.Log("Error rendering text: [" + text + "]\n" + e);
             }
         }
 

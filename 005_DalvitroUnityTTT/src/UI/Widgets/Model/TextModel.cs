@@ -4,6 +4,7 @@ using Dalvitro.Unity.TTT.UI.Widgets.Model.Characters;
 using UnityEngine;
 using Dalvitro.Unity.Design;
 using UsedImplicitlyAttribute = JetBrains.Annotations.UsedImplicitlyAttribute;
+using Space = Dalvitro.Unity.TTT.UI.Widgets.Model.Characters.Space;
 
 namespace Dalvitro.Unity.TTT.UI.Widgets.Model
 {
@@ -32,15 +33,15 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
         /// </summary>
         private static IBreakableTextDetector GetBreakableTextDetector()
         {
-            if(Profile.Language == "zhcn")
+            if(Data.Settings.Profile.Language == "zhcn")
             {
                 return BreakableTextDetector.CreateForChineseSimplified();
             }
-            if(Profile.Language == "zhtw")
+            if(Data.Settings.Profile.Language == "zhtw")
             {
                 return BreakableTextDetector.CreateForChineseTraditional();
             }
-            if(Profile.Language == "ja")
+            if(Data.Settings.Profile.Language == "ja")
             {
                 return BreakableTextDetector.CreateForJapanese();
             }

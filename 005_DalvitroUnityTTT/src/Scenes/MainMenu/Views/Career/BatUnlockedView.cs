@@ -6,6 +6,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Lanrimex.Unity.Core;
+using static Dalvitro.Unity.TTT.Assets;
 using ChainsStart = Dalvitro.Unity.Chains.Start;
 using EmptyInstance = Dalvitro.Unity.Widgets.EmptyInstance;
 using Atlases = Dalvitro.Unity.TTT.Atlases;

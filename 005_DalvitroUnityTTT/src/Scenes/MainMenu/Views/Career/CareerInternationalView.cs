@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
     using UnityEngine;
     using Extensions;
     using Widgets;
+using Dalvitro.Unity.Extensions;
 
     public class CareerInternationalView : CareerLevelView
     {

@@ -15,6 +15,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
     using Point = Dalvitro.Unity.Point;
     using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
     using Lanrimex.Unity.Core;
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
 
     public abstract class CareerLevelView : IDisposable
     {
@@ -197,7 +199,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
             onComplete();
         }
 
-        public void ShowGameCenter(float delay)
+        public void ShowGameCenter(float delay = 0f)
         {
             gameServiceIcon.AnimateIn(delay);
         }

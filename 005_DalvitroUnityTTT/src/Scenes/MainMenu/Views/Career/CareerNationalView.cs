@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 	using UnityEngine;
 	using Widgets;
 	using Extensions;
+using Dalvitro.Unity.Extensions;
 
 	public class CareerNationalView : CareerLevelView
 	{

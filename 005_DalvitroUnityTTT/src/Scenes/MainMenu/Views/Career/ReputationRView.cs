@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 	using Widgets;
 	using Extensions;
 	using Dalvitro.Unity.Widgets;
+using Dalvitro.Unity.Extensions;
 
 	public class ReputationRView : Instance
 	{

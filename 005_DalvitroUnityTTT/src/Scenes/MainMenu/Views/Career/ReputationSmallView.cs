@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 	using UnityEngine;
 	using Widgets;
 	using Lanrimex.Unity.Core;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// LoadResources must run before any other member, because the overlay, label and star only

@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
     using Dalvitro.Unity.TTT.Extensions;
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
     using Assets = Dalvitro.Unity.TTT.Assets;
 
     /// <summary>

@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             {
                 metricsStore.SaveAscendingIntegerPersonalBest(scorer.HousesWon);
             }
-            timesUpController = Services.SL.Get<IScreenFactory>().TimesUp.TimesUpInCareerForLittleHouse(scorer.HousesWon, previousBest, scorer.ContiguousHits, scorer.MedalAwarded, new[] { config.BronzeThreshold, config.SilverThreshold, config.GoldThreshold }, config.Id, requestContinue, OnRestart, OnQuit);
+            timesUpController = SL.Get<IScreenFactory>().TimesUp.TimesUpInCareerForLittleHouse(scorer.HousesWon, previousBest, scorer.ContiguousHits, scorer.MedalAwarded, new[] { config.BronzeThreshold, config.SilverThreshold, config.GoldThreshold }, config.Id, requestContinue, OnRestart, OnQuit);
         }
 
 		protected override void OnBegin()

@@ -6,6 +6,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
+using static Dalvitro.Unity.TTT.Assets;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
     /// <summary>

@@ -1,4 +1,8 @@
 using Dalvitro.Unity.TTT.Runtime;
+using Dalvitro.Unity.TTT.Interfaces;
+using Dalvitro.Unity.TTT.Scenes.Match.Behaviours;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using Dalvitro.Unity.Widgets;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
@@ -7,43 +11,43 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
     /// to X = 3.
     /// </summary>
     [NF]
-    public class SquaresCameraBallTracker : MonoBehaviour, TEC
+    public class SquaresCameraBallTracker : MonoBehaviour, ICameraStyle
     {
         float _targetX, _velX;
-        VL _camera;
+        ICamera _camera;
 
         float _cachedX;
-        FJD _ball;
+        IBall _ball;
 
-        public FJD Ball {
+        public IBall Ball {
             set { _ball = value; }
             get { return _ball; }
         }
 
-        public void Activate() {
+        public void Reset() {
             Stop();
-            _camera = LLD.HLD.EB;
-            _camera.VL = new Vector3(0, _camera.VL.y, _camera.GM);
+            _camera = Instances.Common.Camera;
+            _camera.Position = new Vector3(0, _camera.Position.y, _camera.Z);
         }
 
         [NF]
         // Update is called once per frame
         public void Update()
         {
-            if (ZKD.GB || !ZKD.FB) return;
+            if (MatchContext.MatchPaused || !MatchContext.CameraFreeToFollow) return;
             // Any missing ball data resets the target instead of freezing the camera.
-            if (Ball == null || !Ball.CM || !Ball.OL) {
+            if (Ball == null || !Ball.StillExists || !Ball.Enabled) {
                 Stop();
             } else {
-                var worldRipple = Ball.NP;
+                var worldRipple = Ball.TargetPosition;
                 if (!worldRipple.HasValue) {
                     Stop();
                 } else {
-                    var peoples = Ball.MP;
+                    var peoples = Ball.StrikePosition;
                     if (!peoples.HasValue) {
                         Stop();
                     } else {
-                        Vector3 _ripple = Ball.NP.Value;
+                        Vector3 _ripple = Ball.TargetPosition.Value;
 
                         if (_ripple.z >= 0) {
                             Stop();
@@ -57,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
             // Smoothing runs even when the target is reset, so the camera eases back instead of
             // snapping.
             _cachedX = Mathf.SmoothDamp(_cachedX, _targetX, ref _velX, 0.7f);
-            _camera.VL = new Vector3(_cachedX, _camera.VL.y, _camera.GM);
+            _camera.Position = new Vector3(_cachedX, _camera.Position.y, _camera.Z);
         }
 
         void Stop() {

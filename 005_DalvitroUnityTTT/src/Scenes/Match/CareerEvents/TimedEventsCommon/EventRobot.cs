@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using Extensions;
     using MainMenu.Controllers.School;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Wraps the firing robot and handles its one-time entrance animation.

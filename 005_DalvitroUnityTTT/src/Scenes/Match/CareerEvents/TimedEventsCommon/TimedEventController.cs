@@ -10,6 +10,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using TTT.Models.Domain;
     using Services;
     using TTT.Widgets;
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Drives a timed career event through loading, privacy consent, countdown, play, pause and
@@ -116,7 +118,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
         /// </summary>
         public void RecoverToTimesUp(TimesUpViewModelGameState state)
         {
-            timesUpController = Services.SL.Get<IScreenFactory>().TimesUp.TimesUpInCareerForRecovery(state, requestContinue, OnRestart, OnQuit);
+            timesUpController = SL.Get<IScreenFactory>().TimesUp.TimesUpInCareerForRecovery(state, requestContinue, OnRestart, OnQuit);
             Start
                 .With(timesUpController.Prepare)
                 .Wait(0.1f)
@@ -145,7 +147,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
                 onContinue();
             }
             else {
-                Services.SL.Get<IScreenFactory>().CreatePrivacyPolicy(onContinue).PrepareAndDisplay();
+                SL.Get<IScreenFactory>().CreatePrivacyPolicy(onContinue).PrepareAndDisplay();
             }
         }
 
@@ -170,7 +172,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
             view.PauseTimer();
             OnPause();
             playController.Pause();
-            pauseScreen = Services.SL.Get<IScreenFactory>().CreatePauseForMiniGame(true, new Player1(), OnQuit, OnRestart, OnResume);
+            pauseScreen = SL.Get<IScreenFactory>().CreatePauseForMiniGame(true, new Player1(), OnQuit, OnRestart, OnResume);
             Start
                 .With(pauseScreen.Prepare)
                 .Join(new Action<Action>(pauseScreen.Display), view.Pause)

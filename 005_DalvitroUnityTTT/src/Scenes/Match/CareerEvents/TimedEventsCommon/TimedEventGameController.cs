@@ -16,6 +16,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using Scenes.Match.CareerEvents.MostReturns;
     using Scenes.Match.Widgets;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Base for timed career challenges: one human and one CPU player rally while a

@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using System;
     using System.Collections;
     using Extensions;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Lifecycle: Initialised -&gt; Playing on Begin; Playing or Resuming -&gt; Paused on Pause;

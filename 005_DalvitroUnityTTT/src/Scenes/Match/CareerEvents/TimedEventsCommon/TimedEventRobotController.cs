@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
     using MainMenu.Behaviours;
     using MainMenu.Controllers.School;
     using Widgets;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Play controller for timed robot events. It owns the robot, the ball and bat handling, and a

@@ -9,6 +9,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;
+using Dalvitro.Unity.Services;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
 {
@@ -150,7 +151,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
 
 		private void DisplayGroupStageSummary ()
 		{
-			table = Services.SL.Get<IScreenFactory> ().Tournament
+			table = SL.Get<IScreenFactory> ().Tournament
 				.CreateLeagueTableForGroupStageSummary (requestQuit, OnContinue, GroupWithPlayerIn);
 
 			Chains.Start.With (table.PrepareForSummary)
@@ -161,7 +162,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
 
 		private void DisplayGroupStage ()
 		{
-			table = Services.SL.Get<IScreenFactory> ().Tournament
+			table = SL.Get<IScreenFactory> ().Tournament
 				.CreateLeagueTableForGroupStage (requestQuit, OnRequestPlay, GroupWithPlayerIn, name, schedule.RoundNumber);
 
 			Chains.Start.With (oc => table.PrepareForNextMatch (CurrentPlayerMatch, oc))

@@ -12,6 +12,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
     using TTT.Models;
     using static TTT.Models.Trophies;
     using Interfaces.Ui;
+using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.Services;
     using static Data.Settings;
 
     /// <summary>
@@ -170,7 +172,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
             // Opening the restart dialog clears the positive-occurrence record that feeds the
             // rate-us prompt.
             RateUsScheduler.Instance.Record.ResetPositiveOccurrence();
-            restartDialog = Services.SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateCareerTournamentRestartLegacyDialog(onYes);
+            restartDialog = SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateCareerTournamentRestartLegacyDialog(onYes);
             restartDialog.PrepareAndDisplay();
         }
 

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay
     using Lanrimex.Core.Diagnostics;
     using States;
     using System;
+using Dalvitro.Unity.Extensions;
 
     partial class Umpire
     {

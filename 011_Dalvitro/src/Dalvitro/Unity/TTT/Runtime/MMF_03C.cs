@@ -1,7 +1,5 @@
 using System;
 
-using MK;
-
 using Dalvitro.Unity.TTT.Data;
 
 using UnityEngine;

@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns
             {
                 TempTranslationsProvider.Get("Tutorial.Impressive"),
                 TempTranslationsProvider.Get("Tutorial.Excellent"),
-                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Profile.Name),
+                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Settings.Profile.Name),
             };
         }
 

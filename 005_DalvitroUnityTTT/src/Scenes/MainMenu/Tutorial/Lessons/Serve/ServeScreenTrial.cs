@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Serve
             {
                 TempTranslationsProvider.Get("Tutorial.LovelyStuff"),
                 TempTranslationsProvider.Get("Tutorial.ShowMeOneMore"),
-                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Profile.Name),
+                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Settings.Profile.Name),
             };
 
         }

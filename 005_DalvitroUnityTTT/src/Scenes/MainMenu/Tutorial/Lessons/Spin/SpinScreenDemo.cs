@@ -8,6 +8,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Spin
     using Returns;
     using UnityEngine;
     using Widgets;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Scripted demo: the robot fires one ball, the demo bat meets it after its near-side bounce

@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Spin
     using System;
     using Extensions;
     using Interfaces;
+using Dalvitro.Unity.Extensions;
 
     public class SpinScreenInstruction : TutorialScreen
     {

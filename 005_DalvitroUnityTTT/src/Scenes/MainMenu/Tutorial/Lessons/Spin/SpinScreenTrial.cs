@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Spin
             {
                 TempTranslationsProvider.Get("Tutorial.NiceSpin"),
                 TempTranslationsProvider.Get("Tutorial.Excellent"),
-                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Profile.Name),
+                TempTranslationsProvider.Get("Tutorial.WellDonePlayer").Fill(Settings.Profile.Name),
             };
         }
 

@@ -4,6 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.ShotFollowThrou
 	using System;
 	using UnityEngine;
 	using Widgets;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Animates the bat after a return: it moves along the ball's horizontal direction, lifts, and

@@ -4,6 +4,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Return
     using Models;
     using Extensions;
     using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Plays a short game. The first return is a stun shot, then short returns, then a finishing

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Scenes.Match.Models;
 	using static TTT.Models.SetData;
 	using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Backhand serve along the +x side line; higher difficulty aims deeper and adds more back

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Scenes.Match.Models;
 	using static TTT.Models.SetData;
 	using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Mirror of the backhand cross-court serve: starts from -x, and its back spin is +3.5 where

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Scenes.Match.Models;
 	using static TTT.Models.SetData;
 	using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Forehand serve from the -x side straight down that side; it gives no spin of its own.

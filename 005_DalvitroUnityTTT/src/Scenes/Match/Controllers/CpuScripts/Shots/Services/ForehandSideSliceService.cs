@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Scenes.Match.Models;
 	using static TTT.Models.SetData;
 	using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Forehand side-slice serve; x is not flipped by endMultiplier for start or target, only the

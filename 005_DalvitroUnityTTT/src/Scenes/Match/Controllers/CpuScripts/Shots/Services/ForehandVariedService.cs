@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Services
 	using Science;
 	using static TTT.Models.SetData;
 	using UnityEngine;
+using Dalvitro.Unity.Extensions;
 
 	/// <summary>
 	/// Forehand serve to a fixed target; the spin sweeps from back spin to its opposite as

@@ -1,0 +1,7 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface NY : IDisposable {
+        void FL();
+    }
+}

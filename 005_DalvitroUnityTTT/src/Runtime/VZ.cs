@@ -1,0 +1,4 @@
+namespace Dalvitro.Unity.TTT.Runtime {
+    public interface VZ : UW {
+    }
+}
