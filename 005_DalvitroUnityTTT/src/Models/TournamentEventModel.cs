@@ -23,14 +23,14 @@ namespace Dalvitro.Unity.TTT.Models
         /// </summary>
         private readonly int[] opponentIds;
         
-        public TournamentEventModel(int arena, int id, CareerLevel level, int reputation, int residual, int threshold, string name, 
-            string eventType, string gameStyle, string specialGuest, int bestOf, int firstTo, int[] opponentIds, TournamentType tournamentType)
-            : base(arena, id, level, reputation, residual, threshold, name, false)
+        public TournamentEventModel(int arenaIndex, int index, CareerLevel level, int prize, int reward, int threshold, string name, 
+            string eventType, string gameStyle, string opponent, int numberOfSets, int firstTo, int[] opponentIds, TournamentType tournamentType)
+            : base(arenaIndex, index, level, prize, reward, threshold, name, false)
         {
             EventType = eventType;
             GameStyle = gameStyle;
-            SpecialGuest = specialGuest;
-            this.bestOf = bestOf;
+            SpecialGuest = opponent;
+            this.bestOf = numberOfSets;
             this.firstTo = firstTo;
             this.opponentIds = opponentIds;
             TournamentType = tournamentType;

@@ -16,11 +16,11 @@ namespace Dalvitro.Unity.TTT.Models
     {
         private readonly Func<EventMetricsStore, string> getArcadeTickerText;
 
-        public TrainingEventModel(int arena, int id, CareerLevel level, int reputation, int residual, int threshold, string name, 
-            string sessionCoach, string description, Func<EventMetricsStore, string> getArcadeTickerText) : base(arena, id, level, reputation, residual, threshold, name, false)
+        public TrainingEventModel(int arenaIndex, int index, CareerLevel level, int prize, int reward, int threshold, string name, 
+            string opponent, string description, Func<EventMetricsStore, string> textProvider) : base(arenaIndex, index, level, prize, reward, threshold, name, false)
         {
-            this.getArcadeTickerText = getArcadeTickerText;
-            SessionCoach = sessionCoach;
+            this.getArcadeTickerText = textProvider;
+            SessionCoach = opponent;
             SessionDetails = description;
         }
         

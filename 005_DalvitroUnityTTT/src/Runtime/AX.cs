@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly WX expLevelSrv;
 
         /// Player this represents in the current match
-        protected A PlayerObj;
+        protected A BB;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AX{A}" /> class.
@@ -68,13 +68,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // A result may be bound to only one player. A second call throws, and the message
             // reads the argument's name.
-            if (PlayerObj != null)
+            if (BB != null)
             {
                 throw new InvalidOperationException(JK.BB(
                     "Player [{0}] has already been set on this GlassTableResultsPlayer", new object[] { player.IB }));
             }
 
-            PlayerObj = player;
+            BB = player;
             // The starting value is captured here so it can be reported even when CC never runs.
             SB = player.KB;
         }
@@ -114,18 +114,18 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <param name="money"> Money container</param>
         protected void CC(JAB placement, byte money)
         {
-            // ZB must have been called first, since PlayerObj is read here.
+            // ZB must have been called first, since BB is read here.
             RB = placement;
             WB = money;
             NB = YB(placement);
-            PB = GetCardMultiplier(PlayerObj.JB);
+            PB = GetCardMultiplier(BB.JB);
             // The previous value is stored before the total is added, so SB keeps the pre-match
             // amount while the player keeps the sum.
-            SB = PlayerObj.KB;
-            PlayerObj.KB = SB + TB;
+            SB = BB.KB;
+            BB.KB = SB + TB;
             // The level is computed from the pre-match value SB, not from the new total.
             QB = expLevelSrv.CB(SB);
-            XB(PlayerObj.NB);
+            XB(BB.NB);
         }
 
         /// <summary>

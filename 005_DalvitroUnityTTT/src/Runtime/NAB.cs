@@ -3,6 +3,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
         AB,
         BB,
         Hide,
-        Lose
+        Lose,
+        P1,
+        P2,
+        VB,
+        WB
     }
 }
