@@ -407,7 +407,7 @@ namespace Dalvitro.Unity.TTT
         }
 
         /// <summary>
-        /// Lists the store ids shown to the purchase layer: bat skins in the Purchasable state,
+        /// Lists the store ids shown to the purchase layer: bat skins still Locked (so purchasable),
         /// with the skin whose Id is 37 always left out, followed by every boost item. Duplicate
         /// store ids are not removed, and boosts are added whatever their state.
         /// </summary>
@@ -415,7 +415,7 @@ namespace Dalvitro.Unity.TTT
         {
             var result = r.Get<IBatSkinRepo>()
                 .GetAll()
-                .Where(s => s.State == BatSkinState.Purchasable && s.Id != 37)
+                .Where(s => s.State == BatSkin.States.Locked && s.Id != 37)
                 .Select(s => s.StoreId).ToList();
             var boostItems = r.Get<IBoostPurchasableRepo>().GetAll().Select(bp => bp.StoreId);
             // Boost ids come after the skin ids, so the order is all skins first, then all boosts.

@@ -8,6 +8,7 @@ using Dalvitro.Unity.TTT.Interfaces.GameServices;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using Dalvitro.Unity.TTT.Scenes.MainMenu;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using UnityEngine;
 

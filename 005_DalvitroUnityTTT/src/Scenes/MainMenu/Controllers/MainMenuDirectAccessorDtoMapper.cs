@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 		{
 			// The pattern is unanchored, so the first digit run anywhere in the string is taken as
 			// the id.
-			Match match = Regex.Match(s, @"(?<id>\d+)(\|(?<data>.+))?");
+			var match = Regex.Match(s, @"(?<id>\d+)(\|(?<data>.+))?");
 			if (!match.Success)
 			{
 				// An unparseable string falls back to the plain main menu.

@@ -57,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
                 new Materialis(Assets.Shaders.AlphaSelfIllumColourCombine, Assets.Textures.Tables.Nets(index))
                     .Retain();
             netMaterial.Material.renderQueue = RenderQueue.NetAssembly;
-            AddMaterial(netMaterial, "TABLE/NET");
+            this.AddMaterial(netMaterial, "TABLE/NET");
         }
 
         private void AssignOcclusionMaterial(int index)
@@ -78,11 +78,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             // is retained and released only once.
             tableMaterial =
                 new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Tables.Table(index)).Retain();
-            AddMaterial(tableMaterial, "TABLE/TABLETOP");
-            AddMaterial(tableMaterial, "TABLE/TABLELEGS");
-            AddMaterial(tableMaterial, "TABLE/TABLESURF");
-            AddMaterial(tableMaterial, "TABLE_REFLECTION/TABLELEGS_REF");
-            AddMaterial(tableMaterial, "TABLE_REFLECTION/TABLETOP_REF");
+            this.AddMaterial(tableMaterial, "TABLE/TABLETOP");
+            this.AddMaterial(tableMaterial, "TABLE/TABLELEGS");
+            this.AddMaterial(tableMaterial, "TABLE/TABLESURF");
+            this.AddMaterial(tableMaterial, "TABLE_REFLECTION/TABLELEGS_REF");
+            this.AddMaterial(tableMaterial, "TABLE_REFLECTION/TABLETOP_REF");
         }
 
 #endregion

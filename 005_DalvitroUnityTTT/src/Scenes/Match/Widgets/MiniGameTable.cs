@@ -22,8 +22,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             GameObject.GetComponentsInChildren<Renderer>().ForEach(r => { r.sharedMaterial.renderQueue = RenderQueue.Table;  });
 
             tableMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Tables.Table(textureTable)).Retain();
-            AddMaterial(tableMaterial, "TABLETOP");
-            AddMaterial(tableMaterial, "TABLELEGS");
+            this.AddMaterial(tableMaterial, "TABLETOP");
+            this.AddMaterial(tableMaterial, "TABLELEGS");
             foreach (var renderer in GameObject.GetComponentsInChildren<Renderer>())
             {
                 renderer.gameObject.layer = Layers.Table;

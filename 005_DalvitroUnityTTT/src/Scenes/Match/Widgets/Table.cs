@@ -17,17 +17,17 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             GameObject.GetComponentsInChildren<Renderer>().ForEach(r => { r.sharedMaterial.renderQueue = RenderQueue.Table;  });
 
             tableMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Tables.Table(index)).Retain();
-            AddMaterial(tableMaterial, "TABLETOP");
+            this.AddMaterial(tableMaterial, "TABLETOP");
             if (index > 1)
             {
-                AddMaterial(tableMaterial, "TABLELEGS");
+                this.AddMaterial(tableMaterial, "TABLELEGS");
             }
             else
             {
                 // Only this branch assigns legMaterial. For other indexes it stays null, and
                 // OnDispose skips it.
                 legMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Tables.TableLegs(index)).Retain();
-                AddMaterial(legMaterial, "TABLELEGS");
+                this.AddMaterial(legMaterial, "TABLELEGS");
             }
 
             netMaterial =
@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
                     .Retain();
             // Moves the net off the table queue so it draws in its own order.
             netMaterial.Material.renderQueue = RenderQueue.NetAssembly;
-            AddMaterial(netMaterial, "NET");
+            this.AddMaterial(netMaterial, "NET");
 
             foreach (var renderer in GameObject.GetComponentsInChildren<Renderer>())
             {

@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 		{
 			netMaterial = new Materialis(Assets.Shaders.AlphaSelfIllumColourCombine, Assets.Textures.Tables.Nets(index)).Retain();
 			netMaterial.Material.renderQueue = RenderQueue.NetAssembly;
-			AddMaterial(netMaterial, "TABLE/NET");
+			this.AddMaterial(netMaterial, "TABLE/NET");
 		}
 		
 		/// <summary>
@@ -60,12 +60,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 		{
 			tableMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Tables.Table(index)).Retain();
 			tableLegsMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Tables.TableLegs(index)).Retain();
-			AddMaterial(tableMaterial, "TABLE/TABLETOP");
-			AddMaterial(tableMaterial, "TABLE/TABLELEGS");
-			AddMaterial(tableMaterial, "TABLE/GLOBE");
-			AddMaterial(tableMaterial, "TABLE/TABLESURF");
-			AddMaterial(tableLegsMaterial, "TABLE/TABLELEGS_CLEAR");
-			AddMaterial(tableLegsMaterial, "TABLE/TABLELEGS_CLEARSTRIP");
+			this.AddMaterial(tableMaterial, "TABLE/TABLETOP");
+			this.AddMaterial(tableMaterial, "TABLE/TABLELEGS");
+			this.AddMaterial(tableMaterial, "TABLE/GLOBE");
+			this.AddMaterial(tableMaterial, "TABLE/TABLESURF");
+			this.AddMaterial(tableLegsMaterial, "TABLE/TABLELEGS_CLEAR");
+			this.AddMaterial(tableLegsMaterial, "TABLE/TABLELEGS_CLEARSTRIP");
 		}
 
 #endregion

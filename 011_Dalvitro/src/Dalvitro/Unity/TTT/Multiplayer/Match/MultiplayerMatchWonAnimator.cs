@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
 			// The fade runs 0.6s but only 0.5s is waited, so the move-in overlaps the last tenth
 			// of the fade.
-			title.FadeTo(alpha: 1f, time: 0.6f, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
+			title.FadeTo(alpha: 1f, time: 0.6f, easeType: iTween.EaseType.linear, includeChildren: true);
 			yield return new WaitForSeconds(0.5f);
 
 			yield return AnimateIn(0.85f).Asynchronously();
@@ -113,13 +113,13 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 			int targetFov = Resolution.SwitchAR<int>(43, 43, 48, 43, null, null, null, null, null, 43, null);
 
 			watchMe.MoveTo(
-				to: new Vector3(x: 5.176f * side, y: 2.709f, z: 0.079f),
+				position: new Vector3(x: 5.176f * side, y: 2.709f, z: 0.079f),
 				time: t,
 				easeType: iTween.EaseType.easeInOutQuad
 			);
 
 			camera.MoveTo(
-				to: new Vector3(x: 2.525f * side, y: 3.286f, z: -0.75f),
+				position: new Vector3(x: 2.525f * side, y: 3.286f, z: -0.75f),
 				time: t,
 				easeType: iTween.EaseType.easeInOutQuad
 			);

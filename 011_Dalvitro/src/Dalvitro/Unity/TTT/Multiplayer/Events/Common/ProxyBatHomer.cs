@@ -29,9 +29,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Common
 			running = true;
 			this.bat = bat;
 			float distance = (bat.Position - position).magnitude;
-			// Speed scales with distance, so the duration stays about the same wherever the bat
-			// starts.
-			bat.MoveTo(speed: distance / 6f, position: position, easeType: iTween.EaseType.easeInOutQuad);
+			// The duration scales with distance, for a steady 6 units per second.
+			bat.MoveTo(time: distance / 6f, position: position, easeType: iTween.EaseType.easeInOutQuad);
 		}
 
 

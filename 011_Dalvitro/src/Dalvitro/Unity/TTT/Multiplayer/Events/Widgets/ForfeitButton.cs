@@ -1,6 +1,7 @@
 using System;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Interfaces;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
@@ -25,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 			this.onClick = onClick;
 
 			button = Graphic.Create(material, ScorerAtlas.Forfeit, parent: parent, name: "ForfeitButton",
-				position: new Point(YScreen.Usable.Left, 0f) + (Point)new SPoint(10f, 10f), layer: 2f);
+				position: new Point(YScreen.Usable.Left, 0f) + (Point)new SPoint(10f, 10f), zOrder: 2f);
 
 			button.MakeClickable(OnClick);
 			// The button starts hidden above the screen.
@@ -44,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 			// Repeated calls are ignored, so the back listener gets only one push.
 			if( visible ) return;
 			visible = true;
-			button.MoveTo(speed: 0.5f, y: (SY)10f);
+			button.MoveTo(time: 0.5f, y: (SY)10f);
 			// Back acts as forfeit straight away, while the button is still sliding in.
 			backListener.Push(OnClick);
 		}
@@ -66,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 			button.StopAllTweens();
 			backListener.Pop(OnClick);
 			visible = false;
-			button.MoveOffScreenTop(speed: 0.4f);
+			button.MoveOffScreenTop(time: 0.4f);
 		}
 
 
@@ -75,7 +76,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 			if( visible ) return;
 			visible = true;
 			// Unlike Display, the back handler is pushed only once the move completes.
-			button.MoveTo(speed: 0.5f, y: (SY)10f, manageFocus: true, onMoveComplete: () =>
+			button.MoveTo(time: 0.5f, y: (SY)10f, isLocal: true, onComplete: () =>
 			{
 				backListener.Push(OnClick);
 			});

@@ -377,8 +377,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.Proxies
         {
             bat.MoveTo(
                 easeType: iTween.EaseType.linear,
-                duration: 0.3f,
-                vector: player.Character.GetWaitingPosition(endMultiplier)
+                time: 0.3f,
+                position: player.Character.GetWaitingPosition(endMultiplier)
             );
             bat.RotateTo(null, iTween.EaseType.linear, null, iTween.LoopType.none, 0.3f, null, null, null, 0f, null);
         }

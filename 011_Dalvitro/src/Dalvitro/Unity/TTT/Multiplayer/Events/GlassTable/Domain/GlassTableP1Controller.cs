@@ -94,8 +94,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         {
             playerController.Bat.AddModifier(frozenBatModifier);
             playerController.Pause();
-            // The bat stays visible while frozen. A zero fade duration shows it at once.
-            playerController.Bat.Enable(fadeDuration: 0f);
+            // The bat stays visible while frozen. A zero delay shows it at once.
+            playerController.Bat.Enable(delay: 0f);
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
                 () =>
                     {
                         ball.ResetData();
-                        ball.Disable(fadeDuration: 0f);
+                        ball.Disable(delay: 0f);
                     });
 
             this.timers.Wait(
