@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.UI {
     using Interfaces.Ui;
     using Scenes.MainMenu.Widgets;
 
-    public class ArcadeLockedEventDetailsView : View<ArcadeLockedEventDetailsPresenter>, IArcadeLockedEventDetails {
+    public class ArcadeLockedEventDetailsView : View<ArcadeLockedEventDetailsPresenter>, IArcadeLockedEventDetails, IArcadeLockedEventDetailsPresentable {
         enum Shapes { Circle, Diamond }
 
         #region CreateEventPicture
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.UI {
                 var stickerPoint = shape == Shapes.Diamond ? new SPoint(26, 150) : new SPoint(28, 153);
                 ScreenComponents.AddGraphic(
                     parent, outlineMaterial.Material, shape == Shapes.Circle ? ArcadeStickers.Circle : ArcadeStickers.Diamond,
-                    stickerPoint, zIndex: 6);
+                    stickerPoint, zOrder: 6);
             }
         }
         #endregion
@@ -228,14 +228,14 @@ namespace Dalvitro.Unity.TTT.UI {
                 style:    Styles.TitleSilver,
                 x:        (float) (SX) 132,
                 parent:   instance,
-                point:    new SPoint(440, 70),
-                z:        3.0f + Label.AddZIndexDebugValue(0.1f),
-                lineSpacing: 13,
-                textWidth: (float) (SX) 450,
-                alignment: TextAnchor2.Middle,
+                position:    new SPoint(440, 70),
+                zindex:        3.0f + Label.AddZIndexDebugValue(0.1f),
+                leading: 13,
+                width: (float) (SX) 450,
+                alignment: TextAnchor2.MiddleCenter,
                 lineAlignment: TextAlignment2.Center,
-                horizontalOverflow: TextOverflowX.WordWrap,
-                characterSpacing: (float) (SX) 5.28f,
+                overflowX: TextOverflowX.Wrapped,
+                tracking: (float) (SX) 5.28f,
                 xScale: 0.984f);
         }
 
@@ -262,24 +262,24 @@ namespace Dalvitro.Unity.TTT.UI {
                 font:         Fonts.BradleyHandBold,
                 x:            (float) (SX) 30,
                 parent:       instance,
-                z:            4.0f + Label.AddZIndexDebugValue(0.1f),
+                zindex:            4.0f + Label.AddZIndexDebugValue(0.1f),
                 yScale:       0.9f,
-                point:        new SPoint(438f, 215),
-                alignment:    TextAnchor2.Middle,
+                position:        new SPoint(438f, 215),
+                alignment:    TextAnchor2.MiddleCenter,
                 lineAlignment: TextAlignment2.Center,
-                horizontalOverflow: TextOverflowX.None,
-                textWidth:      (float) (SX) 360);
+                overflowX: TextOverflowX.Visible,
+                width:      (float) (SX) 360);
 
             Label.Create(
                 "continue",
                 lockedTranslation.Continue.Text,
-                style: Styles.TitleBlue, point: new SPoint(439, 365),
+                style: Styles.TitleBlue, position: new SPoint(439, 365),
                 x: (float) (SX) 72, parent: instance,
-                lineSpacing: 16, textWidth: (float) (SX) 446,
-                characterSpacing: (float) (SX) 4.32f, z: 4.0f + Label.AddZIndexDebugValue(0.1f),
-                alignment:    TextAnchor2.Top,
+                leading: 16, width: (float) (SX) 446,
+                tracking: (float) (SX) 4.32f, zindex: 4.0f + Label.AddZIndexDebugValue(0.1f),
+                alignment:    TextAnchor2.TopCenter,
                 lineAlignment: TextAlignment2.Center,
-                horizontalOverflow: TextOverflowX.WordWrap).MakeClickable(OnContinueRequested);
+                overflowX: TextOverflowX.Wrapped).MakeClickable(OnContinueRequested);
         }
         #endregion
 

@@ -103,7 +103,7 @@ namespace Dalvitro.Unity.TTT.UI
 			                    null,
 			                    TextAnchor2.MiddleCenter,
 			                    TextAlignment2.Center,
-			                    TextOverflowX.SameScaleDoublePass,
+			                    TextOverflowX.ScaledThenHidden,
 			                    8.666667f,
 			                    null,
 			                    null,

@@ -114,7 +114,7 @@ namespace Dalvitro.Unity.TTT.UI
 								null,
 								TextAnchor2.MiddleCenter,
 								TextAlignment2.Center,
-								TextOverflowX.None,
+								TextOverflowX.Visible,
 								7.5833335f,
 								null,
 								null,

@@ -50,8 +50,8 @@ namespace Dalvitro.Unity.TTT.UI
 			DisableInput();
 			modalToken = GoModal();
 			panel.MoveTo(easeType: iTween.EaseType.easeOutQuad,
-						 overtime: 0.4f,
-						 delta: 120f * PY.one,
+						 time: 0.4f,
+						 y: (PY)120f,
 						 onComplete: () => { EnableInput(); oc(); });
 
 			Effects.MatchWin().Play();
@@ -70,7 +70,7 @@ namespace Dalvitro.Unity.TTT.UI
 
 		protected override void OnPrepare() 
 		{
-			instance = new OverlayGroup("RandomBoostGiveaway", pivot: Point.zero) {
+			instance = new OverlayGroup("RandomBoostGiveaway", position: Point.zero) {
 				Z = 21f
 			};
 
@@ -104,8 +104,8 @@ namespace Dalvitro.Unity.TTT.UI
 			// Moves the whole overlay group, not just the panel, down by a screen height so
 			// everything leaves together.
 			instance.MoveTo(easeType: iTween.EaseType.easeInQuad,
-							overtime: 0.4f,
-							delta: YScreen.height,
+							time: 0.4f,
+							y: instance.Y + YScreen.height,
 							onComplete: () => { EnableInput(); onComplete(); });
 		}
 
@@ -114,38 +114,38 @@ namespace Dalvitro.Unity.TTT.UI
 			Graphic.Create(material.Material,
 						   RandomBoostGiveawayAtlas.Boost,
 						   position: new SPoint(600f, 146f),
-						   instance: panel,
-						   z: 5f,
+						   parent: panel,
+						   zOrder: 5f,
 						   name: "BoostGraphic");
 			
 			// Shows the boost count with a plus sign, e.g. 3 becomes "+3"; Shrink keeps long
 			// numbers within the 90-unit width.
 			Label.Create("BoostText", $"+{boostWon}", font: Fonts.CooperBlackBt,
-						 fontSize: 46 * SX,
-						 instance: panel,
+						 fontSize: (SX)46,
+						 parent: panel,
 						 position: new SPoint(642f, 220f),
-						 z: 5f + Label.AddZIndexDebugValue(0.1f),
+						 zindex: 5f + Label.AddZIndexDebugValue(0.1f),
 						 color: UnityEngine.Color.white,
-						 width: 90 * SX,
-						 anchor: TextAnchor2.MiddleLeft,
+						 width: (SX)90,
+						 textAnchor: TextAnchor2.MiddleLeft,
 						 alignment: TextAlignment2.Left,
-						 overflowX: TextOverflowX.Shrink,
-						 zTextPush: 4.6f * SX);
+						 overflowX: TextOverflowX.Scaled,
+						 tracking: (SX)4.6f);
 		}
 
 		void CreateButton() 
 		{
 			Label.Create("Continue", translation.Continue.Text, Styles.TitleBlue,
-						 instance: panel,
-						 fontSize: 72 * SX,
+						 parent: panel,
+						 fontSize: (SX)72,
 						 position: new SPoint(472f, 318f),
-						 z: 5f + Label.AddZIndexDebugValue(0.1f),
-						 width: 462 * SX,
-						 anchor: TextAnchor2.MiddleRight,
+						 zindex: 5f + Label.AddZIndexDebugValue(0.1f),
+						 width: (SX)462,
+						 textAnchor: TextAnchor2.MiddleRight,
 						 alignment: TextAlignment2.Center,
-						 overflowX: TextOverflowX.Shrink,
-						 minFontSize: 16f,
-						 zTextPush: 4.32f * SX).MakeClickable(OnContinueRequested);
+						 overflowX: TextOverflowX.Scaled,
+						 minSize: 16f,
+						 tracking: (SX)4.32f).MakeClickable(OnContinueRequested);
 		}
 
 		Panel CreatePanel() 
@@ -157,34 +157,34 @@ namespace Dalvitro.Unity.TTT.UI
 		{
 			var parent = panel;
 			var sprite = RandomBoostGiveawayAtlas.Picture;
-			Graphic.Create(material.Material, sprite, name: "Graphic", position: new SPoint(8f, 12f), instance: parent, z: 5f);
+			Graphic.Create(material.Material, sprite, name: "Graphic", position: new SPoint(8f, 12f), parent: parent, zOrder: 5f);
 		}
 
 		void CreateText() 
 		{
 			Label.Create("Body", translation.Body.Text, font: Fonts.BradleyHandBold,
-						 fontSize: 24 * SX,
-						 instance: panel,
+						 fontSize: (SX)24,
+						 parent: panel,
 						 position: new SPoint(245f, 125f),
-						 z: 5f + Label.AddZIndexDebugValue(0.1f),
-						 width: 350 * SX,
-						 anchor: TextAnchor2.MiddleCenter,
+						 zindex: 5f + Label.AddZIndexDebugValue(0.1f),
+						 width: (SX)350,
+						 textAnchor: TextAnchor2.MiddleCenter,
 						 alignment: TextAlignment2.Left,
-						 overflowX: TextOverflowX.Wrap,
-						 maxLines: 0.9f,
-						 lineSpacing: 0.85f);
+						 overflowX: TextOverflowX.Wrapped,
+						 minSize: 0.9f,
+						 leading: 0.85f);
 		}
 
 		void CreateTitle() 
 		{
 			Label.Create("Title", translation.Title.Text, Styles.TitleSilver,
-						 instance: panel,
-						 fontSize: 72 * SX,
+						 parent: panel,
+						 fontSize: (SX)72,
 						 position: new SPoint(320f, 28f),
-						 z: 5f + Label.AddZIndexDebugValue(0.1f),
-						 anchor: TextAnchor2.UpperCenter,
-						 minFontSize: 16f,
-						 zTextPush: 4.32f * SX);
+						 zindex: 5f + Label.AddZIndexDebugValue(0.1f),
+						 textAnchor: TextAnchor2.TopCenter,
+						 minSize: 16f,
+						 tracking: (SX)4.32f);
 		}
 
 		void OnContinueRequested() 

@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 		private static ReputationRView CreateRView(IInstance parent, float r)
 		{
 			var rView = ReputationRView.CreateLargeView(parent);
-			rView.LocalPosition = new Vector3(820.sx(), 210.sy(), 2);
+			rView.LocalPosition = new Vector3(820.SX(), 210.SY(), 2);
 			rView.Value = r;
 
 			return rView;
@@ -76,7 +76,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 
 			// Input stays disabled until the panel has left the screen, so the back button cannot
 			// trigger a second exit.
-			panel.MoveOffScreenRight(ease: EaseType.easeOutQuad, time: 0.5f, completeHandler: () =>
+			panel.MoveOffScreenRight(easeType: EaseType.easeOutQuad, time: 0.5f, onComplete: () =>
 			{
 				EnableInput();
 				oc?.Invoke();
@@ -92,7 +92,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 
 			Dalvitro.Unity.TTT.Audio.Sfx.Effects.OptionsOverlayOpen().Play(0);
 
-			panel.MoveTo(ease: EaseType.easeOutQuad, time: 0.5f, relative: true, x: 28.sx());
+			panel.MoveTo(easeType: EaseType.easeOutQuad, time: 0.5f, x: panel.X + 28.SX());
 
 			// Stats start only after a one second wait, which lets the half-second slide-in finish
 			// first.
@@ -145,10 +145,10 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 
 			iconMaterial = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, Textures.DialogTick).Retain();
 
-			icon = Graphic.Create(iconMaterial.Material, Sprite.CreateScaled(0.sx(), 0.sy(), 120.sx(), 121.sy()), null, "Icon", new Point(panel.Size.Width/2, 0), z: 5, parent: panel, pivotPoint: GuiPivotPoints.MiddleCentre);
-			Label.Create("Title", translations.DialogTitle.Text, font: Fonts.CooperBlackBt, fontSize: 38.sx(),
-				parent: panel, localPosition: new Point(panel.Size.Width / 2, 55.sy()), z: 6, 
-				horizontalAlignment: TextAlignment2.Center, verticalAlignment: TextAnchor2.ML, characterSpacing: 3.4.sx());
+			icon = Graphic.Create(iconMaterial.Material, Sprite.CreateScaled((SX)0, (SY)0, (SX)120, (SY)121), null, "Icon", new Point(panel.Size.Width/2, 0), zOrder: 5, parent: panel, pivot: GuiPivotPoints.MiddleCentre);
+			Label.Create("Title", translations.DialogTitle.Text, font: Fonts.CooperBlackBt, fontSize: 38.SX(),
+				parent: panel, position: new Point(panel.Size.Width / 2, 55.SY()), zindex: 6, 
+				alignment: TextAlignment2.Center, textAnchor: TextAnchor2.MiddleLeft, tracking: 3.4f.SX());
 		}
 
 
@@ -160,12 +160,12 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 		private Label CreateLabel(int index)
 		{
 			string text = vm.Lines[index].Label;
-			var y = ( 115 + index * 56 ).sy();
+			var y = ( 115 + index * 56 ).SY();
 
 			var label = Label.Create("Label_{0}".Fill(index), text, font: Fonts.CooperBlackBt,
-				fontSize: 34.sx(), parent: panel, localPosition: new Point(56.sx(), y), z: 2 + Label.AddZIndexDebugValue(0.1f),
-				color: Color.white, horizontalAlignment: TextAlignment2.Left, verticalAlignment: TextAnchor2.MC,
-				overflowX: TextOverflowX.Overflow, characterSpacing: 3.4.sx());
+				fontSize: 34.SX(), parent: panel, position: new Point(56.SX(), y), zindex: 2 + Label.AddZIndexDebugValue(0.1f),
+				color: Color.white, alignment: TextAlignment2.Left, textAnchor: TextAnchor2.MiddleCenter,
+				overflowX: TextOverflowX.Visible, tracking: 3.4f.SX());
 
 			return label;
 		}
@@ -175,13 +175,13 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 			string text = vm.Lines[index].Value;
 			// Value is placed 20 units right of its label's measured width, so longer translations
 			// push it along.
-			var x = label.LocalX + label.Size.Width + 20.sx() + eventFinishOffsetX;
+			var x = label.LocalX + label.Size.Width + 20.SX() + eventFinishOffsetX;
 			var y = vm.Lines[index].ValuePosition;
 			var point = new Point(x, y);
 
-			var label2 = Label.Create("Value_{0}".Fill(index), text, font: Fonts.BradleyHandBold, fontSize: 28.sx(),
-				parent: panel, localPosition: point, z: 2 + Label.AddZIndexDebugValue(0.1f), color: Color.white,
-				horizontalAlignment: TextAlignment2.Left, verticalAlignment: TextAnchor2.BL);
+			var label2 = Label.Create("Value_{0}".Fill(index), text, font: Fonts.BradleyHandBold, fontSize: 28.SX(),
+				parent: panel, position: point, zindex: 2 + Label.AddZIndexDebugValue(0.1f), color: Color.white,
+				alignment: TextAlignment2.Left, textAnchor: TextAnchor2.BottomLeft);
 
 			return label2;
 		}
@@ -301,9 +301,9 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 
 		private void CreateUnlockedGraphic()
 		{
-			newEvent = Label.Create("UnlockTitle", translations.NewEventUnlocked.Text.ToUpper(), Styles.Award, fontSize: 40.sx(),
-			parent: panel, localPosition: new SPoint(715, 146), z: 4,
-			horizontalAlignment: TextAlignment2.Center, verticalAlignment: TextAnchor2.TR, overflowX: TextOverflowX.Overflow, maxWidth: 210.sx(), scaleNum: 0.85f);
+			newEvent = Label.Create("UnlockTitle", translations.NewEventUnlocked.Text.ToUpper(), Styles.Award, fontSize: 40.SX(),
+			parent: panel, position: new SPoint(715, 146), zindex: 4,
+			alignment: TextAlignment2.Center, textAnchor: TextAnchor2.TopRight, overflowX: TextOverflowX.Visible, width: 210.SX(), minSize: 0.85f);
 			FirstTimeScale().Asynchronously();
 		}
 
@@ -315,11 +315,11 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 			// Vertical scale stays 1.2 times horizontal in every step below.
 			newEvent.LocalScale = new Vector3(1f, 1.2f, 1f);
 
-			newEvent.ScaleTo(time: 0.2f, targetVector3: new Vector3(1.1f, 1.32f, 1f), easeType: EaseType.linear);
+			newEvent.ScaleTo(time: 0.2f, scale: new Vector3(1.1f, 1.32f, 1f), easeType: EaseType.linear);
 
 			yield return new WaitForSeconds(0.2f);
 
-			newEvent.ScaleTo(time: 0.5f, targetVector3: new Vector3(1, 1.2f, 1f), easeType: EaseType.linear);
+			newEvent.ScaleTo(time: 0.5f, scale: new Vector3(1, 1.2f, 1f), easeType: EaseType.linear);
 
 			yield return new WaitForSeconds(0.7f);
 
@@ -337,7 +337,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 				yield break;
 			}
 
-			newEvent.ScaleTo(time: 0.6f, targetVector3: new Vector3(1.02f, 1.224f, 1f), easeType: EaseType.linear);
+			newEvent.ScaleTo(time: 0.6f, scale: new Vector3(1.02f, 1.224f, 1f), easeType: EaseType.linear);
 
 			yield return new WaitForSeconds(0.6f);
 
@@ -346,7 +346,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 				yield break;
 			}
 
-			newEvent.ScaleTo(time: 0.6f, targetVector3: new Vector3(0.98f, 1.176f, 1f), easeType: EaseType.linear);
+			newEvent.ScaleTo(time: 0.6f, scale: new Vector3(0.98f, 1.176f, 1f), easeType: EaseType.linear);
 
 			yield return new WaitForSeconds(0.6f);
 

@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
 
             this.playerCard.SetLocalScale(0.9f, 0.9f, 1f);
 
-            this.playerCard.LocalPosition = new Vector3(471.PX(), 310.PY());
+            this.playerCard.LocalPosition = new Vector3(((PX)471), ((PY)310));
             this.playerCard.LocalZ = this.ZOrder + 7;
 
             this.playerCard.SetLocalRotationZ(-5);
@@ -110,10 +110,10 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
                 .SetLayer(UnityLayers.Custom5);
 
             // Create the graphic
-            var sprite = Ui.Orthographic.Sprite.CreateScaled(0, 0, 305, 287);
+            var sprite = Ui.Orthographic.Sprite.CreateScaled((SX)0, (SY)0, (SX)305, (SY)287);
             // Starts at y = -500, below the visible area, so the bounce in AnimateInKuto brings it
             // up into view.
-            this.kutoGraphic = Graphic.Create(this.kutoMaterialis.Material, sprite, parent: null, localPosition: new PPoint(310, -500),
+            this.kutoGraphic = Graphic.Create(this.kutoMaterialis.Material, sprite, parent: null, position: new PPoint(310, -500),
                 localZ: 90, name: "KutoGraphic");
             this.kutoGraphic.SetRotationZ(-5);
         }
@@ -126,7 +126,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
             Effects.KutoHasArrived().Play();
 
 
-            this.kutoGraphic.MoveTo(easeType: iTween.EaseType.easeOutBounce, time: 0.5f, toY: 82.PY());
+            this.kutoGraphic.MoveTo(easeType: iTween.EaseType.easeOutBounce, time: 0.5f, y: ((PY)82));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
                 emptyInstance.Dispose();
                 this.rachetLongSoundEffect.Stop();
                 oc();
-            }, duration: 1, easeType: iTween.EaseType.linear);
+            }, time: 1, easeType: iTween.EaseType.linear);
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
                 emptyInstance.Dispose();
                 this.rachetLongSoundEffect.Stop();
                 oc();
-            }, duration: 1, easeType: iTween.EaseType.linear);
+            }, time: 1, easeType: iTween.EaseType.linear);
         }
 
         private void DarkenScreen(Action oc)
@@ -200,10 +200,10 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
             // holds for 0.25 seconds, fades out over 0.1 seconds and then disposes itself.
             var flashGraphic = Graphic.Create(flashMaterial,
                 new Size(Lanrimex.Unity.Core.YScreen.width, Lanrimex.Unity.Core.YScreen.height), UnityLayers.OrthoGui, "FlashScreen", Vector3.zero,
-                size: new Dalvitro.Unity.Size(1.0f, 1.0f), z: UnityInstances.Common.GuiCamera.FarClipPlane - 3);
+                size: new Dalvitro.Unity.Size(1.0f, 1.0f), zOrder: UnityInstances.Common.GuiCamera.FarClipPlane - 3);
 
             flashGraphic.Enable();
-            flashGraphic.FadeTo(to: 0, time: 0.1f, easeType: iTween.EaseType.linear, delay: 0.25f, onComplete: () =>
+            flashGraphic.FadeTo(alpha: 0, time: 0.1f, easeType: iTween.EaseType.linear, delay: 0.25f, onComplete: () =>
             {
                 flashGraphic.Dispose();
             });
@@ -228,7 +228,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
         {
             Effects.OptionsOverlayClose().Play();
 
-            this.playerCard.MoveTo(easeType: iTween.EaseType.linear, time: 0.2f, toX: 200.PX(), onComplete: oc);
+            this.playerCard.MoveTo(easeType: iTween.EaseType.linear, time: 0.2f, x: ((PX)200), onComplete: oc);
         }
     }
 }

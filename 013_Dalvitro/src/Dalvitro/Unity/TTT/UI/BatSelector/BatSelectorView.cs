@@ -130,7 +130,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 			materialis		= new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.BatSelector)
 										.Retain();
 
-			closeButton		= Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.Close, name: "CloseButton", point: new PPoint(886, 4), parent: instance, z: 2.0f, alpha: 0.0f)
+			closeButton		= Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.Close, name: "CloseButton", position: new PPoint(886, 4), parent: instance, zOrder: 2.0f, alpha: 0.0f)
 														.MakeClickable(GoBackAScreen);
 
 			topPanel		= Widgets.Panel.CreateBlack(new PPoint(0, 74), 13, 6, instance, "TopPanel", 2.0f);
@@ -252,8 +252,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 
 		void LoadLockedResources()
 		{
-			lockedTopPanel = Widgets.Panel.CreateGrey(new Point(0, 0), 13, 6, topPanel, "LockedTopPanel", z: 10.0f);
-			lockedBotPanel = Widgets.Panel.CreateGrey(new Point(0, 0), 9, 5, botPanel, "LockedBotPanel", z: 10.0f);
+			lockedTopPanel = Widgets.Panel.CreateGrey(new Point(0, 0), 13, 6, topPanel, "LockedTopPanel", zIndex: 10.0f);
+			lockedBotPanel = Widgets.Panel.CreateGrey(new Point(0, 0), 9, 5, botPanel, "LockedBotPanel", zIndex: 10.0f);
 
 			PopulateLockedPanels();
 			// The locked overlays are parked 600 units to the right inside their parent panels
@@ -264,48 +264,48 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 
 		void PopulateBotPanel()
 		{
-			attributes = new OverlayGroup("attributes", point: new SPoint(0, 0), parent: botPanel);
+			attributes = new OverlayGroup("attributes", position: new SPoint(0, 0), parent: botPanel);
 
 			Label.Create(	name: "speed", 
 							text: translations.Speed.Text, 
-							fontAssetRef: Assets.Fonts.BradleyHandBold, 
-							size: (SX)28, 
+							font: Assets.Fonts.BradleyHandBold, 
+							fontSize: (SX)28, 
 							parent: attributes, 
-							point: new SPoint(25, 50), 
-							z: 2.0f + Widgets.Label.AddZIndexDebugValue(),
+							position: new SPoint(25, 50), 
+							zindex: 2.0f + Widgets.Label.AddZIndexDebugValue(),
 							width: (SX)110,
-							textAnchor: TextAnchor2.LowerLeft,
-							textAlignment: TextAlignment2.Left,
-							overflowX: TextOverflowX.Extend,
-							letterSpacing: (SX)1.5f);
+							textAnchor: TextAnchor2.BottomLeft,
+							alignment: TextAlignment2.Left,
+							overflowX: TextOverflowX.Visible,
+							tracking: (SX)1.5f);
 			
 			Label.Create(	name: "spin",  
 							text: translations.Spin.Text, 
-							fontAssetRef: Assets.Fonts.BradleyHandBold, 
-							size: (SX)28, 
+							font: Assets.Fonts.BradleyHandBold, 
+							fontSize: (SX)28, 
 							parent: attributes, 
-							point: new SPoint(25, 82), 
-							z: 2.0f + Widgets.Label.AddZIndexDebugValue(),
+							position: new SPoint(25, 82), 
+							zindex: 2.0f + Widgets.Label.AddZIndexDebugValue(),
 							width: (SX)110,
-							textAnchor: TextAnchor2.LowerLeft,
-							textAlignment: TextAlignment2.Left,
-							overflowX: TextOverflowX.Extend,
-							letterSpacing: (SX)1.5f);
+							textAnchor: TextAnchor2.BottomLeft,
+							alignment: TextAlignment2.Left,
+							overflowX: TextOverflowX.Visible,
+							tracking: (SX)1.5f);
 
 			Label.Create(	name: "control", 
 							text: translations.Control.Text,
-							fontAssetRef: Assets.Fonts.BradleyHandBold, 
-							size: (SX)28, 
+							font: Assets.Fonts.BradleyHandBold, 
+							fontSize: (SX)28, 
 							parent: attributes, 
-							point: new SPoint(25, 115), 
-							z: 2.0f + Widgets.Label.AddZIndexDebugValue(),
+							position: new SPoint(25, 115), 
+							zindex: 2.0f + Widgets.Label.AddZIndexDebugValue(),
 							width: (SX)110,
-							textAnchor: TextAnchor2.LowerLeft,
-							textAlignment: TextAlignment2.Left,
-							overflowX: TextOverflowX.Extend,
-							letterSpacing: (SX)1.5f);
+							textAnchor: TextAnchor2.BottomLeft,
+							alignment: TextAlignment2.Left,
+							overflowX: TextOverflowX.Visible,
+							tracking: (SX)1.5f);
 
-			starBase = Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.Stars, name: "StarBase", point: new SPoint(146, 32), parent: botPanel, z: 3.0f);
+			starBase = Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.Stars, name: "StarBase", position: new SPoint(146, 32), parent: botPanel, zOrder: 3.0f);
 
 			// These are the x positions of the four star slots in each row. Speed, spin and
 			// control use y 38, 70 and 103, matching the label rows.
@@ -315,60 +315,60 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 			spinStars = new Graphic[4];
 
 			for (var i = 0; i < 4; i++)
-				controlStars[i] = Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.FullStar, name: "ControlStar" + i, point: new SPoint(lefts[i], 103), parent: botPanel, z: 4.0f);
+				controlStars[i] = Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.FullStar, name: "ControlStar" + i, position: new SPoint(lefts[i], 103), parent: botPanel, zOrder: 4.0f);
 			for (var i = 0; i < 4; i++)
-				speedStars[i] = Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.FullStar, name: "SpeedStar" + i, point: new SPoint(lefts[i], 38), parent: botPanel, z: 4.0f);
+				speedStars[i] = Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.FullStar, name: "SpeedStar" + i, position: new SPoint(lefts[i], 38), parent: botPanel, zOrder: 4.0f);
 			for (var i = 0; i < 4; i++)
-				spinStars[i] = Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.HalfStar, name: "SpinStar" + i, point: new SPoint(lefts[i], 70), parent: botPanel, z: 4.0f);
+				spinStars[i] = Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.HalfStar, name: "SpinStar" + i, position: new SPoint(lefts[i], 70), parent: botPanel, zOrder: 4.0f);
 		}
 
 		void PopulateLockedPanels()
 		{
-			Graphic.Create(materialis.Material, Atlases.BatSelectorAtlas.ItemLockedIcon, name: "ItemLockedIcon", point: new SPoint(94, 18), parent: lockedBotPanel, z: 2.0f);
+			Graphic.Create(materialis.Material, TTT.Atlases.BatSelectorAtlas.ItemLockedIcon, name: "ItemLockedIcon", position: new SPoint(94, 18), parent: lockedBotPanel, zOrder: 2.0f);
 
 			Label.Create(	"ItemLocked", 
 							translations.ItemLocked.Text, 
 							style: Styles.TitleSilver,
-							size: (SX)54, 
+							fontSize: (SX)54, 
 							parent: lockedTopPanel, 
-							point: new SPoint(230, 95), 
+							position: new SPoint(230, 95), 
 							width: (SX)444, 
-							z: 2.0f + Widgets.Label.AddZIndexDebugValue(),
-							textAlignment: TextAlignment2.Center,
-							textAnchor: TextAnchor2.LowerCenter,
-							overflowX: TextOverflowX.Extend,
-							lineHeight: 12.666667f,
-							letterSpacing: (SX)3.42f);
+							zindex: 2.0f + Widgets.Label.AddZIndexDebugValue(),
+							alignment: TextAlignment2.Center,
+							textAnchor: TextAnchor2.BottomCenter,
+							overflowX: TextOverflowX.Visible,
+							leading: 12.666667f,
+							tracking: (SX)3.42f);
 		}
 
 		void PopulateTopPanel()
 		{
 			title = Label.Create(	name: "Title", 
 									text: string.Empty, 
-									fontAssetRef: Assets.Fonts.CooperBlackBt, 
-									size: (SX)46, 
+									font: Assets.Fonts.CooperBlackBt, 
+									fontSize: (SX)46, 
 									parent: topPanel, 
-									point: new SPoint(28, 62), 
-									z: 3.0f + Widgets.Label.AddZIndexDebugValue(),
+									position: new SPoint(28, 62), 
+									zindex: 3.0f + Widgets.Label.AddZIndexDebugValue(),
 									color: ColorExtensions.FromRGBA(200, 200, 200, 255),
 									width: (SX)410,
-									textAnchor: TextAnchor2.UpperLeft,
-									textAlignment: TextAlignment2.Left,
-									overflowX: TextOverflowX.Extend,
-									letterSpacing: (SX)4.6f);
+									textAnchor: TextAnchor2.TopLeft,
+									alignment: TextAlignment2.Left,
+									overflowX: TextOverflowX.Visible,
+									tracking: (SX)4.6f);
 
 			description = Label.Create(	name: "Line1", 
 										text: string.Empty, 
-										fontAssetRef: Assets.Fonts.BradleyHandBold, 
-										size: (SX)25, 
+										font: Assets.Fonts.BradleyHandBold, 
+										fontSize: (SX)25, 
 										parent: topPanel, 
-										point: new SPoint(26, 118), 
+										position: new SPoint(26, 118), 
 										width: (SX)410, 
-										z: 3.0f + Widgets.Label.AddZIndexDebugValue(),
-										textAnchor: TextAnchor2.LowerLeft,
-										textAlignment: TextAlignment2.Left,
-										lineSpacing: 0.8f,
-										overflowX: TextOverflowX.AutoSizeWordWrap);
+										zindex: 3.0f + Widgets.Label.AddZIndexDebugValue(),
+										textAnchor: TextAnchor2.BottomLeft,
+										alignment: TextAlignment2.Left,
+										leading: 0.8f,
+										overflowX: TextOverflowX.Wrapped);
 		}
 
 		void RetractLockedPanels()
@@ -376,8 +376,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 			lockedBotPanel.StopAllTweens();
 			lockedTopPanel.StopAllTweens();
 
-			lockedBotPanel.FadeTo(0.0f, 0.2f, delay: 0.3f);
-			lockedTopPanel.FadeTo(0.0f, 0.2f, delay: 0.3f);
+			lockedBotPanel.FadeTo(0.0f, time: 0.2f, delay: 0.3f);
+			lockedTopPanel.FadeTo(0.0f, time: 0.2f, delay: 0.3f);
 		}
 
 		/// <summary>
@@ -390,10 +390,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 			closeButton.SetAlpha(0.0f);
 
 			topPanel.StopAllTweens();
-			topPanel.MoveTo(time: 0.4f, easingType: iTween.EaseType.easeInOutQuad, x: YScreen.Usable.Right - (float)(SX)300);
+			topPanel.MoveTo(time: 0.4f, easeType: iTween.EaseType.easeInOutQuad, x: YScreen.Usable.Right - (float)(SX)300);
 
 			botPanel.StopAllTweens();
-			botPanel.MoveTo(time: 0.4f, easingType: iTween.EaseType.easeInOutQuad, x: YScreen.Usable.Right - (float)(SX)120);
+			botPanel.MoveTo(time: 0.4f, easeType: iTween.EaseType.easeInOutQuad, x: YScreen.Usable.Right - (float)(SX)120);
 
 			selectPanel.AnimateOut(time: 0.25f);
 
@@ -621,10 +621,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
 			void DisplayBatDetails(BatSelectorViewModel model)
 			{
 				v.topPanel.StopAllTweens();
-				v.topPanel.MoveTo(time: 0.4f, easingType: iTween.EaseType.easeOutQuad, x: YScreen.Usable.Right - (float)(SX)474);
+				v.topPanel.MoveTo(time: 0.4f, easeType: iTween.EaseType.easeOutQuad, x: YScreen.Usable.Right - (float)(SX)474);
 
 				v.botPanel.StopAllTweens();
-				v.botPanel.MoveTo(time: 0.4f, easingType: iTween.EaseType.easeOutQuad, x: YScreen.Usable.Right - (float)(SX)330);
+				v.botPanel.MoveTo(time: 0.4f, easeType: iTween.EaseType.easeOutQuad, x: YScreen.Usable.Right - (float)(SX)330);
 
 				v.title.Text = model.Title;
 				v.description.Text = model.Description;

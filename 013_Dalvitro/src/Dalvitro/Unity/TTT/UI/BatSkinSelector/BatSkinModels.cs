@@ -92,7 +92,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 			BatSkin ghostBat = repo[37];
 			// Id 37 is only listed when the server marks it ForPurchase, so the list length can
 			// differ per player.
-			if (ghostBat.State == BatSkin.States.ForPurchase)
+			if (ghostBat.State == BatSkin.States.Locked)
 			{
 				Add(ghostBat);
 			}
@@ -129,7 +129,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 		{
 			get
 			{
-				return State != BatSkin.States.Unknown
+				return State != BatSkin.States.Locked
 					? 1f
 					: 0.25f;
 			}
@@ -153,7 +153,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 		{
 			// Placeholders have a null Model, so State falls back to Unknown. CcyCode and Price
 			// dereference Model without a check and need a model.
-			get { return Model != null ? Model.State : BatSkin.States.Unknown; }
+			get { return Model != null ? Model.State : BatSkin.States.Locked; }
 		}
 
 		public string StoreId { get; private set; }
@@ -161,7 +161,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 		public bool Unavailable
 		{
 			// Only id 37 with no server state counts as unavailable.
-			get { return Id == 37 && State == BatSkin.States.Unknown; }
+			get { return Id == 37 && State == BatSkin.States.Locked; }
 		}
 
 		public BatSkinVM(ushort id, BatSkin model)
@@ -184,7 +184,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 
 		public Sprite GetOutlineSprite()
 		{
-			return State != BatSkin.States.Unknown
+			return State != BatSkin.States.Locked
 				? BatSkinSelectorAtlas.CircleWhite
 				: BatSkinSelectorAtlas.CircleDots;
 		}

@@ -47,9 +47,9 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 				View.UpdateSelectedBat(currentBatSkinVm);
 			}
 
-			// Unknown-state skins go to the store and are not applied to the player until the
+			// Locked skins go to the store and are not applied to the player until the
 			// purchase succeeds.
-			if (batSkinVm.State == BatSkin.States.Unknown)
+			if (batSkinVm.State == BatSkin.States.Locked)
 			{
 				Purchase(batSkinVm);
 				return;

@@ -144,10 +144,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
             // The panel starts at -YScreen.height (see OnPrepare) and tweens to 31 scaled pixels.
             // oc runs only after the slide finishes.
             panel.MoveTo(
-                y: 31.py(),
-                tweenType: iTween.EaseType.easeOutQuad,
+                y: ((PY)31),
+                easeType: iTween.EaseType.easeOutQuad,
                 time: 0.4f,
-                oncompletehandler: oc);
+                onComplete: oc);
 
             ShowTicker();
 
@@ -187,7 +187,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
                 25,
                 17,
                 0,
-                new Point(32.px(), -YScreen.height));
+                new Point(((PX)32), -YScreen.height));
 
             var title = translations.Title.Text;
             var titleMobString = translations.Title.Text;
@@ -196,31 +196,30 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
             var debugZIndex = 2 + Label.AddZIndexDebugValue();
 
             var yMax = 13f;
-            var xMax = 317.sx();
+            var xMax = 317.SX();
 
             Label.Create(
                 title,
                 titleMobString,
                 titleStyle,
                 null,
-                126.sx(),
+                126.SX(),
                 panel,
                 new SPoint(-30f, -29f),
-                zIndex: debugZIndex,
-                fontMin: null,
-                wordWrapMax: xMax,
-                gradient: null,
-                autoWrap: TextAnchor2.MiddleLeft,
-                horizontal: TextAlignment2.Left,
-                horizontalOverflow: TextOverflowX.Overlap,
-                fontSizeMax: yMax,
-                borderWidth: 6.5f.sx());
+                zindex: debugZIndex,
+                minSize: null,
+                width: xMax,
+                textAnchor: TextAnchor2.MiddleLeft,
+                alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.Visible,
+                padding: yMax,
+                strokeSize: 6.5f.SX());
 
             ScreenComponents.AddCloseButton(
                 panel,
                 panel.Material,
                 presenter.RequestClose,
-                localPos: new SPoint(843f, -34f)).Scale = 1.2f;
+                position: new SPoint(843f, -34f)).Scale = 1.2f;
 
             // The order matters: the ticker uses instance and material, and the stickers and bat
             // model are parented to panel, so all three come after those are created.
@@ -238,13 +237,13 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
             // off the bottom.
             fadeTokenMain.FadeOutAndDispose(0f, 0.4f);
 
-            panel.MoveTo(y: YScreen.height + 100.sy(),
-                tweenType: iTween.EaseType.easeInQuad,
+            panel.MoveTo(y: YScreen.height + 100.SY(),
+                easeType: iTween.EaseType.easeInQuad,
                 time: 0.4f,
-                oncompletehandler: oc);
+                onComplete: oc);
 
             tickerGroup.MoveTo(y: YScreen.height,
-                tweenType: iTween.EaseType.easeOutQuad,
+                easeType: iTween.EaseType.easeOutQuad,
                 time: 0.4f);
 
             // Balances the Push in ShowTicker.
@@ -259,11 +258,11 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
                 string.Empty,
                 null,
                 Assets.Fonts.CooperBlackBt,
-                30.sx(),
+                30.SX(),
                 panel,
-                new SPoint(145, 400), zIndex: 2 + Label.AddZIndexDebugValue(), wordWrapMax: 200.sx(),
-                autoWrap: TextAnchor2.LowerLeft,
-                horizontal: TextAlignment2.Center, borderWidth: 2.4f.sx(), maxFormat: 1f);
+                new SPoint(145, 400), zindex: 2 + Label.AddZIndexDebugValue(), width: 200.SX(),
+                textAnchor: TextAnchor2.BottomLeft,
+                alignment: TextAlignment2.Center, strokeSize: 2.4f.SX(), minSize: 1f);
 
             batSkinHolder =
                 new BatSkin(BatSkinHolderVM.CreateForBatSkinSelector(), "BatSkinHolder", new SPoint(44, 127), panel);
@@ -296,10 +295,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
                 new SPoint(YScreen.Usable.Left + -2f, 0));
             prestigeClickableGraphic.MakeClickable(OnPrestigeRequested);
 
-            Label.Create("Ticker", translations.Ticker.Text.Fill(vm.LuckyDipRemaining), null, Assets.Fonts.TrebuchetMs, 28.sx(),
-                tickerGroup, new SPoint(YScreen.Usable.Left + 110, 43), zIndex: 1.9f + Label.AddZIndexDebugValue(),
-                wordWrapMax: 840.sx(), autoWrap: TextAnchor2.LowerLeft,
-                horizontal: TextAlignment2.Left, horizontalOverflow: TextOverflowX.Overlap);
+            Label.Create("Ticker", translations.Ticker.Text.Fill(vm.LuckyDipRemaining), null, Assets.Fonts.TrebuchetMs, 28.SX(),
+                tickerGroup, new SPoint(YScreen.Usable.Left + 110, 43), zindex: 1.9f + Label.AddZIndexDebugValue(),
+                width: 840.SX(), textAnchor: TextAnchor2.BottomLeft,
+                alignment: TextAlignment2.Left, overflowX: TextOverflowX.Visible);
 
             // Starts one screen height down, off screen, until ShowTicker slides it to
             // YScreen.height - 70.
@@ -322,7 +321,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 
         private void HideTicker()
         {
-            tickerGroup.MoveTo(y: YScreen.height, tweenType: iTween.EaseType.easeOutQuad, time: 0.4f);
+            tickerGroup.MoveTo(y: YScreen.height, easeType: iTween.EaseType.easeOutQuad, time: 0.4f);
             TickerUnity.Hide();
         }
 
@@ -350,10 +349,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
 
         private void ShowTicker()
         {
-            tickerGroup.MoveTo(y: YScreen.height - 70.sy(), tweenType: iTween.EaseType.easeOutQuad, time: 0.4f);
+            tickerGroup.MoveTo(y: YScreen.height - 70.SY(), easeType: iTween.EaseType.easeOutQuad, time: 0.4f);
             // Each ShowTicker pushes once. HideTicker and CloseOverlay do not pop in step with it,
             // so repeated purchase flows push more than they pop.
-            TickerUnity.Push();
+            TickerUnity.Push(string.Empty);
         }
 
         private void UpdateBat(BatSkinVM batSkinVm)
@@ -362,7 +361,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
             batTitle.Text = currentBatSkinVm.Name;
             // Font and size are set again on every update, along with the name.
             batTitle.Font = Assets.Fonts.CooperBlackBt;
-            batTitle.FontSize = 30.sx();
+            batTitle.FontSize = 30.SX();
         }
 
         private void UpdateSticker(BatSkinVM batSkinVM)

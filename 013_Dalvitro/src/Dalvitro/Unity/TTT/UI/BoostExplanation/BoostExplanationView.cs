@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.UI.BoostExplanation
     /// Overlay explaining the boost button. The panel slides in from one screen width to the right
     /// and leaves to the left.
     /// </summary>
-    public class BoostExplanationView : View<BoostExplanationPresenter>, IBoostExplanationView
+    public class BoostExplanationView : View<BoostExplanationPresenter>, IBoostExplanationView, IBoostExplanationPresentable
     {
         readonly int Z = 20;
         /// <summary>
@@ -66,8 +66,8 @@ namespace Dalvitro.Unity.TTT.UI.BoostExplanation
 
         protected override void OnPrepare()
         {
-            instance = new OverlayGroup("BoostExplanation", overallDepth: Z);
-            panel = AddBlackPanel(instance, 20, 7, new Point(), Z + 1, "BoostExplanationView");
+            instance = new OverlayGroup("BoostExplanation", zOrder: Z);
+            panel = instance.AddBlackPanel(20, 7, new Point(), Z + 1, "BoostExplanationView");
 
             var instanceSize = panel.Size;
             float instanceWidth = instanceSize.Width;
@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.UI.BoostExplanation
             float x = instanceWidth / 10;
             float width = instanceWidth - (x * 2);
             label = Label.Create("TextLabel", "When you see BOOST flashing, tap it to apply a burst of speed and spin!", font: BradleyHandBold, fontSize: (float)(SY)35f,
-                parent: panel, position: new Point(x, (float)(SY)90f), depth: Z + 2, textWidth: width, alignment2: TextAlignment2.Left);
+                parent: panel, position: new Point(x, (float)(SY)90f), zindex: Z + 2, width: width, alignment: TextAlignment2.Left);
         }
 
         /// <summary>

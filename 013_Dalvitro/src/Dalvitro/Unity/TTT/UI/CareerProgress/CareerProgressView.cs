@@ -132,7 +132,7 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 			instance = new OverlayGroup("CareerProgressView");
 
 			// The materials are retained here and released in OnDispose.
-			material = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, Atlases.CareerProgressAtlas).Retain();
+			material = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, Textures.Atlases.CareerProgressAtlas).Retain();
 
 			wiffWaffMaterial = new Materialis(Shaders.AlphaSelfIllum, vm.WiffWaffTexture()).Retain();
 
@@ -154,14 +154,14 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 				Styles.TitleSilver,
 				fontSize: (SX)128,
 				parent: parent,
-				localPosition: new SPoint(475, 104),
-				zIndex: 1f + Label.AddZIndexDebugValue(0.1f),
-				maxWidth: (SX)900,
+				position: new SPoint(475, 104),
+				zindex: 1f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)900,
 				textAnchor: TextAnchor2.BaselineCenter,
-				textAlignment: TextAlignment2.Center,
-				verticalOverflowX: TextOverflowX.Expand,
-				shadowSize: 13,
-				letterSpacingPercentage: (SX)5.28f
+				alignment: TextAlignment2.Center,
+				overflowX: TextOverflowX.Visible,
+				padding: 13,
+				tracking: (SX)5.28f
 			);
 
 		IInstance CreateWiffWaffSays(IInstance parent, Material material, string text)
@@ -175,42 +175,42 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 
 			var imageToken = Graphic.Create(
 				material, material.mainTexture.GetSize(),
-				localPosition: new SPoint(35, -5),
+				position: new SPoint(35, -5),
 				parent: wiffWaffSays,
-				zIndex: 14,
+				zOrder: 14,
 				name: "WiffWaff"
 			);
 
 			Label.Create(
 				"Title",
 				translations.WiffWaffSays.Text,
-				fontResource: Fonts.CooperBlackBt,
+				font: Fonts.CooperBlackBt,
 				parent: wiffWaffSays,
 				fontSize: (SX)35,
-				localPosition: new SPoint(186, 23),
-				zIndex: 2f + Label.AddZIndexDebugValue(0.1f),
+				position: new SPoint(186, 23),
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
 				color: UnityEngine.Color.white,
-				maxWidth: (SX)360,
+				width: (SX)360,
 				textAnchor: TextAnchor2.BaselineLeft,
-				textAlignment: TextAlignment2.Left,
-				verticalOverflowX: TextOverflowX.Expand,
-				letterSpacingPercentage: (SX)3.8f
+				alignment: TextAlignment2.Left,
+				overflowX: TextOverflowX.Visible,
+				tracking: (SX)3.8f
 			);
 
 			Label.Create(
 				"Blurb",
 				text,
-				fontResource: Fonts.BradleyHandBold,
+				font: Fonts.BradleyHandBold,
 				parent: wiffWaffSays,
 				fontSize: (SX)24,
-				maxWidth: (SX)360,
-				localPosition: new SPoint(185, 118),
-				zIndex: 2f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)360,
+				position: new SPoint(185, 118),
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
 				color: UnityEngine.Color.white,
-				verticalOverflowX: TextOverflowX.Overflow,
+				overflowX: TextOverflowX.Visible,
 				textAnchor: TextAnchor2.MiddleLeft,
-				textAlignment: TextAlignment2.Left,
-				maxFontScale: 0.85f
+				alignment: TextAlignment2.Left,
+				minSize: 0.85f
 			);
 
 			return wiffWaffSays;
@@ -256,8 +256,8 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 
 			static IInstance CreateMedal(IInstance parent, IMaterialis material, Sprite sprite, Point position) => Graphic.Create(
 				material.Material, sprite,
-				localPosition: position,
-				zIndex: 2,
+				position: position,
+				zOrder: 2,
 				parent: parent,
 				name: "Medal"
 			);
@@ -324,15 +324,15 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 				return Label.Create(
 					"Labels",
 					label,
-					fontResource: Fonts.CooperBlackBt, fontSize: (SX)34,
+					font: Fonts.CooperBlackBt, fontSize: (SX)34,
 					parent: panel,
-					localPosition: new Point((SX)50, y),
-					zIndex: 2 + Label.AddZIndexDebugValue(0.1f),
+					position: new Point((SX)50, y),
+					zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 					color: UnityEngine.Color.white,
 					textAnchor: TextAnchor2.BaselineLeft,
-					textAlignment: TextAlignment2.Left,
-					verticalOverflowX: TextOverflowX.Overflow,
-					letterSpacingPercentage: (SX)3.4f
+					alignment: TextAlignment2.Left,
+					overflowX: TextOverflowX.Visible,
+					tracking: (SX)3.4f
 				);
 			}
 
@@ -345,20 +345,20 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 				return Label.Create(
 					"Value",
 					value,
-					fontResource: Fonts.BradleyHandBold, fontSize: (SX)28,
+					font: Fonts.BradleyHandBold, fontSize: (SX)28,
 					parent: panel,
-					localPosition: new Point(x, y),
-					zIndex: 2 + Label.AddZIndexDebugValue(0.1f),
+					position: new Point(x, y),
+					zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 					color: UnityEngine.Color.white,
 					textAnchor: TextAnchor2.MiddleLeft,
-					textAlignment: TextAlignment2.Left
+					alignment: TextAlignment2.Left
 				);
 			}
 
 			public void AnimateIn() =>
 				panel.MoveTo(
-					null, iTween.EaseType.easeOutQuad, true,
-					delay: 0.5f, moveX: (SX)28
+					easeType: iTween.EaseType.easeOutQuad, isLocal: true,
+					delay: 0.5f, x: (SX)28
 				);
 
 			public void Dispose()
@@ -524,13 +524,13 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 					fontSize: (SX)40,
 					style: Styles.Award,
 					parent: panel,
-					localPosition: new SPoint(715, 146),
-					zIndex: 4,
-					verticalOverflowX: TextOverflowX.Overflow,
-					textAnchor: TextAnchor2.UpperCenter,
-					maxWidth: (SX)210,
-					maxFontScale: 0.85f,
-					textAlignment: TextAlignment2.Center
+					position: new SPoint(715, 146),
+					zindex: 4,
+					overflowX: TextOverflowX.Visible,
+					textAnchor: TextAnchor2.TopCenter,
+					width: (SX)210,
+					minSize: 0.85f,
+					alignment: TextAlignment2.Center
 				);
 
 				FirstTimeScale().Asynchronously();

@@ -91,16 +91,16 @@ namespace Dalvitro.Unity.TTT.UI.DartsOfFury
       ).Retain();
       
       // Depth 21 sets how this pop-up layers against other overlays.
-      instance = new OverlayGroup(name: "DartsOfFury", depth: 21);
+      instance = new OverlayGroup(name: "DartsOfFury", zOrder: 21);
       
       panel = instance.AddBlackPanel(22, 13, new Point((float)(PX)86f, -Lanrimex.Unity.Core.YScreen.height));
       
-      panel.AddGraphic(material.Material, DartsOfFuryAtlas.Dialogue_20_dofpromo, (Point)new SPoint(8, 12), depth: 2, name: "Image");
+      panel.AddGraphic(material.Material, DartsOfFuryAtlas.Dialogue_20_dofpromo, (Point)new SPoint(8, 12), zOrder: 2, name: "Image");
       
-      button = panel.AddGraphic(material.Material, DartsOfFuryAtlas.Get_it_now_dof, (Point)new SPoint(102, 324), depth: 3, name: "Button");
+      button = panel.AddGraphic(material.Material, DartsOfFuryAtlas.Get_it_now_dof, (Point)new SPoint(102, 324), zOrder: 3, name: "Button");
       button.MakeClickable(OnButtonClicked);
       
-      logo = panel.AddGraphic(material.Material, DartsOfFuryAtlas.Promo_lanrimex, (Point)new SPoint(298, 424), depth: 2, alpha: 0, name: "LanrimexLogo");
+      logo = panel.AddGraphic(material.Material, DartsOfFuryAtlas.Promo_lanrimex, (Point)new SPoint(298, 424), zOrder: 2, alpha: 0, name: "LanrimexLogo");
     }
 
     private void CloseClicked()

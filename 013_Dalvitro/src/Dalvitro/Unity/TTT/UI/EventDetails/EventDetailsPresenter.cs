@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails {
         }
         public                void                  Display()     {
             TrackScreen();
-            backButton.FadeInOut();
+            backButton.FadeInOut(0.35f, 0.35f, 0.3f);
             fadeToken = Fade.GoModal();
             SelectBestBat();
         }
@@ -102,7 +102,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails {
         /// </summary>
         public     void Reset()                                  {
             TrackScreen();
-            backButton.FadeInOut();
+            backButton.FadeInOut(0.35f, 0.35f, 0.3f);
             SelectBestBat();
             EnableInput();
         }

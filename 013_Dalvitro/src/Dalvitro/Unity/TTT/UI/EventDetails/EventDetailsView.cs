@@ -109,12 +109,12 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 				null,
 				( float ) ( SX ) 132,
 				parent,
-				addZ: ( float ) ( SX ) 5.28f,
-				textOverflowX: TextOverflowX.WrapAround,
-				lineSpacing: 13,
-				localZ: 3 + Label.AddZIndexDebugValue( 0.1f ),
+				strokeSize: ( float ) ( SX ) 5.28f,
+				overflowX: TextOverflowX.Wrapped,
+				padding: 13,
+				zindex: 3 + Label.AddZIndexDebugValue( 0.1f ),
 				width: ( float ) ( SX ) 495,
-				localPosition: position );
+				position: position );
 		}
 
 		/// <summary>
@@ -156,7 +156,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			selectPanel.AnimateOut( 0, 0.4f );
 			tape.FadeTo( 0, delay: 0.4f );
 			batSelector.FadeTo( 0, delay: 0.4f );
-			instance.MoveTo( 0.3f, iTween.EaseType.linear, time1: 0.5f, moveY: YScreen.height + 50, onComplete: onComplete );
+			instance.MoveTo( 0.3f, iTween.EaseType.linear, time: 0.5f, y: YScreen.height + 50, onComplete: onComplete );
 			Effects.CloseEventTicket().Play( 0.4f );
 		}
 
@@ -168,7 +168,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 		{
 			selectPanel.AnimateOut( 0, 0.4f );
 			// rest handled by parent 
-			instance.MoveTo( null, iTween.EaseType.easeInQuad, time1: 0.4f, moveX: -YScreen.width, onComplete: onComplete );
+			instance.MoveTo( null, iTween.EaseType.easeInQuad, time: 0.4f, x: -YScreen.width, onComplete: onComplete );
 			Effects.CloseEventTicket().Play( 0.1f );
 		}
 
@@ -180,14 +180,14 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			presenter.Reset();
 			Reset();
 
-			instance.MoveTo( null, iTween.EaseType.easeInOutQuad, time1: 0.5f, moveY: ( float ) ( PY ) 60 );
-			tape.FadeTo( 1, 0.5f, delay: 0.3f );
+			instance.MoveTo( null, iTween.EaseType.easeInOutQuad, time: 0.5f, y: ( float ) ( PY ) 60 );
+			tape.FadeTo( 1, time: 0.5f, delay: 0.3f );
 
 			// The caller's onComplete fires only when the select panel finishes animating in, not
 			// when the card stops moving.
 			selectPanel.AnimateIn( 0.5f, 0.4f, true, onComplete );
 
-			batSelector.FadeTo( 1, 0.75f, delay: 0.3f );
+			batSelector.FadeTo( 1, time: 0.75f, delay: 0.3f );
 			Effects.OpenEventTicket().Play();
 		}
 
@@ -195,8 +195,8 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 		{
 			presenter.Display();
 
-			instance.MoveTo( null, iTween.EaseType.easeInOutQuad, time1: 0.5f, moveY: ( float ) ( PY ) 60 );
-			tape.FadeTo( 1, 0.5f, delay: 0.3f );
+			instance.MoveTo( null, iTween.EaseType.easeInOutQuad, time: 0.5f, y: ( float ) ( PY ) 60 );
+			tape.FadeTo( 1, time: 0.5f, delay: 0.3f );
 			selectPanel.AnimateIn( 0.5f, 0.4f, true, () =>
 			{
 				// Input is switched back on only after the select panel has finished animating in,
@@ -204,7 +204,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 				Context.Input.Enable();
 				onComplete();
 			} );
-			batSelector.FadeTo( 1, 0.75f, delay: 0.3f );
+			batSelector.FadeTo( 1, time: 0.75f, delay: 0.3f );
 			
 			Effects.OpenEventTicket().Play();
 		}
@@ -292,14 +292,14 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 				UnityLayers.OrthoGui,
 				"Tape",
 				parent: tape,
-				localZ: 1 );
+				zOrder: 1 );
 
 			const string Id = "Top Prize";
 			
 			var topPrize = translations.TopPrize.Text;
 
 			var font = Assets.Fonts.CooperBlackBt;
-			Label.Create( Id, topPrize, font: font, fontSize: ( float ) ( SX ) 32, parent: tape, localPosition: new SPoint( 32, 41 ), localZ: 4 + Label.AddZIndexDebugValue( 0.1f ), color: ColorExtensions.FromHex("cfcbc1"), colorShadow: ColorExtensions.FromHex("47423e"), width: ( float ) ( SX ) 187, anchor: TextAnchor2.UpperLeft, textOverflowX: TextOverflowX.WrapAround, addZ: ( float ) ( SX ) 3.2f);
+			Label.Create( Id, topPrize, font: font, fontSize: ( float ) ( SX ) 32, parent: tape, position: new SPoint( 32, 41 ), zindex: 4 + Label.AddZIndexDebugValue( 0.1f ), color: ColorExtensions.FromHex("cfcbc1"), strokeColor: ColorExtensions.FromHex("47423e"), width: ( float ) ( SX ) 187, textAnchor: TextAnchor2.TopLeft, overflowX: TextOverflowX.Wrapped, tracking: ( float ) ( SX ) 3.2f);
            	
             const string Id2 = "EventFinishValue";
             
@@ -309,14 +309,14 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
                 font: font, 
                 fontSize: ( float ) ( SX ) 40,
                 parent: tape, 
-                localPosition: new SPoint( 302, 54 ), 
-                localZ: 4 + Label.AddZIndexDebugValue( 0.1f ),
+                position: new SPoint( 302, 54 ), 
+                zindex: 4 + Label.AddZIndexDebugValue( 0.1f ),
                 color: Color.white,
                 width: ( float ) ( SX ) 150,
-                anchor: TextAnchor2.Middle,
+                textAnchor: TextAnchor2.MiddleCenter,
                 alignment: TextAlignment2.Center,
-                textOverflowX: TextOverflowX.WrapAround,
-                addZ: ( float ) ( SX ) 3.38f);
+                overflowX: TextOverflowX.Wrapped,
+                tracking: ( float ) ( SX ) 3.38f);
 			
 			// A Z rotation of 354 degrees tilts the tape 6 degrees clockwise.
 			tape.Rotation = new Vector3( 0, 0, 354 ).ToQuaternion();

@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost {
                     // then animate the new count and close, or re-enable input so the player can
                     // try again.
                     Start.Wait(0.4f).Then(View.ReturnFromPointOfSale).Then(
-                        delegate {
+                        delegate () {
                             if (boostWasAwarded) {
                                 View.AnimateBoostCountValue(Settings.Career.BoostApplications, OnRequestedClose, 0.2f, 1f);
                             }

@@ -129,7 +129,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
 
                 Label.Create("CountText", count.ToString(), null, Fonts.CooperBlackBt, 40.SX(), group,
                     null, null, zOffsetAmountToPurchaseText, null, null, null, null, null,
-                    TextAnchor2.LowerCentre, TextAlignment2.Centre, null, null, null, null,
+                    TextAnchor2.BottomCenter, TextAlignment2.Center, null, null, null, null,
                     4.SX(), ColorExtensions.FromRGBA(58, 74, 19, 255));
 
                 var panel = Graphic.Create(this.atlas.Material,
@@ -152,7 +152,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
                     "BoostGraphic",
                     new Point(0, syVerticalOffset), null,
                     4,
-                    parent, 1, GuiPivotPoints.Centre);
+                    parent, 1, GuiPivotPoints.MiddleCentre);
             }
 
             private static void CreatePriceTag(IInstance parent, BoostPurchasable item)
@@ -167,7 +167,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
                 var priceTag = Label.Create("PriceTag", ccyText, null, Fonts.CooperBlackBt, 40.SX(), parent,
                     new SPoint(0, 224), null,
                     zOffsetPriceTag, null, null, null, null, null,
-                    TextAnchor2.BaselineCentre, TextAlignment2.Centre, null, null, null, null, 4.SX());
+                    TextAnchor2.BaselineCenter, TextAlignment2.Center, null, null, null, null, 4.SX());
 
                 // With no known currency symbol, a small label showing the currency code goes
                 // beside the price instead.
@@ -189,7 +189,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
                     "BoostGraphic",
                     new Point(0, syVerticalOffset), null, null, false,
                     zOffsetBoostGraphic,
-                    parent, 1, GuiPivotPoints.Centre);
+                    parent, 1, GuiPivotPoints.MiddleCentre);
             }
 
             private void CreateAdWatchLabel(IInstance parent)
@@ -197,7 +197,7 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
                 Label.Create("FreeLabel", "FREE", null, Fonts.CooperBlackBt, 40.SX(), parent,
                     new SPoint(0, 224), null,
                     zOffsetPriceTag, null, null, null, null, null,
-                    TextAnchor2.BaselineCentre, TextAlignment2.Centre, null, null, null, null, 4.SX());
+                    TextAnchor2.BaselineCenter, TextAlignment2.Center, null, null, null, null, 4.SX());
             }
 
             private readonly OverlayGroup root;
@@ -360,21 +360,21 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
             boostCount = Label.Create("BoostCountLabel", Settings.Career.BoostApplications.ToString(), null,
                 Fonts.CooperBlackBt, 40.SX(), instance,
                 new SPoint(400, 78), null, this.dome.Z + 1, null, null, null, null, null,
-                TextAnchor2.LowerCentre, TextAlignment2.Centre, null, null, null, null, 4.SX());
+                TextAnchor2.BottomCenter, TextAlignment2.Center, null, null, null, null, 4.SX());
 
             // A fixed English title is used when translations or the entry are missing.
             Label.Create( "GetBoostLabel", this.translations?.GetBoost.Text ?? "Get BOOST", null, Fonts.CooperBlackBt, 40.SX(),
                 instance, new SPoint(463, 78), null, Z + zOffsetGetBoostLabel,
-                null, null, null, null, null, TextAnchor2.LowerLeft, TextAlignment2.Left, null, null, null, null, 4.SX());
+                null, null, null, null, null, TextAnchor2.BottomLeft, TextAlignment2.Left, null, null, null, null, 4.SX());
 
-            var messageDialog = Services.SL.Get<IScreenFactory>().CreateNoMoreAdsView(this.instance,
+            var messageDialog = Dalvitro.Unity.Services.SL.Get<IScreenFactory>().CreateNoMoreAdsView(this.instance,
                 (int) this.panel.Z - 1, (int) this.panel.Z);
 
             messageDialog.Prepare();
             // The dialog is placed just past the right edge of the screen so OnDisplay can slide
             // it into the centre.
             this.instance.X = YScreen.width;
-            this.instance.Y = 55.PY();
+            this.instance.Y = ((PY)55);
 
             this.instance.Size = new Size(this.panel.Size.Width, this.panel.Size.Height);
             var height = Resolution.SwitchAR(0, null, null, null, null, null, null, null, null, null, 112);

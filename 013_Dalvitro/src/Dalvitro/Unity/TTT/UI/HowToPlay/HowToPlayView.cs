@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
         [NotNull]
         private static ClearPanel CreateContinuePanel(IInstance parent, Action onClick)
         {
-            return ClearPanel.CreateContinue(onClick, new PY(40), null, parent);
+            return ClearPanel.CreateContinue(onClick, (PY)(40), null, parent);
         }
 
         private static Panel CreatePanel(IInstance parent)
@@ -78,26 +78,26 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
         /// </summary>
         private static void CreateText(IInstance parent, string title, string eventTitle, string wiffWaffSays, HowToPlayDescriptionBlock[] blocks)
         {
-            Label.Create("Title", title, Styles.TitleSilver, null, new SX(102), parent, new SPoint(15, -17), null,
-                5f + Label.AddZIndexDebugValue(), null, null, null, new SX(775), null, TextAnchor2.MiddleLeft,
-                TextAlignment2.Left, TextOverflowX.ShrinkMinimum, 10.045455f, maximumHeight: new SX(4.08f));
+            Label.Create("Title", title, Styles.TitleSilver, null, (SX)(102), parent, new SPoint(15, -17), null,
+                5f + Label.AddZIndexDebugValue(), null, null, null, (SX)(775), null, TextAnchor2.MiddleLeft,
+                TextAlignment2.Left, TextOverflowX.ScaledThenHidden, 10.045455f, strokeSize: (SX)(4.08f));
 
-            Label.Create("Event Title", eventTitle, font: Fonts.CooperBlackBt, fontSize: new SX(46), parent: parent, localPosition: new SPoint(328, 107),
-                zIndex: 5f + Label.AddZIndexDebugValue(), maximumWidth: new SX(430), anchor: default(TextAnchor2), alignment: TextAlignment2.Left,
-                overflow: TextOverflowX.ShrinkMinimum, maximumHeight: new SX(4.6f));
+            Label.Create("Event Title", eventTitle, font: Fonts.CooperBlackBt, fontSize: (SX)(46), parent: parent, position: new SPoint(328, 107),
+                zindex: 5f + Label.AddZIndexDebugValue(), width: (SX)(430), textAnchor: default(TextAnchor2), alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.ScaledThenHidden, tracking: (SX)(4.6f));
 
             // The description labels don't overflow. Their y comes from each block, so the block
             // data sets the vertical layout.
-            Label.Create("Text_1", blocks[0].Text, font: Fonts.BradleyHandBold, fontSize: new SX(24), parent: parent, localPosition: new SPoint(330, blocks[0].Y),
-                zIndex: 5f + Label.AddZIndexDebugValue(), color: Color.white, maximumWidth: new SX(430), anchor: TextAnchor2.UpperLeft, alignment: TextAlignment2.Left,
-                overflow: TextOverflowX.None, scaleToFit: 0.85f);
+            Label.Create("Text_1", blocks[0].Text, font: Fonts.BradleyHandBold, fontSize: (SX)(24), parent: parent, position: new SPoint(330, blocks[0].Y),
+                zindex: 5f + Label.AddZIndexDebugValue(), color: Color.white, width: (SX)(430), textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.Visible, minSize: 0.85f);
 
-            Label.Create("Wiff Waff says", wiffWaffSays, font: Fonts.CooperBlackBt, fontSize: new SX(32), parent: parent, localPosition: new SPoint(328, 330),
-                zIndex: 5f + Label.AddZIndexDebugValue(), maximumWidth: new SX(280), anchor: default(TextAnchor2), alignment: TextAlignment2.Left, overflow: TextOverflowX.ShrinkMinimum,
-                maximumHeight: new SX(3.2f));
+            Label.Create("Wiff Waff says", wiffWaffSays, font: Fonts.CooperBlackBt, fontSize: (SX)(32), parent: parent, position: new SPoint(328, 330),
+                zindex: 5f + Label.AddZIndexDebugValue(), width: (SX)(280), textAnchor: default(TextAnchor2), alignment: TextAlignment2.Left, overflowX: TextOverflowX.ScaledThenHidden,
+                tracking: (SX)(3.2f));
 
-            Label.Create("Text_2", blocks[1].Text, font: Fonts.BradleyHandBold, fontSize: new SX(24), parent: parent, localPosition: new SPoint(327, blocks[1].Y), zIndex: 5f + Label.AddZIndexDebugValue(),
-                color: Color.white, maximumWidth: new SX(290), anchor: TextAnchor2.UpperLeft, alignment: TextAlignment2.Left, overflow: TextOverflowX.None, scaleToFit: 0.85f);
+            Label.Create("Text_2", blocks[1].Text, font: Fonts.BradleyHandBold, fontSize: (SX)(24), parent: parent, position: new SPoint(327, blocks[1].Y), zindex: 5f + Label.AddZIndexDebugValue(),
+                color: Color.white, width: (SX)(290), textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Visible, minSize: 0.85f);
         }
 
         public void AnimateOut([CanBeNull] Action oc = null)
@@ -134,10 +134,10 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
             // at ZOrder + 1 in OnPrepare, so the content always draws above the dim.
             fadeToken = Fade.GoModalWithGraphic(0, 0.4f, 0.8f, ZOrder);
 
-            // The panel starts at -YScreen.height (set in OnPrepare) and eases in to SY(80) over
+            // The panel starts at -YScreen.height (set in OnPrepare) and eases in to (SY)(80) over
             // 0.5 s after a 0.1 s delay. Input is re-enabled and oc is called only once it has
             // arrived.
-            panel.MoveTo(0.1f, iTween.EaseType.easeOutQuad, true, null, 0.5f, null, new SY(80), null, iTween.LoopType.none, () =>
+            panel.MoveTo(0.1f, iTween.EaseType.easeOutQuad, true, null, 0.5f, null, (SY)(80), null, iTween.LoopType.none, () =>
             {
                 // The continue panel fades in only after the panel slide completes, so it cannot
                 // be tapped before the content is in place.
@@ -205,15 +205,15 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
 
             ypos = 228;
 
-            Label.Create("BronzeText", viewModel.Bronze, font: Fonts.BradleyHandBold, fontSize: new SX(28), parent: panel, localPosition: new SPoint(viewModel.BronzeTextX, ypos),
-                         zIndex: 5f + Label.AddZIndexDebugValue(), color: Color.white, maximumWidth: new SX(87.9f), anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
-                         overflow: TextOverflowX.ShrinkMinimum);
-            Label.Create("SilverText", viewModel.Silver, font: Fonts.BradleyHandBold, fontSize: new SX(28), parent: panel, localPosition: new SPoint(viewModel.SilverTextX, ypos),
-                         zIndex: 5f + Label.AddZIndexDebugValue(), color: Color.white, maximumWidth: new SX(87.9f), anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
-                         overflow: TextOverflowX.ShrinkMinimum);
-            Label.Create("GoldText", viewModel.Gold, font: Fonts.BradleyHandBold, fontSize: new SX(28), parent: panel, localPosition: new SPoint(viewModel.GoldTextX, ypos),
-                         zIndex: 5f + Label.AddZIndexDebugValue(), color: Color.white, maximumWidth: new SX(87.9f), anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
-                         overflow: TextOverflowX.ShrinkMinimum);
+            Label.Create("BronzeText", viewModel.Bronze, font: Fonts.BradleyHandBold, fontSize: (SX)(28), parent: panel, position: new SPoint(viewModel.BronzeTextX, ypos),
+                         zindex: 5f + Label.AddZIndexDebugValue(), color: Color.white, width: (SX)(87.9f), textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
+                         overflowX: TextOverflowX.ScaledThenHidden);
+            Label.Create("SilverText", viewModel.Silver, font: Fonts.BradleyHandBold, fontSize: (SX)(28), parent: panel, position: new SPoint(viewModel.SilverTextX, ypos),
+                         zindex: 5f + Label.AddZIndexDebugValue(), color: Color.white, width: (SX)(87.9f), textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
+                         overflowX: TextOverflowX.ScaledThenHidden);
+            Label.Create("GoldText", viewModel.Gold, font: Fonts.BradleyHandBold, fontSize: (SX)(28), parent: panel, position: new SPoint(viewModel.GoldTextX, ypos),
+                         zindex: 5f + Label.AddZIndexDebugValue(), color: Color.white, width: (SX)(87.9f), textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
+                         overflowX: TextOverflowX.ScaledThenHidden);
         }
 
         private void OnContinue()

@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
         private static ClearPanel CreateContinuePanel(Action onClick)
         {
-            return ClearPanel.CreateContinue(onClick, PY(80));
+            return ClearPanel.CreateContinue(onClick, (PY)(80));
         }
 
         private static CompoundGraphic CreateLeagueTableMesh(Instance parent, IMaterialis material, int y)
@@ -78,12 +78,12 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
         private static ClearPanel CreatePlayPanel(Action onClick)
         {
-            return ClearPanel.CreatePlay(onClick, PY(80));
+            return ClearPanel.CreatePlay(onClick, (PY)(80));
         }
 
         private static ClearPanel CreateQuitPanel(Action onClick)
         {
-            return ClearPanel.CreateQuit(onClick, PY(80));
+            return ClearPanel.CreateQuit(onClick, (PY)(80));
         }
 
         private static RowView[] CreateRows(Instance leagueTable, LeagueTableVM.RowViewModel[] model)
@@ -120,7 +120,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             quitPanel.AnimateOutDownwards();
             rightPanel.AnimateOutDownwards();
 
-            instance.MoveTo(y: YScreen.height, time: 0.5f, easetype: EaseType.easeInQuad, oncomplete: onComplete);
+            instance.MoveTo(y: YScreen.height, time: 0.5f, easeType: EaseType.easeInQuad, onComplete: onComplete);
 
             Effects.OptionsOverlayClose().Play();
         }
@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
         {
             // The slide in, the panels and the callback all use 0.4 seconds, so oc fires once the
             // table has settled.
-            instance.MoveTo(x: PX(0), time: 0.4f, easetype: EaseType.easeOutQuad);
+            instance.MoveTo(x: (PX)(0), time: 0.4f, easeType: EaseType.easeOutQuad);
 
             quitPanel.AnimateIn(0, 0.4f);
             rightPanel.AnimateIn(0, 0.4f);
@@ -269,7 +269,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             rightPanel.AnimateOut();
             quitPanel.AnimateOut();
 
-            instance.MoveTo(x: -YScreen.width, time: 0.5f, easetype: EaseType.easeInQuad, oncomplete: onComplete);
+            instance.MoveTo(x: -YScreen.width, time: 0.5f, easeType: EaseType.easeInQuad, onComplete: onComplete);
 
             Effects.OptionsOverlayClose().Play();
         }
@@ -279,7 +279,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             quitPanel.AnimateOut();
             rightPanel.AnimateOut();
 
-            instance.MoveTo(y: YScreen.height, time: 0.5f, easetype: EaseType.easeInQuad, oncomplete: oc);
+            instance.MoveTo(y: YScreen.height, time: 0.5f, easeType: EaseType.easeInQuad, onComplete: oc);
 
             Effects.OptionsOverlayClose().Play();
         }
@@ -289,7 +289,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             var sparkText = translations.GroupStage.Text;
 
             // Fast hack-ish execution to get the title into it's proper place with the proper size and distance from the bottom
-            var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, SX(88), parent, new SPoint(66, 213), maxWidth: SX(420), anchor: TextAnchor2.UpperCenter, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 8.666667f, spacingOffset: SX(3.52f),
+            var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, (SX)(88), parent, new SPoint(66, 213), width: (SX)(420), textAnchor: TextAnchor2.TopCenter, overflowX: TextOverflowX.Visible, padding: 8.666667f, strokeSize: (SX)(3.52f),
                 zIndexDebugValue: 3 + Label.AddZIndexDebugValue(0.1f));
 
             // The group stage adds a title above the rows, so the bottom edging moves lower and
@@ -306,7 +306,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             var sparkText = translations.LeagueStandings.Text;
 
             // Fast hack-ish execution to get the title into it's proper place with the proper size and distance from the bottom
-            var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, SX(66), parent, new SPoint(44, 47), maxWidth: SX(440), anchor: TextAnchor2.LowerCenter, overflowX: TextOverflowX.OverflowLeft, lineSpacing: 14.666667f, spacingOffset: SX(3.96f),
+            var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, (SX)(66), parent, new SPoint(44, 47), width: (SX)(440), textAnchor: TextAnchor2.BottomCenter, overflowX: TextOverflowX.Visible, leading: 14.666667f, tracking: (SX)(3.96f),
                 zIndexDebugValue: 3 + Label.AddZIndexDebugValue(0.1f));
         }
 
@@ -315,21 +315,21 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             var parentInstance = new OverlayGroup("PWLFAPts", null, new SPoint(0, y), parent, null, 0);
 
             // These could use the PointSize API but any increase in resolution could cause the results to vastly overflow
-            var gamesPlayedTitleLabel = Label.Create("GamesPlayed", translations.GamesPlayed.Text, Styles.TitleSilver, null, SX(77), parentInstance, new SPoint(530, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 7.5833335f, spacingOffset: SX(3.0800002f),
+            var gamesPlayedTitleLabel = Label.Create("GamesPlayed", translations.GamesPlayed.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(530, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
                 zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
-            var winsTitleLabel = Label.Create("Wins", translations.Wins.Text, Styles.TitleSilver, null, SX(77), parentInstance, new SPoint(595, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 7.5833335f, spacingOffset: SX(3.0800002f),
+            var winsTitleLabel = Label.Create("Wins", translations.Wins.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(595, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
                 zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
-            var lossesTitleLabel = Label.Create("Losses", translations.Losses.Text, Styles.TitleSilver, null, SX(77), parentInstance, new SPoint(655, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 7.5833335f, spacingOffset: SX(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
-
-            var goalsForTitleLabel = Label.Create("GoalsScored", translations.GoalsScored.Text, Styles.TitleSilver, null, SX(77), parentInstance, new SPoint(712, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 7.5833335f, spacingOffset: SX(3.0800002f),
+            var lossesTitleLabel = Label.Create("Losses", translations.Losses.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(655, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
                 zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
 
-            var goalsAgainstTitleLabel = Label.Create("GoalsConceded", translations.GoalsConceded.Text, Styles.TitleSilver, null, SX(77), parentInstance, new SPoint(775, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 7.5833335f, spacingOffset: SX(3.0800002f),
+            var goalsForTitleLabel = Label.Create("GoalsScored", translations.GoalsScored.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(712, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
+                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+
+            var goalsAgainstTitleLabel = Label.Create("GoalsConceded", translations.GoalsConceded.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(775, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
                 zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
 
             // All five column headers share one size, the smallest any of them settled on after
-            // fitting its translated text into SX(60), so a long word in one column shrinks the
+            // fitting its translated text into (SX)(60), so a long word in one column shrinks the
             // rest to match instead of leaving mixed sizes.
             var smallestFontSize = Math.Min(goalsAgainstTitleLabel.ActualSize,
                 Math.Min(gamesPlayedTitleLabel.ActualSize,
@@ -342,7 +342,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
             // Points is created after the shared size is applied, so it keeps its own smaller size
             // and is left out of the matching.
-            var pointsTitleLabel = Label.Create("pts", translations.Pts.Text, Styles.TitleSilver, null, SX(38), parentInstance, new SPoint(836, 40), maxWidth: SX(60), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflowX: TextOverflowX.OverflowSymmetrical, lineSpacing: 9.12f, spacingOffset: SX(2.432f),
+            var pointsTitleLabel = Label.Create("pts", translations.Pts.Text, Styles.TitleSilver, null, (SX)(38), parentInstance, new SPoint(836, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, leading: 9.12f, tracking: (SX)(2.432f),
                 zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
         }
 
@@ -395,7 +395,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             quitPanel.AnimateIn(0, 0.4f);
             rightPanel.AnimateIn(0, 0.4f);
 
-            instance.MoveTo(y: PY(0), time: 0.5f, easetype: EaseType.easeOutQuad, oncomplete: oc);
+            instance.MoveTo(y: (PY)(0), time: 0.5f, easeType: EaseType.easeOutQuad, onComplete: oc);
         }
 
         private class RowView : IDisposable
@@ -483,9 +483,9 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             {
                 var label = Label.Create(name, value, null, Assets.Fonts.CooperBlackBt, 50,
                     parent, new Point(x, -270),
-                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.OverflowSymmetrical,
-                    color: UnityEngine.Color.white, alignment: TextAlignment2.Centre,
-                    anchor: TextAnchor2.MiddleCenter, spacingOffset: SX(2), maxWidth: SX(180));
+                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
+                    color: UnityEngine.Color.white, alignment: TextAlignment2.Center,
+                    textAnchor: TextAnchor2.MiddleCenter, tracking: (SX)(2), width: (SX)(180));
                 // Labels are turned 180 degrees on Y to face the camera inside the rotated table,
                 // and scale is reset to 1 so they aren't affected by the template's scale.
                 label.SetLocalRotation(0, 180, 0);
@@ -497,9 +497,9 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             {
                 var label = Label.Create("NameLabel", playerName, null, Assets.Fonts.CooperBlackBt, 50,
                     parent, new Point(-184, -275),
-                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.OverflowSymmetrical,
+                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
                     color: UnityEngine.Color.white, alignment: TextAlignment2.Left,
-                    anchor: TextAnchor2.LowerLeft, spacingOffset: SX(2.3f), maxWidth: SX(700));
+                    textAnchor: TextAnchor2.BottomLeft, tracking: (SX)(2.3f), width: (SX)(700));
                 label.SetLocalRotation(0, 180, 0);
                 label.LocalScale = UnityEngine.Vector3.one;
                 return label;

@@ -113,9 +113,9 @@ namespace Dalvitro.Unity.TTT.UI.Lessons
             var blackPanel = ScreenComponents.AddBlackPanel(instance, 22, 13, new Point((PX)86, -YScreen.height));
             var t = translations.Title;
             panel = blackPanel;
-            Label.Create(t.Text, t.Text, Styles.TitleSilver, scale: (SX)111, parent: panel, localPosition: new SPoint(20, -2),
-                zOrder: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)350, anchor: TextAnchor2.LowerLeft,
-                alignment: TextAlignment2.Left, marginLocalY: (SX)4.44f);
+            Label.Create(t.Text, t.Text, Styles.TitleSilver, fontSize: (SX)111, parent: panel, position: new SPoint(20, -2),
+                zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)350, textAnchor: TextAnchor2.BottomLeft,
+                alignment: TextAlignment2.Left, strokeSize: (SX)4.44f);
             panel.AddGraphic(material.Material, LessonsAtlas.Picture, new SPoint(6, 10), zOrder: 2,
                 pivot: GuiPivotPoints.TopLeft);
             ScreenComponents.AddCloseButton(panel, panel.Material, presenter.RequestClose, GuiPivotPoints.TopLeft, null, null, 2,
@@ -180,7 +180,7 @@ namespace Dalvitro.Unity.TTT.UI.Lessons
                             {LocalPosition = lessonVm.Position};
                 CreateIcon();
                 Graphic.Create(v.material.Material, LessonsAtlas.Circleoutline, name: "Outline",
-                        localPosition: new SPoint(0, -11), parent: container, zOrder: 3);
+                        position: new SPoint(0, -11), parent: container, zOrder: 3);
                 CreateLessonText();
             }
 
@@ -193,7 +193,7 @@ namespace Dalvitro.Unity.TTT.UI.Lessons
             {
                 // Each call makes a new Flasher; the last one made is the one Dispose and Reset
                 // release.
-                flasher = new Flasher(icon);
+                flasher = new Flasher(icon, 1000);
                 flasher.Flash().Asynchronously();
             }
 
@@ -224,16 +224,16 @@ namespace Dalvitro.Unity.TTT.UI.Lessons
                 {
                     for (var i = 0; i < tokens.Length; i++)
                     {
-                        lessonText.Add(Label.Create(lessonVm.LocalText.Text, tokens[i], lessonVm.Style, scale: (SX)57, parent: container,
-                            localPosition: new SPoint(0, 110 + i * 45), zOrder: 3 + Label.AddZIndexDebugValue(0.1f),
-                            marginLocalY: (SX)4, width: (SX)220));
+                        lessonText.Add(Label.Create(lessonVm.LocalText.Text, tokens[i], lessonVm.Style, fontSize: (SX)57, parent: container,
+                            position: new SPoint(0, 110 + i * 45), zindex: 3 + Label.AddZIndexDebugValue(0.1f),
+                            tracking: (SX)4, width: (SX)220));
                     }
                 }
                 else
                 {
-                    lessonText.Add(Label.Create(lessonVm.LocalText.Text, lessonVm.LocalText.Text, lessonVm.Style, scale: (SX)57, parent: container,
-                    localPosition: lessonVm.FontPosition, zOrder: 3 + Label.AddZIndexDebugValue(0.1f),
-                    marginLocalY: (SX)4, width: (SX)250));
+                    lessonText.Add(Label.Create(lessonVm.LocalText.Text, lessonVm.LocalText.Text, lessonVm.Style, fontSize: (SX)57, parent: container,
+                    position: lessonVm.FontPosition, zindex: 3 + Label.AddZIndexDebugValue(0.1f),
+                    tracking: (SX)4, width: (SX)250));
                 }
             }
         }

@@ -638,7 +638,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
             watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad,
                 position: Environment.WatchMeAtTablePosition, time: 3);
             camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad,
-                position: Environment.CameraAtTablePosition, time: 3, oc: oc);
+                position: Environment.CameraAtTablePosition, time: 3, onComplete: oc);
         }
 
 

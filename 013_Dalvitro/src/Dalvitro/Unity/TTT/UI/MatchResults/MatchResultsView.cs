@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 			DisableInput ();
 			if ( fadeToken != null )
 				fadeToken.FadeOutAndDispose ( 0, 0.4f );
-			instance.MoveTo ( y: YScreen.height, overrideTime: 0.5f, easeType: EaseType.easeInOutQuad, onComplete: oc );
+			instance.MoveTo ( y: YScreen.height, time: 0.5f, easeType: EaseType.easeInOutQuad, onComplete: oc );
 
 			Effects
 			.OptionsOverlayClose ()
@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 
 			// This moves the group one full screen width plus 200 scaled units past the left edge,
 			// so nothing is left visible when oc runs.
-			instance.MoveTo ( null, EaseType.easeInQuad, x: -YScreen.width - ( float ) ( SX ) 200, overrideTime: 0.5f, onComplete: oc );
+			instance.MoveTo ( null, EaseType.easeInQuad, x: -YScreen.width - ( float ) ( SX ) 200, time: 0.5f, onComplete: oc );
 
 			Effects
 			.OptionsOverlayClose ()
@@ -173,9 +173,9 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 										, null
 										, TextAnchor2.MiddleCenter
 										, TextAlignment2.Center
-										, TextOverflowX.Shrink
+										, TextOverflowX.Scaled
 										, 13
-										, kerning: ( SX ) 5.28f
+										, strokeSize: ( SX ) 5.28f
 										);
 			// @formatter:on
 			title.MoveOffScreenTop ();
@@ -211,7 +211,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 			Effects
 			.OptionsOverlayOpen ()
 			.Play ();
-			title.MoveTo ( easeType: EaseType.easeInOutQuad, overrideTime: 0.4f, y: ( PY ) 75 );
+			title.MoveTo ( easeType: EaseType.easeInOutQuad, time: 0.4f, y: ( PY ) 75 );
 			title.FadeTo ( 1, null, EaseType.linear, null, true, LoopType.none, null, 0.4f );
 
 			matchesPanel.AnimateIn ();
@@ -333,8 +333,8 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 					Graphic.Create ( v.materialis.Material
 								, graph
 								, name: name
-								, point: new SPoint ( 16 + ( i * 70 ), 20 )
-								, z: 4
+								, position: new SPoint ( 16 + ( i * 70 ), 20 )
+								, zOrder: 4
 								, parent: panel
 								);
 					name = "P2GamesCircle" + i;
@@ -342,8 +342,8 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 					Graphic.Create ( v.materialis.Material
 								, graph
 								, name: name
-								, point: new SPoint ( 16 + ( i * 70 ), 92 )
-								, z: 4, parent: panel
+								, position: new SPoint ( 16 + ( i * 70 ), 92 )
+								, zOrder: 4, parent: panel
 								);
 				}
 
@@ -355,12 +355,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 								, fontSize: ( SX ) 40
 								, parent: panel
 								, position: new SPoint ( 60 + ( i * 70 ), Lang.Switch ( 57, 58, 58, 58, 58 ) )
-								, z: 8 + Label.AddZIndexDebugValue ( 0.1f )
+								, zindex: 8 + Label.AddZIndexDebugValue ( 0.1f )
 								, color: Color.white
 								, width: ( SX ) Lang.Switch ( 40, 36, 36, 36, 36 )
 								, textAnchor: TextAnchor2.MiddleCenter
-								, textAlignment: TextAlignment2.Center
-								, textOverflowX: TextOverflowX.Shrink
+								, alignment: TextAlignment2.Center
+								, overflowX: TextOverflowX.Scaled
 								);
 					Label.Create ( name: "P2Games" + i
 								, text: model.P2Scores[ i ]
@@ -368,12 +368,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 								, fontSize: ( SX ) 40
 								, parent: panel
 								, position: new SPoint ( 60 + ( i * 70 ), Lang.Switch ( 129, 130, 130, 130, 130 ) )
-								, z: 8 + Label.AddZIndexDebugValue ( 0.1f )
+								, zindex: 8 + Label.AddZIndexDebugValue ( 0.1f )
 								, color: Color.white
 								, width: ( SX ) Lang.Switch ( 40, 36, 36, 36, 36 )
 								, textAnchor: TextAnchor2.MiddleCenter
-								, textAlignment: TextAlignment2.Center
-								, textOverflowX: TextOverflowX.Shrink
+								, alignment: TextAlignment2.Center
+								, overflowX: TextOverflowX.Scaled
 								);
 				}
 
@@ -382,7 +382,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 				panel.MoveOffScreenRight ();
 			}
 
-			public void AnimateIn () { panel.MoveTo ( null, EaseType.easeInOutQuad, true, overrideTime: 0.4f, x: ( SX ) 552 ); }
+			public void AnimateIn () { panel.MoveTo ( null, EaseType.easeInOutQuad, true, time: 0.4f, x: ( SX ) 552 ); }
 		}
 
 		private class MatchPanel
@@ -396,24 +396,24 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 				Graphic.Create ( v.materialis.Material
 							, graph
 							, name: "PlayerNameBoxes"
-							, point: new SPoint ( 124, 20 )
-							, z: 5
+							, position: new SPoint ( 124, 20 )
+							, zOrder: 5
 							, parent: panel
 							);
 				graph = model.P1GamesBox;
 				Graphic.Create ( v.materialis.Material
 							, graph
 							, name: "P1GamesBox"
-							, point: new SPoint ( 40, 20 )
-							, z: 6
+							, position: new SPoint ( 40, 20 )
+							, zOrder: 6
 							, parent: panel
 							);
 				graph = model.P2GamesBox;
 				Graphic.Create ( v.materialis.Material
 							, graph
 							, name: "P2GamesBox"
-							, point: new SPoint ( 40, 90 )
-							, z: 6
+							, position: new SPoint ( 40, 90 )
+							, zOrder: 6
 							, parent: panel
 							);
 				Label.Create ( name: "P1Games"
@@ -422,12 +422,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 40
 							, parent: panel
 							, position: new SPoint ( 86, Lang.Switch ( 59, 60, 60, 60, 60 ) )
-							, z: 7 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 7 + Label.AddZIndexDebugValue ( 0.1f )
 							, color: Color.white
 							, width: ( SX ) 50
 							, textAnchor: TextAnchor2.MiddleCenter
-							, textAlignment: TextAlignment2.Center
-							, textOverflowX: TextOverflowX.Shrink
+							, alignment: TextAlignment2.Center
+							, overflowX: TextOverflowX.Scaled
 							);
 				Label.Create ( name: "P2Games"
 							, text: model.P2Matches
@@ -435,12 +435,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 40
 							, parent: panel
 							, position: new SPoint ( 86, Lang.Switch ( 130, 131, 131, 131, 131 ) )
-							, z: 7 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 7 + Label.AddZIndexDebugValue ( 0.1f )
 							, color: Color.white
 							, width: ( SX ) 50
 							, textAnchor: TextAnchor2.MiddleCenter
-							, textAlignment: TextAlignment2.Center
-							, textOverflowX: TextOverflowX.Shrink
+							, alignment: TextAlignment2.Center
+							, overflowX: TextOverflowX.Scaled
 							);
 				Label.Create ( name: "P1Name"
 							, text: model.P1Name
@@ -448,12 +448,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 40
 							, parent: panel
 							, position: new SPoint ( 144, 60 )
-							, z: 6 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 6 + Label.AddZIndexDebugValue ( 0.1f )
 							, color: Color.white
 							, width: ( SX ) 304
 							, textAnchor: TextAnchor2.MiddleLeft
-							, textAlignment: TextAlignment2.Left
-							, textOverflowX: TextOverflowX.Shrink
+							, alignment: TextAlignment2.Left
+							, overflowX: TextOverflowX.Scaled
 							);
 				Label.Create ( name: "P2Name"
 							, text: model.P2Name
@@ -461,25 +461,25 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 40
 							, parent: panel
 							, position: new SPoint ( 144, 132 )
-							, z: 6 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 6 + Label.AddZIndexDebugValue ( 0.1f )
 							, color: Color.white
 							, width: ( SX ) 304
 							, textAnchor: TextAnchor2.MiddleLeft
-							, textAlignment: TextAlignment2.Left
-							, textOverflowX: TextOverflowX.Shrink
+							, alignment: TextAlignment2.Left
+							, overflowX: TextOverflowX.Scaled
 							);
 				graph = FlagAtlas.Flag;
 				// The flag sprite is the same for both players. The player-specific flag comes
 				// from the texture in each flag material.
-				Graphic.Create ( v.p1FlagMaterialis.Material, graph, name:                  "P1Flag", point:       new SPoint ( 460, 42 ), z: 7, parent: panel ).Scale = 0.48f;
+				Graphic.Create ( v.p1FlagMaterialis.Material, graph, name:                  "P1Flag", position:       new SPoint ( 460, 42 ), zOrder: 7, parent: panel ).Scale = 0.48f;
 				graph                                              = FlagAtlas.Flag;
-				Graphic.Create ( v.p2FlagMaterialis.Material, graph, name:                  "P2Flag", point:       new SPoint ( 460, 112 ), z: 7, parent: panel ).Scale = 0.48f;
+				Graphic.Create ( v.p2FlagMaterialis.Material, graph, name:                  "P2Flag", position:       new SPoint ( 460, 112 ), zOrder: 7, parent: panel ).Scale = 0.48f;
 				// The panel starts off screen to the left. AnimateIn moves it to x = -18, two
 				// units right of its creation position of -20.
 				panel.MoveOffScreenLeft ();
 			}
 
-			public void AnimateIn () { panel.MoveTo ( null, EaseType.easeInOutQuad, true, overrideTime: 0.4f, x: -( SX ) 18 ); }
+			public void AnimateIn () { panel.MoveTo ( null, EaseType.easeInOutQuad, true, time: 0.4f, x: -( SX ) 18 ); }
 		}
 
 		private class StatisticsPanel
@@ -503,7 +503,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 
 			protected override void OnDisplay ( Action oc )
 			{
-				panel.MoveTo ( null, EaseType.easeInOutQuad, true, overrideTime: 0.4f, y: ( SY ) 302, onComplete: oc
+				panel.MoveTo ( null, EaseType.easeInOutQuad, true, time: 0.4f, y: ( SY ) 302, onComplete: oc
 							);
 			}
 
@@ -528,8 +528,8 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 				Graphic.Create ( wiffWaffMaterial.Material
 							, new SSize ( 133, 187 )
 							, name: "WiffWaff"
-							, point: new SPoint ( 35, -5 )
-							, z: 14
+							, position: new SPoint ( 35, -5 )
+							, zOrder: 14
 							, parent: panel
 							);
 				// @formatter:off
@@ -539,13 +539,13 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize:   ( SX ) 40
 							, parent:     panel
 							, position:   new SPoint ( 284, 32 )
-							, z:          8 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex:          8 + Label.AddZIndexDebugValue ( 0.1f )
 							, color:      Color.white
 							, width:      ( SX ) 540
-							, textAnchor: TextAnchor2.UpperLeft
-							, textAlignment: TextAlignment2.Left
-							, textOverflowX: TextOverflowX.Wrap
-							, kerning: ( SX ) 4
+							, textAnchor: TextAnchor2.TopLeft
+							, alignment: TextAlignment2.Left
+							, overflowX: TextOverflowX.Wrapped
+							, tracking: ( SX ) 4
 							);
 				Label.Create ( name:      "LabelsLeft"
 							, text:      v.translations.PointsForWinning.Text
@@ -553,13 +553,13 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 22
 							, parent: panel
 							, position: new SPoint ( 284, 88 )
-							, z: 8 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 8 + Label.AddZIndexDebugValue ( 0.1f )
 							, color:Color.white
 							, width: ( SX ) 204
-							, textAnchor:TextAnchor2.UpperLeft
-							, textAlignment:TextAlignment2.Left
-							, textOverflowX: TextOverflowX.Free
-							, kerning: ( SX ) 2.2f
+							, textAnchor:TextAnchor2.TopLeft
+							, alignment:TextAlignment2.Left
+							, overflowX: TextOverflowX.Visible
+							, tracking: ( SX ) 2.2f
 							, kerningPerc: 0.9f
 							);
 				Label.Create ( name:              "LabelsRight"
@@ -568,13 +568,13 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, fontSize: ( SX ) 22
 							, parent: panel
 							, position: new SPoint ( 545, 88 )
-							, z: 8 + Label.AddZIndexDebugValue ( 0.1f )
+							, zindex: 8 + Label.AddZIndexDebugValue ( 0.1f )
 							, color:Color.white
 							, width: ( SX ) 220
-							, textAnchor:TextAnchor2.UpperLeft
-							, textAlignment:TextAlignment2.Left
-							, textOverflowX:TextOverflowX.Free
-							, kerning: ( SX ) 2.2f
+							, textAnchor:TextAnchor2.TopLeft
+							, alignment:TextAlignment2.Left
+							, overflowX:TextOverflowX.Visible
+							, tracking: ( SX ) 2.2f
 							, kerningPerc:0.9f
 							);
 				// @formatter:on
@@ -613,12 +613,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 									, fontSize: ( SX ) 24
 									, parent: panel
 									, position: new SPoint ( x, z )
-									, z: 8 + Label.AddZIndexDebugValue ( 0.1f )
+									, zindex: 8 + Label.AddZIndexDebugValue ( 0.1f )
 									, color:Color.white
 									, width: ( SX ) 58
 									, textAnchor:TextAnchor2.MiddleLeft
-									, textAlignment:TextAlignment2.Left
-									, textOverflowX: TextOverflowX.Shrink
+									, alignment:TextAlignment2.Left
+									, overflowX: TextOverflowX.Scaled
 									);
 					}
 				}

@@ -13,12 +13,12 @@ namespace Dalvitro.Unity.TTT.UI.MatchStatus
     /// </summary>
     public class MatchStatusView : OverlayGroup, IMatchStatus
     {
-        public MatchStatusView(MatchStatusVM vm) : base(name: "MatchStatus Group", position: new Point(0, 0), zIndex: 1)
+        public MatchStatusView(MatchStatusVM vm) : base(name: "MatchStatus Group", position: new Point(0, 0), zOrder: 1)
         {
-            Label.Create(name: "Title", text: vm.Title.Text, style: Styles.TitleBlue, instance: this,
-                 center: vm.Title.GetSPointOr(0, 30),
-                textSize: 80.SX(), lineSpacing: 4.SX(),
-                anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Resize);
+            Label.Create(name: "Title", text: vm.Title.Text, style: Styles.TitleBlue, parent: this,
+                 position: vm.Title.GetSPointOr(0, 30),
+                fontSize: 80.SX(), leading: 4.SX(),
+                textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Scaled);
 
             // The subtitle label is only created when this flag is set, so nothing else here
             // refers to it.
@@ -26,16 +26,16 @@ namespace Dalvitro.Unity.TTT.UI.MatchStatus
             {
                 Label.Create(name: "Subtitle", text: vm.Subtitle.Text,
                     font: Fonts.TrebuchetMs,
-                    textSize: 40.SX(),
-                    instance: this,
-                    center: vm.Subtitle.GetSPointOr(0, 100),
-                    zIndex: 2 + Label.AddZIndexDebugValue(0.1f),
+                    fontSize: 40.SX(),
+                    parent: this,
+                    position: vm.Subtitle.GetSPointOr(0, 100),
+                    zindex: 2 + Label.AddZIndexDebugValue(0.1f),
                     width: 600.SX(),
-                    anchor: TextAnchor2.MiddleCenter,
+                    textAnchor: TextAnchor2.MiddleCenter,
                     alignment: TextAlignment2.Center,
-                    overflow: TextOverflowX.Resize,
-                    lineSpacing: 2.8f.SX(),
-                    charSpacing: 0.6f);
+                    overflowX: TextOverflowX.Scaled,
+                    leading: 2.8f.SX(),
+                    tracking: 0.6f);
             }
             // Built invisible; showing it depends on whoever fades the group in.
             this.SetAlpha(0);

@@ -19,8 +19,8 @@ namespace Dalvitro.Unity.TTT.UI.NoMoreAds
         private readonly int backgroundZ;
         private readonly int foregroundZ;
 
-        private readonly SX leftPadding = 32;
-        private readonly SX spaceBetweenElements = 6;
+        private readonly SX leftPadding = (SX)32;
+        private readonly SX spaceBetweenElements = (SX)6;
 
         private OverlayGroup instance;
         private Graphic background;
@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.UI.NoMoreAds
             var material = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, Textures.NoMoreAds.Background).Retain().Material;
 
             var graphic = Graphic.Create(material,
-                new SSize(523f, 76f), name: "Background", z: backgroundZ, parent: instance);
+                new SSize(523f, 76f), name: "Background", zOrder: backgroundZ, parent: instance);
 
             return graphic;
         }
@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.UI.NoMoreAds
 
             // The bottle is drawn above the text image and the label, which both use foregroundZ +
             // 1.
-            var graphic = Graphic.Create(material, size, name: "Bottle", z: (foregroundZ + 2), parent: instance, position: position);
+            var graphic = Graphic.Create(material, size, name: "Bottle", zOrder: (foregroundZ + 2), parent: instance, position: position);
             
             return graphic;
         }
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.UI.NoMoreAds
             var position = new Point(posX, ((SY)height * -.5f) - (SY)2);
             var size = new SSize(187f, height);
 
-            var graphic = Graphic.Create(material, size, name: "TextImage", z: (foregroundZ + 1), parent: instance, position: position);
+            var graphic = Graphic.Create(material, size, name: "TextImage", zOrder: (foregroundZ + 1), parent: instance, position: position);
 
             return graphic;
         }
@@ -124,14 +124,14 @@ namespace Dalvitro.Unity.TTT.UI.NoMoreAds
             // Starts one spacing after the text image: 81 + 187 + 6 = 274.
             var position = new Point(textGraphic.Position.x + textGraphic.Size.Width + spaceBetweenElements, -(SY)42);
 
-            var label = Label.Create("TextLabel", text, Styles.TitleWhite, z: foregroundZ + 1, parent: instance,
-                boxWidth: textMaxWidth, 
+            var label = Label.Create("TextLabel", text, Styles.TitleWhite, zindex: foregroundZ + 1, parent: instance,
+                width: textMaxWidth, 
                 position: position,
                 fontSize: (SX)20,
-                lineSpacing: 0,
-                textAlignment: TextAlignment2.MiddleCenter,
-                textOverflow: TextOverflowX.Overflow,
-                autoFitScale: 0.7f);
+                leading: 0,
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.Visible,
+                minSize: 0.7f);
 
             return label;
         }

@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
             // Fade and slide both take 0.4, so the dimmed backdrop and panel leave together.
             fadeToken.FadeOutAndDispose(0, .4f);
-            instance.MoveTo(endY: YScreen.height, easeType: iTween.EaseType.easeInQuad, moveSpeed: .4f, onComplete: onComplete);
+            instance.MoveTo(y: YScreen.height, easeType: iTween.EaseType.easeInQuad, moveSpeed: .4f, onComplete: onComplete);
             Sfx.Effects.OptionsOverlayClose().Play();
         }
 
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
             // Backdrop dims to 0.8 alpha over the same 0.4 as the panel slide.
             fadeToken = GoModal(targetAlpha: .8f, fadeInSpeed: .4f);
-            instance.MoveTo(endY: 0.PY(), easeType: iTween.EaseType.easeOutQuad, moveSpeed: .4f, onComplete: () =>
+            instance.MoveTo(y: ((PY)0), easeType: iTween.EaseType.easeOutQuad, moveSpeed: .4f, onComplete: () =>
             {
                 EnableInput();
                 oc();
@@ -112,7 +112,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
         void CreateButton(float x, Sprite sprite, Action onClick)
         {
-            Graphic.Create(material: material.Material, sprite: sprite, name: "Button", center: new Point(x, 112.SY()), zIndex: 6, instance: panel)
+            Graphic.Create(material: material.Material, sprite: sprite, name: "Button", center: new Point(x, 112.SY()), zOrder: 6, parent: panel)
                 .MakeClickable(onClick: onClick);
         }
 
@@ -120,52 +120,52 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
         {
             panel = Panel.CreateBlack(new SPoint(50f, 76f), 24, 15, instance, zIndex: 1);
 
-            Graphic.Create(panel.Material, new SSize(68, 68), UnityLayers.OrthoGui, "CloseButton", new SPoint(816f, -26), new SPoint(0, 60), zIndex: 2, instance: panel)
+            Graphic.Create(panel.Material, new SSize(68, 68), UnityLayers.OrthoGui, "CloseButton", new SPoint(816f, -26), new SPoint(0, 60), zOrder: 2, parent: panel)
                 .MakeClickableWithAnimation(onClick: presenter.OnRequestedClose);
         }
 
         void CreatePicture()
         {
-            Graphic.Create(material: material.Material, name: "Picture", center: new SPoint(8, 12), sprite: CreditsAtlas.Picture, zIndex: 5, instance: panel);
+            Graphic.Create(material: material.Material, name: "Picture", center: new SPoint(8, 12), sprite: CreditsAtlas.Picture, zOrder: 5, parent: panel);
         }
 
         void CreateStrap() => Label.Create(
-            name: "Strap", text: translations.Strap.Text, font: Fonts.CooperBlackBt, textSize: 40.SX(),
-            instance: panel, center: new SPoint(610, 52), zIndex: 6 + Label.AddZIndexDebugValue(0.1f), width: 400.SX(),
-            anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap
+            name: "Strap", text: translations.Strap.Text, font: Fonts.CooperBlackBt, fontSize: 40.SX(),
+            parent: panel, position: new SPoint(610, 52), zindex: 6 + Label.AddZIndexDebugValue(0.1f), width: 400.SX(),
+            textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped
         );
 
         void CreateTitle() => Label.Create(
-            name: "Title", text: translations.Title.Text, textSize: 132.SX(), style: Styles.TitleSilver, instance: panel, center: new SPoint(13, 66),
-            zIndex: 6 + Label.AddZIndexDebugValue(0.1f), offset: 13, width: 790.SX(), anchor: TextAnchor2.UpperLeft, alignment: TextAlignment2.Left, overflow: TextOverflowX.Resize,
-            lineSpacing: 5.28f.SX()
+            name: "Title", text: translations.Title.Text, fontSize: 132.SX(), style: Styles.TitleSilver, parent: panel, position: new SPoint(13, 66),
+            zindex: 6 + Label.AddZIndexDebugValue(0.1f), offset: 13, width: 790.SX(), textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Scaled,
+            strokeSize: 5.28f.SX()
         );
 
         void CreatePrivacyPolicy() => Label.Create(
-            name: "PrivacyPolicy", text: translations.PrivacyPolicy.Text, textSize: 35.SX(), style: Styles.TitleBlue, instance: panel,
-            center: new SPoint(610, 292), zIndex: 6 + Label.AddZIndexDebugValue(0.1f), width: 271.0714f.SX(), anchor: TextAnchor2.Bottom,
-            alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap
+            name: "PrivacyPolicy", text: translations.PrivacyPolicy.Text, fontSize: 35.SX(), style: Styles.TitleBlue, parent: panel,
+            position: new SPoint(610, 292), zindex: 6 + Label.AddZIndexDebugValue(0.1f), width: 271.0714f.SX(), textAnchor: TextAnchor2.BottomCenter,
+            alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped
         ).MakeClickable(OptionsCreditsPresenter.RequestedPrivacyPolicy);
 
         void CreateVersion() => Label.Create(
-            name: "Version", text: translations.Version.Text.Fill(Config.Version), textSize: 23.SX(), font: Fonts.TrebuchetMs, instance: panel,
-            center: new SPoint(610, 340), zIndex: 6 + Label.AddZIndexDebugValue(0.1f), width: 271.0714f.SX(), anchor: TextAnchor2.Bottom,
-            alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap
+            name: "Version", text: translations.Version.Text.Fill(Config.Version), fontSize: 23.SX(), font: Fonts.TrebuchetMs, parent: panel,
+            position: new SPoint(610, 340), zindex: 6 + Label.AddZIndexDebugValue(0.1f), width: 271.0714f.SX(), textAnchor: TextAnchor2.BottomCenter,
+            alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped
         );
 
         void CreateLanrimex() => Label.Create(
-            name: "Lanrimex", text: translations.Lanrimex.Text.Fill(Config.CopyrightYear), textSize: 18.SX(), font: Fonts.TrebuchetMs, instance: panel,
-            center: new SPoint(610, 390), zIndex: 6 + Label.AddZIndexDebugValue(0.1f), width: 210.SX(), anchor: TextAnchor2.Bottom,
-            alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap, charSpacing: 1.1f
+            name: "Lanrimex", text: translations.Lanrimex.Text.Fill(Config.CopyrightYear), fontSize: 18.SX(), font: Fonts.TrebuchetMs, parent: panel,
+            position: new SPoint(610, 390), zindex: 6 + Label.AddZIndexDebugValue(0.1f), width: 210.SX(), textAnchor: TextAnchor2.BottomCenter,
+            alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped, tracking: 1.1f
         );
 
         void CreateTargetedAdsToggle()
         {
-            var group = new OverlayGroup(name: "AdsToggle", position: new SPoint(447, 230f), instance: panel, zIndex: 6);
+            var group = new OverlayGroup(name: "AdsToggle", position: new SPoint(447, 230f), parent: panel, zOrder: 6);
 
             adsLabel = Label.Create(
-                name: "Label", text: translations.TargetedAds.Text, color: presenter.TargetedAdsEnabled ? Color.white : Color.grey, font: Fonts.CooperBlackBt, textSize: 35.SX(),
-                instance: group, center: Point.zero, anchor: TextAnchor2.Left, lineSpacing: 4.SX()
+                name: "Label", text: translations.TargetedAds.Text, color: presenter.TargetedAdsEnabled ? Color.white : Color.grey, font: Fonts.CooperBlackBt, fontSize: 35.SX(),
+                parent: group, position: Point.zero, textAnchor: TextAnchor2.MiddleLeft, leading: 4.SX()
             );
 
             // The toggle material is only created when absent or unloaded, so preparing again

@@ -51,16 +51,16 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
 
             Input.Disable();
 
-            Profile.Language = lang;
+            Data.Settings.Profile.Language = lang;
             Text.SetLanguage(lang);
 
             // The saved name may contain characters the new language's font cannot draw, so it
             // falls back to the default name.
-            if (!Fonts.TrebuchetMs.CanRender(Profile.Name))
+            if (!Fonts.TrebuchetMs.CanRender(Data.Settings.Profile.Name))
             {
                 M.LogWarning("Cannot render player name [{0}]. Resetting name to default: [{1}]",
-                    Profile.Name, Config.DefaultName);
-                Profile.Name = Config.DefaultName;
+                    Data.Settings.Profile.Name, Config.DefaultName);
+                Data.Settings.Profile.Name = Config.DefaultName;
             }
 
             // Set before the switch so the reloaded main menu reopens the options rather than its

@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
         {
             FlagRows = 3;
             ColumnsPerRow = 4;
-            SelectedLanguage = Profile.Language;
+            SelectedLanguage = Data.Settings.Profile.Language;
             // Twelve languages, matching FlagRows * ColumnsPerRow; the view's grid loop relies on
             // the two staying equal.
             var languages = GetLanguages();

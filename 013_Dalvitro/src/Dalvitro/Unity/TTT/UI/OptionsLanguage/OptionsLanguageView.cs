@@ -60,7 +60,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
             DisableInput();
             // Fade and panel slide share the 0.4 second duration, so they finish together.
             fadeToken.FadeOutAndDispose(go: 0f, duration: 0.4f);
-            panel.MoveTo(toY: YScreen.height, onComplete: onComplete, duration: 0.4f);
+            panel.MoveTo(y: YScreen.height, onComplete: onComplete, time: 0.4f);
             Sfx.Effects.OptionsOverlayClose().Play();
             // The overlay can close before the apply panel exists, so it is skipped when null.
             if (applyPanel == null)
@@ -95,8 +95,8 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                 z: ZOrder);
             // Input stays disabled until the slide-in finishes, so a flag cannot be clicked while
             // the panel moves.
-            panel.MoveTo(easingFunction: iTween.EaseType.easeOutQuad, toY: (float)(PY)80,
-                duration: 0.4f, onComplete: () =>
+            panel.MoveTo(easeType: iTween.EaseType.easeOutQuad, y: (float)(PY)80,
+                time: 0.4f, onComplete: () =>
                 {
                     EnableInput();
                     oc();
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
         protected override void OnPrepare()
         {
             instance = new OverlayGroup("OptionsLanguageView",
-                position: new PPoint(0, 0), z: ZOrder + 1f);
+                position: new PPoint(0, 0), zOrder: ZOrder + 1f);
             CreatePanel();
             CreateTitle();
             CreateApplyClearPanel();
@@ -171,7 +171,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
             applyPanel = ClearPanel.CreateRight(OnApplyRequested, translations.Apply.Text,
                 belowY: (float)(SY)50,
                 parent: instance,
-                z: 4);
+                zOrder: 4);
         }
 
         private void CreateFlagSelection()
@@ -203,7 +203,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                     -YScreen.height + (float)(SY)100), 22, 14, instance, "Panel");
             Graphic.Create(panel.Material, new SSize(68, 68), UnityLayers.OrthoGui, "CloseButton",
                 new SPoint(739, -26),
-                new SPoint(0, 60), parent: panel, z: 2)
+                new SPoint(0, 60), parent: panel, zOrder: 2)
                 .MakeClickableWithAnimation(presenter.OnRequestedClose);
         }
 
@@ -213,12 +213,12 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                 (float)(SX)132,
                 panel,
                 new SPoint(24, 73),
-                z: 6 + Label.AddZIndexDebugValue(),
-                maxWidth: (float)(SX)700,
-                containerPivotV: TextAnchor2.Top,
-                containerAlignH: TextAlignment2.Left,
+                zindex: 6 + Label.AddZIndexDebugValue(),
+                width: (float)(SX)700,
+                textAnchor: TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Left,
                 fontSize: 13,
-                lineSpacing: (float)(SX)5.28f,
+                leading: (float)(SX)5.28f,
                 no2X: false);
         }
 
@@ -242,8 +242,8 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                     OnAccept, OnDecline, keepBezel: true), new PPoint(214, 132), z: 31);
             // Dialog fade sits 10 above the overlay and is darker (0.9) than the overlay fade
             // (0.6), so it covers the flag grid too.
-            modalDialogFadeToken = Fade.GoModalWithGraphic(go: 0f, duration: 0.4f, to: 0.9f,
-                z: ZOrder + 10);
+            modalDialogFadeToken = Fade.GoModalWithGraphic(delay: 0f, time: 0.4f, alpha: 0.9f,
+                zOrder: ZOrder + 10);
             dialog.OpenDown(EnableInput);
             Sfx.Effects.OptionsOverlayOpen().Play(0f);
         }

@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
             instance.MoveTo(null,
                             iTween.EaseType.easeInQuad,
                             time:.4f,
-                            y:YScreen.height + sy(100),
+                            y:YScreen.height + (SY)(100),
                             onComplete:()=>
                                        {
                                            inGameMenu.Disable();
@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
             instance.MoveTo(null,
                             iTween.EaseType.easeOutQuad,
                             time:.3f,
-                            y:sy(Dalvitro.Unity.Widgets.Resolution.SwitchAR(0, 80)),
+                            y:(SY)(Dalvitro.Unity.Widgets.Resolution.SwitchAR(0, 80)),
                             onComplete:() =>
                                        {
                                            leftClearPanel.AnimateIn();
@@ -167,7 +167,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
             backgroundMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.Atlases.PauseScreenBackgroundAtlas).Retain();
             foregroundMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Atlases.PauseScreenForegroundAtlas).Retain();
 
-            instance = new OverlayGroup("Pause", null, px(28, 0));
+            instance = new OverlayGroup("Pause", null, new Point((PX)28, 0));
 
             inGameMenu = new InGameMenuView(instance, backgroundMaterial, foregroundMaterial, GetTabs());
 
@@ -192,7 +192,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         IInGameMenuTab[] GetTabs()
         {
             var player = model.Player;
-            var skinTabPausePresenter = new SkinTabPausePresenter(player, SL.Get<IPointOfSale>(), presenter.RequestTab2);
+            var skinTabPausePresenter = new SkinTabPausePresenter(player, Dalvitro.Unity.Services.SL.Get<IPointOfSale>(), presenter.RequestTab2);
             var skinTabViewModel = new SkinTabViewModel(model.BatSkinRepo,
                                                      model.Skin.Id,
                                                      player.Name,
@@ -229,7 +229,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         void CreateQuitPanel()
         {
             // Height 54 or 86 scaled units by aspect ratio; the resume panel matches it.
-            leftClearPanel=ClearPanel.CreateQuit(presenter.RequestQuit, sy(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)), 180, instance, z:2);
+            leftClearPanel=ClearPanel.CreateQuit(presenter.RequestQuit, (SY)(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)), 180, instance, zOrder:2);
         }
 
         void CreateQuitRestartPanel()
@@ -238,10 +238,10 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                                                             presenter.RequestRestart,
                                                             translations.Quit.Text,
                                                             translations.Restart.Text,
-                                                            px(650),
-                                                            height:sy(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)),
+                                                            (PX)(650),
+                                                            yFromBottom:(SY)(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)),
                                                             parent:instance,
-                                                            z:3);
+                                                            zOrder:3);
         }
 
         void CreateResumePanel()
@@ -250,9 +250,9 @@ namespace Dalvitro.Unity.TTT.UI.Pause
             resumePanel = ClearPanel.CreateRight(presenter.RequestResume,
                                                  translations.Resume.Text,
                                                  leftClearPanel.FontSize,
-                                                 height:sy(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)),
+                                                 yFromBottom:(SY)(Dalvitro.Unity.Widgets.Resolution.SwitchAR(54, 86)),
                                                  parent:instance,
-                                                 z:2.1f);
+                                                 zOrder:2.1f);
         }
     }
 

@@ -21,7 +21,7 @@ public class PrestigeExplainedPresenter : Presenter<IPrestigeExplainedPresentabl
 	{
 		View.DisableInput();
 
-		Start.With<Action>(View.AnimateOut).Then(() =>
+		Start.With(View.AnimateOut).Then(() =>
 		{
 			AutoDisposeIfRequired();
 			onClosed();

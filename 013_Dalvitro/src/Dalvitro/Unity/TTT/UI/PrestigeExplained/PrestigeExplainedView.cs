@@ -17,7 +17,7 @@ using Atlases = Dalvitro.Unity.TTT.UI.Atlases;
 
 namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
 {
-    public class PrestigeExplainedView : View<PrestigeExplainedPresenter>, IPrestigeExplained
+    public class PrestigeExplainedView : View<PrestigeExplainedPresenter>, IPrestigeExplained, IPrestigeExplainedPresentable
     {
         private readonly IPrestigeExplainedTranslations translations;
         private Fade.ModalToken fadeToken;
@@ -68,8 +68,8 @@ namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
             Sfx.Effects.OptionsOverlayClose().Play();
             // Targets 50 units past the screen height so the panel is fully off-screen before
             // closedCallback runs.
-            panel.MoveTo(y: YScreen.height + 50.ToSpriteY()
-                , duration: 0.4f
+            panel.MoveTo(y: YScreen.height + 50.SY()
+                , time: 0.4f
                 , onComplete: closedCallback);
         }
 
@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
             // The fade sits at this view's ZOrder, and the overlay group is created at ZOrder + 1,
             // so the panel draws above the fade.
             fadeToken = Fade.GoModalWithGraphic(0f, 0.4f, 0.8f, ZOrder);
-            panel.MoveTo(y: 154.ToPixelY(), easeType: iTween.EaseType.easeOutQuad, duration: 0.4f, onComplete: onDone);
+            panel.MoveTo(y: (PY)154, easeType: iTween.EaseType.easeOutQuad, time: 0.4f, onComplete: onDone);
             Sfx.Effects.OptionsOverlayOpen().Play();
         }
 
@@ -99,13 +99,13 @@ namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
             // Starts at y -500, off-screen, and OnDisplay slides it down to 154.
             panel = instance.AddBlackPanel(20, 9, new PPoint(126, -500));
             var title = translations.Title.Text;
-            Label.Create(title, title, font: Fonts.CooperBlackBt, size: 38.ToSpriteX(), parent: panel,
-                position: new SPoint(357, 50), width: 646.ToSpriteX(), anchor: TextAnchor2.MiddleCenter,
-                alignment: TextAlignment2.Center, debugZ: 0.1f, lineSpacing: 3.8f.ToSpriteX());
+            Label.Create(title, title, font: Fonts.CooperBlackBt, fontSize: 38.SX(), parent: panel,
+                position: new SPoint(357, 50), width: 646.SX(), textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center, zindex: Label.AddZIndexDebugValue(0.1f), leading: 3.8f.SX());
 
             var bodyText = translations.Body.Text;
-            Label.Create(bodyText, bodyText, font: Fonts.BradleyHandBold, size: 26.ToSpriteX(), parent: panel,
-                position: translations.Body.GetSPointOr(356, 125), width: 649.ToSpriteX(), anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.StretchWithScaling, debugZ: 0.1f);
+            Label.Create(bodyText, bodyText, font: Fonts.BradleyHandBold, fontSize: 26.SX(), parent: panel,
+                position: translations.Body.GetSPointOr(356, 125), width: 649.SX(), textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Scaled, zindex: Label.AddZIndexDebugValue(0.1f));
 
             panel.AddCloseButton(panel.Material, presenter.RequestClose, position: new SPoint(669, -23));
             panel.AddGraphic(material.Material, Atlases.PrestigeAtlas.Picture, new SPoint(-36, -10), name: "BigPicture Prestige");
@@ -118,30 +118,30 @@ namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
             // group to its right. The holder itself is centred afterwards.
             var holder = new OverlayGroup("FooterHolder", parent: panel);
             var footerLabel = Label.Create(translations.FooterText.Text, translations.FooterText.Text, font: Fonts
-                .CooperBlackBt, size: 26.ToSpriteX(), parent: holder, width: 406.ToSpriteX(),
-                anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Left, debugZ: 0.1f,
-                lineSpacing: 2.6f.ToSpriteX());
+                .CooperBlackBt, fontSize: 26.SX(), parent: holder, width: 406.SX(),
+                textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Left, zindex: Label.AddZIndexDebugValue(0.1f),
+                leading: 2.6f.SX());
             var barSprite =
                 holder.AddGraphic(material.Material, Atlases.PrestigeAtlas.Dice, zOrder: 2, name: "Dice Prestige");
             // Centres the dice horizontally under the footer label, 60 units below its top.
             barSprite.LocalPosition = new Vector3(footerLabel.Size.Width / 2 - barSprite.Size.Width / 2,
-                footerLabel.LocalY - 60.ToSpriteY(), 2);
+                footerLabel.LocalY - 60.SY(), 2);
 
             var luckHolder = new OverlayGroup("PrestigeHolder",
-                position: new Point(footerLabel.Size.Width + 10.ToSpriteX(), 0), parent: holder);
+                position: new Point(footerLabel.Size.Width + 10.SX(), 0), parent: holder);
 
             luckHolder.AddGraphic(material.Material, Atlases.PrestigeAtlas.Picture,
-                new Point(0, -40.ToSpriteY()), zOrder: 2, name: "SmallPicture Prestige").Scale = 0.5f;
+                new Point(0, -40.SY()), zOrder: 2, name: "SmallPicture Prestige").Scale = 0.5f;
 
-            var luckLabel = Label.Create(luckyDip, luckyDip, font: Fonts.CooperBlackBt, size: 32.ToSpriteX(),
+            var luckLabel = Label.Create(luckyDip, luckyDip, font: Fonts.CooperBlackBt, fontSize: 32.SX(),
                 parent: luckHolder, position: new SPoint(70, -3),
-                width: 108.ToSpriteX(), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Left, debugZ: 0.1f,
-                lineSpacing: 3.2f.ToSpriteX(), zOrder: 3);
+                width: 108.SX(), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Left,
+                leading: 3.2f.SX(), zindex: 3 + Label.AddZIndexDebugValue(0.1f));
 
             // The width used for centring includes a 60-unit gap. For example, a label of 400 and
             // a number of 100 give a total of 560, so x is (700 - 560) / 2 = 70 inside the panel.
-            var total = footerLabel.Size.Width + 60.ToSpriteX() + luckLabel.Size.Width;
-            holder.LocalPosition = (new Point((700f.ToSpriteX() - total) / 2f, 250.ToSpriteY()));
+            var total = footerLabel.Size.Width + 60.SX() + luckLabel.Size.Width;
+            holder.LocalPosition = (new Point((700f.SX() - total) / 2f, 250.SY()));
         }
     }
 }

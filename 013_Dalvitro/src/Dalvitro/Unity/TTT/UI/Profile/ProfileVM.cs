@@ -121,8 +121,8 @@ namespace Dalvitro.Unity.TTT.UI.Profile
         /// </summary>
         public float Normalise(float value)
         {
-            float min = -295.PX();
-            float max = 291.PX();
+            float min = -((PX)295);
+            float max = ((PX)291);
 
             if (value >= max) return 1.0f;
             if (value <= min) return 0.0f;
@@ -136,7 +136,7 @@ namespace Dalvitro.Unity.TTT.UI.Profile
         /// </summary>
         private FlagData[] CreateFlagData()
         {
-            var repo = Services.SL.Get<IFlagRepo>();
+            var repo = Dalvitro.Unity.Services.SL.Get<IFlagRepo>();
             return repo.GetInOrder(new int[]{
                 0,
                 11,

@@ -331,8 +331,8 @@ namespace Dalvitro.Unity.TTT.UI.Profile
                                               null,
                                               5 + Label.AddZIndexDebugValue(.1f),
                                               width: (SX)250,
-                                              lineSpacing: 7.58333349f,
-                                              characterSpacing: (SX)3.08000016f);
+                                              padding: 7.58333349f,
+                                              strokeSize: (SX)3.08000016f);
 
             // The fan and its text start hidden; UpdatePanel turns them on during the panel slide.
             batFan.Enabled = batFanText.Enabled = false;
@@ -356,7 +356,7 @@ namespace Dalvitro.Unity.TTT.UI.Profile
             batSkinSelectorClickablePlane = panel.AddClickablePlane(presenter.OnBatSkinSelectorRequested,
                                                                     new SPoint(355, 160),
                                                                     new SSize(470, 236),
-                                                                    zorder : 2,
+                                                                    zOrder : 2,
                                                                     name : "BatSkinSelector Button");
             // The plane is disabled until UpdatePanel enables it, so taps cannot open the selector
             // before the panel is in place.
@@ -397,19 +397,17 @@ namespace Dalvitro.Unity.TTT.UI.Profile
 
         private void CreateFlagSlider()
         {
-            // The range is 0 to MaxFlagsForSlider. changeOnTracerUp means Changed fires only when
-            // the touch is released, not while dragging.
+            // The range is 0 to MaxFlagsForSlider.
             slider = new Slider("Slider",
                                 panel,
                                 new SPoint(147, 417), profileMaterial,
                                 3, (SX)455,
                                 0, vm.MaxFlagsForSlider,
                                 ProfileAtlas.SliderLeftCap,
-                                rightCap: ProfileAtlas.SliderRightCap,
-                                middle: ProfileAtlas.SliderMiddle,
-                                barCap: ProfileAtlas.BigDot,
-                                addToTracer: true,
-                                changeOnTracerUp: true);
+                                rightCapSprite: ProfileAtlas.SliderRightCap,
+                                middleSprite: ProfileAtlas.SliderMiddle,
+                                bigDotSprite: ProfileAtlas.BigDot,
+                                draggable: true);
 
             sliderLabel = Label.Create("Slider Label",
                                        vm.GetFlagName(vm.InitialSliderValue),
@@ -420,11 +418,11 @@ namespace Dalvitro.Unity.TTT.UI.Profile
                                        new SPoint(372, 380),
                                        null,
                                        3 + Label.AddZIndexDebugValue(.1f),
-                                       colour: Color.white,
+                                       color: Color.white,
                                        width: (SX)430,
-                                       anchor: TextAnchor2.TopMiddle,
+                                       textAnchor: TextAnchor2.TopCenter,
                                        alignment: TextAlignment2.Center,
-                                       characterSpacing: (SX)3.2f);
+                                       tracking: (SX)3.2f);
 
             slider.Hide();
             sliderLabel.Enabled = false;
@@ -444,7 +442,7 @@ namespace Dalvitro.Unity.TTT.UI.Profile
             keyboardClickablePlane = instance.AddClickablePlane(presenter.RequestedCloseKeyboard,
                                                                 new PPoint(480, 145),
                                                                 new Size(YScreen.width, YScreen.height / 2),
-                                                                zorder : 9,
+                                                                zOrder : 9,
                                                                 name : "Keyboard ClickableButton");
 
             keyboardClickablePlane.DisableInput();
@@ -460,8 +458,8 @@ namespace Dalvitro.Unity.TTT.UI.Profile
                                                         18,
                                                         15,
                                                         new PPoint(-1000f, 78f),
-                                                        materialRed : panelMaterial,
-                                                        materialBlack : opacityMaterial,
+                                                        material : panelMaterial,
+                                                        opacityMaterial : opacityMaterial,
                                                         name : "Horizontal Red Black Panel");
 
             // _MaxX is set to 0.6 while the panel is off screen; UpdatePanel drives it from then
@@ -484,7 +482,7 @@ namespace Dalvitro.Unity.TTT.UI.Profile
                                       .CreatePlayerCard(vm.PlayerCardData,
                                                         name: "PlayerCard",
                                                         zOrder: 0f,
-                                                        cardSide: CardSide.Back);
+                                                        side: CardSide.None);
 
             playerCard.EnableCustomInputs();
             playerCard.LocalZ = ZOrder + 7;
@@ -607,7 +605,8 @@ namespace Dalvitro.Unity.TTT.UI.Profile
             keyboard.Initialise(vm.PlayerName,
                                 vm.PlayerNameMask,
                                 vm.PlayerNameMinLength,
-                                vm.PlayerNameMaxLength);
+                                vm.PlayerNameMaxLength,
+                                false);
 
             CreateKeyboardClickablePlane();
         }

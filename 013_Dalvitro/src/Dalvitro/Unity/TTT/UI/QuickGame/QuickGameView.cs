@@ -92,7 +92,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
             UpdateTicker();
             versusPanel.Display();
             arenaPanel.Display();
-            bestOfPlayPanel.AnimateIn(callback: null);
+            bestOfPlayPanel.AnimateIn(onComplete: null);
             backButton.Show();
         }
 
@@ -211,7 +211,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
 
             yield return new WaitForSeconds(.7F);
 
-            bestOfPlayPanel.AnimateIn(callback: onComplete);
+            bestOfPlayPanel.AnimateIn(onComplete: onComplete);
             backButton.Show();
         }
 
@@ -237,7 +237,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 vm.BestOfSprite,
                 name: "BestOf",
                 zOrder: 1,
-                point: new SPoint(14, 10),
+                position: new SPoint(14, 10),
                 parent: bestOfPlayPanel);
 
             bestOfGraphic.MakeClickable(UpdateBestOf);

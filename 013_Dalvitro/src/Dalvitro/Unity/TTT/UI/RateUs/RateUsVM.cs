@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             this.translation = translation;
             Source = displayNever ? "Scheduled" : "Direct";
             // The scheduled version sits higher, at 76, leaving room for the never panel.
-            TargetY = displayNever ? 76 : 120;
+            TargetY = (PY)(displayNever ? 76 : 120);
             HasNeverPanel = displayNever;
         }
 
@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
 
         public string TitleMessage()
         {
-            var name = Profile.Name;
+            var name = Data.Settings.Profile.Name;
             // Names longer than 7 characters use the short message, so the title fits within its
             // clipped width.
             return name.Length > 7 ? translation.TitleShortMessage.Text.Fill(name) : translation.TitleLongMessage.Text.Fill(name);

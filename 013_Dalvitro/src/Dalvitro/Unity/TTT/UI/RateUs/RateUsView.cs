@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
     /// Rate-us overlay. Input is off while the overlay animates, and the back button does the same
     /// as the close button.
     /// </summary>
-    public class RateUsView : View<RateUsPresenter>, IRateUs
+    public class RateUsView : View<RateUsPresenter>, IRateUs, IRateUsPresentable
     {
         private const float MarginY = 350;
 
@@ -137,7 +137,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             var targetY = vm.TargetY;
             // The modal token is held so that AnimateOut can fade it out and dispose of it.
             modalToken = Fade.GoModal();
-            panel.MoveTo(null, iTween.EaseType.easeOutQuad, null, null, 0.4f, targetY: targetY);
+            panel.MoveTo(null, iTween.EaseType.easeOutQuad, null, null, 0.4f, y: targetY);
             Audio.Sfx.Effects.MatchWin().Play();
             // The 0.3 s wait plus the later 0.1 s together match the 0.4 s slide, so onComplete
             // runs when the panel comes to rest.
@@ -154,7 +154,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
 
             // With a never panel, onComplete is passed to that panel's animation instead of the
             // timed wait.
-            neverPanel.AnimateIn(now: true, completion: onComplete);
+            neverPanel.AnimateIn(onComplete: onComplete);
         }
 
         private void AnimateOut(Action onComplete)
@@ -163,7 +163,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             modalToken.FadeOutAndDispose();
             Audio.Sfx.Effects.OptionsOverlayClose().Play();
             // Moves the whole group, never panel included, down by one screen height.
-            instance.MoveTo(null, iTween.EaseType.easeInQuad, null, null, 0.4f, targetY: YScreen.height, completion: () =>
+            instance.MoveTo(null, iTween.EaseType.easeInQuad, null, null, 0.4f, y: YScreen.height, onComplete: () =>
             {
                 onComplete();
                 // onComplete runs before input is turned back on.
@@ -175,20 +175,20 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
         {
             var grp = new OverlayGroup("container", null, null, panel, null, 5 + Label.AddZIndexDebugValue(0.1f));
             var rateUsButton = Label.Create("RateButton", translation.RateUs.Text, Styles.TitleBlue,
-                size: (SX)48, parent: grp, position: new SPoint(0, 0),
-                z: 5 + Label.AddZIndexDebugValue(0.1f),
-                textAnchor: TextAnchor2.Right,
-                textAlignment: TextAlignment2.Right,
-                textOverflowX: TextOverflowX.Clip,
-                spaceCollapseFactor: (SX)3.072f
+                fontSize: (SX)48, parent: grp, position: new SPoint(0, 0),
+                zindex: 5 + Label.AddZIndexDebugValue(0.1f),
+                textAnchor: TextAnchor2.MiddleRight,
+                alignment: TextAlignment2.Right,
+                overflowX: TextOverflowX.Hidden,
+                tracking: (SX)3.072f
             ).MakeClickable(presenter.OnRequestedRateUs);
             var emailButton = Label.Create("EmailButton", translation.Email.Text, Styles.TitleBlue,
-                size: (SX)48, parent: grp, position: new SPoint(60, 0),
-                z: 5 + Label.AddZIndexDebugValue(0.1f),
-                textAnchor: TextAnchor2.Left,
-                textAlignment: TextAlignment2.Left,
-                textOverflowX: TextOverflowX.Clip,
-                spaceCollapseFactor: (SX)3.072f
+                fontSize: (SX)48, parent: grp, position: new SPoint(60, 0),
+                zindex: 5 + Label.AddZIndexDebugValue(0.1f),
+                textAnchor: TextAnchor2.MiddleLeft,
+                alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.Hidden,
+                tracking: (SX)3.072f
             ).MakeClickable(presenter.OnRequestedEmail);
             // Centres the two labels as a pair: the right-anchored rate label ends at the group
             // origin, and the email label starts 60 units after it.
@@ -215,7 +215,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
 
         private void CreatePicture()
         {
-            Graphic.Create(material.Material, Atlases.RateUsAtlas.Picture, parent: panel, position: new SPoint(8, 12));
+            Graphic.Create(material.Material, TTT.Atlases.RateUsAtlas.Picture, parent: panel, position: new SPoint(8, 12));
         }
 
         private void CreateStars()
@@ -224,7 +224,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             // Five stars, 25 units apart, starting at x = 470: 470, 495, ... 570.
             for (var i = 0; i < StarCount; i++)
             {
-                Graphic.Create(material.Material, Atlases.RateUsAtlas.Star, parent: panel,
+                Graphic.Create(material.Material, TTT.Atlases.RateUsAtlas.Star, parent: panel,
                     name: "Star {0}".Fill(i), position: new SPoint(startX + i * 25, 84));
             }
         }
@@ -233,14 +233,14 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
         {
             // The market name fills the body text's placeholder.
             Label.Create("Body", translation.Body.Text.Fill(SL.Get<IMarketAdapter>().Name), null, Fonts.BradleyHandBold,
-                size: (SX)24,
+                fontSize: (SX)24,
                 parent: panel,
                 position: new SPoint(530, 140),
-                z: 5 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 5 + Label.AddZIndexDebugValue(0.1f),
                 width: (SX)610,
-                textAlignment: TextAlignment2.Center,
-                textAnchor: TextAnchor2.Center,
-                textOverflowX: TextOverflowX.Wrap
+                alignment: TextAlignment2.Center,
+                textAnchor: TextAnchor2.MiddleCenter,
+                overflowX: TextOverflowX.Wrapped
             );
         }
 
@@ -249,14 +249,14 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             Label.Create("Title", vm.TitleMessage(), Styles.TitleSilver,
                 parent: panel,
                 position: new SPoint(530, 80),
-                z: 5 + Label.AddZIndexDebugValue(0.1f),
-                size: (SX)48,
+                zindex: 5 + Label.AddZIndexDebugValue(0.1f),
+                fontSize: (SX)48,
                 width: (SX)630,
-                textAnchor: TextAnchor2.Center,
-                textAlignment: TextAlignment2.Center,
-                textOverflowX: TextOverflowX.Clip,
-                spaceCollapseFactor: (SX)3.072f,
-                lineSpacing: 11.52f);
+                textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.Hidden,
+                tracking: (SX)3.072f,
+                leading: 11.52f);
         }
     }
 }

@@ -17,7 +17,7 @@ using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
 namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 {
-	public class ReputationExplainedView : View<ReputationExplainedPresenter>, IReputationExplained
+	public class ReputationExplainedView : View<ReputationExplainedPresenter>, IReputationExplained, IReputationExplainedPresentable
 	{
 		readonly ReputationExplainedVM vm;
 		readonly IReputationExplainedTranslations translations;
@@ -54,11 +54,11 @@ namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 		{
 			// The backdrop uses ZOrder and the overlay group uses ZOrder + 1, so the panel draws
 			// above the dim layer.
-			fadeToken = Fade.GoModalWithGraphic (0f, 0.4f, 0.8f, ZOrder, null, null);
+			fadeToken = TTT.Widgets.Fade.GoModalWithGraphic (0f, 0.4f, 0.8f, ZOrder, null, null);
 			panel.MoveTo (
 				time: 0.4f,
 				easeType: iTween.EaseType.easeOutQuad,
-				y: 154.PY (),
+				y: ((PY)154),
 				onComplete: oc);
 			Effects.OptionsOverlayOpen ().Play ();
 		}
@@ -71,18 +71,18 @@ namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 
 		protected override void OnPrepare ()
 		{
-			instance = new OverlayGroup ("ReputationExplained", position: null, parent: null, layer: null, z: ZOrder + 1f);
+			instance = new OverlayGroup ("ReputationExplained", position: null, parent: null, layer: null, zOrder: ZOrder + 1f);
 			// The panel starts at y -500, out of view; OnDisplay slides it to y 154.
 			panel = ScreenComponents.AddBlackPanel (instance, 20, 9, new PPoint (130f, -500f));
 			
 			Label.Create (translations.Title.Text, translations.Title.Text, 
-				size: 38f.SX (), font: Fonts.CooperBlackBt, parent: panel, 
-				localPos: new SPoint (356, 55), z:2f + Label.AddZIndexDebugValue (0.1f), 
-				wrappingSize: 680.SX (), alignment: TextAlignment2.Center, overflow: TextOverflowX.FillWithWordWrap, lineHeight: 3.8f.SX ());
+				fontSize: 38f.SX (), font: Fonts.CooperBlackBt, parent: panel, 
+				position: new SPoint (356, 55), zindex:2f + Label.AddZIndexDebugValue (0.1f), 
+				width: 680.SX (), alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped, leading: 3.8f.SX ());
 			
-			Label.Create (translations.Body.Text, translations.Body.Text, size: 24f.SX (), font: Fonts.BradleyHandBold, 
-				parent: panel,  localPos: translations.Body.GetSPointOr(358, 125), z:2f + Label.AddZIndexDebugValue (0.1f), 
-				wrappingSize: 668.SX (), anchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.None);
+			Label.Create (translations.Body.Text, translations.Body.Text, fontSize: 24f.SX (), font: Fonts.BradleyHandBold, 
+				parent: panel,  position: translations.Body.GetSPointOr(358, 125), zindex:2f + Label.AddZIndexDebugValue (0.1f), 
+				width: 668.SX (), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible);
 			
 			// The close button and the back button both call RequestClose, so closing goes through
 			// one path.
@@ -102,10 +102,10 @@ namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 
 			Label.Create (
 				vm.FooterText.Text, vm.FooterText.Text, 
-				size: vm.FooterFontSize, font: vm.FooterFont, parent: footer, 
-				localPos: vm.FooterTextPos, z: 2f + Label.AddZIndexDebugValue(0.1f), 
-				wrappingSize: 605f.SX(), alignment: vm.FooterTextPosAlignement, overflow: TextOverflowX.FillWithWordWrap,
-				anchor: vm.FooterTextPosAnchor , lineHeight: vm.FooterFontStrokedSize);
+				fontSize: vm.FooterFontSize, font: vm.FooterFont, parent: footer, 
+				position: vm.FooterTextPos, zindex: 2f + Label.AddZIndexDebugValue(0.1f), 
+				width: 605f.SX(), alignment: vm.FooterTextPosAlignement, overflowX: TextOverflowX.Wrapped,
+				textAnchor: vm.FooterTextPosAnchor , leading: vm.FooterFontStrokedSize);
 
 			// When every event is unlocked there is no next threshold, so the points label is left
 			// out.
@@ -115,10 +115,10 @@ namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 			// Appends "R", for example "1,800R"; the translation's footer position overrides the
 			// default offset.
 			Label.Create ("{0}R".Fill(vm.ThresholdFormatted), "{0}R".Fill(vm.ThresholdFormatted), 
-				size: 28f.SX(), font: Fonts.TrebuchetMs, parent: footer, 
-				localPos: translations.FooterText.GetSPointOr(238, 15), z:2f + Label.AddZIndexDebugValue (0.1f), 
-				wrappingSize: 110f.SX(), alignment: TextAlignment2.Left, overflow: TextOverflowX.FillWithWordWrap,
-				anchor: TextAnchor2.MiddleLeft);
+				fontSize: 28f.SX(), font: Fonts.TrebuchetMs, parent: footer, 
+				position: translations.FooterText.GetSPointOr(238, 15), zindex:2f + Label.AddZIndexDebugValue (0.1f), 
+				width: 110f.SX(), alignment: TextAlignment2.Left, overflowX: TextOverflowX.Wrapped,
+				textAnchor: TextAnchor2.MiddleLeft);
 		}
 	}
 }

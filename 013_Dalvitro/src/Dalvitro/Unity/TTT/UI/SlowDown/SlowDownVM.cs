@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.SlowDown
 		{
 			switch (player.CareerLevel)
 			{
-				case CareerLevel.Local:
+				case CareerLevel.Club:
 				{
 					int min = 0;
 					int max = targetLevel == CareerLevel.National 

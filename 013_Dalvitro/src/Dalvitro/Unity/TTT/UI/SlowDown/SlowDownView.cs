@@ -56,7 +56,7 @@ using Widget;
 			
 			Audio.Sfx.Effects.OptionsOverlayClose().Play(0f);
 		
-			panel.MoveTo(yAdjust: YScreen.height + (SY)50f, duration: 0.4f, oc: () =>
+			panel.MoveTo(yAdjust: YScreen.height + (SY)50f, time: 0.4f, onComplete: () =>
 			{
 				playerCard.Kuto.Stop();
 				playerCard.Parent = playerCardParent;
@@ -80,7 +80,7 @@ using Widget;
 			// keeping the panel in front of the darkened backdrop.
 			fadeToken = Fade.GoModalWithGraphic(0f, 0.4f, 0.8f, ZOrder);
 			
-			panel.MoveTo(yAdjust: (PY)150f, duration: 0.4f, oc: oc, ease: iTween.EaseType.easeOutQuad);
+			panel.MoveTo(yAdjust: (PY)150f, time: 0.4f, onComplete: oc, easeType: iTween.EaseType.easeOutQuad);
 			Audio.Sfx.Effects.OptionsOverlayOpen().Play(0f);
 		}
 
@@ -103,12 +103,12 @@ using Widget;
 				font: Assets.Fonts.CooperBlackBt,
 				fontSize: (SX)32f,
 				parent: panel,
-				point: new SPoint(415, 50),
-				zAdjust: 2f + Label.AddZIndexDebugValue(0.1f),
-				maxWidth: (SX)370f,
-				anchor: TextAnchor2.LowerCenter,
-				align: TextAlignment2.Center,
-				overflowX: TextOverflowX.Shrink,
+				position: new SPoint(415, 50),
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)370f,
+				textAnchor: TextAnchor2.BottomCenter,
+				alignment: TextAlignment2.Center,
+				overflowX: TextOverflowX.Scaled,
 				shadowOffset: (SX)3.2f);
 
 			Label.Create(
@@ -117,12 +117,12 @@ using Widget;
 				font: Assets.Fonts.BradleyHandBold, 
 				fontSize: (SX)24f,
 				parent: panel, 
-				point: vm.NextBinderText.GetSPointOr(423, 112),
-				zAdjust: 2f + Label.AddZIndexDebugValue(0.1f),
-				maxWidth: (SX)394f, 
-				anchor: TextAnchor2.LowerCenter,
-				align: TextAlignment2.Center,
-				overflowX: TextOverflowX.Start,
+				position: vm.NextBinderText.GetSPointOr(423, 112),
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)394f, 
+				textAnchor: TextAnchor2.BottomCenter,
+				alignment: TextAlignment2.Center,
+				overflowX: TextOverflowX.Visible,
 				alpha: 0.84f);
 			
 			// The close button and the back button both route through RequestClose, so both follow

@@ -39,12 +39,12 @@ namespace Dalvitro.Unity.TTT.UI.TargetedAds
 
             // The privacy-policy link sits just below the panel: panel height plus 5 units,
             // centred horizontally.
-            var label = Label.Create("ViewPrivacyPolicy", viewPrivacyPolicyText, Styles.TitleBlue, size: (SX)25, parent: panel,
+            var label = Label.Create("ViewPrivacyPolicy", viewPrivacyPolicyText, Styles.TitleBlue, fontSize: (SX)25, parent: panel,
                 position: new Point(HorizontalCentre, panel.Size.Height + (SY)5),
-                z: Z,
+                zindex: Z,
                 textAnchor: TextAnchor2.TopCenter,
-                textAlignment: TextAlignment2.Center,
-                spaceCollapseFactor: (SX)4
+                alignment: TextAlignment2.Center,
+                tracking: (SX)4
             );
             label.MakeClickable(presenter.OnRequestViewPrivacyPolicy);
             // The collider is given a fixed size of 210 by 50 so the link can still be tapped when

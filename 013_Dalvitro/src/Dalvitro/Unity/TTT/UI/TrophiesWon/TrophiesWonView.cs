@@ -76,8 +76,8 @@ public class TrophiesWonView : View<TrophiesWonPresenter>, ITrophiesWon, ITrophi
 		const float shrinkTo = 5;
 		SPoint position = new SPoint(420, model.ContinueButtonY);
 
-		Label.Create(id, text, style, size: size, parent: parent, position: position,
-					 z: 5 + Label.AddZIndexDebugValue(), width: (SX)280f, shrinkTo: shrinkTo, padding: buttonPadding)
+		Label.Create(id, text, style, fontSize: size, parent: parent, position: position,
+					 zindex: 5 + Label.AddZIndexDebugValue(), width: (SX)280f, minSize: shrinkTo, padding: buttonPadding)
 			 .MakeClickableWithAnimation(presenter.RequestContinue);
 	}
 
@@ -89,14 +89,14 @@ public class TrophiesWonView : View<TrophiesWonPresenter>, ITrophiesWon, ITrophi
 	private void CreateReputation()
 	{
 		float summaryY = model.SummaryY;
-		Sprite sprite = TrophiesWonAtlas.Reputation;
+		Sprite sprite = TrophiesWonAtlas.R;
 		Material material = trophiesWonMaterial.Material;
 
 		Graphic.Create(
-			material, sprite, name: "ReputationGraphic", position: new SPoint(167, summaryY + 23), z: 5, parent: panel);
+			material, sprite, name: "ReputationGraphic", position: new SPoint(167, summaryY + 23), zOrder: 5, parent: panel);
 
-		Label.Create("ReputationText", model.Reputation, font: Fonts.CooperBlackBt, parent: panel, size: (SX)40f,
-					 position: new SPoint(267, summaryY + 52), z: 5 + Label.AddZIndexDebugValue(),
+		Label.Create("ReputationText", model.Reputation, font: Fonts.CooperBlackBt, parent: panel, fontSize: (SX)40f,
+					 position: new SPoint(267, summaryY + 52), zindex: 5 + Label.AddZIndexDebugValue(),
 					 color: Color.white, width: (SX)140f, padding: (SX)4f);
 	}
 
@@ -117,11 +117,11 @@ public class TrophiesWonView : View<TrophiesWonPresenter>, ITrophiesWon, ITrophi
 		Material material = trophiesWonMaterial.Material;
 
 		Graphic.Create(
-			material, sprite, name: "TitleGraphic", position: new SPoint(130, 28), z: 2, parent: panel);
+			material, sprite, name: "TitleGraphic", position: new SPoint(130, 28), zOrder: 2, parent: panel);
 
 		Label.Create("TitleText", model.Title.Text, font: Fonts.CooperBlackBt, parent: panel,
-					 position: model.Title.GetSPointOr(250, 61), z: 2 + Label.AddZIndexDebugValue(),
-					 color: Color.white, size: (SX)34f, width: (SX)544f, padding: (SX)3.4f);
+					 position: model.Title.GetSPointOr(250, 61), zindex: 2 + Label.AddZIndexDebugValue(),
+					 color: Color.white, fontSize: (SX)34f, width: (SX)544f, padding: (SX)3.4f);
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ public class TrophiesWonView : View<TrophiesWonPresenter>, ITrophiesWon, ITrophi
 		trophiesMaterial = new Materialis(shaders.AlphaSelfIllum, textures.Atlases.TrophiesAtlas).Retain();
 		trophiesWonMaterial = new Materialis(shaders.AlphaSelfIllumAlphaCombine, textures.Atlases.TrophiesWonAtlas).Retain();
 
-		instance = new OverlayGroup(name: "TrophiesWonDialog", position: new PPoint(66, model.InstanceY), z: 51);
+		instance = new OverlayGroup(name: "TrophiesWonDialog", position: new PPoint(66, model.InstanceY), zOrder: 51);
 		panel = CreatePanel();
 		CreateTitle();
 		CreateReputation();

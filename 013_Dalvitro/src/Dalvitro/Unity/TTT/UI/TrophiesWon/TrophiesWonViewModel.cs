@@ -46,7 +46,7 @@ public class TrophiesWonViewModel
 		var filtered = new Trophy[ids.Count];
 		int i = 0;
 
-		foreach (Trophy trophy in Trophies.GetAll())
+		foreach (Trophy trophy in Models.Trophies.GetAll())
 		{
 			foreach (int id in ids)
 			{

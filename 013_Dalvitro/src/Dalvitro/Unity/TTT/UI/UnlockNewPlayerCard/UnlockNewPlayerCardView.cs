@@ -104,7 +104,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
         {
             instance = new OverlayGroup(
                 "UnlockNewPlayerCard"
-                , localPosition: new PPoint(0, 0)
+                , position: new PPoint(0, 0)
                 , zOrder: ZOrder + 1);
 
             var title = translations.GetTitle(vm.CurrentPlayerCard.GetHashCode());
@@ -117,17 +117,17 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
                 , Styles.Award
                 , fontSize: (SX)fontSize
                 , parent: instance
-                , localPosition: new SPoint(x: 454, y: 120)
-                , zOrder: 10f
-                , anchor: Widgets.TextAnchor2.LowerCenter
+                , position: new SPoint(x: 454, y: 120)
+                , zindex: 10f
+                , textAnchor: Widgets.TextAnchor2.BottomCenter
                 , alignment: Widgets.TextAlignment2.Center
                 ).SetLocalScaleY( 1.2f );
 
             // Create continue button
             continuePanel = ClearPanel.CreateContinue(
                 presenter.RequestContinue
-                , height: (SY)35f
-                , width: (SX)300f
+                , yFromBottom: (SY)35f
+                , panelMaxWidth: (SX)300f
                 , parent: null
                 , zOrder: ZOrder + 4);
 
@@ -151,7 +151,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
             // Ok button
             continuePanel.AnimateIn(
                 delay: 0.25f
-                , animationTime: 0.4f
+                , time: 0.4f
                 , enabled: true);
 
             // Wait before the card can be closed
@@ -170,7 +170,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
             cardContainter = new OverlayGroup(
                 "CardContainer"
                 , parent: instance
-                , localPosition: vm.CardsPosition
+                , position: vm.CardsPosition
                 , zOrder: 4f)
             {
                 LocalScale =
@@ -183,7 +183,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
                 .Models
                     .PlayerCardStack
                     .Instantiate(
-                        localPosition: new SPoint(x: 11, y: 82)
+                        position: new SPoint(x: 11, y: 82)
                         , name: "PlayerCardStack"
                         , parent: cardContainter
                         , localScale: new SPoint(x: 0.535f, y: 0.535f));
@@ -204,7 +204,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
 
             vm.VisibleCards.ForEach(t => t.AddMaterial(cardMaterial));
             // A time of 0 hides the unused cards at once, before the first frame is shown.
-            vm.HiddenCards.ForEach(t => t.Disable( time: 0f));
+            vm.HiddenCards.ForEach(t => t.Disable( delay: 0f));
 
             // The model has to be on the orthographic GUI layer to render with the overlay.
             geometry.SetLayer(UnityLayers.OrthoGui);

@@ -35,11 +35,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         public BackButton(ICommonTranslations translations, IInstance parent = null) {
             container = new OverlayGroup("BackButton Container", null, new SPoint(0f, 10f), parent);
             var material = Graphic.StandardMaterial(Atlases.Misc, Shaders.AlphaSelfIllumAlphaCombine);
-            Graphic.Create(material, MainMenuMiscAtlas.Back, global::Dalvitro.Unity.UnityLayers.OrthoGui, "BackButton Graphic", new SPoint(195f, 0.0f), parent: container, pivotPoint:GuiPivotPoints.BottomLeft).MakeClickableWithAnimation(OnClick);
-            Label.Create("BackButton text", translations.Back.Text, fonts: Fonts.TrebuchetMs, fontSize: (SX)40f,
-                        parent: container, localPosition: new SPoint(197f, 13f), colour: global::UnityEngine.Color.white,
-                        anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left, overflow: TextOverflowX.ResizeFontToWidth,
-                        maxWidth: (SX)74.24f, outlineWidth: (SX)3.4f, zIndex: 0.5f + Label.AddZIndexDebugValue(.1f))
+            Graphic.Create(material, MainMenuMiscAtlas.Back, global::Dalvitro.Unity.UnityLayers.OrthoGui, "BackButton Graphic", new SPoint(195f, 0.0f), parent: container, pivot:GuiPivotPoints.BottomLeft).MakeClickableWithAnimation(OnClick);
+            Label.Create("BackButton text", translations.Back.Text, font: Fonts.TrebuchetMs, fontSize: (SX)40f,
+                        parent: container, position: new SPoint(197f, 13f), color: global::UnityEngine.Color.white,
+                        textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Scaled,
+                        width: (SX)74.24f, strokeSize: (SX)3.4f, zindex: 0.5f + Label.AddZIndexDebugValue(.1f))
                          .MakeClickableWithAnimation(OnClick);
             // Starts hidden off screen; Show has to be called before it can be seen or clicked.
             container.MoveOffScreenRight();
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
             }
         }
         public void FadeInOut(float timeOut, float timeIn, float alpha, float delayIn = 0f) {
-            container.FadeTo(alpha, time: timeOut, callback: () => container.FadeTo(1f, delayIn, time: timeIn));
+            container.FadeTo(alpha, time: timeOut, onComplete: () => container.FadeTo(1f, delayIn, time: timeIn));
         }
         public void Hide(Action onComplete = null) {
             Hide(.2f, onComplete);
@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
             container.StopAllTweens();
             // Clicks are blocked from the moment the hide starts, before the fade ends.
             clickable = false;
-            container.FadeTo(0.0f, delay, time: 0.4f, callback: () => {
+            container.FadeTo(0.0f, delay, time: 0.4f, onComplete: () => {
                 // Once faded, it is moved off screen and alpha is reset to 1 so the next Show
                 // slides in fully visible.
                 container.MoveOffScreenRight();
@@ -133,7 +133,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
             ignoreHideShowRequests = true;
             visible = true;
             container.StopAllTweens();
-            container.RightAlignWithScreen(delay, time: 0.4f, xOffset: (SX)275f, callback: () => {
+            container.RightAlignWithScreen(delay, time: 0.4f, margin: (SX)275f, onComplete: () => {
                 ignoreHideShowRequests = false;
                 // Clicks are accepted only after the slide-in finishes.
                 clickable = true;

@@ -7,8 +7,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
     public partial class YesNoLegacyDialog : LegacyDialog
     {
         /// <summary>
-        /// closeOnYes and onYes are only used by YesRequested, which lives in another part of this
-        /// partial class.
+        /// closeOnYes and onYes are only used by YesRequested.
         /// </summary>
         private readonly bool closeOnYes;
         private readonly float? bodyMaxWidth;
@@ -45,6 +44,21 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             float? bodyMax = bodyMaxWidth ?? (float)(SX)550f;
 
             UpdateContent(new YesNoContent(title, body, YesRequested, NoRequested, bodyMax));
+        }
+
+        private void YesRequested()
+        {
+            if (!closeOnYes)
+            {
+                onYes.InvokeIfNotNull();
+                return;
+            }
+            CloseDialog(() =>
+            {
+                onYes.InvokeIfNotNull();
+                Dispose();
+                EnableInput();
+            });
         }
 
         private void NoRequested()

@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 
 			instance = new OverlayGroup("SkinPointOfSaleOfferDialog", position: new PPoint(0, 0), zOrder: zOrder);
 			// Starts one screen height below the origin so that Show can slide it up into view.
-			panel = instance.AddVerticalRedBlackPanel(0.35f, false, 18, 11, position: new Point(SX*160, -YScreen.height));
+			panel = instance.AddVerticalRedBlackPanel(0.35f, false, 18, 11, position: new Point((SX)160, -YScreen.height));
 			panel.AddCloseButton(panel.Material, OnDecline, position: new SPoint(593, -23));
 			// Retained here and released in Dispose, so Dispose must run exactly once for each
 			// construction.
@@ -75,8 +75,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 			// Input stays disabled through the slide-out, and Dispose runs only once the 0.4 s
 			// move has finished.
 			Context.Input.Disable();
-			panel.MoveTo(null, iTween.EaseType.linear, true, y: YScreen.height, animationTime: 0.4f, onComplete: Dispose);
-			Sfx.Effects.OptionsOverlayClose().Play();
+			panel.MoveTo(null, iTween.EaseType.linear, true, y: YScreen.height, time: 0.4f, onComplete: Dispose);
+			Effects.OptionsOverlayClose().Play();
 		}
 
 		public void Dispose()
@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 		public void HideAndDispose()
 		{
 			Context.Input.Disable();
-			panel.FadeTo(0f, animationTime: 0.2f, onComplete: Dispose);
+			panel.FadeTo(0f, time: 0.2f, onComplete: Dispose);
 		}
 
 		public void Show(Action onAccept, Action onDecline)
@@ -107,31 +107,31 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 			this.onAccept += onAccept;
 			this.onDecline += onDecline;
 			backListener.Push(OnDecline);
-			panel.MoveTo(null, iTween.EaseType.linear, true, y: SY*140f, animationTime: 0.4f, onComplete: Context.Input.Enable);
-			Sfx.Effects.SkinSelect().Play();
+			panel.MoveTo(null, iTween.EaseType.linear, true, y: (SY)140f, time: 0.4f, onComplete: Context.Input.Enable);
+			Effects.SkinSelect().Play();
 
 			rotatingBat.Start();
 		}
 
 		private void CreateBatRotation(int batIndex, Layer layer)
 		{
-			rotatingBat = new RotatingBat(batIndex, panel, position: new SPoint(110, 178), size: new SSize(210, 240), skinIdOverride: vm.SkinId, layer: layer ?? Layers.BatSelector);
+			rotatingBat = new RotatingBat(batIndex, panel, position: new SPoint(110, 178), size: new SSize(210, 240), skinIndex: vm.SkinId, layer: layer ?? Layers.BatSelector);
 		}
 
 		private void CreateBody(string body)
 		{
-			Label.Create("Body", body, font: Fonts.BradleyHandBold, size: SX*30, parent: panel, position: new SPoint(422, 190), z: 2f + Label.AddZIndexDebugValue(.1f), maxWidth: SX*407, animationTime: 0.8f, initialDelay: 0.8f);
+			Label.Create("Body", body, font: Fonts.BradleyHandBold, fontSize: (SX)30, parent: panel, position: new SPoint(422, 190), zindex: 2f + Label.AddZIndexDebugValue(.1f), width: (SX)407);
 		}
 
 		private void CreateBuy()
 		{
-			var desc = Label.Create("Buy button", translations.BuyNow.Text, Styles.TitleBlue, parent: panel, size: SX*57, position: new SPoint(422, 326), z: 2f + Label.AddZIndexDebugValue(.1f), maxWidth: SX*420, lineSpacingLines: SX*3.42f);
+			var desc = Label.Create("Buy button", translations.BuyNow.Text, Styles.TitleBlue, parent: panel, fontSize: (SX)57, position: new SPoint(422, 326), zindex: 2f + Label.AddZIndexDebugValue(.1f), width: (SX)420, leading: (SX)3.42f);
 			desc.MakeClickable(OnAccept);
 		}
 
 		private void CreateIconGraphic()
 		{
-			panel.AddGraphic(materialis.Material, BatSkinSelectorAtlas.LockedIcon, position: new SPoint(421, -50), z: 2, name: "Icon", pivot: GuiPivotPoints.LeftTop);
+			panel.AddGraphic(materialis.Material, BatSkinSelectorAtlas.LockedIcon, position: new SPoint(421, -50), zOrder: 2, name: "Icon", pivot: GuiPivotPoints.TopLeft);
 		}
 
 		private void CreatePriceTag(string price, string ccyCode)
@@ -148,33 +148,33 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 
 			var p = Label.Create("Price Value", price, Styles.TitleBlue,
 				parent: priceContainer,
-				size: SX*57,
+				fontSize: (SX)57,
 				position: null,
-				z: 2f + Label.AddZIndexDebugValue(.1f),
-				maxWidth: SX*200,
-				lineSpacingLines: SX*3.42f);
+				zindex: 2f + Label.AddZIndexDebugValue(.1f),
+				width: (SX)200,
+				leading: (SX)3.42f);
 			Label priceCcy=null;
 			if(!hasCurrencySymbol)
 				priceCcy = Label.Create("Price Currency", ccyCode, Styles.TitleBlue,
 					parent: priceContainer,
-					position: new Point(p.Size.Width+SX*8f, -SY*1f),
-					size: SX*38,
-					lineSpacingLines: SX*2.432f,
-					z: 2f + Label.AddZIndexDebugValue(.1f));
+					position: new Point(p.Size.Width+(SX)8f, -(SY)1f),
+					fontSize: (SX)38,
+					leading: (SX)2.432f,
+					zindex: 2f + Label.AddZIndexDebugValue(.1f));
 
 			// The hit area covers both labels plus a 50-unit margin, so it grows with the price
 			// text.
-			priceContainer.AddClickablePlane(OnAccept, new SPoint(81, -21), new Size(p.Size.Width+(priceCcy?.Size.Width ?? 0)+SX*50, SY*Math.Max(p.Size.Height, priceCcy?.Size.Height ?? 0)+SY*10), z: 3, name: "Clickable Area");
+			priceContainer.AddClickablePlane(OnAccept, new SPoint(81, -21), new Size(p.Size.Width+(priceCcy?.Size.Width ?? 0)+(SX)50, (SY)Math.Max(p.Size.Height, priceCcy?.Size.Height ?? 0)+(SY)10), zOrder: 3, name: "Clickable Area");
 
 			var priceWidth = p.Size.Width+(priceCcy?.Size.Width ?? 0);
 			// Centres the price within a 417-wide band starting at 202. For example, a price 217
 			// wide gives an offset of 202 + 100.
-			priceContainer.LocalPosition = new Point(SX*202 + (SX*417-priceWidth)/2, SY*322);
+			priceContainer.LocalPosition = new Point((SX)202 + ((SX)417-priceWidth)/2, (SY)322);
 		}
 
 		private void CreateTitle(string title)
 		{
-			Label.Create("Title", title, font: Fonts.CooperBlackBt, size: SX*40, parent: panel, position: new SPoint(422, 95), z: 2f + Label.AddZIndexDebugValue(.1f), maxWidth: SX*390, lineSpacingLines: SX*4);
+			Label.Create("Title", title, font: Fonts.CooperBlackBt, fontSize: (SX)40, parent: panel, position: new SPoint(422, 95), zindex: 2f + Label.AddZIndexDebugValue(.1f), width: (SX)390, leading: (SX)4);
 		}
 
 		private void OnAccept()

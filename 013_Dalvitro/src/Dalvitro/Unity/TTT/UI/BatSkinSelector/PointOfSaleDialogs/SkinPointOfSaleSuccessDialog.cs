@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
             // before the caller's handler.
             panel.MoveTo(null, iTween.EaseType.linear, true, null, 0.4f, null, YScreen.height, null, iTween.LoopType.none, Dispose);
 
-            Sfx.Effects.OptionsOverlayClose().Play();
+            Effects.OptionsOverlayClose().Play();
         }
 
         public void Dispose()
@@ -76,7 +76,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
             // Handlers are added with +=, so each Show call adds another continue callback.
             this.onContinue += onContinue;
 
-            Sfx.Effects.OptionsOverlayOpen().Play();
+            Effects.OptionsOverlayOpen().Play();
 
             // Input is re-enabled only after the slide-in ends, and the purchase sound and
             // applause play then, so they coincide with the panel arriving rather than its start.
@@ -84,8 +84,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
             {
                 Context.Input.Enable();
 
-                Sfx.Effects.SkinPurchase().Play();
-                Sfx.Crowd.ApplauseLarge().Play(0.3f);
+                Effects.SkinPurchase().Play();
+                Crowd.ApplauseLarge().Play(0.3f);
             });
 
             rotatingBat.Start();
@@ -93,9 +93,9 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 
         private void CreateBatName()
         {
-            Label.Create("Title", batSkinVm.Name, font: Fonts.CooperBlackBt, maxSize: (float)(SX)40f, parentInstance: panel, localOffset: new SPoint(422, 77),
-                         zOffset: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: (float)(SX)370f, anchor: TextAnchor2.TopCentre, alignment: TextAlignment2.Center,
-                         overflow: TextOverflowX.Mask, pixelAdjustmentOffset: (float)(SX)4f);
+            Label.Create("Title", batSkinVm.Name, font: Fonts.CooperBlackBt, fontSize: (float)(SX)40f, parent: panel, position: new SPoint(422, 77),
+                         zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (float)(SX)370f, textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center,
+                         overflowX: TextOverflowX.Hidden, tracking: (float)(SX)4f);
         }
 
         private void CreateBatRotation()
@@ -106,9 +106,9 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
 
         private void CreateBody(string body)
         {
-            Label.Create("Body", body, font: Fonts.BradleyHandBold, maxSize: (float)(SX)30f, parentInstance: panel, localOffset: new SPoint(422, 166),
-                         zOffset: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: (float)(SX)400f, anchor: TextAnchor2.MiddleCentre, alignment: TextAlignment2.Center,
-                         overflow: TextOverflowX.None);
+            Label.Create("Body", body, font: Fonts.BradleyHandBold, fontSize: (float)(SX)30f, parent: panel, position: new SPoint(422, 166),
+                         zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (float)(SX)400f, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
+                         overflowX: TextOverflowX.Visible);
         }
 
         private void CreateContinue()
@@ -120,7 +120,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
         {
             // The title text is upper-cased and stretched vertically by 1.2 after creation.
             Label.Create("Title", translations.NewSkin.Text.ToUpper(), Styles.Award, default(IFont), (float)(SX)70f, panel, new SPoint(140, 13), default(float?),
-                         4, null, null, null, null, null, TextAnchor2.MiddleCentre, TextAlignment2.Center, TextOverflowX.MaskWithIndicators)
+                         4, null, null, null, null, null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Aposiopesis)
                  .SetLocalScaleY(1.2f);
         }
 

@@ -48,16 +48,16 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Arcade
     {
       Label.Create("Title", title, Styles.TitleSilver, null, (float)(SX)102f, parent, (Point)new SPoint(18, -45), null,
         5f + Label.AddZIndexDebugValue(0.1f),
-        lineSpacing : 10.045455f,
-        maxWidthInPixels: (float)(SX)750f,
-        s3: (float)(SX)4.08f);
+        padding: 10.045455f,
+        width: (float)(SX)750f,
+        strokeSize: (float)(SX)4.08f);
 
       Label.Create("Event Title", eventTitle, null, Fonts.CooperBlackBt,
         (float)(SX)46f,
         parent, (Point)new SPoint(530, 80), null, 5f + Label.AddZIndexDebugValue(0.1f),
-        maxWidthInPixels: (float)(SX)400f,
-        textAnchor: TextAnchor2.UpperRight, textAlignment: TextAlignment2.Left,
-        s3: (float)(SX)4.6f);
+        width: (float)(SX)400f,
+        textAnchor: TextAnchor2.TopRight, alignment: TextAlignment2.Left,
+        tracking: (float)(SX)4.6f);
     }
 
     public ArcadeEventDetailsView(ArcadeEventDetailsVM vm,
@@ -122,7 +122,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Arcade
       // The picture's texture is chosen by the event's index, so each event shows its own picture.
       eventMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, textures.TimesUpEvent(vm.EventIndex)).Retain();
 
-      panel.AddGraphic(eventMaterial.Material, null, (Point)new SPoint(8, 12), depth: 2, name: "Picture");
+      panel.AddGraphic(eventMaterial.Material, null, (Point)new SPoint(8, 12), zOrder: 2, name: "Picture");
 
       CreateText(panel, translations.Arcade.Text, vm.EventTitle);
       continuePanel = CreateContinuePanel(instance, AnimateOut);
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Arcade
 
     private void CreateLeaderboards()
     {
-      var leaderboardVm = new LeaderboardsVM(vm.EventTitle, vm.Player, vm.Friends, vm.GlobalPlayers, allowKeepTrying : false);
+      var leaderboardVm = new LeaderboardsVM(vm.EventTitle, vm.Player, vm.Friends, vm.GlobalPlayers, showHighligherForPlayer : false);
 
       leaderboards = new LeaderboardView(leaderboardVm, panel, material);
     }

@@ -146,10 +146,10 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Old
 				(float)(SX)132f,
 				parent: parent,
 				position: (Point) new SPoint (218.0f, 97),
-				depth: 3.0f + Widgets.Label.AddZIndexDebugValue(0.1f),
-				wrapWidth: (float)(SX)645.0f,
-				fontSize: 13,
-				lineSpacing: (float)(SX)5.28f)
+				zindex: 3.0f + Widgets.Label.AddZIndexDebugValue(0.1f),
+				width: (float)(SX)645.0f,
+				padding: 13,
+				strokeSize: (float)(SX)5.28f)
 				;
 		}
 
@@ -253,7 +253,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Old
 			// the panel and the black the rest.
 			instance.SetFloat ("_XVert", 1.0f / 4.0f);
 
-			Widgets.Panel.Create (position: new SPoint (0, 74), width: 24, height: 10, instance: instance, objectName: "Panel", parent: parent);
+			Widgets.Panel.Create (position: new SPoint (0, 74), width: 24, height: 10, material: instance, name: "Panel", parent: parent);
 		}
 
 		enum Shapes

@@ -7,6 +7,8 @@ using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career.TrophyStrategies;
 using Dalvitro.Unity.TTT.UI.Translations.Screens.Widget;
 
 namespace Dalvitro.Unity.TTT.UI.Knockout.Horizontal {
+    using Pair = Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments.Pair;
+
     public class KnockoutHorizontalViewModel : KnockoutViewModelBase {
         public int CurrentLookAtIndex {
             get;

@@ -88,6 +88,13 @@ namespace Dalvitro.Unity.TTT.UI.Knockout.Vertical
 
     #region Methods
 
+    private void ContinueFromKnockout()
+    {
+      groupStage = SL.Get<IScreenFactory>().Tournament.CreateLeagueTableForGroupStage(onQuit, Play, model.Group, model.Name, 0);
+      hide = groupStage.Hide;
+      Start.With(knockout.Hide).Then(PrepareGroupStageForNextMatch).Then(groupStage.DisplayNextMatch).Then(Input.Enable).Run();
+    }
+
     private void Play(IRestartMatches restartMatches)
     {
       onPlay(restartMatches);

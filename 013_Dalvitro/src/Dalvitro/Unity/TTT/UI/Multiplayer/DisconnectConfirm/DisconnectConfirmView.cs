@@ -64,14 +64,14 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.DisconnectConfirm {
             Sfx.Effects.OptionsOverlayClose().Play();
 
             // Slide the panel 60 units past the screen height so it ends fully off screen.
-            panel.MoveTo(time: 0.4f, moveTarget: YScreen.height + (float)(SY)60f, oc: oc);
+            panel.MoveTo(time: 0.4f, y: YScreen.height + (float)(SY)60f, onComplete: oc);
         }
 
         protected override void OnDisplay(Action oc) {
             fadeToken = Fade.GoModalWithGraphic(0f, 0.4f, 0.9f, ZOrder);
             // The timer and input are enabled only once the panel has landed, so nothing can be
             // clicked or time out mid-slide.
-            panel.MoveTo(easeType: iTween.EaseType.easeOutQuad, time: 0.4f, moveTarget: (float)(PY)90f, oc: () => {
+            panel.MoveTo(easeType: iTween.EaseType.easeOutQuad, time: 0.4f, y: (float)(PY)90f, onComplete: () => {
                 multiplayerTimer.Start();
                 EnableInput();
                 oc();
@@ -92,16 +92,16 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.DisconnectConfirm {
 
             // Starts one screen height below zero so OnDisplay can slide it into view.
             panel = ScreenComponents.AddBlackPanel(instance, 22, 15, new Point((float)(PX)86f, -YScreen.height));
-            Label.Create(translations.Title.Text, translations.Title.Text, instance: panel,
-                centre: new SPoint(centreY, 125), textAnchor: TextAnchor2.LowerCenter,
-                alignment: TextAlignment2.Centre, font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)41f,
-                maxWidth: (float)(SX)470f, overflow: TextOverflowX.ClampText, lineSpacing: (float)(SX)4f,
-                zIndex: 2 + Label.AddZIndexDebugValue());
+            Label.Create(translations.Title.Text, translations.Title.Text, parent: panel,
+                position: new SPoint(centreY, 125), textAnchor: TextAnchor2.BottomCenter,
+                alignment: TextAlignment2.Center, font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)41f,
+                width: (float)(SX)470f, overflowX: TextOverflowX.Hidden, leading: (float)(SX)4f,
+                zindex: 2 + Label.AddZIndexDebugValue());
 
             Label.Create(translations.Body.Text, translations.Body.Text, font: Assets.Fonts.BradleyHandBold,
-                instance: panel, fontSize: (float)(SX)32f, centre: new Point((float)(SX)centreY, (float)(SY)210f),
-                textAnchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Centre, overflow: TextOverflowX.None,
-                maxWidth: (float)(SX)370f, zIndex: 2 + Label.AddZIndexDebugValue());
+                parent: panel, fontSize: (float)(SX)32f, position: new Point((float)(SX)centreY, (float)(SY)210f),
+                textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible,
+                width: (float)(SX)370f, zindex: 2 + Label.AddZIndexDebugValue());
 
             ScreenComponents.AddGraphic(panel, material.Material, Atlases.DisconnectConfirmAtlas.Picture,
                 new SPoint(8, 11));
@@ -110,9 +110,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.DisconnectConfirm {
 
             // No and the close button share CloseClicked, so both stop the timer and cancel.
             ScreenComponents.AddNoButton(panel, translations.No.Text, CloseClicked,
-                translations.No.GetSPointOr(398, 410), 2, maxWidth: (float)(SX)160f);
+                translations.No.GetSPointOr(398, 410), 2, width: (float)(SX)160f);
             ScreenComponents.AddYesButton(panel, translations.Yes.Text, YesButtonClicked,
-                translations.Yes.GetSPointOr(572, 410), 2, maxWidth: (float)(SX)185f);
+                translations.Yes.GetSPointOr(572, 410), 2, width: (float)(SX)185f);
             ScreenComponents.AddCloseButton(panel, panel.Material, CloseClicked, position: new SPoint(740, -29));
 
             // When the countdown runs out it cancels, just as a No press would.

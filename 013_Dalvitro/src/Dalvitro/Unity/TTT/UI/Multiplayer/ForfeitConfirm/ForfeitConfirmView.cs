@@ -137,9 +137,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 						null,
 						(float)(SX)470F,
 						null,
-						TextAnchor2.LowerCenter,
+						TextAnchor2.BottomCenter,
 						TextAlignment2.Center,
-						TextOverflowX.Overflow,
+						TextOverflowX.Visible,
 						null,
 						null,
 						null,
@@ -167,9 +167,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 						null,
 						(float)(SX)400F,
 						null,
-						TextAnchor2.UpperCenter,
+						TextAnchor2.TopCenter,
 						TextAlignment2.Center,
-						TextOverflowX.Wrap,
+						TextOverflowX.Wrapped,
 						null,
 						null,
 						null,
@@ -202,9 +202,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 							translations.Yes.GetSPointOr(588, 380),
 							2.0F,
 							"YesButton",
-							TextAnchor2.UpperCenter,
+							TextAnchor2.TopCenter,
 							TextAlignment2.Center,
-							TextOverflowX.Overflow,
+							TextOverflowX.Visible,
 							(float)(SX)160F
 			);
 
@@ -214,9 +214,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 								translations.No.GetSPointOr(448, 380),
 								2.0F,
 								"NoButton",
-								TextAnchor2.UpperCenter,
+								TextAnchor2.TopCenter,
 								TextAlignment2.Center,
-								TextOverflowX.Overflow,
+								TextOverflowX.Visible,
 								(float)(SX)160F
 				);
 

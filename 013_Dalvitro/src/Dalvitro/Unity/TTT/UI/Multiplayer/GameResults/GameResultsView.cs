@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.GameResults {
             title.MoveTo(null, iTween.EaseType.easeInQuad, null, null, 0.5f, YScreen.width * 2);
             bestOfText.MoveTo(null, iTween.EaseType.easeInQuad, null, null, 0.5f, -YScreen.width);
             // Only the score fade signals completion; its 0.5 s ends together with the moves.
-            score.FadeTo(0f, time: 0.5f, oc: oc);
+            score.FadeTo(0f, time: 0.5f, onComplete: oc);
         }
 
         protected override void OnDisplay(Action oc) {
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.GameResults {
                 YScreen.width * 2);
             // The score fades in 0.2 s after the slides start and finishes the display callback at
             // 0.7 s.
-            score.FadeFrom(0f, delay: 0.2f, time: 0.5f, easeType: iTween.EaseType.easeOutQuad, setHidden: true, oc: oc);
+            score.FadeFrom(0f, delay: 0.2f, time: 0.5f, easeType: iTween.EaseType.easeOutQuad, onComplete: oc);
         }
 
         protected override void OnDispose() {
@@ -73,16 +73,16 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.GameResults {
         }
 
         protected override void OnPrepare() {
-            instance = new OverlayGroup("GameResults", point: new PPoint(0, 0), zOrder: 51);
+            instance = new OverlayGroup("GameResults", position: new PPoint(0, 0), zOrder: 51);
             title = Label.Create("Title", translations.Title.Text.Fill(winnerName), Styles.TitleBlue,
-                instance: instance, centre: new SPoint(480, 190), fontSize: (float)(SX)88f, characterSize: 8.666667f,
-                lineSpacing: (float)(SX)3.52f, zIndex: 2 + Label.AddZIndexDebugValue());
+                parent: instance, position: new SPoint(480, 190), fontSize: (float)(SX)88f, padding: 8.666667f,
+                strokeSize: (float)(SX)3.52f, zindex: 2 + Label.AddZIndexDebugValue());
             score = Label.Create("Score", translations.Score.Text.Fill(p1Games, p2Games), Styles.TitleSilver,
-                instance: instance, fontSize: (float)(SX)111f, centre: new SPoint(480, 320), characterSize: 10.931818f,
-                lineSpacing: (float)(SX)4.44f, zIndex: 2 + Label.AddZIndexDebugValue());
-            bestOfText = Label.Create("BestOf", GetBestOfText(), Styles.TitleBlue, instance: instance,
-                centre: new SPoint(480, 420), characterSize: 11.52f, lineSpacing: (float)(SX)3.072f,
-                fontSize: (float)(SX)48f, zIndex: 2 + Label.AddZIndexDebugValue());
+                parent: instance, fontSize: (float)(SX)111f, position: new SPoint(480, 320), padding: 10.931818f,
+                strokeSize: (float)(SX)4.44f, zindex: 2 + Label.AddZIndexDebugValue());
+            bestOfText = Label.Create("BestOf", GetBestOfText(), Styles.TitleBlue, parent: instance,
+                position: new SPoint(480, 420), padding: 11.52f, leading: (float)(SX)3.072f,
+                fontSize: (float)(SX)48f, zindex: 2 + Label.AddZIndexDebugValue());
             // Built hidden; OnDisplay enables it just before the entry animations.
             instance.Disable();
         }

@@ -255,7 +255,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
             // Starts one screen width off the left edge at the card row height (versusCenter.y
             // plus 45 scaled units), rotated -90 to match the swing-in in OnDisplay.
             p1Card.Position = new Vector3(-YScreen.width, versusCenter.y + (float)(SY)45f, 5);
-            p1Card.SetLocalScale(0.8f);
+            p1Card.SetLocalScale(0.8f, 0.8f, 0.8f);
             p1Card.SetRotationZ(-90);
 
             // Kept still until OnDisplay starts the idle animation.
@@ -315,7 +315,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
                 cardData,"MatchMakingCard",
                 new Point(YScreen.width * 2, versusCenter.y + (float)(SY)45f),
                 instance);
-            card.SetLocalScale(0.8f);
+            card.SetLocalScale(0.8f, 0.8f, 0.8f);
             card.SetRotationZ(90);
 
             return card;
@@ -328,7 +328,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 
 
             var card = PlayerCard.Create(data, cardName, pos, parent, 6, side);
-            card.SetLocalScale(0.8f);
+            card.SetLocalScale(0.8f, 0.8f, 0.8f);
             card.SetRotationZ(zRot);
             return card;
         }

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 	/// Lost-connection notice with a continue button. Unlike LostConnectionView, it keeps
 	/// back-button support, and back acts the same as pressing continue.
 	/// </summary>
-	public class LostConnectionGameCenterView: View<LostConnectionPresenter>, ILostConnection
+	public class LostConnectionGameCenterView: View<LostConnectionPresenter>, ILostConnection, ILostConnectionPresentable
 	{
 		public LostConnectionGameCenterView(LostConnectionPresenter presenter, ConnectionTypes connectionType,
 		                                    ILostConnectionGameCenterTranslations translations) : base(presenter)
@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 		protected override void OnDisplay(Action oc)
 		{
 			dialog.OpenDown(oc);
-			fadeToken = Fade.GoModalWithGraphic(ZOrder: ZOrder);
+			fadeToken = TTT.Widgets.Fade.GoModalWithGraphic(zOrder: ZOrder);
 			Sfx.Effects.ConnectionFail().Play();
 		}
 
@@ -73,8 +73,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 			dialog = Dialogue.Create(16, 10, new ContinueContent(title: translations.Title.Text,
 			                                                     body: body,
 			                                                     onContinue: presenter.RequestContinue,
-			                                                     boxWidth: 500f,
-			                                                     image: DialogAtlas.Connect),
+			                                                     bodyMaxWidth: 500f,
+			                                                     iconSprite: DialogAtlas.Connect),
 			                         ZOrder: ZOrder + 1, prefix: "Dialogue");
 		}
 

@@ -10,7 +10,7 @@ using static Dalvitro.Unity.TTT.Widgets.Fade;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 {
-	public class LostConnectionView: View<LostConnectionPresenter>, ILostConnection
+	public class LostConnectionView: View<LostConnectionPresenter>, ILostConnection, ILostConnectionPresentable
 	{
 		public LostConnectionView(LostConnectionPresenter presenter, ConnectionTypes connectionType,
 		                          ILostConnectionTranslations translations) : base(presenter)
@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 
 		protected override void OnDisplay(Action oc)
 		{
-			fadeToken = Fade.GoModalWithGraphic(ZOrder: ZOrder);
+			fadeToken = TTT.Widgets.Fade.GoModalWithGraphic(zOrder: ZOrder);
 			dialogue.OpenDown(oc);
 			Sfx.Effects.ConnectionFail().Play();
 		}
@@ -71,10 +71,10 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 				title: translations.Title.Text,
 				body: body,
 				onContinue: presenter.RequestContinue,
-				boxWidth: 530f,
-				image: DialogAtlas.Connect);
+				bodyMaxWidth: 530f,
+				iconSprite: DialogAtlas.Connect);
 
-			dialogue = Dialogue.Create(16, z, content, ZOrder: ZOrder + 1, prefix: "LostConnection");
+			dialogue = Dialogue.Create(16, z, content, zOrder: ZOrder + 1, name: "LostConnection");
 		}
 
 		private readonly ConnectionTypes connectionType;

@@ -29,9 +29,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults
             P1Animator = new PlayerAnimatorVM(player1);
             P2Animator = new PlayerAnimatorVM(player2);
 
-            // True for any outcome other than KnockedOut or Won.
+            // True for any outcome other than Lost or Won.
             var p1Won_p1Skin_isNew
-                = r1.Outcome != Models.Multiplayer.MatchOutcomes.KnockedOut
+                = r1.Outcome != Models.Multiplayer.MatchOutcomes.Lost
                 && r1.Outcome != Models.Multiplayer.MatchOutcomes.Won;
             
             P1ShouldIdleOnLuckyDip = p1Won_p1Skin_isNew;

@@ -76,9 +76,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
     public void AnimateOutOnContinue(Action oc) {
       DisableInput();
 
-      matchTitle.MoveTo(toY: -Sy(100), time: 0.4f, onComplete: oc);
+      matchTitle.MoveTo(y: -(SY)(100), time: 0.4f, onComplete: oc);
       
-      panel.MoveTo(toY: YScreen.height + Sy(50), time: 0.4f);
+      panel.MoveTo(y: YScreen.height + (SY)(50), time: 0.4f);
       rematchPanel.AnimateOut();
       quitPanel.AnimateOut(time: 0.4f);
       voiceChat.FadeOut(time: 0.3f);
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
     public void Disconnected(Action onContinue) {
       DisableInput();
       // Priority 10 puts the continue panel ahead of the rematch panel (6) and the quit panel (7).
-      continuePanel = ClearPanel.CreateContinue(onContinue, Sy(10), priority: 10f);
+      continuePanel = ClearPanel.CreateContinue(onContinue, (SY)(10), priority: 10f);
       continuePanel.AnimateIn(time: 0.4f, onComplete: EnableInput);
       p2PlayerCard.Kuto.Quit();
       voiceChat.FadeOut(time: 0.3f);
@@ -149,9 +149,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
     }
 
     protected override void OnDisplay(Action oc) {
-      matchTitle.MoveTo(toY: (float)(PY)80f, time: 0.4f, onComplete: oc);
+      matchTitle.MoveTo(y: (float)(PY)80f, time: 0.4f, onComplete: oc);
       // The results animation starts only once the panel has finished sliding into place.
-      panel.MoveTo(toY: (float)(PY)133f, time: 0.4f, onComplete: AnimateResults);
+      panel.MoveTo(y: (float)(PY)133f, time: 0.4f, onComplete: AnimateResults);
       // Voice chat fades in after the 0.4 s slide, matching the panel timing.
       Chains.Wait.For(0.4f).Then(() => voiceChat.FadeIn(time: 0.3f));
 
@@ -176,7 +176,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
     protected override void OnPrepare() {
       instance = new OverlayGroup("MultiplayerMatchResults", null, new PPoint(), zOrder: ZOrder + 1);
 
-      matchTitle = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, null, Sx(132), instance, new SPoint(487, 60), null, 10 + Label.AddZIndexDebugValue(0.1f), null, null, null, Sx(900), null, TextAnchor2.UpperCenter, TextAlignment2.Center, TextOverflowX.Ellipsis, 13, outlineWidth: Sx(5.28f));
+      matchTitle = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, null, (SX)(132), instance, new SPoint(487, 60), null, 10 + Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)(900), null, TextAnchor2.TopCenter, TextAlignment2.Center, TextOverflowX.Aposiopesis, 13, strokeSize: (SX)(5.28f));
 
       opacityMaterial = new Material(shaders.AlphaSelfIllum) {
         mainTexture = Assets.Textures.Atlases.Panels.BlackAtlas
@@ -186,8 +186,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
       eventSpecificResult.RenderTo(panel);
       // The rematch panel runs a countdown. Its expiry is reported to the presenter. The second
       // callback has no action here.
-      rematchPanel = TimedClearPanel.Create(translation.Rematch.Text, 15, 10, Sx(310), presenter.Network, () => presenter.OnP1RequestedContinue(), () => { }, presenter.OnP1TimerExpired, Sy(10), priority: 6.0f);
-      quitPanel = ClearPanel.CreateLeft(presenter.RequestQuit, translation.Quit.Text, null, null, null, Sy(10), priority: 7.0f);
+      rematchPanel = TimedClearPanel.Create(translation.Rematch.Text, 15, 10, (SX)(310), presenter.Network, () => presenter.OnP1RequestedContinue(), () => { }, presenter.OnP1TimerExpired, (SY)(10), priority: 6.0f);
+      quitPanel = ClearPanel.CreateLeft(presenter.RequestQuit, translation.Quit.Text, null, null, null, (SY)(10), priority: 7.0f);
       
       rachetLongSoundEffect = Sfx.Effects.RatchetLong(true);
       luckyDipAlertSoundEffect = Sfx.Effects.LuckyDipAlert();
@@ -199,16 +199,16 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
       animator = new Animator(this, vm.P1Animator, vm.P2Animator);
       dialogManager = new DialogManager(this);
 
-      voiceChat = Services.SL.Get<IScreenFactory>().TempWidgets.CreateVoiceChat(instance, presenter.Session.VoiceChatService);
-      voiceChat.Position = new Point(YScreen.width - Sx(122), Sy(10));
+      voiceChat = Dalvitro.Unity.Services.SL.Get<IScreenFactory>().TempWidgets.CreateVoiceChat(instance, presenter.Session.VoiceChatService);
+      voiceChat.Position = new Point(YScreen.width - (SX)(122), (SY)(10));
       voiceChat.SetLocalPositionZ(6);
       // Voice chat starts invisible and is faded in by OnDisplay.
       voiceChat.SetAlpha(0, true);
 
       // The title and panel start off-screen, which OnDisplay and AnimateOutOnContinue rely on for
       // their slide animations.
-      panel.Y = YScreen.height + Sy(100);
-      matchTitle.Y = -Sy(120);
+      panel.Y = YScreen.height + (SY)(100);
+      matchTitle.Y = -(SY)(120);
     }
 
     private void AnimateResults() {
@@ -343,21 +343,21 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
         public void AnimateRow1(Action oc) {
           bonusLabel[0].SetAlpha(0, false);
           bonusLabel[0].Text = vm.Row1.ToText;
-          bonusLabel[0].FadeTo(1, oc: oc, delay: 0.2f);
+          bonusLabel[0].FadeTo(1, onComplete: oc, delay: 0.2f);
           Sfx.Effects.RatchetShort().Play();
         }
 
         public void AnimateRow2(Action oc) {
           bonusLabel[1].SetAlpha(0, false);
           bonusLabel[1].Text = vm.Row2.ToText;
-          bonusLabel[1].FadeTo(1, oc: oc, delay: 0.2f);
+          bonusLabel[1].FadeTo(1, onComplete: oc, delay: 0.2f);
           Sfx.Effects.RatchetShort().Play();
         }
 
         public void AnimateRow3(Action oc) {
           bonusLabel[2].SetAlpha(0, false);
           bonusLabel[2].Text = vm.Row3.ToText;
-          bonusLabel[2].FadeTo(1, oc: oc, delay: 0.2f);
+          bonusLabel[2].FadeTo(1, onComplete: oc, delay: 0.2f);
           Sfx.Effects.RatchetShort().Play();
         }
 
@@ -404,7 +404,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
                        ei.Dispose();
                        oc.Invoke();
                      },
-                     duration: 0.1f);
+                     time: 0.1f);
         }
 
         private void UpdateFullPrestige(float v) {
@@ -593,7 +593,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
         skinGraphic     = ScreenComponents.AddGraphic(instance, material.Material, null, default(Point), null, Vector3.zero, 2, 1, "Skin Badge Graphic");
         var z = skinGraphic.LocalZ;
         skinGraphic.SetAlpha(0.65f, false);
-        skinGraphic.LocalPosition = new Vector3(Sx(7), Sy(11), z);
+        skinGraphic.LocalPosition = new Vector3((SX)(7), (SY)(11), z);
 
         // Fifteen random sprites at 0.1 s each give about 1.5 s of spinning before the target skin
         // settles. SetSprite multiplies the scale by 1.5 on every call, so the scale compounds
@@ -646,7 +646,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
         if (!vm.IsNew)
           return;
 
-        label = Label.Create("New Label", v.translation.New.Text, font: Fonts.CooperBlackBt, size: Sx(30), parent: instance, position: new SPoint(38, 17), zOrder: 5 + Label.AddZIndexDebugValue(0.1f), maxWidth: Sx(99), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Ellipsis, outlineWidth: Sx(2));
+        label = Label.Create("New Label", v.translation.New.Text, font: Fonts.CooperBlackBt, fontSize: (SX)(30), parent: instance, position: new SPoint(38, 17), zindex: 5 + Label.AddZIndexDebugValue(0.1f), width: (SX)(99), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Aposiopesis, strokeSize: (SX)(2));
         label.SetRotation(-4.7f, 180, 180 + 22);
       }
 
@@ -793,23 +793,23 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
                                   },
                         onComplete: oc,
                         easeType: iTween.EaseType.linear,
-                        duration: 0.4f);
+                        time: 0.4f);
       }
 
       private void ShowLuckyDip() {
         v.luckyDipAlertSoundEffect.Stop();
         v.luckyDipAlertSoundEffect.Play();
         graphic = ScreenComponents.AddGraphic(instance, material.Material, BatSkinSelectorAtlas.LuckyDip, new SPoint(6, 10), null, Vector3.zero, 2, 1, "Lucky Dip Graphic");
-        luckyDipLabel = Label.Create("Lucky Dip Text", v.translation.LuckyDip.Text, font: Fonts.CooperBlackBt, size: Sx(20), parent: instance, position: new SPoint(60, 79), zOrder: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: Sx(72), anchor: TextAnchor2.UpperCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.None, outlineWidth: Sx(2.2f), minScaleX: 0.8f, minScaleY: 0.8f);
+        luckyDipLabel = Label.Create("Lucky Dip Text", v.translation.LuckyDip.Text, font: Fonts.CooperBlackBt, fontSize: (SX)(20), parent: instance, position: new SPoint(60, 79), zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)(72), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, strokeSize: (SX)(2.2f), minScaleX: 0.8f, minScaleY: 0.8f);
       }
     }
 
     private class BonusRow {
       public BonusRow(MatchResultsView v, string text, Point titlePos, Point p1Pos, Point p2Pos, IFont font = null,
                       float? fontSize = null, float strokeSize = 0) {
-        Label.Create("Title {0}".Fill(text), text, font: font ?? Fonts.BradleyHandBold, size: fontSize ?? Sx(22), parent: v.panel, position: titlePos, outlineWidth: strokeSize, zOrder: 3 + Label.AddZIndexDebugValue(0.1f), maxWidth: Sx(150), overflow: TextOverflowX.Ellipsis, alignment: TextAlignment2.Center);
-        P1    = Label.Create("Left {0}".Fill(text), string.Empty, font: font ?? Fonts.BradleyHandBold, size: fontSize ?? Sx(22), parent: v.panel, position: p1Pos, outlineWidth: strokeSize, zOrder: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: Sx(60), overflow: TextOverflowX.Ellipsis, alignment: TextAlignment2.Center);
-        P2    = Label.Create("Right {0}".Fill(text), string.Empty, font: font ?? Fonts.BradleyHandBold, size: fontSize ?? Sx(22), parent: v.panel, position: p2Pos, outlineWidth: strokeSize, zOrder: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: Sx(60), overflow: TextOverflowX.Ellipsis, alignment: TextAlignment2.Center);
+        Label.Create("Title {0}".Fill(text), text, font: font ?? Fonts.BradleyHandBold, fontSize: fontSize ?? (SX)(22), parent: v.panel, position: titlePos, strokeSize: strokeSize, zindex: 3 + Label.AddZIndexDebugValue(0.1f), width: (SX)(150), overflowX: TextOverflowX.Aposiopesis, alignment: TextAlignment2.Center);
+        P1    = Label.Create("Left {0}".Fill(text), string.Empty, font: font ?? Fonts.BradleyHandBold, fontSize: fontSize ?? (SX)(22), parent: v.panel, position: p1Pos, strokeSize: strokeSize, zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)(60), overflowX: TextOverflowX.Aposiopesis, alignment: TextAlignment2.Center);
+        P2    = Label.Create("Right {0}".Fill(text), string.Empty, font: font ?? Fonts.BradleyHandBold, fontSize: fontSize ?? (SX)(22), parent: v.panel, position: p2Pos, strokeSize: strokeSize, zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)(60), overflowX: TextOverflowX.Aposiopesis, alignment: TextAlignment2.Center);
       }
 
       public Label P1 { get; private set; }
@@ -821,7 +821,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
         WinnerRow     = new BonusRow(v, v.translation.Winner.Text, new SPoint(191, 154), new SPoint(75, 154), new SPoint(311, 154));
         GoodSportRow  = new BonusRow(v, v.translation.GoodSport.Text, new SPoint(190, 186), new SPoint(75, 186), new SPoint(311, 186));
         LevelBonusRow = new BonusRow(v, v.translation.LevelBonus.Text, new SPoint(194, 218), new SPoint(75, 218), new SPoint(311, 218));
-        TotalRow      = new BonusRow(v, v.translation.Total.Text.ToUpper(), new SPoint(194, 260), new SPoint(75, 260), new SPoint(311, 260), fontSize: Sx(30), strokeSize: Sx(2.5f), font: Fonts.CooperBlackBt);
+        TotalRow      = new BonusRow(v, v.translation.Total.Text.ToUpper(), new SPoint(194, 260), new SPoint(75, 260), new SPoint(311, 260), fontSize: (SX)(30), strokeSize: (SX)(2.5f), font: Fonts.CooperBlackBt);
 
         // Index order must match AnimateRow1 to AnimateRow4: winner, good sport, level bonus, then
         // total last, because AnimateRow4 writes to index 3.

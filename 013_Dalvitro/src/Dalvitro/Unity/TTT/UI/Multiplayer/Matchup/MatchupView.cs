@@ -47,13 +47,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Matchup
 			AnimateCard(opponentCard, YScreen.width * 2, 0);
 			// Only this badge move calls oc, so completion does not wait on the fade or the card
 			// moves.
-			versus.MoveTo(moveTime: 0.3f, locY: -YScreen.height, oc: oc);
+			versus.MoveTo(time: 0.3f, y: -YScreen.height, onComplete: oc);
 			Effects.OptionsOverlayClose().Play();
 		}
 
 		public void Display(Action oc)
 		{
-			fadeToken = Fade.GoModalWithGraphic(0, fadeInTime: 0.3f, depth: ZOrder);
+			fadeToken = Fade.GoModalWithGraphic(0, time: 0.3f, zOrder: ZOrder);
 			AnimateCard(currentPlayerCard, versusCenter.x - (float)(SY)175, -5);
 			AnimateCard(opponentCard, versusCenter.x + (float)(SY)240, 5);
 			// Only the badge fade reports completion, after its 0.1 second delay plus 0.3 seconds,
@@ -105,21 +105,21 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Matchup
 			string name = "{0} Card ".Fill(player.Name);
 
 			IPlayerCard card = PlayerCard.Create(player, name, pos, instance, side: side);
-			card.SetLocalScale(0.9f);
+			card.SetLocalScale(0.9f, 0.9f, 0.9f);
 			card.SetRotationZ(rotation);
 			return card;
 		}
 
 		static void AnimateCard(IPlayerCard card, float xPos, float zRot)
 		{
-			card.RotateTo(null, iTween.EaseType.easeOutQuad, loopType: iTween.LoopType.none, time: 0.4f, rz: zRot);
+			card.RotateTo(null, iTween.EaseType.easeOutQuad, loop: iTween.LoopType.none, time: 0.4f, z: zRot);
 			card.MoveTo(
 				null,
 				iTween.EaseType.easeOutQuad,
-				moveTime: 0.4f,
-				locX: xPos,
-				loopType: iTween.LoopType.none,
-				oc: () => card.Kuto.Fight());
+				time: 0.4f,
+				x: xPos,
+				loop: iTween.LoopType.none,
+				onComplete: () => card.Kuto.Fight());
 		}
 	}
 }

@@ -92,7 +92,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Menu
         {
             this.DisableInput();
             this.lobby.DisposeIfNotNull();
-            this.eventSelect = this.screenFactory.CreateEventSelectHost(session, isOnlineOpponent: false);
+            this.eventSelect = this.screenFactory.CreateEventSelectHost(session, isRematch: false);
             this.eventSelect.PrepareAndDisplay();
         }
     }

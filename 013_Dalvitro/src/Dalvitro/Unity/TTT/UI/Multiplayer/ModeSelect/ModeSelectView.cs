@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect
 
 			Chains.Wait.For(0.5f).Then(onFinish);
 
-			Sfx.Effects.OptionsOverlayClose().Play(0);
+			Effects.OptionsOverlayClose().Play(0);
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect
 			Chains.Wait.For(0.7f).Then(onFinish);
 
 			forumMessage.Display(0.7f, 0.5f);
-			Sfx.Effects.OptionsOverlayOpen().Play(0);
+			Effects.OptionsOverlayOpen().Play(0);
 		}
 
 		/// <summary>
@@ -192,18 +192,17 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect
 				title = Widgets.Label.Create(
 					text2,
 					text,
-					zOrder: 2 + Widgets.Label.AddZIndexDebugValue(0.1f),
+					zindex: 2 + Widgets.Label.AddZIndexDebugValue(0.1f),
 					style: Styles.TitleBlue,
-					size: (float)(SX)102f,
-					maxWidth: (float)(SX)320f,
+					fontSize: (float)(SX)102f,
+					width: (float)(SX)320f,
 					parent: parent,
 					position: new Point(startX, (float)(PY)467f),
-					roundToInt: false,
-					textAlignment: Widgets.TextAlignment2.Center,
-					overflow: Widgets.TextOverflowX.Hide,
-					maxLineHeight: 10.045455f,
-					anchor: Widgets.TextAnchor2.BottomCenter,
-					lineScaleMultiplier: (float)(SX)4.08f
+					alignment: Widgets.TextAlignment2.Center,
+					overflowX: Widgets.TextOverflowX.Hidden,
+					padding: 10.045455f,
+					textAnchor: Widgets.TextAnchor2.BottomCenter,
+					strokeSize: (float)(SX)4.08f
 				);
 
 				graphic.SetLocalRotationZ(startRot);
@@ -215,18 +214,18 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect
 			public void AnimateIn()
 			{
 				graphic.RotateTo(null, global::iTween.EaseType.easeOutQuad, null, global::iTween.LoopType.none, 0.5f, null, null, null, 0f);
-				graphic.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, customX: targetGraphicX);
+				graphic.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, x: targetGraphicX);
 				// The caption starts 0.2s after the picture but uses the same 0.5s duration.
-				title.MoveTo(0.2f, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, customX: targetTitleX);
+				title.MoveTo(0.2f, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, x: targetTitleX);
 			}
 
 			public void AnimateOut()
 			{
 				graphic.RotateTo(null, global::iTween.EaseType.easeOutQuad, null, global::iTween.LoopType.none, 0.5f, null, null, null, startRot);
-				graphic.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, customX: startX);
+				graphic.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, x: startX);
 				// The caption returns to the picture's startX, not its own start, since both began
 				// at the same X.
-				title.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, customX: startX);
+				title.MoveTo(null, global::iTween.EaseType.easeOutQuad, null, null, 0.5f, x: startX);
 			}
 
 			/// <summary>

@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.OpponentQuit
         protected override void OnDisplay(Action oc)
         {
             // The fade must exist before the slide-in, and Close relies on it when it fades out.
-            fadeToken = Fade.GoModalWithGraphic(zIndex: ZOrder); 
+            fadeToken = Fade.GoModalWithGraphic(zOrder: ZOrder); 
             
             panel.MoveTo(y: (PY)90, time: 0.4f, easeType: iTween.EaseType.easeOutQuad, onComplete: () =>
             {
@@ -90,27 +90,27 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.OpponentQuit
         {
             material = new Materialis(shaders.AlphaSelfIllum, textures.Atlases.OpponentQuitAtlas).Retain();
             // One z-step above the fade, which uses ZOrder.
-            instance = new OverlayGroup("OpponentQuit", zPosition: ZOrder + 1);
+            instance = new OverlayGroup("OpponentQuit", zOrder: ZOrder + 1);
             // The panel starts a full screen height above, off screen, until OnDisplay moves it
             // in.
             panel = ScreenComponents.AddBlackPanel(instance, 22, 15, new Point((PX)86, -YScreen.height), 0, "Black Panel");
 
             Label.Create(translations.Title.Text.Fill(opponentName), translations.Title.Text.Fill(opponentName),
                 font: Fonts.CooperBlackBt,
-                z: 2f + Label.AddZIndexDebugValue(0.1f), parent: panel, fontSize: (SX)41, boxWidth: (SX)470, lineSpacing: (SX)4,
+                zindex: 2f + Label.AddZIndexDebugValue(0.1f), parent: panel, fontSize: (SX)41, width: (SX)470, leading: (SX)4,
                 position: new SPoint(528, 125),
-                textAnchor: TextAnchor2.LowerCenter);
+                textAnchor: TextAnchor2.BottomCenter);
 
             Label.Create(translations.Body.Text, translations.Body.Text, font: Fonts.BradleyHandBold,
-                z: 2f + Label.AddZIndexDebugValue(0.1f), parent: panel, fontSize: (SX)32, boxWidth: (SX)340,
+                zindex: 2f + Label.AddZIndexDebugValue(0.1f), parent: panel, fontSize: (SX)32, width: (SX)340,
                 position: translations.Body.GetSPointOr(centreY, 190),
-                textAnchor: TextAnchor2.UpperCenter,
-                textOverflow: TextOverflowX.Wrap);
+                textAnchor: TextAnchor2.TopCenter,
+                overflowX: TextOverflowX.Wrapped);
 
-            panel.AddGraphic(material.Material, Atlases.OpponentQuitAtlas.Picture, new SPoint(8, 11), z: 2, name: "Picture");
+            panel.AddGraphic(material.Material, Atlases.OpponentQuitAtlas.Picture, new SPoint(8, 11), zOrder: 2, name: "Picture");
             panel.AddIcon(Atlases.OpponentQuitAtlas.Icon, material.Material, GuiPivotPoints.TopRight, 2, new SPoint(520, -48));
 
-            panel.AddContinueButton(translations.Continue.Text, presenter.RequestContinue, GuiPivotPoints.MiddleCenter, new SPoint(528, 349), 2);
+            panel.AddContinueButton(translations.Continue.Text, presenter.RequestContinue, GuiPivotPoints.MiddleCentre, new SPoint(528, 349), 2);
 
             // Also lifts the group by the panel's height, so nothing shows before it slides in.
             instance.Y = -panel.Size.Height;

@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
             readyPanel.AnimateOutDownwards();
             // Slides the group 100 units past the top of the screen; onComplete fires only when
             // that move ends.
-            instance.MoveTo(time: 0.4f, oy: YScreen.height + (float)(SY)100f, onComplete: onComplete);
+            instance.MoveTo(time: 0.4f, y: YScreen.height + (float)(SY)100f, onComplete: onComplete);
             voiceChat.FadeOut(0.4f);
             TickerUnity.Hide();
             Effects.OptionsOverlayClose().Play();
@@ -111,7 +111,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
             presenter.Displaying();
             // The same 0.3s tween and 0.3s wait give the tabs time to appear before voice chat
             // fades in.
-            instance.MoveTo(easeType: iTween.EaseType.easeOutQuad, time: 0.3f, oy: (float)(SY)(float)Resolution.SwitchAR(0, 80), onComplete: () =>
+            instance.MoveTo(easeType: iTween.EaseType.easeOutQuad, time: 0.3f, y: (float)(SY)(float)Resolution.SwitchAR(0, 80), onComplete: () =>
             {
                 inGameMenu.Displayed();
                 Wait.For(0.3f).Then(() =>
@@ -142,12 +142,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
             // The group starts hidden, since OnPrepare ends by setting its Y to the screen height.
             instance = new OverlayGroup("TimeOut", null, new PPoint(28f, 0f), null, null, 5f);
             var skinPresenter = new SkinTabTimeOutPresenter(model.TimeOut.Player1, presenter.RequestSkinTab);
-            inGameMenu = new InGameMenuView(instance, backgroundMaterial, foregroundMaterial, new TimeOutTab(model.TimeOut, presenter.RequestTimeOutTab, timeoutTranslation),
-                new ControlsTab(controlInformation, model.Controls, presenter.RequestControlsTab, false, (float)(SY)30f), new SkinTab(model.Skin, skinPresenter, model.Skin.Translations));
+            inGameMenu = new InGameMenuView(instance, backgroundMaterial, foregroundMaterial, new IInGameMenuTab[] { new TimeOutTab(model.TimeOut, presenter.RequestTimeOutTab, timeoutTranslation),
+                new ControlsTab(controlInformation, model.Controls, presenter.RequestControlsTab, false, (float)(SY)30f), new SkinTab(model.Skin, skinPresenter, model.Skin.Translations) });
             // Ready button with a 10 second countdown; ReadyRequested and ReadyTimedOut both end
             // the break, through different callbacks.
             readyPanel = TimedClearPanel.Create(TempTranslationsProvider.Get("CommonTranslations.Ready"), 10, 10, (float)(SX)225f, presenter.Network, () => { }, presenter.ReadyRequested, presenter.ReadyTimedOut, (float)(SY)10f, null, 10f);
-            voiceChat = SL.Get<IScreenFactory>().TempWidgets.CreateVoiceChat(parent: null, voiceChatService: Session.Instance.VoiceChatService);
+            voiceChat = SL.Get<IScreenFactory>().TempWidgets.CreateVoiceChat(parent: null, service: Session.Instance.VoiceChatService);
             voiceChat.Position = new Point(YScreen.width - (float)(SX)122f, (float)(SY)10f);
             // Voice chat starts fully transparent and only fades in after the overlay has finished
             // arriving.

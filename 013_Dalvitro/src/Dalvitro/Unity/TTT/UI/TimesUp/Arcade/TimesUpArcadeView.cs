@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             IInstance instance = parent;
             Point? point = new SPoint(37f, 102f);
             bool? ignoreZIndex = null;
-            float? num = 2f;
+            float num = 2f;
             IInstance iInstance = instance;
             Layer nullValue = null;
             Graphic.Create(nativeMaterial, clock, nullValue, text, point, ignoreZIndex, num, iInstance, 1f,
@@ -152,7 +152,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             eventMaterial.SetFloat("_Multiplier", 0.3f);
             panel.AddGraphic(eventMaterial.Material, null, new SPoint(8f, 12f));
             CreateTitle(panel);
-            Label.Create("Player Score", vm.PlayerCurrentScore, null, Fonts.CooperBlackBt, (float)(SX)50f, panel, new SPoint(535f, 75f), null, 5f + Label.AddZIndexDebugValue(0.1f), null, null, null, (float)(SX)430f, null, TextAnchor2.LowerRight, TextAlignment2.Centre, TextOverflowX.Truncate, null, null, null, (float)(SX)4.8f);
+            Label.Create("Player Score", vm.PlayerCurrentScore, null, Fonts.CooperBlackBt, (float)(SX)50f, panel, new SPoint(535f, 75f), null, 5f + Label.AddZIndexDebugValue(0.1f), null, null, null, (float)(SX)430f, null, TextAnchor2.BottomRight, TextAlignment2.Center, TextOverflowX.Hidden, null, null, null, (float)(SX)4.8f);
             // The new-record badge and the clock are alternatives, never shown together. Both draw
             // from pictureMaterial, which holds the TimesUp atlas.
             if (vm.IsPersonalBest)
@@ -213,7 +213,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             IInstance instance = parent;
             Point? point = new SPoint(15f, 130f);
             bool? ignoreZIndex = null;
-            float? num = 6f;
+            float num = 6f;
             IInstance iInstance = instance;
             Layer nullValue = null;
             Graphic.Create(nativeMaterial, highscoreBadge, nullValue, text, point, ignoreZIndex, num, iInstance, 1f,
@@ -229,7 +229,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             float? width = (float)(SX)230f;
             Label.Create(text2, minified, null, cooperBlackBt, fontSize, instance2, new SPoint(150f, 310f), null,
                 6.1f + Label.AddZIndexDebugValue(0.1f), null, null, null, width, backgroundTexture, TextAnchor2.MiddleLeft,
-                TextAlignment2.Centre, TextOverflowX.Truncate, null, null, null, null);
+                TextAlignment2.Center, TextOverflowX.Hidden, null, null, null, null);
         }
 
         private ClearPanel CreateQuitRestartPanel(IMaterialis material)
@@ -259,7 +259,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             Color? color2 = null;
             float? num3 = null;
             float? num4 = 10.045455f;
-            Label.Create(text, text2, titleSilver, null, fontSize, instance2, point, num, zIndex, num2, color, color2, num3, null, TextAnchor2.LowerLeft, TextAlignment2.Left, TextOverflowX.Truncate, num4, null, null, effectSize);
+            Label.Create(text, text2, titleSilver, null, fontSize, instance2, point, num, zIndex, num2, color, color2, num3, null, TextAnchor2.BottomLeft, TextAlignment2.Left, TextOverflowX.Hidden, num4, null, null, effectSize);
         }
         
         /// <summary>

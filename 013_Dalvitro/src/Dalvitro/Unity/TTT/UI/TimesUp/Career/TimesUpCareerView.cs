@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
                 textures.TimesUpEvent(vm.EventIndex)).Retain();
             eventMaterial.SetFloat("_Multiplier", 0.3f);
 
-            panel.AddGraphic(eventMaterial.Material, position: new SPoint(8f, 12f), depthShift: 2f,
+            panel.AddGraphic(eventMaterial.Material, position: new SPoint(8f, 12f), zOrder: 2f,
                 name: "Picture");
 
             CreateTitle(panel);
@@ -210,13 +210,13 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         private static void CreateMessage(IInstance parent, float x, string text)
         {
             Label.Create("Message", text, null, Fonts.BradleyHandBold, (SX) 24f, parent, new SPoint(x, 120f), null,
-                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, maxWidth: (SX) 400f,
-                textAnchor: TextAnchor2.LowerCenter, textAlignment: TextAlignment2.Center, textOverflowX: TextOverflowX.None);
+                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, width: (SX) 400f,
+                textAnchor: TextAnchor2.BottomCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible);
         }
 
         private static Panel CreatePanel(IInstance parent)
         {
-            return Panel.CreateBlack(new SPoint(89f, 0f), 22, 15, parent, depthShift: 1f);
+            return Panel.CreateBlack(new SPoint(89f, 0f), 22, 15, parent, zIndex: 1f);
         }
         
         private void CreatePersonalBestGraphic(IInstance parent, IMaterialis material)
@@ -225,25 +225,25 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
                 new SPoint(15f, 130f), null, 6f, parent);
         
             // The translated text is used as both the label's name and its content.
-            Label.Create(translations.NewRecord.Text, translations.NewRecord.Text, textFont: Fonts.CooperBlackBt, fontSize: (SX) 32f,
-            parent: parent, position: new SPoint(150f, 310f), depthShift: 6.1f + Label.AddZIndexDebugValue(0.1f), renderer: Textures.Text.HighScore.Retain().Texture,
-            maxWidth: (SX) 230f, textAnchor: TextAnchor2.MiddleRight, textAlignment: TextAlignment2.Center, textOverflowX: TextOverflowX.Stopping);
+            Label.Create(translations.NewRecord.Text, translations.NewRecord.Text, font: Fonts.CooperBlackBt, fontSize: (SX) 32f,
+            parent: parent, position: new SPoint(150f, 310f), zindex: 6.1f + Label.AddZIndexDebugValue(0.1f), fillTexture: (Texture2D)Textures.Text.HighScore.Retain().Texture,
+            width: (SX) 230f, textAnchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Aposiopesis);
         }
 
         private static void CreateTextLabel(IInstance parent, string name, string text, float y)
         {
             Label.Create(name, text, null, Fonts.CooperBlackBt, (SX) 26f, parent, new SPoint(550f, y), null,
-                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, maxWidth: (SX) 290f,
-                textAnchor: TextAnchor2.UpperLeftCorner, textAlignment: TextAlignment2.Right,
-                textOverflowX: TextOverflowX.Stopping);
+                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, width: (SX) 290f,
+                textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Right,
+                overflowX: TextOverflowX.Aposiopesis);
         }
         
         private static void CreateTextValue(IInstance parent, string name, string text, float y)
         {
             Label.Create(name, text, null, Fonts.BradleyHandBold, (SX) 28f, parent, new SPoint(564f, y), null,
-                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, maxWidth: (SX) 100f,
-                textAnchor: TextAnchor2.UpperRightCorner, textAlignment: TextAlignment2.Left,
-                textOverflowX: TextOverflowX.Stopping);
+                5f + Label.AddZIndexDebugValue(0.1f), null, UnityEngine.Color.white, width: (SX) 100f,
+                textAnchor: TextAnchor2.TopRight, alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.Aposiopesis);
         }
         
         private void CreateMedalThresholds()
@@ -260,27 +260,27 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             const int textY = y + 20;
             Label.Create("BronzeText", thresholds.Bronze, null, Fonts.BradleyHandBold, (SX) 28f, panel,
                 new SPoint(thresholds.BronzeTextX, textY), null, 5f + Label.AddZIndexDebugValue(0.1f), null,
-                UnityEngine.Color.white, maxWidth: (SX) 90f, textAnchor: TextAnchor2.UpperCenter,
-                textAlignment: TextAlignment2.Left, textOverflowX: TextOverflowX.Stopping);
+                UnityEngine.Color.white, width: (SX) 90f, textAnchor: TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Left, overflowX: TextOverflowX.Aposiopesis);
             Label.Create("SilverText", thresholds.Silver, null, Fonts.BradleyHandBold, (SX) 28f, panel,
                 new SPoint(thresholds.SilverTextX, textY), null, 5f + Label.AddZIndexDebugValue(0.1f), null,
-                UnityEngine.Color.white, maxWidth: (SX) 90f, textAnchor: TextAnchor2.UpperCenter,
-                textAlignment: TextAlignment2.Left, textOverflowX: TextOverflowX.Stopping);
+                UnityEngine.Color.white, width: (SX) 90f, textAnchor: TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Left, overflowX: TextOverflowX.Aposiopesis);
             Label.Create("GoldText", thresholds.Gold, null, Fonts.BradleyHandBold, (SX) 28f, panel,
                 new SPoint(thresholds.GoldTextX, textY), null, 5f + Label.AddZIndexDebugValue(0.1f), null,
-                UnityEngine.Color.white, maxWidth: (SX) 90f, textAnchor: TextAnchor2.UpperCenter,
-                textAlignment: TextAlignment2.Left, textOverflowX: TextOverflowX.Stopping);
+                UnityEngine.Color.white, width: (SX) 90f, textAnchor: TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Left, overflowX: TextOverflowX.Aposiopesis);
         }
         
         private ClearPanel CreateQuitRestartPanel(IMaterialis material)
         {
             return ClearPanel.CreateLeftDualPanel(OnQuitRequested, OnRestartRequested, translations.Quit.Text,
-                translations.Retry.Text, confirmationPanelWidth: (PX) 660f, fontSize: (PY) 50f, parent: instance);
+                translations.Retry.Text, panelMaxWidth: (PX) 660f, yFromBottom: (PY) 50f, parent: instance);
         }
 
         private ClearPanel CreateRestartPanel()
         {
-            return ClearPanel.CreateLeft(OnRestartRequested, translations.Retry.Text, (SX) 254f, fontSize: (PY) 50f, parent: instance);
+            return ClearPanel.CreateLeft(OnRestartRequested, translations.Retry.Text, (SX) 254f, yFromBottom: (PY) 50f, parent: instance);
         }
 
         private void CreateTitle(IInstance parent)
@@ -288,8 +288,8 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             Label.Create("Title", translations.TimesUp.Text, Styles.TitleSilver, null, (SX) 102f,
                 parent, new SPoint(17f, 5f), null,
                 5f + Label.AddZIndexDebugValue(0.1f), null, null, null, (SX) 420f, null,
-                TextAnchor2.UpperCenter, TextAlignment2.Left,
-                TextOverflowX.Stopping, 10.045455f, characterSize: (SX) 4.08f);
+                TextAnchor2.TopCenter, TextAlignment2.Left,
+                TextOverflowX.Aposiopesis, 10.045455f, strokeSize: (SX) 4.08f);
         }
 
         /// <summary>

@@ -307,7 +307,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					maxWidth: 115.SX(),
 					anchor: TextAnchor2.MiddleLeft,
 					alignment: TextAlignment2.Left,
-					overflow: TextOverflowX.Fit,
+					overflow: TextOverflowX.Scaled,
 					outlineOffset: 3.3f.SX());
 
 			Label
@@ -321,7 +321,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					maxWidth: 190.SX(),
 					anchor: TextAnchor2.MiddleRight,
 					alignment: TextAlignment2.Right,
-					overflow: TextOverflowX.Fit,
+					overflow: TextOverflowX.Scaled,
 					outlineOffset: 3.3f.SX());
 
 			Label
@@ -335,7 +335,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					maxWidth: 160.SX(),
 					anchor: TextAnchor2.MiddleLeft,
 					alignment: TextAlignment2.Left,
-					overflow: TextOverflowX.Fit,
+					overflow: TextOverflowX.Scaled,
 					outlineOffset: 3.3f.SX());
 		}
 
@@ -350,10 +350,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					position: new SPoint(14, Lang.Switch(-268, -278, -278, -278, -278)),
 					lineSpacing: 3,
 					maxWidth: 320.SX(),
-					anchor: TextAnchor2.Center,
+					anchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Fit,
-					outlineOffset: 4.6.SX());
+					overflow: TextOverflowX.Scaled,
+					outlineOffset: 4.6f.SX());
 
 			playerNameLabel.MakeClickable(OnNameChangeRequested);
 		}
@@ -371,7 +371,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					maxWidth: 120.SX(),
 					anchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Fit,
+					overflow: TextOverflowX.Scaled,
 					outlineOffset: 3.SX());
 
 			// The tap plane is larger than the label and sits 35 units above it, covering the
@@ -392,7 +392,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 					maxWidth: 120.SX(),
 					anchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Fit,
+					overflow: TextOverflowX.Scaled,
 					outlineOffset: 3.SX());
 
 			reputationClickablePlane = ScreenComponents.AddClickablePlane(this, OnReputationRequested, new SPoint(100, 187), new SSize(107, 94), null, 2f, "ReputationClickableButton");

@@ -58,10 +58,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
             // Row spacing depends on aspect ratio; rows sit at 0, y, 2y and 3y, e.g. 0, 90, 180,
             // 270 for the first value.
             var y = Resolution.SwitchAR(90, 98);
-            gripPanel = CreateRedPanel(this.sheet, this.materialis, "GripPanel", 0, PauseScreenForegroundAtlas.IconGrip, this.translation.GripTitle.Text.ToUpper(), ShowInfoForGrip, this.showInfo);
-            touchPanel = CreateBlackPanel(this.sheet, this.materialis, "TouchPanel", y, PauseScreenForegroundAtlas.IconTouch, this.translation.TouchTitle.Text.ToUpper(), ShowInfoForTouch, this.showInfo);
-            offsetPanel = CreateRedPanel(this.sheet, this.materialis, "OffsetPanel", y * 2, PauseScreenForegroundAtlas.IconOffset, this.translation.OffsetTitle.Text.ToUpper(), ShowInfoForOffset, this.showInfo);
-            opacityPanel = CreateBlackPanel(this.sheet, this.materialis, "OpacityPanel", y * 3, PauseScreenForegroundAtlas.IconOpacity, this.translation.OpacityTitle.Text.ToUpper(), ShowInfoForOpacity, this.showInfo);
+            gripPanel = CreateRedPanel(this.sheet, this.materialis, "GripPanel", 0, TTT.Atlases.PauseScreenForegroundAtlas.IconGrip, this.translation.GripTitle.Text.ToUpper(), ShowInfoForGrip, this.showInfo);
+            touchPanel = CreateBlackPanel(this.sheet, this.materialis, "TouchPanel", y, TTT.Atlases.PauseScreenForegroundAtlas.IconTouch, this.translation.TouchTitle.Text.ToUpper(), ShowInfoForTouch, this.showInfo);
+            offsetPanel = CreateRedPanel(this.sheet, this.materialis, "OffsetPanel", y * 2, TTT.Atlases.PauseScreenForegroundAtlas.IconOffset, this.translation.OffsetTitle.Text.ToUpper(), ShowInfoForOffset, this.showInfo);
+            opacityPanel = CreateBlackPanel(this.sheet, this.materialis, "OpacityPanel", y * 3, TTT.Atlases.PauseScreenForegroundAtlas.IconOpacity, this.translation.OpacityTitle.Text.ToUpper(), ShowInfoForOpacity, this.showInfo);
 
             // The toggle's true state is the right option, so Grip true means penhold and Touch
             // true means relative, matching the analytics mapping in OnDispose.

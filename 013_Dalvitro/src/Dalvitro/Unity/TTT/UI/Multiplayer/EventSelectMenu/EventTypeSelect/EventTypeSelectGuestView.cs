@@ -124,7 +124,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
                 parent, new Point(x, (float)(PY)467f),
                 null, 1f + Label.AddZIndexDebugValue(ZOrderOffset), null, null, null,
                 (float)(SX)325f, null,
-                TextAnchor2.LowerCenter, TextAlignment2.Center, TextOverflowX.Cenzored, 10.045455f,
+                TextAnchor2.BottomCenter, TextAlignment2.Center, TextOverflowX.Hidden, 10.045455f,
                 null, null, (float)(SX)4.08f, null, null, null, null, null, null, false);
 
             graphic.SetLocalRotationZ(rotation);

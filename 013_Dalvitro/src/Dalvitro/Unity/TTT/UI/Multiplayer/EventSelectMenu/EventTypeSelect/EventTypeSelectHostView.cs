@@ -100,13 +100,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.EventTypeSelect
                                          Action onClick)
         {
             var graphic = instance.AddGraphic(material.Material, sprite, new Point(x, (PY)312),
-                                              zOffset: 0, name: name);
+                                              zOrder: 0, name: name);
             var title = Label.Create("{0}Text".Fill(name), text, Styles.TitleBlue, null, (SX)102, instance,
                                      new Point(x, (PY)467),
-                                     zOffset: 1 + Label.AddZIndexDebugValue(.1f), width: (SX)325,
-                                     anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
-                                     overflowX: TextOverflowX.Wordwrap,
-                                     fontSize: 10.045455f, characterSize: (SX)4.08f);
+                                     zindex: 1 + Label.AddZIndexDebugValue(.1f), width: (SX)325,
+                                     textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
+                                     overflowX: TextOverflowX.Wrapped,
+                                     padding: 10.045455f, strokeSize: (SX)4.08f);
             // The image and the title share the same click action, so either one selects the
             // option.
             graphic.MakeClickable(onClick);

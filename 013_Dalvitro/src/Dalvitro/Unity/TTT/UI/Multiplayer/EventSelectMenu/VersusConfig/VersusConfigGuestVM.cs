@@ -62,17 +62,17 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             P2Name = p2Player.Name;
             MaxArenaId = maxArenaId;
 
-            if (connectionType == ConnectionTypes.Remote)
+            if (connectionType == ConnectionTypes.Online)
             {
                 DisplayBestOf = true;
             }
 
-            // Remote connections show the best-of control, so the label and arena slider sit
+            // Online connections show the best-of control, so the label and arena slider sit
             // higher to leave room for it.
-            SliderLabel = connectionType == ConnectionTypes.Remote
+            SliderLabel = connectionType == ConnectionTypes.Online
                 ? new SPoint(234, 75)
                 : new SPoint(234, 94);
-            SliderArenaSlider = connectionType == ConnectionTypes.Remote
+            SliderArenaSlider = connectionType == ConnectionTypes.Online
                 ? new SPoint(70, 104)
                 : new SPoint(70, 134);
         }

@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
         {
             // Moves the panel back above the screen; oc runs only when this tween ends, not when
             // the side panels finish.
-            panel.MoveTo(null, iTween.EaseType.easeInQuad, time: 0.4f, y: YScreen.height, oc: oc);
+            panel.MoveTo(null, iTween.EaseType.easeInQuad, time: 0.4f, y: YScreen.height, onComplete: oc);
             minisPanel.AnimateOut(time: 0.4f);
             playClearPanel.AnimateOut(time: 0.4f);
             TickerUnity.Hide();
@@ -89,9 +89,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             ReadyToUpdate = true;
             // Slides the panel down from off screen, where OnPrepare placed it at -YScreen.height,
             // to 70.
-            panel.MoveTo(null, iTween.EaseType.easeOutQuad, time: 0.4f, y: (PY)70f, oc: oc);
-            playClearPanel.AnimateIn(time: 0.4f, forcePlay: true);
-            minisPanel.AnimateIn(atTime: 0.4f, time: 0.4f, forcePlay: true);
+            panel.MoveTo(null, iTween.EaseType.easeOutQuad, time: 0.4f, y: (PY)70f, onComplete: oc);
+            playClearPanel.AnimateIn(time: 0.4f, resetPos: true);
+            minisPanel.AnimateIn(delay: 0.4f, time: 0.4f, resetPos: true);
             p1PlayerBat.StartFilming();
             p2PlayerBat.StartFilming();
             TickerUnity.Display(translation.TickerGuest.Text.Fill(vm.P2Name));
@@ -118,8 +118,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             // One above this view's z order so the overlay draws over the parent screen.
             instance = new OverlayGroup("VsConfiguration", zOrder: ZOrder + 1);
             panel = instance.AddHorizontalRedBlackPanel(0.4f, true, 24, 15, new Point((PX)57f, (float) -YScreen.height), 2);
-            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, c: (SX)111f, parent: panel, p: new SPoint(17, -54), cz: 1 + Label.AddZIndexDebugValue(0.1f), cw: (SX)432f, pivot: TextAnchor2.MiddleCenter,
-                overflow: TextOverflowX.Unconstrained, spaceCharacter: 10.931818f, space: (SX)4.44f);
+            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, color: (SX)111f, parent: panel, position: new SPoint(17, -54), zindex: 1 + Label.AddZIndexDebugValue(0.1f), width: (SX)432f, textAnchor: TextAnchor2.MiddleCenter,
+                overflowX: TextOverflowX.Visible, spaceCharacter: 10.931818f, tracking: (SX)4.44f);
             ellipsis = new EllipsisInTicker(disposeToken, translation.TickerGuest.Text.Fill(vm.P2Name), 0.5f);
             // Materials are retained here and released in OnDispose; the bat and padlock materials
             // are released by PlayerBat.Dispose.
@@ -170,8 +170,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             // The slider range starts at -1, one below the first arena, which gives room for the
             // "no arena" position set below.
             arenaSlider = new Slider("Slider", panel, vm.SliderArenaSlider, sliderMaterial, 3, (SX)330f, -1, vm.MaxArenaId, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderLeftCap, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderRightCap, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderMiddle, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.BigDotUnavailable);
-            arenaSliderLabel = Label.Create("Slider Label", arenaTranslations.GetName().Text, font: Fonts.CooperBlackBt, c: (SX)38f, parent: panel, p: vm.SliderLabel, cz: 2 + Label.AddZIndexDebugValue(0.1f), cw: (SX)390f, pivot: TextAnchor2.UpperCenter, align: TextAlignment2.Center, 
-                overflow: TextOverflowX.Unconstrained, space: (SX)3.8f, color: Color.white);
+            arenaSliderLabel = Label.Create("Slider Label", arenaTranslations.GetName().Text, font: Fonts.CooperBlackBt, c: (SX)38f, parent: panel, position: vm.SliderLabel, zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)390f, textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, 
+                overflowX: TextOverflowX.Visible, tracking: (SX)3.8f, color: Color.white);
             // Starts at -1, the slider's lowest value, so nothing shows as chosen until the first
             // arena update.
             arenaSlider.Value = -1;
@@ -190,20 +190,20 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
         private void CreateBatSelectionContent()
         {
             batName = Label.Create("Text", "", null, Fonts.CooperBlackBt, (SX)44f, panel, new SPoint(429, 276),
-                cz: 2 + Label.AddZIndexDebugValue(0.1f), cw: (SX)390f, pivot: TextAnchor2.UpperCenter, align: TextAlignment2.Center, overflow: TextOverflowX.Unconstrained,
-                space: (SX)4.4f);
+                zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)390f, textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible,
+                tracking: (SX)4.4f);
             batSpeed = Label.Create(translation.BatSelectorSpeed.Text, translation.BatSelectorSpeed.Text,
                 font: Fonts.BradleyHandBold,
-                c: (SX)34f,
-                parent: panel, p: new SPoint(398, 338), cz: 2 + Label.AddZIndexDebugValue(0.1f), cw: (SX)180f,
-                align: TextAlignment2.Right, pivot: TextAnchor2.LowerCenter, overflow: TextOverflowX.Unconstrained,
-                space: (SX)1.5f);
+                fontSize: (SX)34f,
+                parent: panel, position: new SPoint(398, 338), zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)180f,
+                alignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomCenter, overflowX: TextOverflowX.Visible,
+                tracking: (SX)1.5f);
             batControl = Label.Create(translation.BatSelectorControl.Text, translation.BatSelectorControl.Text,
                 font: Fonts.BradleyHandBold,
-                c: (SX)34f,
-                parent: panel, p: new SPoint(399, 380), cz: 2 + Label.AddZIndexDebugValue(0.1f), cw: (SX)180f,
-                align: TextAlignment2.Right, pivot: TextAnchor2.LowerCenter, overflow: TextOverflowX.Unconstrained,
-                space: (SX)1.5f);
+                fontSize: (SX)34f,
+                parent: panel, position: new SPoint(399, 380), zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)180f,
+                alignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomCenter, overflowX: TextOverflowX.Visible,
+                tracking: (SX)1.5f);
             speedBatRating = new BatRating(this, new SPoint(413, 319));
             controlBatRating = new BatRating(this, new SPoint(413, 361));
         }
@@ -220,12 +220,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
 
         private void CreateBestOf()
         {
-            bestOfContainer = new OverlayGroup("Best Of Container", p: new SPoint(179, 143), parent: panel, zOrder: 2);
+            bestOfContainer = new OverlayGroup("Best Of Container", position: new SPoint(179, 143), parent: panel, zOrder: 2);
             Label.Create(translation.BestOf.Text, translation.BestOf.Text,
-                font: Fonts.BradleyHandBold, c: (SX)34f,
-                parent: bestOfContainer, p: new SPoint(-11, 38), cz: 2 + Label.AddZIndexDebugValue(0.1f),
-                cw: (SX)150f, align: TextAlignment2.Right, pivot: TextAnchor2.LowerCenter,
-                overflow: TextOverflowX.Unconstrained);
+                font: Fonts.BradleyHandBold, fontSize: (SX)34f,
+                parent: bestOfContainer, position: new SPoint(-11, 38), zindex: 2 + Label.AddZIndexDebugValue(0.1f),
+                width: (SX)150f, alignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomCenter,
+                overflowX: TextOverflowX.Visible);
             // The x offsets 0, 78 and 157 set the left to right order of the best of 1, 3 and 5
             // buttons.
             buttons = new BestOfButton[]
@@ -293,7 +293,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             public BatRating(VersusConfigGuestView v, Point pos, float rating = 0)
             {
                 this.v = v;
-                var ratingContainer = new OverlayGroup("Rating Container", p: pos, parent: v.panel, zOrder: 2);
+                var ratingContainer = new OverlayGroup("Rating Container", position: pos, parent: v.panel, zOrder: 2);
                 ratingGraphics = new Graphic[totalStars];
                 for (var i = 0; i < totalStars; i++)
                 {
@@ -339,7 +339,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
                 this.onSprite = onSprite;
                 this.offSprite = offSprite;
                 var sprite = offSprite;
-                graphic = Graphic.Create(v.sliderMaterial.Material, sprite, name: "Button", p: new SPoint(x, 0), parent: v.bestOfContainer);
+                graphic = Graphic.Create(v.sliderMaterial.Material, sprite, name: "Button", position: new SPoint(x, 0), parent: v.bestOfContainer);
             }
 
             public void SelectFromIndex(bool selected)
@@ -381,9 +381,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
                 // shows through this material.
                 batMaterialis = new Materialis(shaders.AlphaSelfIllum, new Texturino(filmingCamera.Output)).Retain();
                 v.panel.AddGraphic(batMaterialis.Material, null, position, null, default(Vector3), 1, 1, "Bat Skin");
-                Label.Create("Player Name", playerName, font: Fonts.CooperBlackBt, c: (SX)32f, parent: v.panel,
-                    p: new SPoint(textPosX, 246), cw: (SX)250f, align: TextAlignment2.Center, cz: 2 + Label.AddZIndexDebugValue(0.1f),
-                    pivot: TextAnchor2.UpperCenter, overflow: TextOverflowX.Unconstrained, space: (SX)3.2f);
+                Label.Create("Player Name", playerName, font: Fonts.CooperBlackBt, fontSize: (SX)32f, parent: v.panel,
+                    position: new SPoint(textPosX, 246), width: (SX)250f, alignment: TextAlignment2.Center, zindex: 2 + Label.AddZIndexDebugValue(0.1f),
+                    textAnchor: TextAnchor2.TopCenter, overflowX: TextOverflowX.Visible, tracking: (SX)3.2f);
             }
 
             public void Dispose()
@@ -473,7 +473,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
                 var nextRot = Math.Abs(adj) <= 0 ? 180 : 0;
                 // The completion callback starts the next half turn, so the bat keeps rotating
                 // with no per-frame code here.
-                bat.RotateTo(null, iTween.EaseType.linear, oc: () => Rotate(nextRot), y: adj, time: 2);
+                bat.RotateTo(null, iTween.EaseType.linear, onComplete: () => Rotate(nextRot), y: adj, time: 2);
             }
         }
     }

@@ -24,17 +24,17 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             P2Name = p2Player.Name;
             MaxArenaId = maxArenaId;
 
-            // Outside private matches DisplayBestOf stays false and InitialBestOfIndex stays 0.
-            if (connectionType == ConnectionTypes.Private)
+            // Outside online matches DisplayBestOf stays false and InitialBestOfIndex stays 0.
+            if (connectionType == ConnectionTypes.Online)
             {
                 DisplayBestOf = true;
                 InitialBestOfIndex = GetInitialBestOfIndex(p1Player.LastBestOf);
             }
 
             // Set positions for bat slider value and arena slider
-            SliderLabel = connectionType == ConnectionTypes.Private ? new SPoint(234, 75) : new SPoint(234, 94);
+            SliderLabel = connectionType == ConnectionTypes.Online ? new SPoint(234, 75) : new SPoint(234, 94);
 
-            SliderArenaSlider = connectionType == ConnectionTypes.Private ? new SPoint(70, 104) : new SPoint(70, 134);
+            SliderArenaSlider = connectionType == ConnectionTypes.Online ? new SPoint(70, 104) : new SPoint(70, 134);
         }
 
         public float AlphaLockedValue

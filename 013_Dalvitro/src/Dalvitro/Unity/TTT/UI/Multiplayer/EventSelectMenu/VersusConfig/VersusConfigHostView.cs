@@ -156,7 +156,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             instance = new OverlayGroup("VsConfiguration", default(Size?), default(Point?), null, default(Layer), ZOrder + 1);
             // The panel starts one screen height above and slides in to y 70 in OnDisplay.
             panel = ScreenComponents.AddHorizontalRedBlackPanel(instance, 0.4f, true, 24, 15, new Point((PX)57f, -YScreen.height), 2f, null, null, "Horizontal Red Black Panel");
-            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, default(IFont), (SX)111f, panel, new SPoint(17, -54), default(float?), 1f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)432f, default(Texture2D), TextAnchor2.UpperLeft, default(TextAlignment2?), TextOverflowX.Wrap, 10.931818f, default(float?), default(float?), (SX)4.44f, default(Color?), default(float?), default(float?), default(float?));
+            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, default(IFont), (SX)111f, panel, new SPoint(17, -54), default(float?), 1f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)432f, default(Texture2D), TextAnchor2.TopLeft, default(TextAlignment2?), TextOverflowX.Wrapped, 10.931818f, default(float?), default(float?), (SX)4.44f, default(Color?), default(float?), default(float?), default(float?));
             // Every material created here is retained and later released in OnDispose. Adding a
             // material means adding its release there.
             sliderMaterial = new Materialis(Shaders.AlphaSelfIllum, textures.Atlases.VsConfigurationAtlas, default(string)).Retain();
@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
         {
             playClearPanel = new PlayClearPanel(TempTranslationsProvider.Get("CommonTranslations.Play"), (SY)50f, new Action(OnPlay), instance, 4f);
             minisPanel = ClearPanel.CreateLeft(new Action(presenter.OnMinis), translation.MinisPanel.Text, default(float?), 100f, default(float?), (SY)50f, instance, 4f);
-            var p = ScreenComponents.AddGraphic(minisPanel, graphicMaterial.Material, Atlases.VsConfigurationAtlas.Mini, default(Point), default(Size?), default(Vector3), 2f, 1f, "Picture").MakeClickable(new Action(presenter.OnMinis));
+            var p = ScreenComponents.AddGraphic(minisPanel, graphicMaterial.Material, TTT.Atlases.VsConfigurationAtlas.Mini, default(Point), default(Size?), default(Vector3), 2f, 1f, "Picture").MakeClickable(new Action(presenter.OnMinis));
             p.LocalPosition = new Point(minisPanel.Size.Width - p.Size.Width - (SX)20f, (SY)30f);
         }
 
@@ -202,15 +202,15 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
 
         private void CreateArenaGraphic()
         {
-            ScreenComponents.AddGraphic(panel, sliderMaterial.Material, Atlases.VsConfigurationAtlas.ArenaOutline, new SPoint(452, -34), default(Size?), new Vector3(0, 0, 5), 3f, 1f, "Arena Outline");
+            ScreenComponents.AddGraphic(panel, sliderMaterial.Material, TTT.Atlases.VsConfigurationAtlas.ArenaOutline, new SPoint(452, -34), default(Size?), new Vector3(0, 0, 5), 3f, 1f, "Arena Outline");
             ScreenComponents.AddGraphic(panel, arenaMaterial.Material, default(Sprite?), new SPoint(468, -19), default(Size?), new Vector3(0, 0, 5), 2f, 1f, "Arena Content");
         }
 
         private void CreateArenaSlider()
         {
             var sliderPosX = (float)(SX)330f;
-            arenaSlider = new Slider("ArenaSlider", panel, vm.SliderArenaSlider, sliderMaterial, 3f, sliderPosX, 1 - 2, vm.MaxArenaId, Atlases.VsConfigurationAtlas.SliderLeftCap, Atlases.VsConfigurationAtlas.SliderRightCap, Atlases.VsConfigurationAtlas.SliderMiddle, Atlases.VsConfigurationAtlas.BigDot, true, false);
-            arenaSliderLabel = Label.Create("ArenaSliderLabel", arenaTranslations.GetName(vm.ArenaId).Text, default(Style), Fonts.CooperBlackBt, (SX)38f, panel, vm.SliderLabel, default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), Color.white, default(Color?), (SX)390f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrap, default(float?), default(float?), default(float?), (SX)3.8f, default(Color?), default(float?), default(float?), default(float?));
+            arenaSlider = new Slider("ArenaSlider", panel, vm.SliderArenaSlider, sliderMaterial, 3f, sliderPosX, 1 - 2, vm.MaxArenaId, TTT.Atlases.VsConfigurationAtlas.SliderLeftCap, TTT.Atlases.VsConfigurationAtlas.SliderRightCap, TTT.Atlases.VsConfigurationAtlas.SliderMiddle, TTT.Atlases.VsConfigurationAtlas.BigDot, true, false);
+            arenaSliderLabel = Label.Create("ArenaSliderLabel", arenaTranslations.GetName(vm.ArenaId).Text, default(Style), Fonts.CooperBlackBt, (SX)38f, panel, vm.SliderLabel, default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), Color.white, default(Color?), (SX)390f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), (SX)3.8f, default(Color?), default(float?), default(float?), default(float?));
             // The handler is attached before Value is set. If the assignment raises Changed, the
             // presenter receives the starting arena too.
             arenaSlider.Changed += new Action<float>(OnArenaSliderChanged);
@@ -227,9 +227,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
 
         private void CreateBatSelectionContent()
         {
-            batName = Label.Create(vm.Bat.Name, vm.Bat.Name, default(Style), Fonts.CooperBlackBt, (SX)44f, panel, new SPoint(429, 276), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)390f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrap, default(float?), default(float?), default(float?), (SX)4.4f, default(Color?), default(float?), default(float?), default(float?));
-            batSpeed = Label.Create(translation.BatSelectorSpeed.Text, translation.BatSelectorSpeed.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, panel, new SPoint(398, 338), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)180f, default(Texture2D), TextAnchor2.LowerRight, TextAlignment2.Left, TextOverflowX.Wrap, default(float?), default(float?), default(float?), (SX)1.5f, default(Color?), default(float?), default(float?), default(float?));
-            batControl = Label.Create(translation.BatSelectorControl.Text, translation.BatSelectorControl.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, panel, new SPoint(399, 380), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)180f, default(Texture2D), TextAnchor2.LowerRight, TextAlignment2.Left, TextOverflowX.Wrap, default(float?), default(float?), default(float?), (SX)1.5f, default(Color?), default(float?), default(float?), default(float?));
+            batName = Label.Create(vm.Bat.Name, vm.Bat.Name, default(Style), Fonts.CooperBlackBt, (SX)44f, panel, new SPoint(429, 276), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)390f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), (SX)4.4f, default(Color?), default(float?), default(float?), default(float?));
+            batSpeed = Label.Create(translation.BatSelectorSpeed.Text, translation.BatSelectorSpeed.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, panel, new SPoint(398, 338), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)180f, default(Texture2D), TextAnchor2.BottomRight, TextAlignment2.Left, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), (SX)1.5f, default(Color?), default(float?), default(float?), default(float?));
+            batControl = Label.Create(translation.BatSelectorControl.Text, translation.BatSelectorControl.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, panel, new SPoint(399, 380), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)180f, default(Texture2D), TextAnchor2.BottomRight, TextAlignment2.Left, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), (SX)1.5f, default(Color?), default(float?), default(float?), default(float?));
 
             speedBatRating = new BatRating(this, new SPoint(413, 319), vm.Bat.SpeedRating);
             controlBatRating = new BatRating(this, new SPoint(413, 361), vm.Bat.ControlRating);
@@ -237,7 +237,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
 
         private void CreateBatSlider()
         {
-            batSlider = new Slider("BatSlider", panel, new SPoint(284, 418), sliderMaterial, 3f, (SX)290f, 0, 8, Atlases.VsConfigurationAtlas.SliderLeftCap, Atlases.VsConfigurationAtlas.SliderRightCap, Atlases.VsConfigurationAtlas.SliderMiddle, Atlases.VsConfigurationAtlas.BigDot, true, false);
+            batSlider = new Slider("BatSlider", panel, new SPoint(284, 418), sliderMaterial, 3f, (SX)290f, 0, 8, TTT.Atlases.VsConfigurationAtlas.SliderLeftCap, TTT.Atlases.VsConfigurationAtlas.SliderRightCap, TTT.Atlases.VsConfigurationAtlas.SliderMiddle, TTT.Atlases.VsConfigurationAtlas.BigDot, true, false);
             // The handler is attached before Value is set, for the same reason as on the arena
             // slider.
             batSlider.Changed += new Action<float>(OnBatSliderChanged);
@@ -249,12 +249,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             // The container must exist before the buttons, because each button attaches its
             // graphic to it.
             bestOfContainer = new OverlayGroup("Best Of Container", default(Size?), new SPoint(179, 143), panel, default(Layer), 2);
-            Label.Create(translation.BestOf.Text, translation.BestOf.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, bestOfContainer, new SPoint(-11, 38), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)150f, default(Texture2D), TextAnchor2.LowerRight, TextAlignment2.Left, TextOverflowX.Wrap, default(float?), default(float?), default(float?), default(float?), default(Color?), default(float?), default(float?), default(float?));
+            Label.Create(translation.BestOf.Text, translation.BestOf.Text, default(Style), Fonts.BradleyHandBold, (SX)34f, bestOfContainer, new SPoint(-11, 38), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)150f, default(Texture2D), TextAnchor2.BottomRight, TextAlignment2.Left, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), default(float?), default(Color?), default(float?), default(float?), default(float?));
 
             buttons = new[] {
-                new BestOfButton(this, 0, 0, Atlases.VsConfigurationAtlas.Button1Selected, Atlases.VsConfigurationAtlas.Button1Unselected),
-                new BestOfButton(this, 1, 78, Atlases.VsConfigurationAtlas.Button3Selected, Atlases.VsConfigurationAtlas.Button3Unselected),
-                new BestOfButton(this, 2, 157, Atlases.VsConfigurationAtlas.Button5Selected, Atlases.VsConfigurationAtlas.Button5Unselected)
+                new BestOfButton(this, 0, 0, TTT.Atlases.VsConfigurationAtlas.Button1Selected, TTT.Atlases.VsConfigurationAtlas.Button1Unselected),
+                new BestOfButton(this, 1, 78, TTT.Atlases.VsConfigurationAtlas.Button3Selected, TTT.Atlases.VsConfigurationAtlas.Button3Unselected),
+                new BestOfButton(this, 2, 157, TTT.Atlases.VsConfigurationAtlas.Button5Selected, TTT.Atlases.VsConfigurationAtlas.Button5Unselected)
             };
 
             // The initial choice is sent to the presenter as well as highlighted, so the
@@ -326,13 +326,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             {
                 if (rating <= 0f)
                 {
-                    return Atlases.VsConfigurationAtlas.EmptyStar;
+                    return TTT.Atlases.VsConfigurationAtlas.EmptyStar;
                 }
                 if (rating <= .9f)
                 {
-                    return Atlases.VsConfigurationAtlas.HalfStar;
+                    return TTT.Atlases.VsConfigurationAtlas.HalfStar;
                 }
-                return Atlases.VsConfigurationAtlas.FullStar;
+                return TTT.Atlases.VsConfigurationAtlas.FullStar;
             }
 
             public BatRating(VersusConfigHostView v, Point pos, float rating = 0f)
@@ -422,7 +422,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
                 // Retained here and released in Dispose. The two calls must stay paired.
                 batMaterialis = new Materialis(shaders.AlphaSelfIllum, new Texturino(filmingCamera.Output, true), default(string)).Retain();
                 ScreenComponents.AddGraphic(v.panel, batMaterialis.Material, default(Sprite?), position, default(Size?), default(Vector3), 1f, 1f, "Bat Skin");
-                Label.Create("Player Name", playerName, default(Style), Fonts.CooperBlackBt, (SX)32f, v.panel, new SPoint(textPosX, 246), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)250f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrap, default(float?), default(float?), default(float?), (SX)3.2f, default(Color?), default(float?), default(float?), default(float?));
+                Label.Create("Player Name", playerName, default(Style), Fonts.CooperBlackBt, (SX)32f, v.panel, new SPoint(textPosX, 246), default(float?), 2f + Label.AddZIndexDebugValue(), default(float?), default(Color?), default(Color?), (SX)250f, default(Texture2D), TextAnchor2.MiddleRight, TextAlignment2.Center, TextOverflowX.Wrapped, default(float?), default(float?), default(float?), (SX)3.2f, default(Color?), default(float?), default(float?), default(float?));
             }
 
             /// <summary>

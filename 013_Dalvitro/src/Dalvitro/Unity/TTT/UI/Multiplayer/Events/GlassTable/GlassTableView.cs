@@ -96,10 +96,10 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 				id:           "ExtraTime",
 				text:         translations.GlassTable.ExtraTime.Text,
 				style:        Styles.TitleSilver,
-				fontSizeX:    W,
+				fontSize:    W,
 				shadowOffset: (float)(SX)3f,
-				zIndex:       3f + Label.AddZIndexDebugValue(0.1f),
-				anchor:       TextAnchor2.TopCenter
+				zindex:       3f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor:       TextAnchor2.TopCenter
 			);
 			// The banner starts half a screen past the right edge, slides to the centre, waits,
 			// then leaves past the left edge. On a 1000 px wide screen it goes from x 1500 to 500
@@ -107,12 +107,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			title.X = YScreen.width * 1.5f;
 			title.Y = (float)(PY)120f;
 			Sfx.Effects.InfoIn().Play(0.3f);
-			title.MoveTo(0.3f, iTween.EaseType.easeOutQuad, x: YScreen.width / 2f, time:  0.4f, oc: () => {
+			title.MoveTo(0.3f, iTween.EaseType.easeOutQuad, x: YScreen.width / 2f, time:  0.4f, onComplete: () => {
 				// The extra time is added to the table clock 0.4 s after the banner arrives, while
 				// the banner is still on screen.
 				Wait.For(0.4f).Then(() => Table.AddTime(0, duration));
 				Wait.For(1.6f).Then(() => {
-					title.MoveTo(x: YScreen.width * -0.5f, time: 0.4f, oc:  () => {
+					title.MoveTo(x: YScreen.width * -0.5f, time: 0.4f, onComplete:  () => {
 						// The caller's callback runs before the banner is disposed, so the
 						// follow-up step starts the moment the banner has left the screen.
 						oc();
@@ -287,20 +287,20 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 				id:           "TimesUp",
 				text:         translations.GlassTable.TimesUp.Text,
 				style:        Styles.TitleSilver,
-				fontSizeX:    W,
+				fontSize:    W,
 				shadowOffset: (float)(SX)3f,
-				zIndex:       3f + Label.AddZIndexDebugValue(0.1f),
+				zindex:       3f + Label.AddZIndexDebugValue(0.1f),
 				fadeSpeed:    0f,
-				anchor:       TextAnchor2.TopCenter
+				textAnchor:       TextAnchor2.TopCenter
 			);
 			// Unlike extra time, this banner appears at the centre and fades in. The callback
 			// fires at 1.3 s, before the banner starts leaving at 1.8 s.
 			title.X = YScreen.width / 2f;
 			title.Y = (float)(PY)120f;
 
-			title.FadeTo(1, easeType: iTween.EaseType.linear, useChildren: true, time: 0.3f);
+			title.FadeTo(1, easeType: iTween.EaseType.linear, includeChildren: true, time: 0.3f);
 			Wait.For(1.3f).Then(oc);
-			title.MoveTo(1.8f, iTween.EaseType.easeOutQuad, x: YScreen.width * -0.5f, time: 0.4f, oc: title.Dispose);
+			title.MoveTo(1.8f, iTween.EaseType.easeOutQuad, x: YScreen.width * -0.5f, time: 0.4f, onComplete: title.Dispose);
 		}
 #endregion
 		private IMultiplayerMatchResults DisplayMatchResults(ISession session, IMultiPlayer player1, IMultiPlayer player2, uint p1Score, uint p2Score, Action onContinueToNextMatch, Action onQuit, Action onContinueToMainMenu, GlassTableEventWonAnimator animator) {
