@@ -19,10 +19,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
         readonly LL background;
         readonly AI root;
         readonly YHC mainLabel;
-        readonly VWF.UWF reward;
+        readonly VWJ.UWF reward;
         readonly YHC subLabel;
 
-        public TrophyRowView(OD parent, VWF.UWF reward, int row) {
+        public TrophyRowView(OD parent, VWJ.UWF reward, int row) {
             this.reward = reward;
             const string name = "TrophyRowView";
             OD prnt = parent;
@@ -159,7 +159,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     public sealed class TWF : KVE<OWF>, DEB, QWF, ZDB, QCB, IDisposable {
         readonly VZ audio;
         readonly RUF translations;
-        readonly VWF data;
+        readonly VWJ data;
 
         BPD.APD fade;
         OD root;
@@ -173,10 +173,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Instantiates an instance of the <see cref="TWF"/> class.
         /// </summary>
         /// <param name="model">A rewards dialog model.</param>
-        /// <param name="data">A <see cref="VWF"/> object</param>
+        /// <param name="data">A <see cref="VWJ"/> object</param>
         /// <param name="audio">An <see cref="VZ"/> to play sounds.</param>
         /// <param name="t">An <see cref="RUF"/> containing translations for the view.</param>
-        public TWF(OWF model, VWF data, VZ audio, RUF t) : base(model) {
+        public TWF(OWF model, VWJ data, VZ audio, RUF t) : base(model) {
             this.data = data;
             this.audio = audio;
             translations = t;
@@ -408,7 +408,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             rowTexture = new IM(VE.BB, WE.GB.PB, null).LB();
             iconTexture = new IM(VE.CB, WE.GB.QB, null).LB();
 
-            // The root starts at the per-count dialog offset from VWF, so fewer rows make a
+            // The root starts at the per-count dialog offset from VWJ, so fewer rows make a
             // shorter dialog that sits lower.
             root = new AI("TrophiesWonDialog", null, EG.CB(new EG(66f, data.UB)), null, null, 51f);
             panel = CreatePanel();

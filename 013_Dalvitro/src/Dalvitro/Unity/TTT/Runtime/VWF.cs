@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Contains data necessary for creating a Rewards dialog view.
     /// </summary>
-    public sealed class VWF {
+    public sealed class VWJ {
         string boostText;
         float buttonOffset;
         float dialogOffset;
@@ -64,11 +64,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
             }
         }
         /// <summary>
-        /// Instantiates an instance of the <see cref="VWF"/> class.
+        /// Instantiates an instance of the <see cref="VWJ"/> class.
         /// </summary>
         /// <param name="wins">An array of correct answer counts.</param>
         /// <param name="t">An <see cref="RUF"/> containing translations for the data.</param>
-        public VWF(int[] wins, RUF t) {
+        public VWJ(int[] wins, RUF t) {
             // gwc is the number of wins, capped by CDG.BB against 6, and it picks every per-count
             // layout value below. Lookups treat 6 and above the same.
             int gwc = CDG.BB(wins.Length, 6);

@@ -154,7 +154,7 @@ namespace Dalvitro.Unity.TTT.UI {
 
             // The panel slides off to the left over 0.4 s; input is only re-enabled once it is
             // fully off screen.
-            instance.MoveTo(sx: -YScreen.width, time: 0.4f, onComplete: () => {
+            instance.MoveTo(x: -YScreen.width, time: 0.4f, onComplete: () => {
                 EnableInput();
                 onComplete();
             });
@@ -172,7 +172,7 @@ namespace Dalvitro.Unity.TTT.UI {
             Reset();
 
             backButton.FadeInOut(0.35f, 0.35f, 0.3f);
-            instance.MoveTo(py: (float) (PY) 60, time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, onComplete: () => {
+            instance.MoveTo(y: (float) (PY) 60, time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, onComplete: () => {
                 EnableInput();
                 oc();
             });
@@ -226,17 +226,17 @@ namespace Dalvitro.Unity.TTT.UI {
                 name:     "EventTypeTitle",
                 text:     lockedTranslation.Locked.Text,
                 style:    Styles.TitleSilver,
-                x:        (float) (SX) 132,
+                fontSize:        (float) (SX) 132,
                 parent:   instance,
                 position:    new SPoint(440, 70),
                 zindex:        3.0f + Label.AddZIndexDebugValue(0.1f),
-                leading: 13,
+                padding: 13,
                 width: (float) (SX) 450,
-                alignment: TextAnchor2.MiddleCenter,
-                lineAlignment: TextAlignment2.Center,
+                textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center,
                 overflowX: TextOverflowX.Wrapped,
-                tracking: (float) (SX) 5.28f,
-                xScale: 0.984f);
+                strokeSize: (float) (SX) 5.28f,
+                minSize: 0.984f);
         }
 
         void CreatePanel() {
@@ -248,7 +248,7 @@ namespace Dalvitro.Unity.TTT.UI {
             panelMaterial.SetFloat("_XVert", 0.35f);
 
             Widgets.Panel.Create(
-                point:    new SPoint(0.0f,   74),
+                position:    new SPoint(0.0f,   74),
                 width:    19,
                 height:   10,
                 parent:   instance,
@@ -260,13 +260,13 @@ namespace Dalvitro.Unity.TTT.UI {
                 "Paragraph",
                 lockedTranslation.Body.Text.Fill(eventNameTranslations.GetTitle(eventId)),
                 font:         Fonts.BradleyHandBold,
-                x:            (float) (SX) 30,
+                fontSize:            (float) (SX) 30,
                 parent:       instance,
                 zindex:            4.0f + Label.AddZIndexDebugValue(0.1f),
-                yScale:       0.9f,
+                minSize:       0.9f,
                 position:        new SPoint(438f, 215),
-                alignment:    TextAnchor2.MiddleCenter,
-                lineAlignment: TextAlignment2.Center,
+                textAnchor:    TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center,
                 overflowX: TextOverflowX.Visible,
                 width:      (float) (SX) 360);
 
@@ -274,11 +274,11 @@ namespace Dalvitro.Unity.TTT.UI {
                 "continue",
                 lockedTranslation.Continue.Text,
                 style: Styles.TitleBlue, position: new SPoint(439, 365),
-                x: (float) (SX) 72, parent: instance,
+                fontSize: (float) (SX) 72, parent: instance,
                 leading: 16, width: (float) (SX) 446,
                 tracking: (float) (SX) 4.32f, zindex: 4.0f + Label.AddZIndexDebugValue(0.1f),
-                alignment:    TextAnchor2.TopCenter,
-                lineAlignment: TextAlignment2.Center,
+                textAnchor:    TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Center,
                 overflowX: TextOverflowX.Wrapped).MakeClickable(OnContinueRequested);
         }
         #endregion

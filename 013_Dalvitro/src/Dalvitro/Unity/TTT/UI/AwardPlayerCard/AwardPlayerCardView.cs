@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
         /// </summary>
         protected override void OnPrepare()
         {
-            this.rachetLongSoundEffect = Effects.RatchetLong();
+            this.rachetLongSoundEffect = Effects.RatchetLong(true);
 
             this.playerCard = screenFactory.TempWidgets
                 .CreatePlayerCard(PlayerCardData.From(player), "PlayerCard");
@@ -101,7 +101,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
                 new Texturino(this.filmingCamera.Output)).Retain();
 
             var emptyInstanceOfCameraOnPrefab = GameObject.Find("Empty Instance for filming camera");
-            var cam = emptyInstanceOfCameraOnPrefab.GetComponentInChildren<Camera>();
+            var cam = emptyInstanceOfCameraOnPrefab.GetComponentInChildren<UnityEngine.Camera>();
             // The prefab camera must see Custom1 and Custom5, and "Kuto Left" is moved to Custom5
             // so the filming camera picks it up. Both objects are looked up by name and must exist
             // in the scene.
@@ -114,7 +114,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
             // Starts at y = -500, below the visible area, so the bounce in AnimateInKuto brings it
             // up into view.
             this.kutoGraphic = Graphic.Create(this.kutoMaterialis.Material, sprite, parent: null, position: new PPoint(310, -500),
-                localZ: 90, name: "KutoGraphic");
+                zOrder: 90, name: "KutoGraphic");
             this.kutoGraphic.SetRotationZ(-5);
         }
 
@@ -194,13 +194,13 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
         {
             var flashMaterial = new Material(Shaders.AlphaSelfIllumAlphaCombine)
             {
-                mainTexture = Textures.SolidLight
+                mainTexture = Assets.Textures.SolidLight
             };
             // Full-screen light quad placed just inside the far clip plane of the GUI camera. It
             // holds for 0.25 seconds, fades out over 0.1 seconds and then disposes itself.
             var flashGraphic = Graphic.Create(flashMaterial,
                 new Size(Lanrimex.Unity.Core.YScreen.width, Lanrimex.Unity.Core.YScreen.height), UnityLayers.OrthoGui, "FlashScreen", Vector3.zero,
-                size: new Dalvitro.Unity.Size(1.0f, 1.0f), zOrder: UnityInstances.Common.GuiCamera.FarClipPlane - 3);
+                spriteSize: new Dalvitro.Unity.Size(1.0f, 1.0f), zOrder: UnityInstances.Common.GuiCamera.FarClipPlane - 3);
 
             flashGraphic.Enable();
             flashGraphic.FadeTo(alpha: 0, time: 0.1f, easeType: iTween.EaseType.linear, delay: 0.25f, onComplete: () =>
@@ -222,6 +222,11 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
                 Context.Input.Enable();
                 oc();
             });
+        }
+
+        private void OnProfileClosed()
+        {
+            onClose();
         }
 
         private void SlideCardToTheLeft(Action oc)

@@ -134,7 +134,7 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
             // at ZOrder + 1 in OnPrepare, so the content always draws above the dim.
             fadeToken = Fade.GoModalWithGraphic(0, 0.4f, 0.8f, ZOrder);
 
-            // The panel starts at -YScreen.height (set in OnPrepare) and eases in to (SY)(80) over
+            // The panel starts at -YScreen.height (set in OnPrepare) and eases in to SY(80) over
             // 0.5 s after a 0.1 s delay. Input is re-enabled and oc is called only once it has
             // arrived.
             panel.MoveTo(0.1f, iTween.EaseType.easeOutQuad, true, null, 0.5f, null, (SY)(80), null, iTween.LoopType.none, () =>

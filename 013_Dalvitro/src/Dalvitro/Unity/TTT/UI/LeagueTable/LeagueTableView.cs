@@ -290,7 +290,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
             // Fast hack-ish execution to get the title into it's proper place with the proper size and distance from the bottom
             var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, (SX)(88), parent, new SPoint(66, 213), width: (SX)(420), textAnchor: TextAnchor2.TopCenter, overflowX: TextOverflowX.Visible, padding: 8.666667f, strokeSize: (SX)(3.52f),
-                zIndexDebugValue: 3 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 3 + Label.AddZIndexDebugValue(0.1f));
 
             // The group stage adds a title above the rows, so the bottom edging moves lower and
             // the middle edging is stretched to fit.
@@ -307,7 +307,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
             // Fast hack-ish execution to get the title into it's proper place with the proper size and distance from the bottom
             var titleLabel = Label.Create("Title", sparkText, Styles.TitleSilver, null, (SX)(66), parent, new SPoint(44, 47), width: (SX)(440), textAnchor: TextAnchor2.BottomCenter, overflowX: TextOverflowX.Visible, leading: 14.666667f, tracking: (SX)(3.96f),
-                zIndexDebugValue: 3 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 3 + Label.AddZIndexDebugValue(0.1f));
         }
 
         private void CreatePWLFA(IInstance parent, float y)
@@ -316,20 +316,20 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
 
             // These could use the PointSize API but any increase in resolution could cause the results to vastly overflow
             var gamesPlayedTitleLabel = Label.Create("GamesPlayed", translations.GamesPlayed.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(530, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
             var winsTitleLabel = Label.Create("Wins", translations.Wins.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(595, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
             var lossesTitleLabel = Label.Create("Losses", translations.Losses.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(655, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
 
             var goalsForTitleLabel = Label.Create("GoalsScored", translations.GoalsScored.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(712, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
 
             var goalsAgainstTitleLabel = Label.Create("GoalsConceded", translations.GoalsConceded.Text, Styles.TitleSilver, null, (SX)(77), parentInstance, new SPoint(775, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, padding: 7.5833335f, strokeSize: (SX)(3.0800002f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
 
             // All five column headers share one size, the smallest any of them settled on after
-            // fitting its translated text into (SX)(60), so a long word in one column shrinks the
+            // fitting its translated text into SX(60), so a long word in one column shrinks the
             // rest to match instead of leaving mixed sizes.
             var smallestFontSize = Math.Min(goalsAgainstTitleLabel.ActualSize,
                 Math.Min(gamesPlayedTitleLabel.ActualSize,
@@ -343,7 +343,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             // Points is created after the shared size is applied, so it keeps its own smaller size
             // and is left out of the matching.
             var pointsTitleLabel = Label.Create("pts", translations.Pts.Text, Styles.TitleSilver, null, (SX)(38), parentInstance, new SPoint(836, 40), width: (SX)(60), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, leading: 9.12f, tracking: (SX)(2.432f),
-                zIndexDebugValue: 4 + Label.AddZIndexDebugValue(0.1f));
+                zindex: 4 + Label.AddZIndexDebugValue(0.1f));
         }
 
         private void LoadResourcesForNextMatch()
@@ -483,7 +483,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             {
                 var label = Label.Create(name, value, null, Assets.Fonts.CooperBlackBt, 50,
                     parent, new Point(x, -270),
-                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
+                    zindex: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
                     color: UnityEngine.Color.white, alignment: TextAlignment2.Center,
                     textAnchor: TextAnchor2.MiddleCenter, tracking: (SX)(2), width: (SX)(180));
                 // Labels are turned 180 degrees on Y to face the camera inside the rotated table,
@@ -497,7 +497,7 @@ namespace Dalvitro.Unity.TTT.UI.LeagueTable
             {
                 var label = Label.Create("NameLabel", playerName, null, Assets.Fonts.CooperBlackBt, 50,
                     parent, new Point(-184, -275),
-                    zIndexDebugValue: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
+                    zindex: 2 + Label.AddZIndexDebugValue(0.1f), overflowX: TextOverflowX.Visible,
                     color: UnityEngine.Color.white, alignment: TextAlignment2.Left,
                     textAnchor: TextAnchor2.BottomLeft, tracking: (SX)(2.3f), width: (SX)(700));
                 label.SetLocalRotation(0, 180, 0);

@@ -4,6 +4,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.UI.Match.CommonStates;
 using Dalvitro.Unity.TTT.UI.Match.GuestStates;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
@@ -316,22 +317,22 @@ namespace Dalvitro.Unity.TTT.UI.Match
             // Crowd event values with no case here are ignored and produce no broadcast.
             switch (cmd.Event)
             {
-                case Multiplayer.Match.ProxyCrowdEvents.HumanHitsAce:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanHitsAce:
                     Broadcast(new MatchBroadcastEvents.HumanHitsAce());
                     break;
-                case Multiplayer.Match.ProxyCrowdEvents.HumanLosesLongRally:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanLosesLongRally:
                     Broadcast(new MatchBroadcastEvents.HumanLosesLongRally());
                     break;
-                case Multiplayer.Match.ProxyCrowdEvents.HumanWinsLongRally:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanWinsLongRally:
                     Broadcast(new MatchBroadcastEvents.HumanWinsLongRally());
                     break;
-                case Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithEndOfTableHit:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithEndOfTableHit:
                     Broadcast(new MatchBroadcastEvents.HumanWinsWithEndOfTableHit());
                     break;
-                case Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithFastSmash:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithFastSmash:
                     Broadcast(new MatchBroadcastEvents.HumanWinsWithFastSmash());
                     break;
-                case Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithSmash:
+                case TTT.Multiplayer.Match.ProxyCrowdEvents.HumanWinsWithSmash:
                     Broadcast(new MatchBroadcastEvents.HumanWinsWithSmash());
                     break;
             }

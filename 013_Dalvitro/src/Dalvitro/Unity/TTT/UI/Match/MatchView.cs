@@ -21,6 +21,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Match;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 using static Dalvitro.Unity.TTT.Scenes.Match.Controllers.Notifications;
 using Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor;
 using Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults;
@@ -98,7 +99,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
             var s = screenFactory.CreateForfeitSplash(forfeitersName);
             // The result text is told from player 1's side. If player 2 won, player 1 is the one
             // who forfeited; in any other outcome player 1 won by default.
-            var eventSpecificResult = player1.Results.Outcome == MatchOutcomes.P2Win
+            var eventSpecificResult = player1.Results.Outcome == MatchOutcomes.Forfeited
                 ? (IEventSpecificResult)ForfeitedResult.Create(translations.MatchResults)
                 : WonByDefaultResult.Create(translations.MatchResults);
             return DisplayMatchResultWithSplash(
@@ -158,7 +159,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
                     // The table scorer swaps ends before the arena rotates, so the numbers on the
                     // table face the right way after the turn.
                     Environment.TableScorer.ChangeEndsAndUpdate(scoreCard);
-                    Environment.RotateEnvironment(() => { });
+                    Environment.RotateEnvironment();
                 })
                 .Wait(2)
                 .Then(gameResults.AnimateOut)
@@ -601,7 +602,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
             DisableInput();
             // Input stays disabled until the level switch, which may show an advert first.
             // ReturningToMainMenu is called back through the advert bridge.
-            SwitchLevel.WithAdTo(Levels.MainMenu, SL.Get<IRemoteConfigAdvertBridge>(), AdPlacement.P0, () => p.ReturningToMainMenu());
+            SwitchLevel.WithAdTo(Levels.MainMenu, SL.Get<IRemoteConfigAdvertBridge>(), AdPlacement.Multiplayer, () => p.ReturningToMainMenu());
         }
 
 

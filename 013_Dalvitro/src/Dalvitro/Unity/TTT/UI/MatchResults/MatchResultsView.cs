@@ -245,7 +245,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 														, translations.Quit.Text
 														, translations.Restart.Text
 														, ( PX ) 660
-														, buttonHeight: ( SY ) 46
+														, yFromBottom: ( SY ) 46
 														, parent: instance
 														);
 			// The continue button reuses the dual panel's font size so the two button panels
@@ -322,7 +322,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 			private readonly Panel panel;
 			public GamesPanel ( MatchResultsView v, MatchResultsVM.GamesPanelData model )
 			{
-				IInstance instance = v.instance;
+				Dalvitro.Unity.Widgets.IInstance instance = v.instance;
 				panel = Panel.CreateRed ( new SPoint ( 552, 140 ), 12, 6, instance, "GamesPanel", 5 );
 				// P2Circles is indexed with P1's length, so it must have at least as many entries.
 				// The same rule holds for P2Scores against P1Scores below.
@@ -390,7 +390,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 			private readonly Panel panel;
 			public MatchPanel ( MatchResultsView v, MatchResultsVM.MatchPanelData model )
 			{
-				IInstance instance = v.instance;
+				Dalvitro.Unity.Widgets.IInstance instance = v.instance;
 				panel = Panel.CreateBlack ( new SPoint ( -20, 140 ), 16, 6, instance, "MatchPanel", 5 );
 				Sprite graph = ResultsAtlas.PlayerNameBoxes;
 				Graphic.Create ( v.materialis.Material
@@ -560,7 +560,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, alignment:TextAlignment2.Left
 							, overflowX: TextOverflowX.Visible
 							, tracking: ( SX ) 2.2f
-							, kerningPerc: 0.9f
+							, minSize: 0.9f
 							);
 				Label.Create ( name:              "LabelsRight"
 							, text:              v.translations.PointsAgainst.Text
@@ -575,7 +575,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 							, alignment:TextAlignment2.Left
 							, overflowX:TextOverflowX.Visible
 							, tracking: ( SX ) 2.2f
-							, kerningPerc:0.9f
+							, minSize: 0.9f
 							);
 				// @formatter:on
 

@@ -39,24 +39,24 @@ namespace Dalvitro.Unity.TTT.UI.MatchStatus
         {
             switch (type)
             {
-                case MatchStatusType.LET:
+                case MatchStatusType.Let:
                     return translations.LetSubtitle;
 
-                case MatchStatusType.RECEIVER:
+                case MatchStatusType.Receive:
                     return translations.YouReceiveSubtitle;
 
-                case MatchStatusType.SERVER:
+                case MatchStatusType.Serve:
                     return translations.YourServeSubtitle;
 
-                case MatchStatusType.SUDDEN_DEATH:
+                case MatchStatusType.SuddenDeath:
                     return translations.SuddenDeathSubtitle;
 
-                case MatchStatusType.TIE_BREAK:
+                case MatchStatusType.TieBreak:
                     return translations.TieBreakSubtitle;
 
                 // GO has a title but no subtitle, so it gets an empty text rather than a
                 // translation.
-                case MatchStatusType.GO:
+                case MatchStatusType.Go:
                     return new LocalText("");
 
                 // Moments without a case here fall back to an empty text instead of throwing.
@@ -69,22 +69,22 @@ namespace Dalvitro.Unity.TTT.UI.MatchStatus
         {
             switch (type)
             {
-                case MatchStatusType.LET:
+                case MatchStatusType.Let:
                     return translations.LetTitle;
 
-                case MatchStatusType.RECEIVER:
+                case MatchStatusType.Receive:
                     return translations.YouReceiveTitle;
 
-                case MatchStatusType.SERVER:
+                case MatchStatusType.Serve:
                     return translations.YourServeTitle;
 
-                case MatchStatusType.SUDDEN_DEATH:
+                case MatchStatusType.SuddenDeath:
                     return translations.SuddenDeathTitle;
 
-                case MatchStatusType.TIE_BREAK:
+                case MatchStatusType.TieBreak:
                     return translations.TieBreakTitle;
 
-                case MatchStatusType.GO:
+                case MatchStatusType.Go:
                     return translations.Go;
 
                 // Unknown moments show an empty title, matching the empty subtitle fallback.

@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
             // Fade and slide both take 0.4, so the dimmed backdrop and panel leave together.
             fadeToken.FadeOutAndDispose(0, .4f);
-            instance.MoveTo(y: YScreen.height, easeType: iTween.EaseType.easeInQuad, moveSpeed: .4f, onComplete: onComplete);
+            instance.MoveTo(y: YScreen.height, easeType: iTween.EaseType.easeInQuad, time: .4f, onComplete: onComplete);
             Sfx.Effects.OptionsOverlayClose().Play();
         }
 
@@ -60,8 +60,8 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
             OptionsCreditsPresenter.TrackScreen();
 
             // Backdrop dims to 0.8 alpha over the same 0.4 as the panel slide.
-            fadeToken = GoModal(targetAlpha: .8f, fadeInSpeed: .4f);
-            instance.MoveTo(y: ((PY)0), easeType: iTween.EaseType.easeOutQuad, moveSpeed: .4f, onComplete: () =>
+            fadeToken = GoModal(alpha: .8f, time: .4f);
+            instance.MoveTo(y: ((PY)0), easeType: iTween.EaseType.easeOutQuad, time: .4f, onComplete: () =>
             {
                 EnableInput();
                 oc();
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
             instance = new OverlayGroup(name: nameof(OptionsCreditsView), position: new PPoint(0, 0));
             material = new Materialis(
                 shader: Shaders.AlphaSelfIllum,
-                texture: Textures.Atlases.CreditsAtlas
+                texturino: Textures.Atlases.CreditsAtlas
             ).Retain();
 
             CreatePanel();
@@ -112,7 +112,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
         void CreateButton(float x, Sprite sprite, Action onClick)
         {
-            Graphic.Create(material: material.Material, sprite: sprite, name: "Button", center: new Point(x, 112.SY()), zOrder: 6, parent: panel)
+            Graphic.Create(material: material.Material, sprite: sprite, name: "Button", position: new Point(x, 112.SY()), zOrder: 6, parent: panel)
                 .MakeClickable(onClick: onClick);
         }
 
@@ -126,7 +126,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
         void CreatePicture()
         {
-            Graphic.Create(material: material.Material, name: "Picture", center: new SPoint(8, 12), sprite: CreditsAtlas.Picture, zOrder: 5, parent: panel);
+            Graphic.Create(material: material.Material, name: "Picture", position: new SPoint(8, 12), sprite: CreditsAtlas.Picture, zOrder: 5, parent: panel);
         }
 
         void CreateStrap() => Label.Create(
@@ -137,7 +137,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
 
         void CreateTitle() => Label.Create(
             name: "Title", text: translations.Title.Text, fontSize: 132.SX(), style: Styles.TitleSilver, parent: panel, position: new SPoint(13, 66),
-            zindex: 6 + Label.AddZIndexDebugValue(0.1f), offset: 13, width: 790.SX(), textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Scaled,
+            zindex: 6 + Label.AddZIndexDebugValue(0.1f), padding: 13, width: 790.SX(), textAnchor: TextAnchor2.TopLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Scaled,
             strokeSize: 5.28f.SX()
         );
 
@@ -174,13 +174,13 @@ namespace Dalvitro.Unity.TTT.UI.OptionsCredits
             {
                 toggleMaterial = new Materialis(
                     shader: Shaders.AlphaSelfIllum,
-                    texture: Textures.Atlases.PauseScreenForegroundAtlas
+                    texturino: Textures.Atlases.PauseScreenForegroundAtlas
                 ).Retain();
             }
 
             // The switch starts where the label text ends, so longer translations push it right
             // rather than overlap.
-            adsToggle = new ToggleSwitch(name: "Toggle", instance: group, position: new Point(adsLabel.Size.Width, 11.SY()), material: toggleMaterial, zIndex: 6,
+            adsToggle = new ToggleSwitch(name: "Toggle", parent: group, position: new Point(adsLabel.Size.Width, 11.SY()), material: toggleMaterial, zOrder: 6,
                 initialValue: presenter.TargetedAdsEnabled);
             // The presenter decides whether the change sticks; the view only forwards the
             // requested value.

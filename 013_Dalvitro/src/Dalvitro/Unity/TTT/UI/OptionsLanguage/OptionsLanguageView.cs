@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
             DeregisterBackButtonAction();
             DisableInput();
             // Fade and panel slide share the 0.4 second duration, so they finish together.
-            fadeToken.FadeOutAndDispose(go: 0f, duration: 0.4f);
+            fadeToken.FadeOutAndDispose(delay: 0f, time: 0.4f);
             panel.MoveTo(y: YScreen.height, onComplete: onComplete, time: 0.4f);
             Sfx.Effects.OptionsOverlayClose().Play();
             // The overlay can close before the apply panel exists, so it is skipped when null.
@@ -91,8 +91,8 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
         {
             DisableInput();
             OptionsLanguagePresenter.TrackScreen();
-            fadeToken = Fade.GoModal(go: 0f, duration: 0.4f, to: 0.6f,
-                z: ZOrder);
+            fadeToken = Fade.GoModal(delay: 0f, time: 0.4f, alpha: 0.6f,
+                zOrder: ZOrder);
             // Input stays disabled until the slide-in finishes, so a flag cannot be clicked while
             // the panel moves.
             panel.MoveTo(easeType: iTween.EaseType.easeOutQuad, y: (float)(PY)80,
@@ -163,13 +163,13 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                 onComplete.InvokeIfNotNull();
             });
             Sfx.Effects.OptionsOverlayClose().Play(0f);
-            modalDialogFadeToken.FadeOutAndDispose(go: 0f, duration: 0.4f);
+            modalDialogFadeToken.FadeOutAndDispose(delay: 0f, time: 0.4f);
         }
 
         private void CreateApplyClearPanel()
         {
             applyPanel = ClearPanel.CreateRight(OnApplyRequested, translations.Apply.Text,
-                belowY: (float)(SY)50,
+                yFromBottom: (float)(SY)50,
                 parent: instance,
                 zOrder: 4);
         }
@@ -217,9 +217,8 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
                 width: (float)(SX)700,
                 textAnchor: TextAnchor2.TopCenter,
                 alignment: TextAlignment2.Left,
-                fontSize: 13,
-                leading: (float)(SX)5.28f,
-                no2X: false);
+                padding: 13,
+                strokeSize: (float)(SX)5.28f);
         }
 
         private void OnAccept()
@@ -239,7 +238,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
             DisableInput();
             dialog = Dialogue.Create(15, 10,
                 new YesNoContent(translations.LanguageDialogueTitle.Text, translations.LanguageDialogueBody.Text,
-                    OnAccept, OnDecline, keepBezel: true), new PPoint(214, 132), z: 31);
+                    OnAccept, OnDecline, showCloseButton: true), new PPoint(214, 132), zOrder: 31);
             // Dialog fade sits 10 above the overlay and is darker (0.9) than the overlay fade
             // (0.6), so it covers the flag grid too.
             modalDialogFadeToken = Fade.GoModalWithGraphic(delay: 0f, time: 0.4f, alpha: 0.9f,

@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
         /// </summary>
         public void BlockWhilstConnectingToStore(Action oc)
         {
-            this.blockingDialog = Dialogue.Create(Columns, 11, new SpinnerContent(translations.BlockWhilstConnectingToStoreTitle.Text.Fill(storeName), translations.BlockWhilstConnectingToStoreBody.Text), new PPoint(214, 132), z: Z);
+            this.blockingDialog = Dialogue.Create(Columns, 11, new SpinnerContent(translations.BlockWhilstConnectingToStoreTitle.Text.Fill(storeName), translations.BlockWhilstConnectingToStoreBody.Text), new PPoint(214, 132), zOrder: Z);
             blockingDialog.Open(oc);
         }
 
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
         /// </summary>
         public void IapsAreDisabled(Action oc)
         {
-            this.dialogue = Dialogue.Create(Columns, 11, new OkContent(translations.IapsAreDisabledTitle.Text, translations.IapsAreDisabledBody.Text, () => CloseRequested(oc)), new PPoint(214, 132), z: Z);
+            this.dialogue = Dialogue.Create(Columns, 11, new OkContent(translations.IapsAreDisabledTitle.Text, translations.IapsAreDisabledBody.Text, () => CloseRequested(oc)), new PPoint(214, 132), zOrder: Z);
             dialogue.Open();
             Effects.OptionsOverlayOpen().Play();
         }
@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
         public void NoTransactionsToRestore(Action oc)
         {
             HideContactingStoreDialog();
-            this.dialogue = Dialogue.Create(Columns, 10, new ContinueContent(translations.NoTransactionsToRestoreTitle.Text, translations.NoTransactionsToRestoreBody.Text, () => CloseRequested(oc), 450.SX()), z: Z);
+            this.dialogue = Dialogue.Create(Columns, 10, new ContinueContent(translations.NoTransactionsToRestoreTitle.Text, translations.NoTransactionsToRestoreBody.Text, () => CloseRequested(oc), 450.SX()), zOrder: Z);
             dialogue.Open();
             Effects.OptionsOverlayOpen().Play();
         }
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
         /// </summary>
         public void StoreUnavailable(Action oc)
         {
-            this.dialogue = Dialogue.Create(16, 11, new OkContent(translations.StoreUnavailableTitle.Text.Fill(storeName), translations.StoreUnavailableBody.Text, () => CloseRequested(oc), 530.SX()), new PPoint(195, 132), z: Z);
+            this.dialogue = Dialogue.Create(16, 11, new OkContent(translations.StoreUnavailableTitle.Text.Fill(storeName), translations.StoreUnavailableBody.Text, () => CloseRequested(oc), 530.SX()), new PPoint(195, 132), zOrder: Z);
             HideContactingStoreDialog();
             dialogue.Open();
             Effects.OptionsOverlayOpen().Play();
@@ -91,7 +91,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
 
         public void TransactionFailed(Action oc)
         {
-            this.dialogue = Dialogue.Create(15, 11, new OkContent(translations.TransactionFailedTitle.Text.Fill(storeName), translations.TransactionFailedBody.Text.Fill(storeName), () => CloseRequested(oc), 480.SX()), new PPoint(214, 132), z: Z);
+            this.dialogue = Dialogue.Create(15, 11, new OkContent(translations.TransactionFailedTitle.Text.Fill(storeName), translations.TransactionFailedBody.Text.Fill(storeName), () => CloseRequested(oc), 480.SX()), new PPoint(214, 132), zOrder: Z);
             HideContactingStoreDialog();
             dialogue.Open();
             Effects.OptionsOverlayOpen().Play();
@@ -99,7 +99,7 @@ namespace Dalvitro.Unity.TTT.UI.PointOfSale
 
         public void TransactionsRestored(Action oc)
         {
-            this.dialogue = Dialogue.Create(15, 10, new ContinueContent(translations.TransactionsRestoredTitle.Text, translations.TransactionsRestoredBody.Text, () => CloseRequested(oc), 500.SX()), z: Z);
+            this.dialogue = Dialogue.Create(15, 10, new ContinueContent(translations.TransactionsRestoredTitle.Text, translations.TransactionsRestoredBody.Text, () => CloseRequested(oc), 500.SX()), zOrder: Z);
             HideContactingStoreDialog();
             dialogue.Open();
             Effects.OptionsOverlayOpen().Play();

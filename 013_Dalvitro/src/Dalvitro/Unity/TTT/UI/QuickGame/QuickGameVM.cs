@@ -290,15 +290,15 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
         {
             switch (playerCard)
             {
-                case PlayerCards.One:
+                case PlayerCards.ClubCard:
                     return 1f;
-                case PlayerCards.Two:
+                case PlayerCards.NationalCard:
                     return 2f;
-                case PlayerCards.Three:
+                case PlayerCards.InternationalCard:
                     return 3f;
-                case PlayerCards.Four:
+                case PlayerCards.WorldChampCard:
                     return 4f;
-                case PlayerCards.Five:
+                case PlayerCards.GoldCard:
                     return 5f;
                 default:
                     return 0;

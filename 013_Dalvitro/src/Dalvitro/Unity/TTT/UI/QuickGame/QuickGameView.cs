@@ -74,7 +74,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
             DeregisterBackButtonAction();
             bestOfPlayPanel.AnimateOut();
             backButton.Hide();
-            instance.MoveOffScreenBot(callback: () =>
+            instance.MoveOffScreenBot(onComplete: () =>
                                                 {
                                                     EnableInput();
                                                     oc.InvokeIfNotNull();
@@ -152,7 +152,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
         protected override void OnDisplay(Action oc)
         {
             Track.Screen("QuickGame1PBasicSetupController");
-            AnimateIn(() =>
+            AnimateScreenTransition(() =>
                       {
                           EnableInput();
                           oc.InvokeIfNotNull();
@@ -180,7 +180,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
             // One above the view's ZOrder, so this overlay draws over the screen's base layer. The
             // best-of panel sits at ZOrder + 3, above both.
             instance = new global::Dalvitro.Unity.Ui.Orthographic.OverlayGroup("QuickGame",
-                point: new PPoint(0, 0),
+                position: new PPoint(0, 0),
                 zOrder: ZOrder + 1);
 
             arenaPanel = new ArenaPanel(this, vm, presenter);
@@ -225,7 +225,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 (float)(SY)50f,
                 zOrder: ZOrder + 3);
             Graphic.Create(pauseMaterial.Material,
-                Atlases.PauseScreenForegroundAtlas.Glowstick,
+                TTT.Atlases.PauseScreenForegroundAtlas.Glowstick,
                 null,
                 "Glowstick",
                 new SPoint(96, 10),

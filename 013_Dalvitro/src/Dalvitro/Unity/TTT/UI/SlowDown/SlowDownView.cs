@@ -56,7 +56,7 @@ using Widget;
 			
 			Audio.Sfx.Effects.OptionsOverlayClose().Play(0f);
 		
-			panel.MoveTo(yAdjust: YScreen.height + (SY)50f, time: 0.4f, onComplete: () =>
+			panel.MoveTo(y: YScreen.height + (SY)50f, time: 0.4f, onComplete: () =>
 			{
 				playerCard.Kuto.Stop();
 				playerCard.Parent = playerCardParent;
@@ -72,7 +72,7 @@ using Widget;
 		{		
 			playerCard.Parent = panel;
 			playerCard.LocalPosition = new SPoint(97f, 150f);
-			playerCard.SetLocalScale(0.6f, 0.6f);
+			playerCard.SetLocalScale(0.6f, 0.6f, 1f);
 			playerCard.SetLocalRotationZ(-5f);
 			playerCard.SetLocalPositionZ(2f);
 			playerCard.Kuto.Idle();
@@ -80,7 +80,7 @@ using Widget;
 			// keeping the panel in front of the darkened backdrop.
 			fadeToken = Fade.GoModalWithGraphic(0f, 0.4f, 0.8f, ZOrder);
 			
-			panel.MoveTo(yAdjust: (PY)150f, time: 0.4f, onComplete: oc, easeType: iTween.EaseType.easeOutQuad);
+			panel.MoveTo(y: (PY)150f, time: 0.4f, onComplete: oc, easeType: iTween.EaseType.easeOutQuad);
 			Audio.Sfx.Effects.OptionsOverlayOpen().Play(0f);
 		}
 
@@ -92,10 +92,10 @@ using Widget;
 
 		protected override void OnPrepare()
 		{
-			instance = new OverlayGroup("SlowDown", parent:null, zScale:ZOrder + 1);
+			instance = new OverlayGroup("SlowDown", parent:null, zOrder:ZOrder + 1);
 			// The panel starts one screen height below its resting point and OnDisplay slides it
 			// up into view.
-			panel = ScreenComponents.AddBlackPanel(instance, pointSizeInPxWidth: 18, pointSizeInPxHeight: 9, point: new Point((PX)159f, -YScreen.height));
+			panel = ScreenComponents.AddBlackPanel(instance, width: 18, height: 9, position: new Point((PX)159f, -YScreen.height));
 
 			Label.Create(
 				translations.Title.Text,
@@ -109,7 +109,7 @@ using Widget;
 				textAnchor: TextAnchor2.BottomCenter,
 				alignment: TextAlignment2.Center,
 				overflowX: TextOverflowX.Scaled,
-				shadowOffset: (SX)3.2f);
+				strokeSize: (SX)3.2f);
 
 			Label.Create(
 				vm.NextBinderText.Text, 
@@ -131,7 +131,7 @@ using Widget;
 
 			var rep = ReputationRView.CreateLargeView(panel);
 			rep.LocalPosition = new Vector3((SX)493f, (SY)260f, 2f);
-			rep.SetLocalScale(0.8f, 0.8f);
+			rep.SetLocalScale(0.8f, 0.8f, 1f);
 			rep.Value = vm.ReputationNormalised;
 		}
 	}

@@ -72,9 +72,9 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
         {
             // Fade modal
             fadeToken = Fade.GoModalWithGraphic(
-                alpha: 0f
+                delay: 0f
                 , time: 0.4f
-                , fadeAlpha: 0.8f
+                , alpha: 0.8f
                 , zOrder: ZOrder);
 
             // Sequence timing: the fade starts at 0 s, the win sound plays at 0.2 s and the panel
@@ -152,7 +152,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
             continuePanel.AnimateIn(
                 delay: 0.25f
                 , time: 0.4f
-                , enabled: true);
+                , resetPos: true);
 
             // Wait before the card can be closed
             Wait
@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
                         position: new SPoint(x: 11, y: 82)
                         , name: "PlayerCardStack"
                         , parent: cardContainter
-                        , localScale: new SPoint(x: 0.535f, y: 0.535f));
+                        , scale: new UnityEngine.Vector3(0.535f, 0.535f, 0.535f));
             // Rotation 180 together with z 4, against the player card's z 5 below, sets how the
             // stack and the card are layered.
             geometry.SetLocalRotationZ(180f);

@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 			                                                     onContinue: presenter.RequestContinue,
 			                                                     bodyMaxWidth: 500f,
 			                                                     iconSprite: DialogAtlas.Connect),
-			                         ZOrder: ZOrder + 1, prefix: "Dialogue");
+			                         zOrder: ZOrder + 1, name: "Dialogue");
 		}
 
 

@@ -22,7 +22,6 @@ using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Core.Extensions;
 using Lanrimex.Unity.Core;
 using IInstance = Dalvitro.Unity.Widgets.IInstance;
 using IDisposableExtensions = Dalvitro.Unity.Extensions.IDisposableExtensions;
@@ -88,7 +87,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
     public void Disconnected(Action onContinue) {
       DisableInput();
       // Priority 10 puts the continue panel ahead of the rematch panel (6) and the quit panel (7).
-      continuePanel = ClearPanel.CreateContinue(onContinue, (SY)(10), priority: 10f);
+      continuePanel = ClearPanel.CreateContinue(onContinue, (SY)(10), zOrder: 10f);
       continuePanel.AnimateIn(time: 0.4f, onComplete: EnableInput);
       p2PlayerCard.Kuto.Quit();
       voiceChat.FadeOut(time: 0.3f);
@@ -186,8 +185,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
       eventSpecificResult.RenderTo(panel);
       // The rematch panel runs a countdown. Its expiry is reported to the presenter. The second
       // callback has no action here.
-      rematchPanel = TimedClearPanel.Create(translation.Rematch.Text, 15, 10, (SX)(310), presenter.Network, () => presenter.OnP1RequestedContinue(), () => { }, presenter.OnP1TimerExpired, (SY)(10), priority: 6.0f);
-      quitPanel = ClearPanel.CreateLeft(presenter.RequestQuit, translation.Quit.Text, null, null, null, (SY)(10), priority: 7.0f);
+      rematchPanel = TimedClearPanel.Create(translation.Rematch.Text, 15, 10, (SX)(310), presenter.Network, () => presenter.OnP1RequestedContinue(), () => { }, presenter.OnP1TimerExpired, (SY)(10), zOrder: 6.0f);
+      quitPanel = ClearPanel.CreateLeft(presenter.RequestQuit, translation.Quit.Text, null, null, null, (SY)(10), zOrder: 7.0f);
       
       rachetLongSoundEffect = Sfx.Effects.RatchetLong(true);
       luckyDipAlertSoundEffect = Sfx.Effects.LuckyDipAlert();
@@ -288,7 +287,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
 
       public void Display() {
         // Hides the opponent's character before the slide-in when they left the match.
-        if (v.vm.P2MatchOutcome == MatchOutcomes.Quit)
+        if (v.vm.P2MatchOutcome == MatchOutcomes.Forfeited)
           v.p2PlayerCard.Kuto.Hide();
       }
 
@@ -300,16 +299,16 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
 
       private void AnimateKuto1(IKuto kuto, MatchOutcomes outcome) {
         switch (outcome) {
-          case MatchOutcomes.Quit:
+          case MatchOutcomes.Forfeited:
             kuto.Lose();
             break;
-          case MatchOutcomes.Opponent_Misconduct:
-          case MatchOutcomes.Opponent_Disconnected:
-          case MatchOutcomes.Connection_Lost:
+          case MatchOutcomes.Disqualified:
+          case MatchOutcomes.Lost:
+          case MatchOutcomes.Aborted:
             kuto.Lose();
             break;
-          case MatchOutcomes.Opponent_Standard:
-          case MatchOutcomes.Opponent_Exemplary:
+          case MatchOutcomes.Won:
+          case MatchOutcomes.WonByDefault:
             kuto.Win();
             break;
           default:
@@ -321,7 +320,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
       private void AnimateKuto2(IKuto kuto, MatchOutcomes outcome) {
         // When the opponent quit, their character is left untouched because Display has already
         // hidden it.
-        if (outcome != MatchOutcomes.Quit)
+        if (outcome != MatchOutcomes.Forfeited)
           AnimateKuto1(kuto, outcome);
       }
 
@@ -718,7 +717,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
       public void PrestigePoints(uint value) {
         // Maps the normalised prestige onto the inverted range 1 to 0, so more prestige gives a
         // lower _MaxY value on the vertical-alpha material.
-        var v = NumberExtensions.Denorm(vm.Normalise(value), 1, 0);
+        var v = Lanrimex.Core.Extensions.NumberExtensions.Denorm(vm.Normalise(value), 1, 0);
         prestigeOpacityMaterial.SetFloat("_MaxY", v);
       }
     }
@@ -800,7 +799,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults {
         v.luckyDipAlertSoundEffect.Stop();
         v.luckyDipAlertSoundEffect.Play();
         graphic = ScreenComponents.AddGraphic(instance, material.Material, BatSkinSelectorAtlas.LuckyDip, new SPoint(6, 10), null, Vector3.zero, 2, 1, "Lucky Dip Graphic");
-        luckyDipLabel = Label.Create("Lucky Dip Text", v.translation.LuckyDip.Text, font: Fonts.CooperBlackBt, fontSize: (SX)(20), parent: instance, position: new SPoint(60, 79), zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)(72), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, strokeSize: (SX)(2.2f), minScaleX: 0.8f, minScaleY: 0.8f);
+        luckyDipLabel = Label.Create("Lucky Dip Text", v.translation.LuckyDip.Text, font: Fonts.CooperBlackBt, fontSize: (SX)(20), parent: instance, position: new SPoint(60, 79), zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)(72), textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible, strokeSize: (SX)(2.2f), minSize: 0.8f);
       }
     }
 

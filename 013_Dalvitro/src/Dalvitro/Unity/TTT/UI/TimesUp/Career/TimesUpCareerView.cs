@@ -226,7 +226,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         
             // The translated text is used as both the label's name and its content.
             Label.Create(translations.NewRecord.Text, translations.NewRecord.Text, font: Fonts.CooperBlackBt, fontSize: (SX) 32f,
-            parent: parent, position: new SPoint(150f, 310f), zindex: 6.1f + Label.AddZIndexDebugValue(0.1f), fillTexture: (Texture2D)Textures.Text.HighScore.Retain().Texture,
+            parent: parent, position: new SPoint(150f, 310f), zindex: 6.1f + Label.AddZIndexDebugValue(0.1f), fillTexture: (UnityEngine.Texture2D)Textures.Text.HighScore.Retain().Texture,
             width: (SX) 230f, textAnchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Aposiopesis);
         }
 

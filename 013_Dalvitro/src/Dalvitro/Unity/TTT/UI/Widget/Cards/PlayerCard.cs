@@ -252,8 +252,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 				// Without an explicit colour, a name shorter than the minimum length is shown in
 				// red and an accepted one in blue.
 				playerNameLabel.Color = name.Length < Profile.NameMinLength
-					? ColorExtensions.FromRGBA(182, 18, 0)
-					: ColorExtensions.FromRGBA(4, 181, 255);
+					? ColorExtensions.FromRGBA(182, 18, 0, 255)
+					: ColorExtensions.FromRGBA(4, 181, 255, 255);
 			}
 
 			playerNameLabel.ResumeAndRender();
@@ -300,43 +300,43 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 				.Create(name: "LevelTitle",
 					text: translation.LevelTitle.Text,
 					font: Fonts.CooperBlackBt,
-					size: 26.SX(),
+					fontSize: 26.SX(),
 					parent: this,
 					position: new SPoint(-142, 76),
-					lineSpacing: 2,
-					maxWidth: 115.SX(),
-					anchor: TextAnchor2.MiddleLeft,
+					leading: 2,
+					width: 115.SX(),
+					textAnchor: TextAnchor2.MiddleLeft,
 					alignment: TextAlignment2.Left,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 3.3f.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 3.3f.SX());
 
 			Label
 				.Create(name: "LevelBody",
 					text: vm.GetLevelText(translation).Text,
 					font: Fonts.CooperBlackBt,
-					size: 26.SX(),
+					fontSize: 26.SX(),
 					parent: this,
 					position: new SPoint(165, 76),
-					lineSpacing: 2,
-					maxWidth: 190.SX(),
-					anchor: TextAnchor2.MiddleRight,
+					leading: 2,
+					width: 190.SX(),
+					textAnchor: TextAnchor2.MiddleRight,
 					alignment: TextAlignment2.Right,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 3.3f.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 3.3f.SX());
 
 			Label
 				.Create(name: "RatingTitle",
 					text: translation.RatingTitle.Text,
 					font: Fonts.CooperBlackBt,
-					size: 26.SX(),
+					fontSize: 26.SX(),
 					parent: this,
 					position: new SPoint(-142, 115),
-					lineSpacing: 2,
-					maxWidth: 160.SX(),
-					anchor: TextAnchor2.MiddleLeft,
+					leading: 2,
+					width: 160.SX(),
+					textAnchor: TextAnchor2.MiddleLeft,
 					alignment: TextAlignment2.Left,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 3.3f.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 3.3f.SX());
 		}
 
 		private void CreatePlayerName()
@@ -345,15 +345,15 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 				.Create(name: "PlayerName",
 					text: vm.PlayerName,
 					font: Fonts.CooperBlackBt,
-					size: 60f.SX(),
+					fontSize: 60f.SX(),
 					parent: this,
 					position: new SPoint(14, Lang.Switch(-268, -278, -278, -278, -278)),
-					lineSpacing: 3,
-					maxWidth: 320.SX(),
-					anchor: TextAnchor2.MiddleCenter,
+					leading: 3,
+					width: 320.SX(),
+					textAnchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 4.6f.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 4.6f.SX());
 
 			playerNameLabel.MakeClickable(OnNameChangeRequested);
 		}
@@ -364,15 +364,15 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 				.Create("PrestigePoints",
 					vm.PrestigePointsText,
 					font: Fonts.CooperBlackBt,
-					size: 26.SX(),
+					fontSize: 26.SX(),
 					parent: this,
 					position: new SPoint(-76, 222),
-					lineSpacing: 2,
-					maxWidth: 120.SX(),
-					anchor: TextAnchor2.MiddleCenter,
+					leading: 2,
+					width: 120.SX(),
+					textAnchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 3.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 3.SX());
 
 			// The tap plane is larger than the label and sits 35 units above it, covering the
 			// counter area.
@@ -385,15 +385,15 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 				.Create(name: "ReputationPoints",
 					text: vm.ReputationPointsText,
 					font: Fonts.CooperBlackBt,
-					size: 26.SX(),
+					fontSize: 26.SX(),
 					parent: this,
 					position: new SPoint(101, 222),
-					lineSpacing: 2,
-					maxWidth: 120.SX(),
-					anchor: TextAnchor2.MiddleCenter,
+					leading: 2,
+					width: 120.SX(),
+					textAnchor: TextAnchor2.MiddleCenter,
 					alignment: TextAlignment2.Center,
-					overflow: TextOverflowX.Scaled,
-					outlineOffset: 3.SX());
+					overflowX: TextOverflowX.Scaled,
+					strokeSize: 3.SX());
 
 			reputationClickablePlane = ScreenComponents.AddClickablePlane(this, OnReputationRequested, new SPoint(100, 187), new SSize(107, 94), null, 2f, "ReputationClickableButton");
 		}
@@ -448,7 +448,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 
 		private void SetPlayerNameColor(float r, float g, float b)
 		{
-			SetPlayerNameColor(ColorExtensions.FromRGBA(r, g, b));
+			SetPlayerNameColor(ColorExtensions.FromRGBA((int)r, (int)g, (int)b, 255));
 		}
 
 		private void SetPlayerNameColor(Color color)

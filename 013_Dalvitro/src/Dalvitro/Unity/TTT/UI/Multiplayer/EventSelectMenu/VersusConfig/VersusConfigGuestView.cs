@@ -118,8 +118,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             // One above this view's z order so the overlay draws over the parent screen.
             instance = new OverlayGroup("VsConfiguration", zOrder: ZOrder + 1);
             panel = instance.AddHorizontalRedBlackPanel(0.4f, true, 24, 15, new Point((PX)57f, (float) -YScreen.height), 2);
-            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, color: (SX)111f, parent: panel, position: new SPoint(17, -54), zindex: 1 + Label.AddZIndexDebugValue(0.1f), width: (SX)432f, textAnchor: TextAnchor2.MiddleCenter,
-                overflowX: TextOverflowX.Visible, spaceCharacter: 10.931818f, tracking: (SX)4.44f);
+            Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, fontSize: (SX)111f, parent: panel, position: new SPoint(17, -54), zindex: 1 + Label.AddZIndexDebugValue(0.1f), width: (SX)432f, textAnchor: TextAnchor2.MiddleCenter,
+                overflowX: TextOverflowX.Visible, padding: 10.931818f, strokeSize: (SX)4.44f);
             ellipsis = new EllipsisInTicker(disposeToken, translation.TickerGuest.Text.Fill(vm.P2Name), 0.5f);
             // Materials are retained here and released in OnDispose; the bat and padlock materials
             // are released by PlayerBat.Dispose.
@@ -154,7 +154,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
         private void AddClearPanels()
         {
             playClearPanel = PlayClearPanel.CreateRight((SY)50f, instance);
-            minisPanel = ClearPanel.CreateSilverLeft(null, translation.MinisPanel.Text, null, 100, toY: (SY)50f, parent: instance);
+            minisPanel = ClearPanel.CreateSilverLeft(null, translation.MinisPanel.Text, null, 100, yFromBottom: (SY)50f, parent: instance);
             var graphic = minisPanel.AddGraphic(graphicMaterial.Material, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.Mini, name: "Picture");
             graphic.LocalPosition = new Point(minisPanel.Size.Width - graphic.Size.Width - (SX)20f, (SY)30f);
         }
@@ -170,7 +170,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             // The slider range starts at -1, one below the first arena, which gives room for the
             // "no arena" position set below.
             arenaSlider = new Slider("Slider", panel, vm.SliderArenaSlider, sliderMaterial, 3, (SX)330f, -1, vm.MaxArenaId, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderLeftCap, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderRightCap, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.SliderMiddle, Dalvitro.Unity.TTT.Atlases.VsConfigurationAtlas.BigDotUnavailable);
-            arenaSliderLabel = Label.Create("Slider Label", arenaTranslations.GetName().Text, font: Fonts.CooperBlackBt, c: (SX)38f, parent: panel, position: vm.SliderLabel, zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)390f, textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, 
+            arenaSliderLabel = Label.Create("Slider Label", arenaTranslations.GetName().Text, font: Fonts.CooperBlackBt, fontSize: (SX)38f, parent: panel, position: vm.SliderLabel, zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (SX)390f, textAnchor: TextAnchor2.TopCenter, alignment: TextAlignment2.Center, 
                 overflowX: TextOverflowX.Visible, tracking: (SX)3.8f, color: Color.white);
             // Starts at -1, the slider's lowest value, so nothing shows as chosen until the first
             // arena update.
@@ -365,7 +365,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
                 this.layer = layer;
                 // Turned 180 degrees on y and z and scaled to 0.85 so the bat faces the filming
                 // camera and fits its 288x271 frame.
-                bat = new Bat(0, 0, new Vector3(0, 0, 2), layer: layer)
+                bat = new Bat(0, 0, new Vector3(0, 0, 2), "Bat", layer: layer)
                 {
                     LocalRotation = new Vector3(0, 180, 180).ToQuaternion(),
                     LocalScale = new Vector3(0.85f, 0.85f, 0.85f)
@@ -450,7 +450,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.VersusConfig
             void CreatePadLock()
             {
                 padlockGeometry = Assets.Models.OpenAndClosedPadlock.Instantiate(layer: layer, parent: bat, name: "PadLock",
-                    overrideShaders: true);
+                    childrenOnSameLayer: true);
                 padlockMaterialis = new Materialis(Shaders.AlphaSelfIllumWithDepth, Textures.BatSelector.Padlock).Retain();
                 closedPadlock = padlockGeometry.FindChild("closedPadlock");
                 closedPadlock.FindChild("closedPadlock_lock").AddMaterial(padlockMaterialis);

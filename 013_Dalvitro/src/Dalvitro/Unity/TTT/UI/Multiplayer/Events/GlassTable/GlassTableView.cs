@@ -93,11 +93,11 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			float          W = (float)(SX)90f;
 
 			var title = Label.Create(
-				id:           "ExtraTime",
+				name:           "ExtraTime",
 				text:         translations.GlassTable.ExtraTime.Text,
 				style:        Styles.TitleSilver,
 				fontSize:    W,
-				shadowOffset: (float)(SX)3f,
+				strokeSize: (float)(SX)3f,
 				zindex:       3f + Label.AddZIndexDebugValue(0.1f),
 				textAnchor:       TextAnchor2.TopCenter
 			);
@@ -241,7 +241,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			voiceChat = Dalvitro.Unity.Services.SL.Get<IScreenFactory>().TempWidgets.CreateVoiceChat(null, p.Session.VoiceChatService);
 			voiceChat.Position = (Vector3) new Point(YScreen.width - (float)(SX)214f, (float)(SY)10f);
 			// The voice chat starts fully transparent. DisplayHUD fades it in.
-			voiceChat.SetAlpha(0f, useChildren: true);
+			voiceChat.SetAlpha(0f, visitChildren: true);
 		}
 
 		/// <summary>
@@ -284,13 +284,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			float          W = (float)(SX)90f;
 
 			var title = Label.Create(
-				id:           "TimesUp",
+				name:           "TimesUp",
 				text:         translations.GlassTable.TimesUp.Text,
 				style:        Styles.TitleSilver,
 				fontSize:    W,
-				shadowOffset: (float)(SX)3f,
+				strokeSize: (float)(SX)3f,
 				zindex:       3f + Label.AddZIndexDebugValue(0.1f),
-				fadeSpeed:    0f,
+				alpha:        0f,
 				textAnchor:       TextAnchor2.TopCenter
 			);
 			// Unlike extra time, this banner appears at the centre and fades in. The callback
@@ -379,14 +379,14 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 
 			// Only player 1's near side, the ground and the bounds get detectors. Every
 			// out-of-bounds hit is reported as player 1's.
-			Match.Colliders.NearSide.AddComponent<NearSideCollisionDetector>().Configure((ball, collidedWith) => onP1BallHitNearSide(),  true);
+			Instances.Match.Colliders.NearSide.AddComponent<NearSideCollisionDetector>().Configure((ball, collidedWith) => onP1BallHitNearSide(),  true);
 
-			IInstance[] collisionBoxes = {
-				Match.Colliders.Ground,
-				Match.Colliders.BoundsN,
-				Match.Colliders.BoundsS,
-				Match.Colliders.BoundsE,
-				Match.Colliders.BoundsW
+			Dalvitro.Unity.Widgets.IInstance[] collisionBoxes = {
+				Instances.Match.Colliders.Ground,
+				Instances.Match.Colliders.BoundsN,
+				Instances.Match.Colliders.BoundsS,
+				Instances.Match.Colliders.BoundsE,
+				Instances.Match.Colliders.BoundsW
 			};
 			foreach( var boundary in collisionBoxes ) {
 				boundary.AddComponent<OutOfBoundsCollisionDetector>().Configure((ball, collidedWith) => onP1BallOutOfBounds(), false);
