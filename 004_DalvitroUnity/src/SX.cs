@@ -9,9 +9,9 @@ namespace Dalvitro.Unity
     {
         private readonly float value;
 
-        private SX(float value)
+        public SX(float value)
         {
-            this.value = value;
+            this.value = Resolution.AutoScaleX(value);
         }
 
         public static float f(float value)
@@ -19,9 +19,9 @@ namespace Dalvitro.Unity
             return (SX)value;
         }
 
-        public static explicit operator SX(float f)
+        public static implicit operator SX(float f)
         {
-            return new SX(Resolution.AutoScaleX(f));
+            return new SX(f);
         }
 
         public static implicit operator float(SX s)

@@ -9,14 +9,14 @@ namespace Dalvitro.Unity
     {
         private readonly float value;
 
-        private SY(float value)
+        public SY(float value)
         {
-            this.value = value;
+            this.value = Resolution.AutoScaleY(value);
         }
 
-        public static explicit operator SY(float f)
+        public static implicit operator SY(float f)
         {
-            return new SY(Resolution.AutoScaleY(f));
+            return new SY(f);
         }
 
         public static implicit operator float(SY s)

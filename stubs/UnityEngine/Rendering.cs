@@ -415,6 +415,8 @@ namespace UnityEngine
 		public TextAnchor anchor { get; set; }
 		public TextAlignment alignment { get; set; }
 		public Vector2 pixelOffset { get; set; }
+		// Nothing is drawn, so the text covers no screen area beyond its offset.
+		public Rect GetScreenRect() { return new Rect(pixelOffset.x, pixelOffset.y, 0, 0); }
 		public float lineSpacing { get; set; } = 1f;
 		public Color color { get; set; } = Color.white;
 	}

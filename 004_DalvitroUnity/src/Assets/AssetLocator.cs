@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.Assets
 			return GetAssetFromResource<T>(GetResolutionPath(path, Resolution.TargetSize));
 		}
 
-		public static Texture2D GetResolutionDependentTextureNatively(string path, float width, float height, TextureFormat format, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png", bool demult = false)
+		public static Texture2D GetResolutionDependentTextureNatively(string path, float width, float height, TextureFormat format = TextureFormat.RGBA32, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png", bool demult = false)
 		{
 			// Float sizes are truncated toward zero by the int casts.
 			return GetTextureNatively(GetResolutionPath(path, Resolution.TargetSize), (int)width, (int)height, format, wrapMode, filterMode, ext, demult);

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.Extensions
         /// Reads "rrggbb" or "rrggbbaa", with or without a leading '#'; alpha is opaque when left
         /// out.
         /// </summary>
-        public static Color FromHex(string hex)
+        public static Color FromHex(this string hex)
         {
             hex = hex.TrimStart('#');
             byte a = hex.Length >= 8 ? byte.Parse(hex.Substring(6, 2), NumberStyles.HexNumber) : (byte)255;
@@ -20,6 +20,11 @@ namespace Dalvitro.Unity.Extensions
         }
 
         public static Color FromRGBA(int r, int g, int b, int a)
+        {
+            return new Color(r / 255f, g / 255f, b / 255f, a / 255f);
+        }
+
+        public static Color FromRGBA(float r, float g, float b, float a)
         {
             return new Color(r / 255f, g / 255f, b / 255f, a / 255f);
         }

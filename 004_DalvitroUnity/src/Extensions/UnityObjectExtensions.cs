@@ -9,6 +9,11 @@ namespace Dalvitro.Unity.Extensions
             Object.Destroy(obj);
         }
 
+        public static void DestroyImmediate(this Object obj)
+        {
+            Object.DestroyImmediate(obj);
+        }
+
         public static Size GetSize(this Texture texture)
         {
             return new Size(texture.width, texture.height);

@@ -11,6 +11,11 @@ namespace Dalvitro.Unity.Extensions
             return new Vector3(v.x.Abs(), v.y.Abs(), v.z.Abs());
         }
 
+        public static float Distance(this Vector3 a, Vector3 b)
+        {
+            return Vector3.Distance(a, b);
+        }
+
         public static Vector3 EnsureNotZero(this Vector3 v)
         {
             // Each zero component is replaced by 0.001 so the vector can be divided by or used as

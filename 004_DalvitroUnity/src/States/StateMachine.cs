@@ -90,7 +90,7 @@ namespace Dalvitro.Unity.States
         /// </summary>
         /// <param name="state">State to enter.</param>
         /// <param name="context">Context to pass to state's enter method.</param>
-        public void GoDirectToState(IState state, StateContext context)
+        public void GoDirectToState(IState state, StateContext context = null)
         {
             // This is the same transition path as an event-driven one: leave, reroute, notify,
             // enter.

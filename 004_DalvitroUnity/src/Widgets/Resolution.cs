@@ -176,7 +176,7 @@ namespace Dalvitro.Unity.Widgets
         /// Scales a design-space length: doubled at 1920x1280 and unchanged otherwise. The aspect
         /// ratio is ignored.
         /// </summary>
-        public static float AutoScaleX(float _960x640)
+        public static float AutoScaleX(this float _960x640)
         {
             float multiplier = 1f;
 
@@ -191,7 +191,7 @@ namespace Dalvitro.Unity.Widgets
         /// <summary>
         /// Vertical scale is always the same as horizontal, which keeps proportions uniform.
         /// </summary>
-        public static float AutoScaleY(float _960x640)
+        public static float AutoScaleY(this float _960x640)
         {
             return AutoScaleX(_960x640);
         }

@@ -333,7 +333,7 @@ namespace Dalvitro.Unity.TTT.Audio
 			/// The caller chooses looping. A looping source keeps playing, so it only completes
 			/// when stopped, faded or when its object goes away.
 			/// </summary>
-			public ISoundEffect BoostRefill(bool loop)
+			public ISoundEffect BoostRefill(bool loop = false)
 			{
 				return Load2DEffect("Effects/BoostRefill", loop);
 			}
@@ -376,7 +376,7 @@ namespace Dalvitro.Unity.TTT.Audio
 			/// <summary>
 			/// Pass false to keep the effect after it finishes so it can be played again.
 			/// </summary>
-			public ISoundEffect Countdown(bool disposeOnComplete)
+			public ISoundEffect Countdown(bool disposeOnComplete = true)
 			{
 				return Load2DEffect("Effects/Countdown", disposeOnComplete: disposeOnComplete);
 			}

@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Data
             currentLevel = new EnumDatum("Career.CurrentLevel", 0, store);
             // Writes are accepted only when the value is a valid bat index, from 0 to
             // BatData.Count - 1.
-            lastBat = new IntDatum("Career.LastBat", 0, store, validNewValue:(old, @new) => @new.Between(0, BatData.Count - 1));
+            lastBat = new IntDatum("Career.LastBat", 0, store, validate:(old, @new) => @new.Between(0, BatData.Count - 1));
 
             requiresBoostExplanation = new BoolDatum("Career.RequiresBoostExplanation", true, store);
         }

@@ -276,7 +276,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 3,
+          arena: 3,
           index: 3,
           level: CareerLevel.Club,
           prize: 4000,
@@ -311,7 +311,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 4,
+          arena: 4,
           index: 5,
           level: CareerLevel.Club,
           prize: 5500,
@@ -443,7 +443,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 6,
+          arena: 6,
           index: 12,
           level: CareerLevel.National,
           prize: 8000,
@@ -478,7 +478,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 3,
+          arena: 3,
           index: 14,
           level: CareerLevel.National,
           prize: 11000,
@@ -610,7 +610,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 2,
+          arena: 2,
           index: 21,
           level: CareerLevel.International,
           prize: 17000,
@@ -645,7 +645,7 @@
       {
         return new ThrowdownEventModel
         (
-          arenaIndex: 4,
+          arena: 4,
           index: 23,
           level: CareerLevel.International,
           prize: 22000,

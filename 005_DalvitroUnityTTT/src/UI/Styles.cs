@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.UI
             // Positional arguments follow the Style constructor order; the unnamed nulls leave
             // those settings at their defaults.
             Award = new Style(null, null, null,
-                ColorExtensions.FromRGBA(255, 250, 8),
+                ColorExtensions.FromRGBA(255, 250, 8, 255),
                 null,
                 defaultFont,
                 null, null, null,
@@ -31,24 +31,24 @@ namespace Dalvitro.Unity.TTT.UI
             // Sizes and spacings go through SX before the float cast, so they scale with it rather
             // than being raw pixels.
             EventSubLabel = new Style(null,
-                defaultFont: Assets.Fonts.BradleyHandBold,
-                defaultFontSize: (float)(SX)24f,
-                defaultColour: ColorExtensions.FromHex("8f9fad"),
+                font: Assets.Fonts.BradleyHandBold,
+                fontSize: (float)(SX)24f,
+                color: ColorExtensions.FromHex("8f9fad"),
                 lineSpacing: (float)(SX)1f,
                 maxHeight: (float)(SX)190f,
                 overflowX: TextOverflowX.ScaledThenHidden,
                 anchor: TextAnchor2.BaselineLeft);
 
             EventSubValue = new Style(null,
-                defaultFont: Assets.Fonts.BradleyHandBold,
-                defaultFontSize: (float)(SX)24f,
+                font: Assets.Fonts.BradleyHandBold,
+                fontSize: (float)(SX)24f,
                 maxHeight: (float)(SX)380f,
                 overflowX: TextOverflowX.Wrapped,
                 anchor: TextAnchor2.TopLeft);
 
             EventMainLabel = new Style(
-                defaultFont: Assets.Fonts.CooperBlackBt,
-                defaultFontSize: (float)(SX)32f,
+                font: Assets.Fonts.CooperBlackBt,
+                fontSize: (float)(SX)32f,
                 maxHeight: (float)(SX)225f,
                 lineSpacing: (float)(SX)3.2f,
                 overflowX: TextOverflowX.ScaledThenHidden,
@@ -56,17 +56,17 @@ namespace Dalvitro.Unity.TTT.UI
             );
 
             EventMainValue = new Style(
-                defaultFont: Assets.Fonts.CooperBlackBt,
-                defaultFontSize: (float)(SX)34f,
+                font: Assets.Fonts.CooperBlackBt,
+                fontSize: (float)(SX)34f,
                 maxHeight: (float)(SX)345f,
                 overflowX: TextOverflowX.ScaledThenHidden,
                 anchor: TextAnchor2.BaselineLeft
             );
 
             EventTitle = new Style(
-                defaultFont: Assets.Fonts.CooperBlackBt,
-                defaultFontSize: (float)(SX)41f,
-                defaultColour: ColorExtensions.FromHex("0897d9"),
+                font: Assets.Fonts.CooperBlackBt,
+                fontSize: (float)(SX)41f,
+                color: ColorExtensions.FromHex("0897d9"),
                 maxHeight: (float)(SX)585f,
                 overflowX: TextOverflowX.ScaledThenHidden,
                 anchor: TextAnchor2.BaselineLeft
@@ -75,22 +75,22 @@ namespace Dalvitro.Unity.TTT.UI
             // Only a font is set here; the title styles below pass this as their first argument
             // and add a gradient or colour on top.
             var titleTemplate = new Style(null,
-                defaultFont: Assets.Fonts.TrebuchetMs);
+                font: Assets.Fonts.TrebuchetMs);
 
             // The gradient is retained and never released in this class, so the texture stays
             // loaded while the style exists.
             TitleBlue = new Style(titleTemplate,
-                defaultTopGradientTexture: Assets.Textures.Text.BlueGradient.Retain().Texture);
+                fillTexture: (Texture2D)Assets.Textures.Text.BlueGradient.Retain().Texture);
 
             TitleSilver = new Style(titleTemplate, 
-                defaultTopGradientTexture: Assets.Textures.Text.SilverGradient.Retain().Texture);
+                fillTexture: (Texture2D)Assets.Textures.Text.SilverGradient.Retain().Texture);
 
             TitleWhite = new Style(titleTemplate,
-                defaultColour: Color.white);
+                color: Color.white);
 
             // A solid magenta gradient makes text in this style stand out clearly on screen.
             Uninferable = new Style(titleTemplate,
-                defaultTopGradientTexture: Dalvitro.Unity.TTT.ProceduralAssets.Textures.CreateSingleColour(Color.magenta));
+                fillTexture: Dalvitro.Unity.TTT.ProceduralAssets.Textures.CreateSingleColour(Color.magenta));
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Widgets
             // A no-op callback is used so MoveTo always has something to call when the move ends.
             if (onComplete == null) onComplete = () => { };
 
-            this.MoveTo (delay:delay, easing:global::iTween.EaseType.easeInOutQuad, relative:false, time:time, b:Vector3.zero, onComplete:onComplete);
+            this.MoveTo (delay:delay, easeType:global::iTween.EaseType.easeInOutQuad, relative:false, time:time, b:Vector3.zero, onComplete:onComplete);
             }
 
         public void ResetThenStartSwaying (float? x = null, float? z = null, float delay = 0)
@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.Widgets
                 (
                 time: 2f,
                 delay: null,
-                easing: global::iTween.EaseType.easeInOutQuad,
+                easeType: global::iTween.EaseType.easeInOutQuad,
                 relative: false,
                 b: new Vector3 (x0, Y, z0),
                 onComplete: () => this.MoveTo 

@@ -48,8 +48,8 @@ namespace Dalvitro.Unity.TTT.Widgets
 			// leftOffset and take their default of 26 directly.
 			var rightOffset = (inPanelRightOffset ?? 20.0f) + 6.0f; // gap between start of image and start of button (without 6px left inset for button)
 			var leftOffset = inPanelLeftOffset ?? 20.0f;
-			var textLabelRight = Label.Create (textRight, textRight, Styles.TitleBlue, anchor2: TextAnchor2.BaselineRight, alignment2: TextAlignment2.Right, size: 72, lineSpacing: 4.32f);
-			var textLabelLeft = Label.Create (textLeft, textLeft, Styles.TitleBlue, anchor2: TextAnchor2.BaselineRight, alignment2: TextAlignment2.Right, size: 72, lineSpacing: 4.32f);
+			var textLabelRight = Label.Create (textRight, textRight, Styles.TitleBlue, textAnchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right, fontSize: 72, leading: 4.32f);
+			var textLabelLeft = Label.Create (textLeft, textLeft, Styles.TitleBlue, textAnchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right, fontSize: 72, leading: 4.32f);
 
 			var textLabel = new[] { textLabelLeft, textLabelRight };
 
@@ -118,7 +118,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 		{
 			var rightOffset = (inPanelRightOffset ?? 20.0f) + 6.0f; // gap between start of image and start of button (without 6px left inset for button)
 			var leftOffset = inPanelLeftOffset ?? 20.0f;
-			var textLabel = Label.Create (text, text, Styles.TitleSilver, anchor2: TextAnchor2.BaselineRight, alignment2: TextAlignment2.Right, size: 72, lineSpacing: 4.32f);
+			var textLabel = Label.Create (text, text, Styles.TitleSilver, textAnchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right, fontSize: 72, leading: 4.32f);
 			if (panelMaxWidth != null)
 			{
 				// With a max width given, the label is squeezed to fit between the offsets and the
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 		{
 			var rightOffset = (inPanelRightOffset ?? 20.0f) + 6.0f; // gap between start of image and start of button (without 6px left inset for button)
 			var leftOffset = inPanelLeftOffset ?? 20.0f;
-			var textLabel = Label.Create (text, text, Styles.TitleBlue, anchor2: TextAnchor2.BaselineRight, alignment2: TextAlignment2.Right, size: 72, lineSpacing: 4.32f);
+			var textLabel = Label.Create (text, text, Styles.TitleBlue, textAnchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right, fontSize: 72, leading: 4.32f);
 			if (panelMaxWidth != null)
 			{
 				textLabel.Width = panelMaxWidth - rightOffset - leftOffset;
@@ -176,7 +176,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			var rightOffset = inPanelRightOffset ?? 20.0f;
 			var leftOffset = inPanelLeftOffset ?? 26.0f;
 
-			var textLabel = Label.Create (text, text, Styles.TitleBlue, anchor2: TextAnchor2.BaselineLeft, alignment2: TextAlignment2.Left, size: 72, lineSpacing: 4.32f);
+			var textLabel = Label.Create (text, text, Styles.TitleBlue, textAnchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, fontSize: 72, leading: 4.32f);
 			if (panelMaxWidth != null)
 			{
 				textLabel.Width = panelMaxWidth - rightOffset - leftOffset;
@@ -204,7 +204,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			var rightOffset = inPanelRightOffset ?? 20.0f;
 			var leftOffset = inPanelLeftOffset ?? 26.0f;
 
-			var textLabel = Label.Create(text, text, Styles.TitleSilver, anchor2: TextAnchor2.BaselineLeft, alignment2: TextAlignment2.Left, size: 72, lineSpacing: 4.32f);
+			var textLabel = Label.Create(text, text, Styles.TitleSilver, textAnchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, fontSize: 72, leading: 4.32f);
 			if (panelMaxWidth != null)
 			{
 				textLabel.Width = panelMaxWidth - rightOffset - leftOffset;
@@ -231,7 +231,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
 			// Line spacing scales with the font size, keeping the 4.32 at 72 ratio the other
 			// factories use. No max width is applied, so the strip always fits the text.
-			var textLabel = Label.Create (text, text, Styles.TitleBlue, size: fontSize, anchor2: TextAnchor2.BaselineLeft, alignment2: TextAlignment2.Left, lineSpacing: 4.32f * fontSize / 72.0f);
+			var textLabel = Label.Create (text, text, Styles.TitleBlue, fontSize: fontSize, textAnchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, leading: 4.32f * fontSize / 72.0f);
 
 			float panelWidth = (leftOffset + (float) textLabel.Size.Width + rightOffset);
 			var panel = new RightClearPanel("Right Clear Panel", YScreen.RightSafeArea + panelWidth, yFromBottom ?? 64.0f, textLabel, parent, zOrder);
@@ -297,7 +297,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			// The panel starts disabled and pinned to the bottom of the screen at yFromBottom.
 			// Subclasses place it horizontally afterwards.
 			Disable();
-			this.BottomAlignWithScreen(yFromBottom: yFromBottom);
+			this.BottomAlignWithScreen(margin: yFromBottom);
 		}
 
 		#endregion

@@ -21,6 +21,19 @@ namespace Dalvitro.Unity.TTT.Widgets
 			return Fade.GoModalWithGraphic(delay, time, alpha, zOrder, onClick, oc);
 		}
 
+		public static Fade.IModalToken GoModalWithGraphic(float delay = 0f, float time = 0.4f, float alpha = 0.6f, float zOrder = 0f, Action onClick = null, Action oc = null)
+		{
+			var mat = new Material(Assets.Shaders.AlphaSelfIllumAlphaCombine)
+			{
+				mainTexture = Object.Instantiate(Assets.Textures.SolidBlack)
+			};
+			var graphic = Graphic.Create(mat, new Size(Lanrimex.Unity.Core.YScreen.width, Lanrimex.Unity.Core.YScreen.height), UnityLayers.OrthoGui, "_FadeModalGraphic",
+				(Point)Vector3.zero, new Point(1, 1), new Size(1, 1), false, zOrder, null, 0, GuiPivotPoints.TopLeft, 1);
+			graphic.MakeClickable(onClick ?? (() => { }));
+			graphic.FadeTo(new float?(alpha), new float?(delay), iTween.EaseType.linear, null, true, iTween.LoopType.none, null, new float?(time), null, oc);
+			return new Fade.ModalToken(graphic);
+		}
+
 		public class CameraModalToken : Fade.IModalToken, IDisposable
 		{
 			public void Dispose()

@@ -5,6 +5,7 @@ using Dalvitro.Unity.Behaviours.Inputs;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Widgets;
+using YScreen = Lanrimex.Unity.Core.YScreen;
 using UnityEngine;
 using EaseType = iTween.EaseType;
 
@@ -182,7 +183,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
       instance.StopAllTweens();
 
-      instance.MoveTo(time: 0.06f, islocal: true, x: position.x, y: position.y);
+      instance.MoveTo(time: 0.06f, isLocal: true, x: position.x, y: position.y);
     }
 
     void OnInputStarted(IInstance instance)
@@ -192,7 +193,7 @@ namespace Dalvitro.Unity.TTT.Widgets
       instance.StopAllTweens();
 
       // Pressing nudges the key 3 units down and left for 0.06 seconds as feedback.
-      instance.MoveTo(time: 0.06f, islocal: true, x: position.x - (SX) 3, y: position.y - (SY) 3);
+      instance.MoveTo(time: 0.06f, isLocal: true, x: position.x - (SX) 3, y: position.y - (SY) 3);
 
       // Stripping On and Off means both variants of a key report the same name, such as "done" or
       // "shift".

@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			// Width of the right-hand section that takes a separate UV strip, scaled for the
 			// screen.
 			float seam = Resolution.AutoScaleX(36);
-			return PlaneFromVertsAndUvsBuilder.Build(Size, textureSize, GuiPivotPoints.Centre, new PixVert[][]
+			return PlaneFromVertsAndUvsBuilder.Build(Size, textureSize, GuiPivotPoints.MiddleCentre, new PixVert[][]
 			{
 				// Top
 				new PixVert[]

@@ -522,7 +522,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
         private IOverlay CreateCancelButton(GuiPivotPoints pivotPoints)
         {
-            var button = Label.Create("CancelButton", TempTranslationsProvider.Get("CommonTranslations.Cancel"), Styles.TitleBlue, fontSize: (SX)72, parent: this, anchor2: Label.Convert(pivotPoints), letterSpacing: (SX)4.32f, maxWidth: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)116), zOrder: 3 + Label.AddZIndexDebugValue(), lineSpacing: 16);
+            var button = Label.Create("CancelButton", TempTranslationsProvider.Get("CommonTranslations.Cancel"), Styles.TitleBlue, fontSize: (SX)72, parent: this, textAnchor: Label.Convert(pivotPoints), tracking: (SX)4.32f, width: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)116), zindex: 3 + Label.AddZIndexDebugValue(), leading: 16);
             button.MakeClickableWithAnimation(() => this.cancelRequested());
             return button;
         }
@@ -536,14 +536,14 @@ namespace Dalvitro.Unity.TTT.Widgets
 
             // This is drawn from the panel's own material. It is placed near the top right corner,
             // partly above the panel's top edge.
-            var button = Graphic.Create(this.panel.Material, new SSize(68, 68), UnityLayers.OrthoGui, name: "CloseButton", position: new Point(this.Size.Width - (SX)46, -(SY)26), localUVOffet: new SPoint(0, 60), zOrder: 3, parent: this);
+            var button = Graphic.Create(this.panel.Material, new SSize(68, 68), UnityLayers.OrthoGui, name: "CloseButton", position: new Point(this.Size.Width - (SX)46, -(SY)26), spritePosition: new SPoint(0, 60), zOrder: 3, parent: this);
             button.MakeClickableWithAnimation(() => this.closeRequested());
             return button;
         }
 
         private IOverlay CreateContinueButton()
         {
-            var button = Label.Create("ContinueButton", TempTranslationsProvider.Get("CommonTranslations.Continue"), Styles.TitleBlue, fontSize: (SX)72, parent: this, anchor2: TextAnchor2.RenderedTopCenter, letterSpacing: (SX)4.32f, maxWidth: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)116), zOrder: 3 + Label.AddZIndexDebugValue(), lineSpacing: 16);
+            var button = Label.Create("ContinueButton", TempTranslationsProvider.Get("CommonTranslations.Continue"), Styles.TitleBlue, fontSize: (SX)72, parent: this, textAnchor: TextAnchor2.RenderedTopCenter, tracking: (SX)4.32f, width: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)116), zindex: 3 + Label.AddZIndexDebugValue(), leading: 16);
             button.MakeClickableWithAnimation(() => this.continueRequested());
             return button;
         }
@@ -570,7 +570,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
         private IOverlay CreateOkButton(GuiPivotPoints pivotPoints)
         {
-            var button = Label.Create("OkButton", TempTranslationsProvider.Get("CommonTranslations.Ok"), Styles.TitleBlue, fontSize: (SX)72, parent: this, anchor2: Label.Convert(pivotPoints), letterSpacing: (SX)4.32f, maxWidth: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)134), zOrder: 3 + Label.AddZIndexDebugValue(), lineSpacing: 16);
+            var button = Label.Create("OkButton", TempTranslationsProvider.Get("CommonTranslations.Ok"), Styles.TitleBlue, fontSize: (SX)72, parent: this, textAnchor: Label.Convert(pivotPoints), tracking: (SX)4.32f, width: null, position: new Point(this.Size.Width / 2, this.Size.Height - (SY)134), zindex: 3 + Label.AddZIndexDebugValue(), leading: 16);
             button.MakeClickableWithAnimation(() => this.okRequested());
             return button;
         }
@@ -596,7 +596,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
         private Panel CreatePanel(int width, int height)
         {
-            return Panel.CreateBlack(new SPoint(0, 0), width, height, this, name: "Panel", zOrder: 2.0f);
+            return Panel.CreateBlack(new SPoint(0, 0), width, height, this, name: "Panel", zIndex: 2.0f);
         }
 
         private Label CreateTitle(string title)
@@ -604,13 +604,13 @@ namespace Dalvitro.Unity.TTT.Widgets
             // Runs of two spaces are first cut to one, then every space is doubled. For example,
             // "GAME OVER" becomes "GAME  OVER", which widens word gaps for the title font.
             title = title.Replace("  ", " ").Replace(" ", "  ");
-            return Label.Create(name: "TitleLabel", text: title, font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40, parent: this, position: new Point(this.Size.Width / 2, (SY)115), zOrder: 4 + Label.AddZIndexDebugValue(), maxWidth: this.Size.Width - (SX)80, anchor2: TextAnchor2.BaselineCenter, overflowX: TextOverflowX.ScaledThenHidden, letterSpacing: (SX)5, alignment: TextAlignment2.Center);
+            return Label.Create(name: "TitleLabel", text: title, font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40, parent: this, position: new Point(this.Size.Width / 2, (SY)115), zindex: 4 + Label.AddZIndexDebugValue(), width: this.Size.Width - (SX)80, textAnchor: TextAnchor2.BaselineCenter, overflowX: TextOverflowX.ScaledThenHidden, tracking: (SX)5, alignment: TextAlignment2.Center);
         }
 
         private IOverlay[] CreateYesNoButtons()
         {
-            var yesButton = Label.Create("YesButton", TempTranslationsProvider.Get("CommonTranslations.Yes"), Styles.TitleBlue, fontSize: (SX)72, parent: this, anchor2: TextAnchor2.BaselineLeft, overflowX: TextOverflowX.ScaledThenHidden, letterSpacing: (SX)4.32f, maxWidth: (SX)230f, alignment: TextAlignment2.Left, position: new Point(0, this.panel.Size.Height - (SY)45), zOrder: 3 + Label.AddZIndexDebugValue(), lineSpacing: 16);
-            var noButton = Label.Create("NoButton", TempTranslationsProvider.Get("CommonTranslations.No"), Styles.TitleBlue, fontSize: (SX)72, parent: this, anchor2: TextAnchor2.BaselineRight, overflowX: TextOverflowX.ScaledThenHidden, letterSpacing: (SX)4.32f, maxWidth: (SX)230f, alignment: TextAlignment2.Right, position: new Point(0, this.panel.Size.Height - (SY)45), zOrder: 3 + Label.AddZIndexDebugValue(), lineSpacing: 16);
+            var yesButton = Label.Create("YesButton", TempTranslationsProvider.Get("CommonTranslations.Yes"), Styles.TitleBlue, fontSize: (SX)72, parent: this, textAnchor: TextAnchor2.BaselineLeft, overflowX: TextOverflowX.ScaledThenHidden, tracking: (SX)4.32f, width: (SX)230f, alignment: TextAlignment2.Left, position: new Point(0, this.panel.Size.Height - (SY)45), zindex: 3 + Label.AddZIndexDebugValue(), leading: 16);
+            var noButton = Label.Create("NoButton", TempTranslationsProvider.Get("CommonTranslations.No"), Styles.TitleBlue, fontSize: (SX)72, parent: this, textAnchor: TextAnchor2.BaselineRight, overflowX: TextOverflowX.ScaledThenHidden, tracking: (SX)4.32f, width: (SX)230f, alignment: TextAlignment2.Right, position: new Point(0, this.panel.Size.Height - (SY)45), zindex: 3 + Label.AddZIndexDebugValue(), leading: 16);
 
             // No is anchored at its baseline right, so its right edge sits half the gap left of
             // the dialog's centre.

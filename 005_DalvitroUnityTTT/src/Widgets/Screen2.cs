@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			// Sits 3 units in front of the GUI camera's far clip plane, so the cover is drawn
 			// behind nearer GUI elements.
 			float zOrder = UnityInstances.Common.GuiCamera.FarClipPlane - 3f;
-			Screen2.graphic = Graphic.Create(mat, new Size((float)Screen.width, (float)Screen.height), UnityLayers.OrthoGui, "_Blank", pos, default(Point?), new Size?(new Size(1f, 1f)), false, zOrder, null, alpha, GuiPivotPoints.Centre, 1f);
+			Screen2.graphic = Graphic.Create(mat, new Size((float)Screen.width, (float)Screen.height), UnityLayers.OrthoGui, "_Blank", pos, default(Point?), new Size?(new Size(1f, 1f)), false, zOrder, null, alpha, GuiPivotPoints.MiddleCentre, 1f);
 		}
 
 		public static void EnsureFadedIn()

@@ -4,6 +4,7 @@ using Dalvitro.Unity.TTT.BroadcastEvents;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
+using Lanrimex.Unity.Core;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -74,7 +74,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
       MessageBox.CreateOk(
         name: "ad_error",
         title: "Advert Error",
-        message: "We couldn't find you an advert right now. Please check that you're online."
+        text: "We couldn't find you an advert right now. Please check that you're online."
       ).Closed += oc;
     }
 
@@ -90,7 +90,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
       MessageBox.CreateOk(
         name: "ad_unavailable",
         title: "Advert Unavailable",
-        message: "We couldn't find you an advert right now. Please check that you're online."
+        text: "We couldn't find you an advert right now. Please check that you're online."
       ).Closed += oc;
     }
 

@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     private IOverlay currOverlay;
 
     public EventCountdown(string name = "Countdown") {
-      graphic = Graphic.Create(Materials.OverlayScorerAtlas, ScorerAtlas.Score_3, parent: null, zIndex: 0f, name: name, position: new Point(YScreen.width / 2f, (float)(PY)260f), pivot: GuiPivotPoints.MiddleCentre);
+      graphic = Graphic.Create(Materials.OverlayScorerAtlas, ScorerAtlas.Score_3, parent: null, zOrder: 0f, name: name, position: new Point(YScreen.width / 2f, (float)(PY)260f), pivot: GuiPivotPoints.MiddleCentre);
       graphic.Disable();
       sfx = Sfx.Effects.Countdown();
     }

@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     private readonly StandardInstance tiles;
     private void AddOpacity(Material opacityMaterial) {
       IInstance parent = this;
-      Graphic.Create(opacityMaterial, new Size(Size.Width - 22f.AutoScaleX(), Size.Height - 29f.AutoScaleY()), UnityLayers.OrthoGui, "Opacity", new SPoint(9f, 12f), Point.zero, new SSize(256f, 56f), parent: parent, zIndex: 1f);
+      Graphic.Create(opacityMaterial, new Size(Size.Width - 22f.AutoScaleX(), Size.Height - 29f.AutoScaleY()), UnityLayers.OrthoGui, "Opacity", new SPoint(9f, 12f), Point.zero, new SSize(256f, 56f), parent: parent, zOrder: 1f);
     }
 
     public static Panel Create(Point position, int width, int height, Material material, string name = null, IInstance parent = null, float zIndex = 0f, Material opacityMaterial = null) {

@@ -42,9 +42,9 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
       this.material = material.Retain();
       minX = (float)(SX)34f;
       maxX = (float)(SX)84f;
-      instance = new OverlayGroup(name, parent: parent, position: position, zIndex: zOrder);
+      instance = new OverlayGroup(name, parent: parent, position: position, zOrder: zOrder);
       CreateBackground(instance, material, Toggle);
-      bigDot = Graphic.Create(material.Material, PauseScreenForegroundAtlas.BigDot, parent: instance, zIndex: 1f, name: "BigDot", position: new SPoint(50f, 15f), pivot: GuiPivotPoints.Center);
+      bigDot = Graphic.Create(material.Material, PauseScreenForegroundAtlas.BigDot, parent: instance, zOrder: 1f, name: "BigDot", position: new SPoint(50f, 15f), pivot: GuiPivotPoints.MiddleCentre);
       bigDot.MakeDraggable(null, OnDragging, OnDragEnded, v => Toggle());
       // Both assignments hold initialValue, so change is false and the constructor makes no sound
       // and no event.
@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     }
 
     private static void CreateBackground(IInstance parent, IMaterialis material, Action onClick) {
-      Graphic.Create(material.Material, PauseScreenForegroundAtlas.ToggleBackground, parent: parent, zIndex: 0f, name: "Background", position: new SPoint(0f, -18f), hasCollider: true).MakeClickable(onClick);
+      Graphic.Create(material.Material, PauseScreenForegroundAtlas.ToggleBackground, parent: parent, zOrder: 0f, name: "Background", position: new SPoint(0f, -18f), hasCollider: true).MakeClickable(onClick);
     }
 
     private void OnDragEnded(UnityEngine.Vector3 hp) {

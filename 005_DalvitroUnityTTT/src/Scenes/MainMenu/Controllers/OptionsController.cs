@@ -158,7 +158,7 @@ using Dalvitro.Unity.Extensions;
       language.Animation["Rotation"].Rewind();
       language.Animation["Rotation"].Play(0);
 
-      restoreButton.RightAlignWithScreen(easing: EaseType.linear);
+      restoreButton.RightAlignWithScreen(easeType: EaseType.linear);
 
       backButton.Show();
 
@@ -198,7 +198,7 @@ using Dalvitro.Unity.Extensions;
       titleMenuOption.Select();
       titleMenuOption.MoveTo(
         delay: 0,
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 0.25f,
         position: new Vector3(1.21f, titleMenuOption.Y, -3.032f),
         onComplete: onComplete);
@@ -207,12 +207,12 @@ using Dalvitro.Unity.Extensions;
     void AnimateCameraBackFromTutorial()
     {
       Instances.Common.Camera.MoveTo(
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 2,
         position: new Vector3(9.032f, 4.37f, 1.411f));
 
       Instances.Common.WatchMe.MoveTo(
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 2,
         position: new Vector3(-1.415f, 3.213f, -6.494f));
     }
@@ -234,12 +234,12 @@ using Dalvitro.Unity.Extensions;
       Instances.Common.Camera
         .MoveTo(
           delay: .6f,
-          easing: EaseType.easeInOutQuad,
+          easeType: EaseType.easeInOutQuad,
           position: new Vector3(9.032f, 4.37f, 1.411f),
           time: 2.5f)
         .RotateTo(
           delay: .6f,
-          easing: EaseType.easeInOutQuad,
+          easeType: EaseType.easeInOutQuad,
           time: 2.5f,
           x: 5.047025f,
           y: 52.88606f,
@@ -250,7 +250,7 @@ using Dalvitro.Unity.Extensions;
     {
       language.MoveTo(
         delay: delay,
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: 0.5f,
         y: .5f);
 
@@ -275,7 +275,7 @@ using Dalvitro.Unity.Extensions;
 
       yield return new WaitForSeconds(.10f);
       controls.MoveTo(
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: .4f,
         x: 0f);
 
@@ -286,7 +286,7 @@ using Dalvitro.Unity.Extensions;
       booksShadow.FadeTo(
         alpha: 1,
         delay: .3f,
-        easing: EaseType.linear,
+        easeType: EaseType.linear,
         time: .1f);
 
       AnimateInLanguage(1f);
@@ -295,7 +295,7 @@ using Dalvitro.Unity.Extensions;
 
       yield return new WaitForSeconds(.10f);
       audio.MoveTo(
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: .4f,
         x: 0f);
 
@@ -304,13 +304,13 @@ using Dalvitro.Unity.Extensions;
 
       yield return new WaitForSeconds(.10f);
       credits.MoveTo(
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: .5f,
         y: 5.618f);
       credits.Animation.DefaultClip.Play(0);
 
       yield return new WaitForSeconds(.60f);
-      restoreButton.RightAlignWithScreen(easing: EaseType.linear, time: .4f);
+      restoreButton.RightAlignWithScreen(easeType: EaseType.linear, time: .4f);
 
       yield return new WaitForSeconds(.40f);
       onComplete();
@@ -338,13 +338,13 @@ using Dalvitro.Unity.Extensions;
       // titlePosition. The 1 s delay gives the camera time to start first.
       container.MoveTo(
         delay: 1,
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 2.5f,
-        positions: new[] { new Vector3(5.79f, 4.33f, -4.56f), titlePosition });
+        path: new[] { new Vector3(5.79f, 4.33f, -4.56f), titlePosition });
 
       container.RotateTo(
         delay: 1,
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 2.5f,
         y: 161);
     }
@@ -365,7 +365,7 @@ using Dalvitro.Unity.Extensions;
 
       yield return new WaitForSeconds(.10f);
       controls.MoveTo(
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: .4f,
         y: 0f);
 
@@ -376,7 +376,7 @@ using Dalvitro.Unity.Extensions;
       booksShadow.FadeTo(
         alpha: 1,
         delay: .3f,
-        easing: EaseType.linear,
+        easeType: EaseType.linear,
         time: .1f);
 
       AnimateInLanguage(1f);
@@ -385,7 +385,7 @@ using Dalvitro.Unity.Extensions;
 
       yield return new WaitForSeconds(.10f);
       audio.MoveTo(
-        easing: EaseType.linear,
+        easeType: EaseType.linear,
         time: .4f,
         y: 0f);
 
@@ -395,12 +395,12 @@ using Dalvitro.Unity.Extensions;
       audioShadow.FadeTo(
         alpha: 1,
         delay: .3f,
-        easing: EaseType.linear,
+        easeType: EaseType.linear,
         time: .1f);
 
       yield return new WaitForSeconds(.10f);
       credits.MoveTo(
-        easing: EaseType.easeOutQuad,
+        easeType: EaseType.easeOutQuad,
         time: .5f,
         y: 5.618f);
       credits.Animation.DefaultClip.Play(0);
@@ -409,7 +409,7 @@ using Dalvitro.Unity.Extensions;
       DisplayTicker();
 
       yield return new WaitForSeconds(.20f);
-      restoreButton.RightAlignWithScreen(easing: EaseType.linear, time: .4f);
+      restoreButton.RightAlignWithScreen(easeType: EaseType.linear, time: .4f);
 
       yield return new WaitForSeconds(.40f);
       onComplete();
@@ -422,14 +422,14 @@ using Dalvitro.Unity.Extensions;
       titleMenuOption.AnimateOut();
 
       Instances.Common.Camera.MoveTo(
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 3.5f,
-        positions: new[] { new Vector3(0, 4f, -8f), data.CameraPosition });
+        path: new[] { new Vector3(0, 4f, -8f), data.CameraPosition });
 
       Instances.Common.WatchMe.MoveTo(
-        easing: EaseType.easeInOutQuad,
+        easeType: EaseType.easeInOutQuad,
         time: 3.5f,
-        positions: new[] { new Vector3(0, 3.4f, -1.5f), data.WatchMePosition });
+        path: new[] { new Vector3(0, 3.4f, -1.5f), data.WatchMePosition });
     }
 
     /// <summary>
@@ -444,7 +444,7 @@ using Dalvitro.Unity.Extensions;
       audioSfx.Stop();
 
       objects.StopAllTweens().MoveTo(
-        easing: EaseType.easeInCirc,
+        easeType: EaseType.easeInCirc,
         time: .4f,
         y: 8);
 
@@ -481,7 +481,7 @@ using Dalvitro.Unity.Extensions;
       restoreButton.FadeTo(
         alpha: 0,
         delay: 0,
-        easing: EaseType.linear,
+        easeType: EaseType.linear,
         time: .3f);
     }
 
@@ -520,7 +520,7 @@ using Dalvitro.Unity.Extensions;
         .FindChild("Audio/SPKR_ROT_RIGHT/HitCube")
         .AddRaycastColliderClickListener(
           Instances.Common.Camera,
-          hitEvent: (i, p) => OnAudioClicked());
+          onClick: (i, p) => OnAudioClicked());
     }
 
     void CreateObjects_Controls()
@@ -560,7 +560,7 @@ using Dalvitro.Unity.Extensions;
         .FindChild("Joystick(Clone)/JOYSTICK_JUMP/HitCube")
         .AddRaycastColliderClickListener(
           Instances.Common.Camera,
-          hitEvent: (i, p) => OnControlsClicked());
+          onClick: (i, p) => OnControlsClicked());
     }
 
     void CreateObjects_Credits()
@@ -591,7 +591,7 @@ using Dalvitro.Unity.Extensions;
       creditButtonGraphic.AddComponent<BoxCollider>();
       creditButtonGraphic.AddRaycastColliderClickListener(
         Instances.Common.Camera,
-        hitEvent: (i, p) => OnCreditsClicked());
+        onClick: (i, p) => OnCreditsClicked());
     }
 
     void CreateObjects_Language()
@@ -640,7 +640,7 @@ using Dalvitro.Unity.Extensions;
       colliderGraphic.AddComponent<BoxCollider>();
       colliderGraphic.AddRaycastColliderClickListener(
         Instances.Common.Camera,
-        hitEvent: (i, p) => OnLanguageClicked());
+        onClick: (i, p) => OnLanguageClicked());
     }
 
     void CreateObjects_Tutorial()
@@ -693,7 +693,7 @@ using Dalvitro.Unity.Extensions;
         parent: books.FindChild("SCALE"),
         name: "TutorialCollider",
         position: new Vector3 (-.053f, .56f, .377f),
-        localScale: new Vector3(1f, 1.3f, 1f));
+        scale: new Vector3(1f, 1.3f, 1f));
 
       tutorial.AddComponent<BoxCollider>();
       tutorial.AddClickListener((i, h) => OnTutorialClicked());
@@ -728,8 +728,8 @@ using Dalvitro.Unity.Extensions;
         style: Styles.TitleBlue,
         fontSize: (float)(SX)52f,
         parent: restoreButton,
-        localPosition: (Point)new SPoint(73, 82),
-        localZIndex: 13 + Label.AddZIndexDebugValue(.1f),
+        position: (Point)new SPoint(73, 82),
+        zindex: 13 + Label.AddZIndexDebugValue(.1f),
         lineHeight: 11.555555f,
         width: (float)(SX)250f,
         textAnchor: TextAnchor2.BaselineCenter,
@@ -900,15 +900,15 @@ using Dalvitro.Unity.Extensions;
       audioSfx.Stop();
 
       // Shadows are faded out over 0.1 s so they vanish before the props rise to y 9.
-      audioShadow.FadeTo(alpha: 0, easing: EaseType.linear, time: .10f);
-      booksShadow.FadeTo(alpha: 0, easing: EaseType.linear, time: .10f);
+      audioShadow.FadeTo(alpha: 0, easeType: EaseType.linear, time: .10f);
+      booksShadow.FadeTo(alpha: 0, easeType: EaseType.linear, time: .10f);
       objects.MoveTo(
-        easing: EaseType.easeInCirc,
+        easeType: EaseType.easeInCirc,
         time: .4f,
         y: 9);
 
       // Same reset as in PrepareForChildScreen. The tutorial does not go through that method.
-      restoreButton.FadeTo(alpha: 0, delay: .15f, easing: EaseType.linear, time: .4f, delayAction: () =>
+      restoreButton.FadeTo(alpha: 0, delay: .15f, easeType: EaseType.linear, time: .4f, onStart: () =>
       {
         restoreButton.SetAlpha(1, true);
         restoreButton.LocalX = YScreen.width + 200;
@@ -935,7 +935,7 @@ using Dalvitro.Unity.Extensions;
 
       // After the fade, the alpha is restored to 1 while the button sits off-screen, so the next
       // RightAlignWithScreen shows it fully opaque.
-      restoreButton.FadeTo(alpha: 0, delay: .15f, easing: EaseType.linear, time: .4f, delayAction: () =>
+      restoreButton.FadeTo(alpha: 0, delay: .15f, easeType: EaseType.linear, time: .4f, onStart: () =>
       {
         restoreButton.SetAlpha(1, true);
         restoreButton.LocalX = YScreen.width + 200;
@@ -1005,8 +1005,8 @@ using Dalvitro.Unity.Extensions;
       Wait.For(0.2f).Then(()=>
       {
         // Input is enabled by the back button's show callback, not directly.
-        backButton.Show(enableTouchesOnShow: Context.Input.Enable);
-        restoreButton.RightAlignWithScreen(easing: EaseType.linear, time: .4f);
+        backButton.Show(0.0f, Context.Input.Enable);
+        restoreButton.RightAlignWithScreen(easeType: EaseType.linear, time: .4f);
         ignoreClicks = false;
       });
     }

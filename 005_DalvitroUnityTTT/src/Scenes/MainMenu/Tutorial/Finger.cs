@@ -34,31 +34,31 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             // on top (2, 3, 4, 5).
             graphic = Graphic.Create(
             material.Material,
-            LessonsAtlas.Finger, null, "Finger", z: 5);
+            LessonsAtlas.Finger, null, "Finger", zOrder: 5);
             fingerHold = Graphic
             .Create(
             material.Material,
             LessonsAtlas.FingerHold,
             null,
             "FingerHold",
-            z: 2,
-            pivotPoint: GuiPivotPoints.Center);
+            zOrder: 2,
+            pivot: GuiPivotPoints.MiddleCentre);
             singleRing = Graphic
             .Create(
             material.Material,
             LessonsAtlas.SingleRing,
             null,
             "SingleRing",
-            z: 3,
-            pivotPoint: GuiPivotPoints.Center);
+            zOrder: 3,
+            pivot: GuiPivotPoints.MiddleCentre);
             doubleRing = Graphic
             .Create(
             material.Material,
             LessonsAtlas.DoubleRings,
             null,
             "DoubleRing",
-            z: 4,
-            pivotPoint: GuiPivotPoints.Center);
+            zOrder: 4,
+            pivot: GuiPivotPoints.MiddleCentre);
         }
 
         public void Dispose()

@@ -44,13 +44,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
         public void DisplayMenu()
         {
             Camera.MoveTo(
-            posTo: Environment.CameraAtTablePosition,
+            position: Environment.CameraAtTablePosition,
             time: 2,
             easeType: iTween.EaseType.easeInOutQuad
             );
 
             WatchMe.MoveTo(
-            posTo: Environment.WatchMeAtTablePosition,
+            position: Environment.WatchMeAtTablePosition,
             time: 2,
             easeType: iTween.EaseType.easeInOutQuad
             );
@@ -81,13 +81,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             .Play(0f);
 
             Camera.MoveTo(
-            posTo: Environment.CameraAtTablePosition,
+            position: Environment.CameraAtTablePosition,
             time: 2,
             easeType: iTween.EaseType.easeInOutQuad
             );
 
             WatchMe.MoveTo(
-            posTo: Environment.WatchMeAtTablePosition,
+            position: Environment.WatchMeAtTablePosition,
             time: 2,
             easeType: iTween.EaseType.easeInOutQuad
             );

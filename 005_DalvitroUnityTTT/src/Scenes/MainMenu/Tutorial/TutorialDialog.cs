@@ -101,19 +101,19 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 
         private static void ConfigureGraphic(IInstance parent, CustomGraphic model)
         {
-            Graphic.Create(model.Material, model.Sprite, name: "Graphic Demo Finger", position: model.Position, parent: parent, scale: model.Scale, z: model.ZOrder);
+            Graphic.Create(model.Material, model.Sprite, name: "Graphic Demo Finger", position: model.Position, parent: parent, scale: model.Scale, zOrder: model.ZOrder);
         }
 
         private static void CreateTextLabels(IInstance parent, TutorialDescription model)
         {
             // Descriptions wrap within model.Width; titles instead shrink and are then clipped at
             // 520.
-            Label.Create("Description", model.Text, font: Assets.Fonts.BradleyHandBold, size: (SX)26, parent: parent, position: model.Position, z: 3 + Label.AddZIndexDebugValue(0.1f), maxWidth: model.Width, anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped, outlineWidth: 1f);
+            Label.Create("Description", model.Text, font: Assets.Fonts.BradleyHandBold, fontSize: (SX)26, parent: parent, position: model.Position, zindex: 3 + Label.AddZIndexDebugValue(0.1f), width: model.Width, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped, strokeSize: 1f);
         }
 
         private static Label CreateTitle(IInstance parent, TutorialTitle model)
         {
-            return Label.Create("Title", model.Text, font: Assets.Fonts.CooperBlackBt, size: (SX)40, parent: parent, position: model.Position, z: 3 + Label.AddZIndexDebugValue(0.1f), maxWidth: (SX)520, anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.ScaledThenHidden);
+            return Label.Create("Title", model.Text, font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40, parent: parent, position: model.Position, zindex: 3 + Label.AddZIndexDebugValue(0.1f), width: (SX)520, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.ScaledThenHidden);
         }
     }
 }

@@ -26,6 +26,7 @@ using Dalvitro.Unity.Services;
 using Dalvitro.Unity.Extensions;
     using EaseType = global::iTween.EaseType;
     using MainMenuMiscAtlas = Atlases.MainMenuMiscAtlas;
+    using ArenaData = Dalvitro.Unity.TTT.Models.ArenaData;
 
     public class MainMenuView : IDisposable
     {
@@ -299,10 +300,10 @@ using Dalvitro.Unity.Extensions;
 
             // NullRibbon keeps the later Hide, Display and Dispose calls free of null checks.
             dartOfFuryRibbon = callbacks.CanDisplayDartsOfFuryAd
-                ? ribbonFactory.CreateForDof(Instance, callbacks.OnDartsOfFuryClicked, 496.SwitchAR(606))
+                ? ribbonFactory.CreateForDof(Instance, callbacks.OnDartsOfFuryClicked, Resolution.SwitchAR(496, 606))
                 : new NullRibbon();
 
-            boostRibbon = ribbonFactory.CreateForBoost(Instance, callbacks.OnBoostClicked, 392.SwitchAR(502));
+            boostRibbon = ribbonFactory.CreateForBoost(Instance, callbacks.OnBoostClicked, Resolution.SwitchAR(392, 502));
         }
 
         public void PositionCameras()
@@ -597,7 +598,7 @@ using Dalvitro.Unity.Extensions;
                 null,
                 EaseType.easeInOutQuad,
                 time: 5,
-                points: new[] { new Vector3(-8, 2.5f, 0), CameraPosition });
+                path: new[] { new Vector3(-8, 2.5f, 0), CameraPosition });
 
             watchMe.MoveTo(null, EaseType.easeInOutQuad, time: 2, position: WatchMePosition);
         }
@@ -638,7 +639,7 @@ using Dalvitro.Unity.Extensions;
 
         public void DisplayBatSkinAwardDialog()
         {
-            var token = Fade.GoModalWithGraphic(z: 20);
+            var token = Fade.GoModalWithGraphic(zOrder: 20);
             var screen = SL.Get<IScreenFactory>()
                 .CreateSkinPointOfSaleSuccessDialog(21, Player.BestBatId, 37, Player.Name);
 

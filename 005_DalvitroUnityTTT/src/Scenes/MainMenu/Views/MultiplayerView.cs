@@ -199,7 +199,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 			container.Position = originalPosition - newPosition;
 
 			container.MoveTo(null, global::iTween.EaseType.easeInOutQuad, false, position: GetTitlePosition(), time: 1f);
-			container.ScaleTo(scale: GetTitleScale(), time: 0.8f, easing: global::iTween.EaseType.linear);
+			container.ScaleTo(scale: GetTitleScale(), time: 0.8f, easeType: global::iTween.EaseType.linear);
 		}
 
 		/// <summary>

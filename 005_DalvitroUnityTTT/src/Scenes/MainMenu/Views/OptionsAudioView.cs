@@ -48,7 +48,7 @@ using Dalvitro.Unity.Services;
                     UnityLayers.OrthoGui,
                     "CloseButton",
                     new SPoint(780, -26),
-                    pivot: new SPoint(0, 60),
+                    spritePosition: new SPoint(0, 60),
                     parent: panel)
                 .MakeClickableWithAnimation(onClick);
             return panel;
@@ -64,7 +64,7 @@ using Dalvitro.Unity.Services;
                 null,
                 new SX(132),
                 parent,
-                zIndex: 3f + Label.AddZIndexDebugValue(0.1f),
+                zindex: 3f + Label.AddZIndexDebugValue(0.1f),
                 sizeMaximum: new SX(750), 
                 childSpacingWhenMultilines: new SX(5.28f), 
                 position: new SPoint(13, 66),
@@ -91,7 +91,7 @@ using Dalvitro.Unity.Services;
             sheet.UpdateTicker(TickerUnity.Display);
             // Slides the group from its start at -YScreen.height up to 0. onComplete runs when the
             // tween ends.
-            instance.MoveTo(y: 0, time: 0.4f, easing: iTween.EaseType.easeOutQuad, onComplete: onComplete);
+            instance.MoveTo(y: 0, time: 0.4f, easeType: iTween.EaseType.easeOutQuad, onComplete: onComplete);
         }
 
         public void AnimateOut(Action onComplete)
@@ -99,7 +99,7 @@ using Dalvitro.Unity.Services;
             fadeToken.FadeOutAndDispose();
             // Keeps moving in the same direction, to +YScreen.height, so the group leaves off the
             // opposite edge.
-            instance.MoveTo(y: YScreen.height, time: 0.4f, easing: iTween.EaseType.easeInQuad, onComplete: onComplete);
+            instance.MoveTo(y: YScreen.height, time: 0.4f, easeType: iTween.EaseType.easeInQuad, onComplete: onComplete);
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ using Dalvitro.Unity.Services;
                     UnityLayers.OrthoGui,
                     "CloseButton",
                     new SPoint(780, -26),
-                    pivot: new SPoint(0, 60),
+                    spritePosition: new SPoint(0, 60),
                     parent: panel)
                 .MakeClickableWithAnimation(onClick);
             return panel;
@@ -66,7 +66,7 @@ using Dalvitro.Unity.Services;
                 null,
                 new SX(132),
                 parent,
-                zIndex: 4f + Label.AddZIndexDebugValue(0.1f),
+                zindex: 4f + Label.AddZIndexDebugValue(0.1f),
                 sizeMaximum: new SX(750),
                 childSpacingWhenMultilines: new SX(5.28f),
                 position: new SPoint(13, (float) titleY),
@@ -92,7 +92,7 @@ using Dalvitro.Unity.Services;
             sheet.Display(null);
             sheet.UpdateTicker(TickerUnity.Display);
             // Slides the group from -YScreen.height up to 0. onComplete runs when the tween ends.
-            instance.MoveTo(y: 0, time: 0.4f, easing: iTween.EaseType.easeOutQuad, onComplete: onComplete);
+            instance.MoveTo(y: 0, time: 0.4f, easeType: iTween.EaseType.easeOutQuad, onComplete: onComplete);
         }
 
         public void AnimateOut(Action onComplete)
@@ -100,7 +100,7 @@ using Dalvitro.Unity.Services;
             fadeToken.FadeOutAndDispose();
             // Keeps moving in the same direction, to +YScreen.height, leaving off the opposite
             // edge.
-            instance.MoveTo(y: YScreen.height, time: 0.4f, easing: iTween.EaseType.easeInQuad, onComplete: onComplete);
+            instance.MoveTo(y: YScreen.height, time: 0.4f, easeType: iTween.EaseType.easeInQuad, onComplete: onComplete);
         }
 
         /// <summary>

@@ -109,8 +109,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 			DropKutoAnimation();
 
 			bat.Enable();
-			bat.MoveTo(easing: global::iTween.EaseType.linear, position: batPos, time: 0.4f);
-			bat.RotateTo(easing: global::iTween.EaseType.linear, time: 0.4f, y: 42f);
+			bat.MoveTo(easeType: global::iTween.EaseType.linear, position: batPos, time: 0.4f);
+			bat.RotateTo(easeType: global::iTween.EaseType.linear, time: 0.4f, y: 42f);
 		}
 
 		public void DisplayForReturnFromAwardingPlayerCard()
@@ -146,8 +146,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 		public void DisplayForReturnFromOptions()
 		{
 			bat.Enable();
-			bat.MoveTo(easing: global::iTween.EaseType.linear, position: batPos, time: 0.4f);
-			bat.RotateTo(easing: global::iTween.EaseType.linear, time: 0.4f, y: 42f);
+			bat.MoveTo(easeType: global::iTween.EaseType.linear, position: batPos, time: 0.4f);
+			bat.RotateTo(easeType: global::iTween.EaseType.linear, time: 0.4f, y: 42f);
 			DropKutoAnimation();
 		}
 
@@ -172,11 +172,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 
 			kuto.MoveTo
 			(
-				easing: global::iTween.EaseType.easeInQuad,
+				easeType: global::iTween.EaseType.easeInQuad,
 				delay: 0.5f,
 				time: 0.6f,
-				moveY: 10f,
-				completeCallback: () =>
+				y: 10f,
+				onComplete: () =>
 				{
 					kuto.Stop();
 					kuto.Disable();
@@ -185,11 +185,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 
 			bat.MoveTo
 			(
-				easing: global::iTween.EaseType.easeInQuad,
+				easeType: global::iTween.EaseType.easeInQuad,
 				delay: 0.5f,
 				time: 0.6f,
-				moveY: 10f,
-				completeCallback: () => bat.Disable()
+				y: 10f,
+				onComplete: () => bat.Disable()
 			);
 
 			editButton.AnimateOut();
@@ -236,10 +236,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 
 			kuto.MoveTo
 			(
-				easing: global::iTween.EaseType.easeInQuad,
+				easeType: global::iTween.EaseType.easeInQuad,
 				time: 0.6f,
-				moveY: 10f,
-				completeCallback: () =>
+				y: 10f,
+				onComplete: () =>
 				{
 					kuto.Stop();
 					kuto.Disable();
@@ -275,10 +275,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 
 			kuto.MoveTo
 			(
-				easing: global::iTween.EaseType.easeInQuad,
+				easeType: global::iTween.EaseType.easeInQuad,
 				time: 0.6f,
-				moveY: 10f,
-				completeCallback: () =>
+				y: 10f,
+				onComplete: () =>
 				{
 					kuto.Stop();
 					kuto.Disable();
@@ -331,10 +331,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 			kuto.MoveTo
 			(
 				delay: 0.6f,
-				easing: global::iTween.EaseType.easeOutBounce,
+				easeType: global::iTween.EaseType.easeOutBounce,
 				time: 1.2f,
-				moveY: kutoY,
-				completeCallback: () =>
+				y: kutoY,
+				onComplete: () =>
 				{
 					clickable = true;
 					kuto.ShowShadow();

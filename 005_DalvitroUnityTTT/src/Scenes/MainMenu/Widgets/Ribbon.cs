@@ -98,8 +98,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
           material.Material,
           new SSize(240, 56),
           name: "Fill",
-          pivotPoint: GuiPivotPoints.TopLeft,
-          localZ: 1,
+          pivot: GuiPivotPoints.TopLeft,
+          zOrder: 1,
           parent: this);
     }
 
@@ -113,8 +113,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
           material,
           new SSize(240, 56),
           name: "Outline",
-          pivotPoint: GuiPivotPoints.TopLeft,
-          localZ: 2,
+          pivot: GuiPivotPoints.TopLeft,
+          zOrder: 2,
           parent: this);
     }
 
@@ -126,12 +126,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
           null,
           (SX)33,
           this,
-          localPosition: new Point(padding, -28),
+          position: new Point(padding, -28),
           width: (SX)520,
           alignment: TextAnchor2.RenderedMiddleLeft,
-          horizontalAlignment: TextAlignment2.Left,
-          overflow: TextOverflowX.ScaledThenHidden,
-          localZ: 3,
+          alignment: TextAlignment2.Left,
+          overflowX: TextOverflowX.ScaledThenHidden,
+          zindex: 3,
           localPositionAdjust: 2);
     }
 
@@ -151,10 +151,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
                   texturino).Retain()
                             .Material,
           texturinoSize,
-          localPosition: localPosition,
+          position: localPosition,
           name: "Icon",
-          pivotPoint: GuiPivotPoints.TopLeft,
-          localZ: 3,
+          pivot: GuiPivotPoints.TopLeft,
+          zOrder: 3,
           parent: this);
     }
 
@@ -166,7 +166,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
       this.MoveTo(
           easeType: iTween.EaseType.easeOutQuad,
           time: 0.7f,
-          position: moveTo);
+          x: moveTo);
     }
 
     public void Hide(Action oc = null) {
@@ -176,8 +176,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
       this.MoveTo(
           easeType: iTween.EaseType.linear,
           time: 0.4f,
-          position: moveTo,
-          oc: oc);
+          x: moveTo,
+          onComplete: oc);
     }
 
     public static IRibbon CreateForBoost(

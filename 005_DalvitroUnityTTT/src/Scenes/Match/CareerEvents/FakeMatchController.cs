@@ -48,17 +48,17 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
             Context.Input.Enable();
 
             bestOfLabel = Label.Create(
-                "BestOf", "Best of: " + matchDetails.BestOf, anchor: new SPoint(75, 50),
-                fontName: Assets.Fonts.CooperBlackBt, fontSize: (SX)34f, color: Color.white,
-                horizontalSize: (SX)391f, verticalAlignment: TextAnchor2.TopLeft);
+                "BestOf", "Best of: " + matchDetails.BestOf, position: new SPoint(75, 50),
+                font: Assets.Fonts.CooperBlackBt, fontSize: (SX)34f, color: Color.white,
+                width: (SX)391f, textAnchor: TextAnchor2.TopLeft);
             winLabel = Label.Create(
-                "WinLabel", "Player WINs", anchor: new SPoint(100, 100),
-                fontName: Assets.Fonts.CooperBlackBt, fontSize: (SX)40f, color: Color.white, horizontalSize: (SX)460f,
-                verticalAlignment: TextAnchor2.TopLeft);
+                "WinLabel", "Player WINs", position: new SPoint(100, 100),
+                font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40f, color: Color.white, width: (SX)460f,
+                textAnchor: TextAnchor2.TopLeft);
             loseLabel = Label.Create(
-                "LoseLabel", "Player LOSEs", anchor: new SPoint(100, 150),
-                fontName: Assets.Fonts.CooperBlackBt, fontSize: (SX)40f, color: Color.white, horizontalSize: (SX)460f,
-                verticalAlignment: TextAnchor2.TopLeft);
+                "LoseLabel", "Player LOSEs", position: new SPoint(100, 150),
+                font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40f, color: Color.white, width: (SX)460f,
+                textAnchor: TextAnchor2.TopLeft);
             winLabel.MakeClickable(OnWin);
             loseLabel.MakeClickable(OnLose);
         }

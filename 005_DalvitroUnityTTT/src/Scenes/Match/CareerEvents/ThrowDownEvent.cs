@@ -118,7 +118,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
         OnPlayerWonMatch,
         OnPlayerLostMatch,
         OnContinue,
-        onShowAdDelegate: startAction =>
+        showAd: startAction =>
           remoteConfigAdvertBridge.ShowAdForPlacement(AdPlacement, startAction),
         autoDisplayNextMatch: false
       );

@@ -16,10 +16,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
             // pair meets on either side of a small gap.
             Label.Create(name, text, null, Assets.Fonts.CooperBlackBt, 26,
                 parent, new SPoint(550f, y), 
-                zOffset: 5f + Label.AddZIndexDebugValue(0.1f), 
-                colorOverride: Color.white,
-                maxX: 290,
-                anchor: TextAnchor2.TopRight,
+                zindex: 5f + Label.AddZIndexDebugValue(0.1f), 
+                color: Color.white,
+                width: 290,
+                textAnchor: TextAnchor2.TopRight,
                 alignment: TextAlignment2.Right,
                 overflowX: TextOverflowX.Wrapped);
         }
@@ -28,10 +28,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
         {
             Label.Create(name, text, null, Assets.Fonts.BradleyHandBold, 28,
                 parent, new SPoint(564f, y), 
-                zOffset: 5f + Label.AddZIndexDebugValue(0.1f), 
-                colorOverride: Color.white,
-                maxX: 350,
-                anchor: TextAnchor2.TopLeft,
+                zindex: 5f + Label.AddZIndexDebugValue(0.1f), 
+                color: Color.white,
+                width: 350,
+                textAnchor: TextAnchor2.TopLeft,
                 alignment: TextAlignment2.Left,
                 overflowX: TextOverflowX.Wrapped);
         }

@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
 
       private static void CreateGraphic(IInstance parent, UnityEngine.Material material)
       {
-        Graphic.Create(material, material.TextureSize(), name: "WitnessCamGraphic", normalizedPosition: new SPoint(0f, 0f), parent: parent);
+        Graphic.Create(material, material.TextureSize(), name: "WitnessCamGraphic", position: new SPoint(0f, 0f), parent: parent);
       }
 
       public WitnessCam()
@@ -130,7 +130,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
           // Scale-in runs only on the first Show after being hidden; while the view stays shown,
           // later calls just move it and re-place the camera.
           instance.LocalScale = UnityEngine.Vector3.zero;
-          instance.ScaleTo (timeSeconds: new float?(0.5f), toScale: new UnityEngine.Vector3?(localScale));
+          instance.ScaleTo (time: new float?(0.5f), scale: new UnityEngine.Vector3?(localScale));
         }
       }
 

@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
 			crossedNet = false;
 			visible = false;
-			instance.FadeTo(0f, 0.15f, tweenTime:0.3f);
+			instance.FadeTo(0f, 0.15f, time:0.3f);
 		}
 
 		public void BallHitFarSide(Vector3 position)
@@ -85,7 +85,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 				return;
 
 			visible = false;
-			instance.FadeTo(0f, tweenTime:0.5f);
+			instance.FadeTo(0f, time:0.5f);
 		}
 
 		private void BallHitTable(Vector3 position)

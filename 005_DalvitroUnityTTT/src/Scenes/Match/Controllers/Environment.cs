@@ -23,12 +23,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers {
         /// </summary>
         public static float MainMenuFieldOfView => Resolution.SwitchAR(
             40
-          , _16_9: 40
-          , _3_2: 45
-          , _4_3: 40
-          , _18_9: 40
-          , _19_9: 40
-          , _20_9: 40
+          , _16to9: 40
+          , _3to2: 45
+          , _4to3: 40
+          , _18to9: 40
+          , _195to9: 40
+          , _wides: 40
         );
 
         /// <summary>
@@ -36,12 +36,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers {
         /// </summary>
         public static float MatchFieldOfView => Resolution.SwitchAR(
             50
-            , _16_9: 50
-            , _3_2: 55
-            , _4_3: 50
-            , _18_9: 50
-            , _19_9: 50
-            , _20_9: 50
+            , _16to9: 50
+            , _3to2: 55
+            , _4to3: 50
+            , _18to9: 50
+            , _195to9: 50
+            , _wides: 50
         );
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers {
               );
 
             occlusionMesh.AddMaterial( 
-              mat: new UnityEngine.Material( Assets.Shaders.AlphaSelfIllum ){ 
+              material: new UnityEngine.Material( Assets.Shaders.AlphaSelfIllum ){ 
                 mainTexture = Assets.Textures.CareerMode.SquaresOcclusion
               });
 

@@ -141,8 +141,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
     private static Label CreateTitle1()
     {
-      var label = Label.Create("Title", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.YouLost"), Styles.TitleSilver, localWidth: (float)(SX)102f,
-        maxScale: 3 + Label.AddZIndexDebugValue(0.1f), textAnchor: TextAnchor2.RenderedTopCenter, fontPadding: (float)(SX)3f);
+      var label = Label.Create("Title", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.YouLost"), Styles.TitleSilver, fontSize: (float)(SX)102f,
+        zindex: 3 + Label.AddZIndexDebugValue(0.1f), textAnchor: TextAnchor2.RenderedTopCenter, strokeSize: (float)(SX)3f);
       label.X = YScreen.width / 2f;
       label.Y = (float)(PY)120f;
       return label;
@@ -150,8 +150,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
     private static Label CreateTitle2()
     {
-      var label = Label.Create("Title2", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.But"), Styles.TitleBlue, localWidth: (float)(SX)77f,
-        maxScale: 3 + Label.AddZIndexDebugValue(0.1f), moveSpeed: 7.5833335f, textAnchor: TextAnchor2.RenderedTopCenter, fontPadding: (float)(SX)3.0800002f);
+      var label = Label.Create("Title2", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.But"), Styles.TitleBlue, fontSize: (float)(SX)77f,
+        zindex: 3 + Label.AddZIndexDebugValue(0.1f), tracking: 7.5833335f, textAnchor: TextAnchor2.RenderedTopCenter, strokeSize: (float)(SX)3.0800002f);
       label.X = YScreen.width / 2f;
       label.Y = (float)(PY)40f;
       return label;
@@ -159,8 +159,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
     private static Label CreateTitle3()
     {
-      var label = Label.Create("Title3", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.YouWonTheLeague"), Styles.TitleBlue, localWidth: (float)(SX)102f,
-        maxScale: 3 + Label.AddZIndexDebugValue(0.1f), moveSpeed: 10.045455f, textAnchor: TextAnchor2.RenderedTopCenter, fontPadding: (float)(SX)4.08f);
+      var label = Label.Create("Title3", TempTranslationsProvider.Get("LeagueWonAfterLosingLastMatchAnimator.YouWonTheLeague"), Styles.TitleBlue, fontSize: (float)(SX)102f,
+        zindex: 3 + Label.AddZIndexDebugValue(0.1f), tracking: 10.045455f, textAnchor: TextAnchor2.RenderedTopCenter, strokeSize: (float)(SX)4.08f);
       label.X = YScreen.width / 2f;
       label.Y = (float)(PY)120f;
       return label;

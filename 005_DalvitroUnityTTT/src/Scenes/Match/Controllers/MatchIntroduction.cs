@@ -55,8 +55,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             var totalWidth = (float)(SX)115f;
             var edgePadding = (float)(SX)40f;
 
-            p1Name = Label.Create("P1Name", p1FullName, Styles.TitleSilver, null, (float)(SX)88f, instance, null, null, 1f + Label.AddZIndexDebugValue(0.1f), anchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, kerning: (float)(SX)4f);
-            p2Name = Label.Create("P2Name", p2FullName, Styles.TitleSilver, null, (float)(SX)88f, instance, null, null, 1f + Label.AddZIndexDebugValue(0.1f), anchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, kerning: (float)(SX)4f);
+            p1Name = Label.Create("P1Name", p1FullName, Styles.TitleSilver, null, (float)(SX)88f, instance, null, null, 1f + Label.AddZIndexDebugValue(0.1f), textAnchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, tracking: (float)(SX)4f);
+            p2Name = Label.Create("P2Name", p2FullName, Styles.TitleSilver, null, (float)(SX)88f, instance, null, null, 1f + Label.AddZIndexDebugValue(0.1f), textAnchor: TextAnchor2.BaselineLeft, alignment: TextAlignment2.Left, tracking: (float)(SX)4f);
 
             var p1Width = p1Name.Size.Width;
             var p2Width = p2Name.Size.Width;
@@ -113,10 +113,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             // and move out are not fought by an unfinished slide in.
             instance.StopAllTweens();
 
-            instance.FadeTo(amount: 0, time: 0.4f);
+            instance.FadeTo(alpha: 0, time: 0.4f);
             // Dispose is passed as the tween callback, so cleanup happens only once the 0.4 second
             // move out finishes. The disposed flag stops a second call from disposing twice.
-            instance.MoveTo(y: -(float)(SY)200f, time: 0.4f, callback: Dispose);
+            instance.MoveTo(y: -(float)(SY)200f, time: 0.4f, onComplete: Dispose);
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             vs.X -= (float)(SX)50f;
             description.X -= (float)(SX)50f;
 
-            p1Name.FadeTo(amount: 1, time: 0.4f);
-            p1Name.MoveAdd(amountX: (float)(SX)50f, time: 0.4f);
+            p1Name.FadeTo(alpha: 1, time: 0.4f);
+            p1Name.MoveAdd(x: (float)(SX)50f, time: 0.4f);
 
             yield return new WaitForSeconds(0.1f);
 
@@ -149,8 +149,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             }
 
             // Vs.
-            vs.FadeTo(amount: 1, time: 0.4f);
-            vs.MoveAdd(amountX: (float)(SX)50f, time: 0.3f);
+            vs.FadeTo(alpha: 1, time: 0.4f);
+            vs.MoveAdd(x: (float)(SX)50f, time: 0.3f);
 
             yield return new WaitForSeconds(0.1f);
 
@@ -160,8 +160,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             }
 
             // Name.
-            p2Name.FadeTo(amount: 1, time: 0.4f);
-            p2Name.MoveAdd(amountX: (float)(SX)50f, time: 0.3f);
+            p2Name.FadeTo(alpha: 1, time: 0.4f);
+            p2Name.MoveAdd(x: (float)(SX)50f, time: 0.3f);
 
             yield return new WaitForSeconds(0.1f);
 
@@ -171,8 +171,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             }
 
             // Number of sets.
-            description.FadeTo(amount: 1, time: 0.4f);
-            description.MoveAdd(amountX: (float)(SX)50f, time: 0.3f);
+            description.FadeTo(alpha: 1, time: 0.4f);
+            description.MoveAdd(x: (float)(SX)50f, time: 0.3f);
         }
 
         /// <summary>
@@ -211,12 +211,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
             // The description is right-anchored 5 in from the end of player two's name, so it
             // lines up under that name's right edge.
-            return Label.Create("description", TempTranslationsProvider.Get("MatchIntroduction.FirstTo").Fill(firstTo, setNumbers), Styles.TitleSilver, null, (float)(SX)44f, instance, new Point(p2Name.X + p2Name.Size.Width - (float)(SX)5f, (float)(SY)130f), null, 1f + Label.AddZIndexDebugValue(0.1f), kerning: (float)(SX)3.072f, anchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right);
+            return Label.Create("description", TempTranslationsProvider.Get("MatchIntroduction.FirstTo").Fill(firstTo, setNumbers), Styles.TitleSilver, null, (float)(SX)44f, instance, new Point(p2Name.X + p2Name.Size.Width - (float)(SX)5f, (float)(SY)130f), null, 1f + Label.AddZIndexDebugValue(0.1f), tracking: (float)(SX)3.072f, textAnchor: TextAnchor2.BaselineRight, alignment: TextAlignment2.Right);
         }
 
         Graphic CreateVs(Point position, GuiPivotPoints pivot)
         {
-            return Graphic.Create(material.Material, PauseScreenEventDetailsAtlas.Vs, name: "vs", initialPosition: position, parent: instance, pivot: pivot);
+            return Graphic.Create(material.Material, PauseScreenEventDetailsAtlas.Vs, name: "vs", position: position, parent: instance, pivot: pivot);
         }
     }
 }

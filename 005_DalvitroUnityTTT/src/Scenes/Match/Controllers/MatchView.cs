@@ -38,9 +38,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var camera = Instances.Common.Camera;
             var watchMe = Instances.Common.WatchMe;
-            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.WatchMeAtTablePosition, time: 3.0f);
-            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.CameraAtTablePosition, time: 3.0f);
         }
 
@@ -61,9 +61,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var camera = Instances.Common.Camera;
             var watchMe = Instances.Common.WatchMe;
-            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.WatchMeAtTablePosition, time: 1.8f);
-            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.CameraAtTablePosition, time: 1.8f);
             // Introduction stays on screen 2.2 s; play is called 0.4 + 2.2 + 0.2 + 0.1 = 2.9 s
             // after this call, after the 1.8 s camera move has finished.
@@ -82,9 +82,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var camera = Instances.Common.Camera;
             var watchMe = Instances.Common.WatchMe;
-            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.WatchMeAtTablePosition, time: 1.8f);
-            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.CameraAtTablePosition, time: 1.8f);
             // Same sequence as a new match but starts 0.2 s sooner, so play comes at 2.7 s.
             Start.Wait(0.2f)
@@ -102,9 +102,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         {
             var camera = Instances.Common.Camera;
             var watchMe = Instances.Common.WatchMe;
-            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.WatchMeAtTablePosition, time: 1.4f);
-            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.none,
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.none,
                 position: Environment.CameraAtTablePosition, time: 1.4f);
             // Shortest variant: a 1.4 s camera move and play at 0.2 + 1.5 + 0.2 + 0.1 = 2.0 s.
             Start.Wait(0.2f)

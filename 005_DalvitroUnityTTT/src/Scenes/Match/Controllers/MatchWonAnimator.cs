@@ -36,11 +36,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
                 name: "Title",
                 text: title,
                 style: Styles.TitleBlue,
-                width: (SX)116f,
-                maxWidth: (SX)850f,
-                depth: 3+Label.AddZIndexDebugValue(0.1f),
+                fontSize: (SX)116f,
+                width: (SX)850f,
+                zindex: 3+Label.AddZIndexDebugValue(0.1f),
                 alignment: TextAlignment2.Center,
-                outLine: (SX)5f);
+                strokeSize: (SX)5f);
             label.X = YScreen.width/2f;
             label.Y = (PY)160f;
             return label;
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         public IEnumerator Display(Action onComplete)
         {
             UpdateTableScorer();
-            title.FadeTo(target: 1.0f, time: 0.6f, easeType: iTween.EaseType.linear);
+            title.FadeTo(alpha: 1.0f, time: 0.6f, easeType: iTween.EaseType.linear);
             yield return new WaitForSeconds(0.5f);
             yield return AnimateIn(1.0f);
             yield return new WaitForSeconds(1.0f);
@@ -103,13 +103,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             float zoomDuration = zoom * t;
             // Target field of view depends on the screen aspect ratio; only 3:2 gets a wider
             // value.
-            var zoomTo = Resolution.SwitchAR(standard: 43, threeTwo: 48, nineSixteen: 43, more: 43);
+            var zoomTo = Resolution.SwitchAR(_default: 43, _3to2: 48, _16to9: 43, _wides: 43);
             watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: t, position: new Vector3(5.176f * side, 2.709f, 0.079f));
             camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: t, position: new Vector3(2.525f * side, 3.286f, -0.75f));
             camera.Zoom(to: zoomTo, over: zoomDuration, easeType: iTween.EaseType.easeInOutQuad, name: "MatchWinner.Zoom");
-            title.MoveTo(easeType: iTween.EaseType.linear, time: t, toY: (PY)150f);
+            title.MoveTo(easeType: iTween.EaseType.linear, time: t, y: (PY)150f);
             title.ScaleTo(easeType: iTween.EaseType.linear, time: t, scale: titleScale);
-            Environment.Arena.FadeTo(time: t*0.7f, amount: 0.2f);
+            Environment.Arena.FadeTo(time: t*0.7f, multiplier: 0.2f);
 
             yield return new WaitForSeconds(zoomDelay);
             // The table moves the opposite way from the winner's side, so it clears the view of
@@ -121,7 +121,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         private IEnumerator AnimateOut()
         {
-            title.MoveTo(easeType: iTween.EaseType.easeInQuad, time: 0.5f, toX: -YScreen.width);
+            title.MoveTo(easeType: iTween.EaseType.easeInQuad, time: 0.5f, x: -YScreen.width);
             yield return new WaitForSeconds(0.5f);
             Environment.Arena.FadeTo(2.0f, 1.0f);
             yield return new WaitForSeconds(0.5f);

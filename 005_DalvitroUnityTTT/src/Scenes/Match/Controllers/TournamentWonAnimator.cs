@@ -74,7 +74,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             animator.UpdateTableScorer();
             
             // Display assumes Prepare has already run, because title1 is only created there.
-            title1.FadeTo(1f, tweenTime: 0.6f);
+            title1.FadeTo(1f, time: 0.6f);
             yield return new WaitForSeconds(0.5f);
             yield return animator.AnimateIn().Asynchronously();
         }
@@ -138,9 +138,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             var txt = TempTranslationsProvider.Get("TournamentWonAnimator.PlayerWins").Fill(name);
 
             var font = UI.Styles.TitleBlue;
-            var label = Label.Create("Title", txt, font,maxWidth:(SX) 116f,x:(SX) 5f,y:3f+Label.AddZIndexDebugValue(0.1f), 
-                xAnchor:TextAnchor2.MiddleCenter, xAlignment:TextAlignment2.Center, maxWidthX:(SX) 850f,
-                xOverflowMode:TextOverflowX.ScaledThenHidden);
+            var label = Label.Create("Title", txt, font,fontSize:(SX) 116f,strokeSize:(SX) 5f,zindex:3f+Label.AddZIndexDebugValue(0.1f), 
+                textAnchor:TextAnchor2.MiddleCenter, alignment:TextAlignment2.Center, width:(SX) 850f,
+                overflowX:TextOverflowX.ScaledThenHidden);
             label.X = YScreen.width/2;
             label.Y = (PY) 160f;
             
@@ -152,9 +152,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             var text = TempTranslationsProvider.Get("TournamentWonAnimator.TheAsPrefix").Fill(name);
             var font = UI.Styles.TitleSilver;
             
-            var label = Label.Create("Title2", text, font,maxWidth:(SX) 72f,x:(SX) (5f*0.864f),y:3f+Label.AddZIndexDebugValue(0.1f),
-                xAnchor:TextAnchor2.MiddleCenter, xAlignment:TextAlignment2.Center,
-                maxWidthX:(SX) 950f,xOverflowMode:TextOverflowX.ScaledThenHidden,ySpacing:16);
+            var label = Label.Create("Title2", text, font,fontSize:(SX) 72f,strokeSize:(SX) (5f*0.864f),zindex:3f+Label.AddZIndexDebugValue(0.1f),
+                textAnchor:TextAnchor2.MiddleCenter, alignment:TextAlignment2.Center,
+                width:(SX) 950f,overflowX:TextOverflowX.ScaledThenHidden,ySpacing:16);
             label.X = YScreen.width/2;
             
             return label;

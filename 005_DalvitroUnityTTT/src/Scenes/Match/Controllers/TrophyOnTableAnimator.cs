@@ -59,9 +59,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             // The title's final height depends on the aspect ratio, which Resolution.SwitchAR
             // picks between.
             var titleY = (SY) Resolution.SwitchAR(60, 110);
-            watchMe.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: sec, position: new Vector3(5.176f * s, 2.709f, 0.079f));
-            camera.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: sec, position: new Vector3(2.525f * s, 3.286f, -0.75f));
-            Title1.MoveTo(ease: iTween.EaseType.linear, time: sec, y: (PY) 150f);
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: sec, position: new Vector3(5.176f * s, 2.709f, 0.079f));
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: sec, position: new Vector3(2.525f * s, 3.286f, -0.75f));
+            Title1.MoveTo(easeType: iTween.EaseType.linear, time: sec, y: (PY) 150f);
             Title1.ScaleTo(scale: TitleScale, time: sec);
             
             // Dims the arena while the camera moves; AnimateOut restores it.
@@ -70,21 +70,21 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
             // The table slides one unit toward the opposite side, making room for the trophy once
             // the camera has settled.
-            Environment.Table.MoveTo(ease: iTween.EaseType.linear, time:pauseSec, x: 1*-s);
+            Environment.Table.MoveTo(easeType: iTween.EaseType.linear, time:pauseSec, x: 1*-s);
             
             yield return new WaitForSeconds(0.8f);
             
             // The trophy falls to 2.269, the same height the shadow was placed at, and the bounce
             // ease gives the landing.
-            Trophy.MoveTo(ease: iTween.EaseType.easeOutBounce, time: 1.3f, y: 2.269f, complete: () =>
+            Trophy.MoveTo(easeType: iTween.EaseType.easeOutBounce, time: 1.3f, y: 2.269f, onComplete: () =>
             {
                 shadowAnimator.Stop();
             });
             shadowAnimator.Start();
 
-            watchMe.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: sec, position:strategy.GetWatchMePosition(s));
-            camera.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: sec, position: strategy.GetCameraPosition(s));
-            Title1.MoveTo(ease: iTween.EaseType.linear, time: sec, y: titleY);
+            watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: sec, position:strategy.GetWatchMePosition(s));
+            camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: sec, position: strategy.GetCameraPosition(s));
+            Title1.MoveTo(easeType: iTween.EaseType.linear, time: sec, y: titleY);
             
             yield return new WaitForSeconds(0.1f);
             // Knocks the score machine over shortly after the drop begins, as the camera starts
@@ -97,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
                 // Title2 is placed under title1 using title1's current height plus an offset that
                 // depends on the aspect ratio.
                 Title2.Y = (SY) titleY + Title1.Size.Height + offsetY;
-                Title2.FadeTo(1f, tweenTime: 0.5f, delay: 0.3f);
+                Title2.FadeTo(1f, time: 0.5f, delay: 0.3f);
             }
             
             yield return new WaitForSeconds(sec);

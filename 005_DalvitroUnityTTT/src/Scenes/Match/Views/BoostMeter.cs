@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 		{
 			this.applicationsStrategy = applicationsStrategy;
 			Xvisible                  = Lanrimex.Unity.Core.YScreen.Usable.Right - (SX)192f;
-			instance = new OverlayGroup("BoostMeter", parent: parent, y: Z, localPosition: new SPoint(0, 140));
+			instance = new OverlayGroup("BoostMeter", parent: parent, zOrder: Z, position: new SPoint(0, 140));
 
 			textMaterial = new Material(Materials.OverlayScorerAtlas) { shader = Assets.Shaders.AlphaSelfIllumAlphaCombine };
 			inner        = CreateInner(instance, onClick);
@@ -97,14 +97,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 			// one interrupt the other mid-slide.
 			inner.StopByName("Move");
 			text.StopByName("Fade");
-			inner.MoveTo(time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, localX: (SX)100f, name: "Move");
+			inner.MoveTo(time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, isLocal: true, x: (SX)100f, name: "Move");
 			text.FadeTo(delay: 0.3f, alpha: 0.0f, easeType: iTween.EaseType.easeInOutQuad);
 		}
 
 		public void Display(float animateDuration)
 		{
 			instance.Enable(0.0f);
-			instance.MoveTo(time: animateDuration, easeType: iTween.EaseType.easeInOutQuad, localX: Xvisible);
+			instance.MoveTo(time: animateDuration, easeType: iTween.EaseType.easeInOutQuad, isLocal: true, x: Xvisible);
 		}
 
 		public void DisplayForRecovery()
@@ -129,7 +129,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 			// The text is reset to fully transparent white before the delayed fade-in, so it
 			// always fades up from invisible.
 			text.ColourTo(color: new Color(1f, 1f, 1f, 0.0f));
-			inner.MoveTo(time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, localX: 0f, name: "Move");
+			inner.MoveTo(time: 0.5f, easeType: iTween.EaseType.easeInOutQuad, isLocal: true, x: 0f, name: "Move");
 			text.FadeTo(time: 0.2f, alpha: 1f, easeType: iTween.EaseType.easeInOutQuad, delay: 0.3f, onComplete: onComplete);
 		}
 
@@ -138,20 +138,20 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 			// The shader is swapped before the ping-pong colour loop starts. StopFlashing restores
 			// the normal shader, which the text material was created with.
 			text.GameObject.GetComponent<Renderer>().sharedMaterial.shader = Assets.Shaders.Custom.FlashingBoost;
-			text.ColourTo(ColorExtensions.FromRGBA(77f, 198f, 255f, 255f), easeType: iTween.EaseType.linear, loopType: iTween.LoopType.pingPong,
+			text.ColourTo(ColorExtensions.FromRGBA(77f, 198f, 255f, 255f), easeType: iTween.EaseType.linear, loop: iTween.LoopType.pingPong,
 			              delay: 0.3f, name: "Flash");
 		}
 
 		public void Hide()
 		{
 			instance.StopByName("Move");
-			instance.MoveTo(time: 0.5f, easeType: iTween.EaseType.linear, localX: Lanrimex.Unity.Core.YScreen.width, name: "Move");
+			instance.MoveTo(time: 0.5f, easeType: iTween.EaseType.linear, isLocal: true, x: Lanrimex.Unity.Core.YScreen.width, name: "Move");
 		}
 
 		public void Restore()
 		{
 			instance.StopByName("Move");
-			instance.MoveTo(time: 0.5f, easeType: iTween.EaseType.linear, localX: Xvisible, name: "Move");
+			instance.MoveTo(time: 0.5f, easeType: iTween.EaseType.linear, isLocal: true, x: Xvisible, name: "Move");
 		}
 
 		public void StopFlashing()
@@ -187,7 +187,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
 			// The dome model is half scale on the iPad resolutions and full scale on the retina
 			// iPhone.
-			var scale = Resolution.Switch(iPad: 0.5f, iPadRetina: 0.5f, iPhoneRetina: 1f);
+			var scale = Resolution.Switch(_960x640: 1f, _1024x768: 0.5f, _2048x1536: 0.5f);
 			dome.LocalScale = new Vector3(x: scale, y: scale, z: scale);
 			dome.LocalPosition =	new Vector3(x: 0, y: (SX)70f, z: 0);
 			// Rotating 180 degrees about Z turns the model upside down to fit the overlay's
@@ -202,13 +202,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 		/// </summary>
 		static IInstance CreateInner(IInstance parent, Action onClick)
 		{
-			var innerGameObject = new OverlayGroup("Inner", localPosition: new SPoint(0, 0), parent: parent);
+			var innerGameObject = new OverlayGroup("Inner", position: new SPoint(0, 0), parent: parent);
 			var box             = innerGameObject.AddComponent<BoxCollider>();
 			// The collider's centre is half its width and half of 68 units. This puts the
 			// clickable box's corner at the group's origin.
 			box.center = new Vector3((SX)(180f / 2), (SX)(68f / 2), 0f);
 			box.size   = new Vector3((SX)180f, (SX)62f, 0f);
-			innerGameObject.AddClickListener(hitCallback: (i, p) =>
+			innerGameObject.AddClickListener(onClick: (i, p) =>
 			                                              {
 				                                              onClick();
 			                                              });
@@ -217,9 +217,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
 		static Graphic CreateText(IInstance parent, Material material)
 		{
-			return Graphic.Create(material: material, size: new SSize(2.9f * 40, 40), localPosition: new SPoint(x: 58, y: 16),
+			return Graphic.Create(material: material, size: new SSize(2.9f * 40, 40), position: new SPoint(x: 58, y: 16),
 			                      name: "Text",
-			                      textureOffset: new SPoint(250, 344), parent: parent);
+			                      spritePosition: new SPoint(250, 344), parent: parent);
 		}
 
 		static float GetYOffset(float u)

@@ -21,13 +21,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
           font: Assets.Fonts.CooperBlackBt,
           fontSize: (SX)34,
           parent: parent,
-          localPosition: new SPoint(36, 33),
-          localZIndex: 1 + Label.AddZIndexDebugValue(0.1f),
-          textAnchor2: TextAnchor2.RenderedMiddleCenter,
-          textAlignment2: TextAlignment2.Center,
-          maxWidth: (SX)26,
-          textOverflowX: TextOverflowX.ScaledThenHidden,
-          lineSpacing: (SX)3.5f,
+          position: new SPoint(36, 33),
+          zindex: 1 + Label.AddZIndexDebugValue(0.1f),
+          textAnchor: TextAnchor2.RenderedMiddleCenter,
+          alignment: TextAlignment2.Center,
+          width: (SX)26,
+          overflowX: TextOverflowX.ScaledThenHidden,
+          leading: (SX)3.5f,
           alpha: 0.9f);
     }
 

@@ -47,13 +47,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
         static IInstance CreateBackground(IInstance parent, IMaterialis materialis)
         {
             return Graphic.Create(materialis.Material, BoostRefillDialogAtlas.Picture,
-                null, "Background", new SPoint(8.5f, 12), null, 12.1f, parentInstance: parent);
+                null, "Background", new SPoint(8.5f, 12), null, 12.1f, parent: parent);
         }
 
         static IInstance CreateBoostLabel(IInstance parent, IMaterialis material)
         {
             return Graphic.Create(material.Material, new SSize(176, 66), null, "Text", new SPoint(448, 139),
-                new SPoint(0, 0), null, false, 13, parentInstance: parent);
+                new SPoint(0, 0), null, false, 13, parent: parent);
         }
 
         static IInstance CreateDome(IInstance parent, float level, IMaterialis material, IMaterialis fillMaterial,

@@ -43,13 +43,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
         static IInstance CreateBackground(IInstance parent, IMaterialis material)
         {
             return Graphic.Create(material.Material, new SSize(512, 362), null, "Background",  new SPoint(6, 11), new SPoint(0, 149),
-                null, false, 12.1f, parentInstance: parent);
+                null, false, 12.1f, parent: parent);
         }
 
         static IInstance CreateBoostLabel(IInstance parent, IMaterialis material)
         {
             return Graphic.Create(material.Material, new SSize(176, 66), null, "Text", new SPoint(300, 68),
-                new SPoint(0, 0), null, false, 13, parentInstance: parent);
+                new SPoint(0, 0), null, false, 13, parent: parent);
         }
 
         static IInstance CreateDome(IInstance parent, float level, IMaterialis material, IMaterialis fillMaterial,
@@ -86,11 +86,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
             // field; it is released with the overlay group. Its depth sits just in front of the
             // outline.
             Label.Create("AmountLabel", "0", font: Assets.Fonts.CooperBlackBt, fontSize: (SX)40,
-                parent: parent, point: new SPoint(522, 93), depth: outline.Z - 0.1f + Label.AddZIndexDebugValue(0.1f),
+                parent: parent, position: new SPoint(522, 93), zindex: outline.Z - 0.1f + Label.AddZIndexDebugValue(0.1f),
                 textAnchor: TextAnchor2.MiddleCenter,
-                textAlignment: TextAlignment2.Center,
-                textOverflowX: TextOverflowX.ScaledThenHidden,
-                overflowWidth: (SX)75, 
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.ScaledThenHidden,
+                width: (SX)75, 
                 yAdvance: (SX)4, yScale: 0.9f
             );
 
@@ -118,12 +118,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
             // The first line is a fixed translated heading; the second shows the caller's message.
             Label.Create("TextLabel1",
                 TempTranslationsProvider.Get("BoostUnavailableDialogController.ItsAllGone"),
-                font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent, new SPoint(242, 176),
-                depth: 13 + Label.AddZIndexDebugValue(0.1f), overflowWidth: (SX)385, yScale: 0.8f);
+                font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent: parent, position: new SPoint(242, 176),
+                zindex: 13 + Label.AddZIndexDebugValue(0.1f), width: (SX)385, yScale: 0.8f);
             Label.Create("TextLabel2",
                 message,
-                font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent, new SPoint(230, 228),
-                depth: 13 + Label.AddZIndexDebugValue(0.1f), overflowWidth: (SX)395.5f,
+                font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent: parent, position: new SPoint(230, 228),
+                zindex: 13 + Label.AddZIndexDebugValue(0.1f), width: (SX)395.5f,
                 yScale: 0.8f);
         }
 

@@ -86,7 +86,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 			instance.StopAllTweens(false);
 			// Hide and Restore share the tween name "HideRestore", and both stop running tweens
 			// first. A quick Hide then Restore therefore does not leave two moves fighting over Y.
-			instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.5f, localY: -(float)(SY)60f, name: "HideRestore");
+			instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.5f, isLocal: true, y: -(float)(SY)60f, name: "HideRestore");
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 		/// </summary>
 		public void LoadResources()
 		{
-			instance = new OverlayGroup("CountdownAndScorerView", localPosition: new PPoint(0, 0), parent: parent);
+			instance = new OverlayGroup("CountdownAndScorerView", position: new PPoint(0, 0), parent: parent);
 
 			timer = new CountdownTimer(targetTime, onTimerFired, redToGreen);
 			timer.Parent 		= instance;
@@ -105,37 +105,37 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
 			scorer = Graphic.Create(
 				material: material,
-				frameName: ScorerAtlas.Soloscorepanel,
+				sprite: ScorerAtlas.Soloscorepanel,
 				name: "Scorer",
-				localPosition: new SPoint(22, -28),
+				position: new SPoint(22, -28),
 				parent: instance,
-				y: -1f
+				zOrder: -1f
 			);
 
 			labelText = Label.Create("LabelText", scorerText,
 				font: Assets.Fonts.CooperBlackBt,
 				fontSize: (SX)26f,
 				parent: instance,
-				localPosition: new SPoint(115 - width, 0),
-				zIndex: 3f + Label.AddZIndexDebugValue(0.1f),
-				textColor: ColorExtensions.FromHex("e1e1e1"),
+				position: new SPoint(115 - width, 0),
+				zindex: 3f + Label.AddZIndexDebugValue(0.1f),
+				color: ColorExtensions.FromHex("e1e1e1"),
 				textAnchor: TextAnchor2.MiddleLeft,
 				alignment: TextAlignment2.Left,
-				textOverflow: TextOverflowX.ScaledThenHidden,
-				characterSize: (SX)2.6f
+				overflowX: TextOverflowX.ScaledThenHidden,
+				strokeSize: (SX)2.6f
 			);
 
 			labelScore = Label.Create("LabelScore", initialScoreText,
 				font: Assets.Fonts.CooperBlackBt,
 				fontSize: (SX)34f,
 				parent: instance,
-				localPosition: new Point(labelText.LocalX + labelText.Size.Width + (SX)20f, -(float)(SY)2f),
-				zIndex: 3f + Label.AddZIndexDebugValue(0.1f),
-				textColor: ColorExtensions.FromHex("e1e1e1"),
+				position: new Point(labelText.LocalX + labelText.Size.Width + (SX)20f, -(float)(SY)2f),
+				zindex: 3f + Label.AddZIndexDebugValue(0.1f),
+				color: ColorExtensions.FromHex("e1e1e1"),
 				textAnchor: TextAnchor2.MiddleLeft,
 				alignment: TextAlignment2.Left,
-				textOverflow: TextOverflowX.ScaledThenHidden,
-				characterSize: (SX)3.4f
+				overflowX: TextOverflowX.ScaledThenHidden,
+				strokeSize: (SX)3.4f
 			);
 
 			// The panel's horizontal scale is derived from both labels' measured widths plus 120
@@ -151,7 +151,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 		public void Restore()
 		{
 			instance.StopAllTweens(false);
-			instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.5f, localY: (SY)70f, name: "HideRestore");
+			instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.5f, isLocal: true, y: (SY)70f, name: "HideRestore");
 		}
 
 
@@ -181,10 +181,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
 			// Children are shifted left by the same width the panel grew by, so the panel's right
 			// edge stays where it was on screen.
-			timer.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, localX: timer.LocalX - w);
-			scorer.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, localX: scorer.LocalX - w);
-			labelText.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, localX: labelText.LocalX - w);
-			labelScore.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, localX: labelScore.LocalX - w);
+			timer.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, isLocal: true, x: timer.LocalX - w);
+			scorer.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, isLocal: true, x: scorer.LocalX - w);
+			labelText.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, isLocal: true, x: labelText.LocalX - w);
+			labelScore.MoveTo(easeType: iTween.EaseType.linear, time: 0.1f, isLocal: true, x: labelScore.LocalX - w);
 
 			instance.MoveTo(instance.LocalX - w, easeType: iTween.EaseType.linear);
 		}

@@ -9,6 +9,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using Lanrimex.Unity.Core;
 using IInstance = Dalvitro.Unity.Widgets.IInstance;
+using Instance = Dalvitro.Unity.Widgets.Instance;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 {
@@ -66,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                 name: "Scores1",
                 position: new SPoint(4f, 2f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft);
+                pivot: GuiPivotPoints.BottomLeft);
 
             //Name panel
             namePanelBot = CreateNamePanel(mat, inner);
@@ -78,7 +79,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                 name: "glowstick",
                 position: new Point(glowstickX1, glowstickY1),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 4f, alpha: 0f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 4f, alpha: 0f);
 
             /**
              * Points
@@ -87,13 +88,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                 name: "p1Points",
                 position: new SPoint(19f, 26f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 2f, alpha: 0f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 2f, alpha: 0f);
 
             scorePlayer2Points = Graphic.Create(mat, new SSize(47f, 38f), UnityLayers.OrthoGui,
                 name: "p2Points",
                 position: new SPoint(19f, 84f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 2f, alpha: 0f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 2f, alpha: 0f);
 
             /**
              * Games
@@ -102,13 +103,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                 name: "p1Games",
                 position: new SPoint(81f, 25f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 2f, alpha: 0f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 2f, alpha: 0f);
 
             scorePlayer2Games = Graphic.Create(mat, new SSize(47f, 38f), UnityLayers.OrthoGui,
                 name: "p2Games",
                 position: new SPoint(81f, 81f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 2f, alpha: 0f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 2f, alpha: 0f);
 
             /**
              * Names
@@ -116,20 +117,20 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             namePlayer1Label = Label.Create("P1Name", string.Empty,
                 font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)34f,
                 parent: inner,
-                localPosition: new SPoint(148f, 39f),
-                localZ: 4f + Label.AddZIndexDebugValue(0.100f),
-                fontColor: ColorExtensions.FromHex("e1e1e1"), size: (float)(SX)223f,
-                anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
-                overflow: TextOverflowX.ScaledThenHidden);
+                position: new SPoint(148f, 39f),
+                zindex: 4f + Label.AddZIndexDebugValue(0.100f),
+                color: ColorExtensions.FromHex("e1e1e1"), width: (float)(SX)223f,
+                textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.ScaledThenHidden);
 
             namePlayer2Label = Label.Create("P2Name", string.Empty,
                 font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)34f,
                 parent: inner,
-                localPosition: new SPoint(148f, 95f),
-                localZ: 4f + Label.AddZIndexDebugValue(0.100f),
-                fontColor: ColorExtensions.FromHex("e1e1e1"), size: (float)(SX)223f,
-                anchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
-                overflow: TextOverflowX.ScaledThenHidden);
+                position: new SPoint(148f, 95f),
+                zindex: 4f + Label.AddZIndexDebugValue(0.100f),
+                color: ColorExtensions.FromHex("e1e1e1"), width: (float)(SX)223f,
+                textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.ScaledThenHidden);
 
             /**
              * Flag
@@ -139,14 +140,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                 name: "P1Flag",
                 position: new SPoint(378f, 24f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 8f, scale: 0.45f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 8f, scale: 0.45f);
 
             sprite = FlagAtlas.Flag;
             Graphic.Create(player2FlagMaterial.Material, sprite,
                 name: "P2Flag",
                 position: new SPoint(378f, 80f),
                 parent: inner,
-                pivotPoint: GuiPivotPoints.BottomLeft, depthBias: 8f, scale: 0.45f);
+                pivot: GuiPivotPoints.BottomLeft, zOrder: 8f, scale: 0.45f);
 
             /**
              * Misc
@@ -220,7 +221,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             return Graphic.Create(material, m, size,
                 name: "namePanelBot",
                 position: new SPoint(130f, 8f),
-                depthBias: 0f,
+                zOrder: 0f,
                 parent: parent);
         }
 
@@ -234,9 +235,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
             // On contract the glowstick moves sideways to x2, so it stays beside the collapsed
             // panel. Expand moves it back to x1.
-            glowstick.MoveTo(animationTypeToUse: iTween.EaseType.easeInOutQuad, onlyExceptAlongX: true,
+            glowstick.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true,
                 time: time,
-                exceptAlongX: glowstickX2);
+                x: glowstickX2);
 
             time = animate ? 0.2f : 0f;
 
@@ -250,11 +251,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
             // The fade waits 0.2s into the 0.5s slide, so the names disappear while the panel is
             // moving, not before it starts.
-            namePanelBot.FadeTo(0f, animation: iTween.EaseType.linear, delay: time, time: fadeTime, name: "Fade");
+            namePanelBot.FadeTo(0f, easeType: iTween.EaseType.linear, delay: time, time: fadeTime, name: "Fade");
 
-            namePlayer1Label.FadeTo(0f, animation: iTween.EaseType.linear, time: fadeTime, delay: time, name: "Fade");
+            namePlayer1Label.FadeTo(0f, easeType: iTween.EaseType.linear, time: fadeTime, delay: time, name: "Fade");
 
-            namePlayer2Label.FadeTo(0f, animation: iTween.EaseType.linear, delay: time, time: fadeTime, name: "Fade");
+            namePlayer2Label.FadeTo(0f, easeType: iTween.EaseType.linear, delay: time, time: fadeTime, name: "Fade");
         }
 
         public void Display (string p1Name, string p2Name, int p1Country, int p2Country)
@@ -322,9 +323,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
             var time = animate ? 0.5f : 0f;
 
-            glowstick.MoveTo(animationTypeToUse: iTween.EaseType.easeInOutQuad, onlyExceptAlongX: true,
+            glowstick.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true,
                 time: time,
-                exceptAlongX: glowstickX1);
+                x: glowstickX1);
 
             time = animate ? 0.3f : 0f;
 
@@ -333,11 +334,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             namePlayer1Label.StopByName("Fade");
             namePlayer2Label.StopByName("Fade");
 
-            namePanelBot.FadeTo(1f, animation: iTween.EaseType.linear, time: time, name: "Fade");
+            namePanelBot.FadeTo(1f, easeType: iTween.EaseType.linear, time: time, name: "Fade");
 
-            namePlayer1Label.FadeTo(1f, animation: iTween.EaseType.linear, time: time, name: "Fade");
+            namePlayer1Label.FadeTo(1f, easeType: iTween.EaseType.linear, time: time, name: "Fade");
 
-            namePlayer2Label.FadeTo(1f, animation: iTween.EaseType.linear, time: time, name: "Fade");
+            namePlayer2Label.FadeTo(1f, easeType: iTween.EaseType.linear, time: time, name: "Fade");
         }
 
 
@@ -376,8 +377,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
             // Only y is animated back to 8. The horizontal slide state of the inner group is left
             // as it was.
-            instance.MoveTo(animationTypeToUse: iTween.EaseType.linear, time: 0.5f, onlyExceptAlongX: true,
-                exceptY: (float)(SY)8f,
+            instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.5f, isLocal: true,
+                y: (float)(SY)8f,
                 name: "HideRestore");
         }
 
@@ -427,8 +428,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             // always end at the newest player.
             glowstick.StopByName("GlowStickTranslate");
 
-            glowstick.MoveTo(animationTypeToUse: iTween.EaseType.easeInOutQuad, onlyExceptAlongX: true, time: 0.4f,
-                exceptY: y, name: "GlowStickTranslate");
+            glowstick.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true, time: 0.4f,
+                y: y, name: "GlowStickTranslate");
         }
 
         /// <summary>
@@ -441,7 +442,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             glowstick.SetLocalPositionY(y);
             // An unnamed fade cannot be stopped by name. A later Contract or Expand does not
             // cancel it.
-            glowstick.FadeTo(1f, animation: iTween.EaseType.linear, time: 0.4f, name: null);
+            glowstick.FadeTo(1f, easeType: iTween.EaseType.linear, time: 0.4f, name: null);
         }
 
         private void AnimateInInner (bool animate = true)
@@ -450,18 +451,18 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
 
             // The group is right-aligned with the screen, with 10 extra units pushed past the
             // edge, and the shared "InnerTranslate" name cancels any slide-out still running.
-            inner.RightAlignWithScreen(animationTypeToUse: iTween.EaseType.easeInOutQuad,
-                onlyExceptAlongX: true,
-                time: animate ? 0.5f : 0f, addOffscreenX: (float)(SX)10f, name: "InnerTranslate");
+            inner.RightAlignWithScreen(easeType: iTween.EaseType.easeInOutQuad,
+                isLocal: true,
+                time: animate ? 0.5f : 0f, margin: -(float)(SX)10f, name: "InnerTranslate");
         }
 
         private void AnimateOutInner (bool animate = true)
         {
             inner.StopByName("InnerTranslate");
 
-            inner.MoveTo(animationTypeToUse: iTween.EaseType.easeInOutQuad, onlyExceptAlongX: true,
+            inner.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true,
                 time: animate ? 0.5f : 0f,
-                exceptAlongX: Lanrimex.Unity.Core.YScreen.Usable.Right - inner.Size.Width + (float)(SX)295f,
+                x: Lanrimex.Unity.Core.YScreen.Usable.Right - inner.Size.Width + (float)(SX)295f,
                 name: "InnerTranslate");
         }
 
@@ -517,7 +518,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                     name: name,
                     position: position,
                     parent: inner,
-                    depthBias: 0f);
+                    zOrder: 0f);
 
                 // The card is tilted to 344 degrees once, when it is created. Later sprite changes
                 // keep that rotation.
@@ -578,7 +579,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
             if (animate)
             {
                 graphic
-                    .FadeTo(0f, animation: iTween.EaseType.linear, time: .5f, name: "Fade",
+                    .FadeTo(0f, easeType: iTween.EaseType.linear, time: .5f, name: "Fade",
                         onComplete: () =>
                         {
                             // The sprite is swapped only once the graphic is fully transparent, so
@@ -586,7 +587,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
                             // 0.25s pause.
                             graphic.SpritePosition = textureOffset;
 
-                            graphic.FadeTo(1f, animation: iTween.EaseType.linear, delay: .25f, time: .5f, name: "Fade");
+                            graphic.FadeTo(1f, easeType: iTween.EaseType.linear, delay: .25f, time: .5f, name: "Fade");
                         });
             }
             else

@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
         Graphic.Create(new Material(Assets.Shaders.AlphaSelfIllumAlphaCombine)
         {
           mainTexture = Assets.Textures.SolidBlack
-        }, new Size(YScreen.width, (SY)60), null, "Background", parent: parent, localPosition: Vector3.zero, screenPivotInPercentage: new Point(1, 1), scale: new Size(1, 1), alpha: 0.8f);
+        }, new Size(YScreen.width, (SY)60), null, "Background", parent: parent, position: Vector3.zero, spritePosition: new Point(1, 1), spriteSize: new Size(1, 1), alpha: 0.8f);
     }
 
     private static IInstance CreateText(IInstance parent, string text, Label title)
@@ -45,12 +45,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
         font: Assets.Fonts.TrebuchetMs,
         fontSize: (SX)23,
         parent: parent,
-        screenPosition: new Point(YScreen.Usable.Left + x, (SY)28),
-        localZIndex: 2 + Label.AddZIndexDebugValue(0.1f),
-        maxWidth: maxWidth,
-        textAnchor2: TextAnchor2.MiddleLeft,
-        textAlignment2: TextAlignment2.Left,
-        textOverflowX: TextOverflowX.Wrapped,
+        position: new Point(YScreen.Usable.Left + x, (SY)28),
+        zindex: 2 + Label.AddZIndexDebugValue(0.1f),
+        width: maxWidth,
+        textAnchor: TextAnchor2.MiddleLeft,
+        alignment: TextAlignment2.Left,
+        overflowX: TextOverflowX.Wrapped,
         alpha: 0.95f);
     }
 
@@ -59,17 +59,17 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views
       return Label.Create("Title", TempTranslationsProvider.Get("QuickTips.Title"), Styles.TitleSilver,
         fontSize: (SX)54,
         parent: parent,
-        localPosition: new SPoint(5, -33),
-        localZIndex: 2 + Label.AddZIndexDebugValue(0.1f),
-        maxWidth: (SX)260,
-        textAnchor2: TextAnchor2.RenderedTopLeft,
-        lineSpacing: (SX)3f,
-        scale: 12.666667f);
+        position: new SPoint(5, -33),
+        zindex: 2 + Label.AddZIndexDebugValue(0.1f),
+        width: (SX)260,
+        textAnchor: TextAnchor2.RenderedTopLeft,
+        leading: (SX)3f,
+        tracking: 12.666667f);
     }
 
     public QuickTips(QuickTip quickTip)
     {
-      instance = new OverlayGroup("QuickTips", screenPosition: new Point(0, YScreen.height - (SY)60));
+      instance = new OverlayGroup("QuickTips", position: new Point(0, YScreen.height - (SY)60));
       background = CreateBackground(instance);
       title = CreateTitle(instance);
       text = CreateText(instance, quickTip.Text, title);

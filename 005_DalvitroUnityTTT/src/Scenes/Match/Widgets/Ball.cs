@@ -296,7 +296,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
         public void Pause()
         {
             paused = true;
-            this.SetAlpha(0.35f, applyToChildren: false);
+            this.SetAlpha(0.35f, visitChildren: false);
             spinner.Pause();
             topSpinner.Pause();
             sittingOnNetDetector.Pause();
@@ -350,7 +350,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
         public void Resume()
         {
             paused = false;
-            this.SetAlpha(1f, applyToChildren:false);
+            this.SetAlpha(1f, visitChildren:false);
             // Kinematic is turned off before the saved velocity is reapplied, so the assignment
             // takes effect.
             Rigidbody.IsKinematic = false;

@@ -63,10 +63,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
         static Label CreateLabel (IInstance parent, string text)
         {
             return Label.Create
-                ("Digits", text, null, Assets.Fonts.CooperBlackBt, (float) (SX) 40f, parent, newLeadingMod: 3.5f,
-                 newWidth: (float) (SX) 80f, anchor: TextAnchor2.MiddleCenter,
-                 newAlignment: TextAlignment2.Center, newOverflow: TextOverflowX.ScaledThenHidden,
-                 newTextSize: (float) (SX) 3f);
+                ("Digits", text, null, Assets.Fonts.CooperBlackBt, (float) (SX) 40f, parent, leading: 3.5f,
+                 width: (float) (SX) 80f, textAnchor: TextAnchor2.MiddleCenter,
+                 alignment: TextAlignment2.Center, overflowX: TextOverflowX.ScaledThenHidden,
+                 strokeSize: (float) (SX) 3f);
         }
 
         public CountdownTimer (int targetTime, Action complete = null, bool redToGreen = false, string name = "Timer")

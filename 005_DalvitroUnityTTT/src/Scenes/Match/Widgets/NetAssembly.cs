@@ -20,10 +20,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 
             // This sets the flash colour at once after 0.08 s, and the next call fades back to
             // white over 0.15 s using the same delay.
-            this.ColourTo(colour, duration: 0, easeType: iTween.EaseType.linear, delay: 0.08f);
-            this.ColourTo(Color.white, duration: 0.15f, easeType: iTween.EaseType.linear, delay: 0.08f);
+            this.ColourTo(colour, time: 0, easeType: iTween.EaseType.linear, delay: 0.08f);
+            this.ColourTo(Color.white, time: 0.15f, easeType: iTween.EaseType.linear, delay: 0.08f);
 
-            this.ShakePosition(duration: 0.15f, intensity: brightness);
+            this.ShakePosition(time: 0.15f, intensity: brightness);
         }
     }
 }

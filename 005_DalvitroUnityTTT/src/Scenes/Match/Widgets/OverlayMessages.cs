@@ -374,10 +374,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 
         private Label Create(string name, string text, float y)
         {
-            Label instance = Label.Create(name, text, Styles.TitleBlue, null, (float)(SX)66f, parent: parent, shadowOffsetY: (float)(SX)3.96f,
-                                          localPosition: (Point)new PPoint(480f, y),
-                                          shadowOffsetZ: 2f + Label.AddZIndexDebugValue(0.1f), defaultAlpha: 0, anchor: TextAnchor2.RenderedTopCenter,
-                                          letterSpacing: 14.666667f);
+            Label instance = Label.Create(name, text, Styles.TitleBlue, null, (float)(SX)66f, parent: parent, strokeSize: (float)(SX)3.96f,
+                                          position: (Point)new PPoint(480f, y),
+                                          zindex: 2f + Label.AddZIndexDebugValue(0.1f), alpha: 0, textAnchor: TextAnchor2.RenderedTopCenter,
+                                          tracking: 14.666667f);
 
             instance.Disable();
             return instance;

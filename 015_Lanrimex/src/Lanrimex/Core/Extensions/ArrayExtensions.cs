@@ -25,5 +25,11 @@ namespace Lanrimex.Core.Extensions
             other.CopyTo(result, array.Length);
             return result;
         }
+
+        public static T[] Update<T>(this T[] array, int start, T[] values)
+        {
+            Array.Copy(values, 0, array, start, values.Length);
+            return array;
+        }
     }
 }

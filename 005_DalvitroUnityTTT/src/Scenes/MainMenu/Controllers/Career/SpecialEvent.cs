@@ -172,8 +172,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				material: silver,
 				sprite: sprite,
 				name: "Medal",
-				localPosition: position,
-				zIndex: 10,
+				position: position,
+				zOrder: 10,
 				parent: parent);
 
 			return medalMaterial;
@@ -225,7 +225,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 			// A pivot at the graphic's centre, so the attention grabber scales the sticker about
 			// its middle.
 			var scale = new OverlayGroup("Scaler",
-				localPosition: new Vector3(model.GraphicSize.Width / 2f, model.GraphicSize.Height / 2f),
+				position: new Vector3(model.GraphicSize.Width / 2f, model.GraphicSize.Height / 2f),
 				parent: instance);
 
 			graphic.Parent = scale;
@@ -294,7 +294,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				graphic.GameObject.GetComponent<Renderer>().material = newMaterial;
 
 				scaler.ScaleTo(time: time, scale: new Vector3(1 + scale, 1 + scale, 1f),
-					easeType: iTween.EaseType.easeInOutQuad, loopType: iTween.LoopType.pingPong);
+					easeType: iTween.EaseType.easeInOutQuad, loop: iTween.LoopType.pingPong);
 
 				SubscribeToUpdate();
 			}

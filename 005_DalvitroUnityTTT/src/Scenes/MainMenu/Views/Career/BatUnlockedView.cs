@@ -81,7 +81,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			this.model = model;
 			this.onClosed = onClosed;
 
-			backListener = Services.Get<INativeBackListener>();
+			backListener = Dalvitro.Unity.Services.SL.Get<INativeBackListener>();
 		}
 
 		public void Display()
@@ -180,7 +180,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			yield return new WaitForSeconds(0.2f);
 
-			mainPanel.MoveTo(easing: iTween.EaseType.easeOutQuad, time: 0.5f, xTo: (PX)178, onFinished: Context.Input.Enable);
+			mainPanel.MoveTo(easeType: iTween.EaseType.easeOutQuad, time: 0.5f, x: (PX)178, onComplete: Context.Input.Enable);
 
 			// Together with the earlier 0.2 seconds, these waits put the unlock 1.2 seconds after
 			// the fade begins, about 0.5 seconds after the panel settles.
@@ -211,7 +211,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			CreateAttribute(TempTranslationsProvider.Get("BatSelectorTranslations.Spin"), new SPoint(123, 94), attributes);
 			CreateAttribute(TempTranslationsProvider.Get("BatSelectorTranslations.Control"), new SPoint(123, 125), attributes);
 
-			Graphic.Create(material.Material, Atlases.BatSelectorAtlas.Stars, name: "StarBase", position: new SPoint(146, 43), z: 3.0f,
+			Graphic.Create(material.Material, Atlases.BatSelectorAtlas.Stars, name: "StarBase", position: new SPoint(146, 43), zOrder: 3.0f,
 				parent: attributes);
 
 			// These are the shared x positions of the four star columns. The y values 49, 81 and
@@ -224,7 +224,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			{
 				// The model always provides four sprites per rating, matching the loop bound of 4.
 				controlStars[i] = Graphic.Create(material.Material, model.Control[i], name: "ControlStar" + i,
-					position: new SPoint(starX[i], 113), z: 4.0f, parent: attributes);
+					position: new SPoint(starX[i], 113), zOrder: 4.0f, parent: attributes);
 			}
 
 			var speedStars = new Graphic[4];
@@ -232,7 +232,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			for (int i = 0; i < 4; i++)
 			{
 				speedStars[i] = Graphic.Create(material.Material, model.Speed[i], name: "SpeedStar" + i,
-					position: new SPoint(starX[i], 49), z: 4.0f, parent: attributes);
+					position: new SPoint(starX[i], 49), zOrder: 4.0f, parent: attributes);
 			}
 
 			var spinStars = new Graphic[4];
@@ -240,7 +240,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			for (int i = 0; i < 4; i++)
 			{
 				spinStars[i] = Graphic.Create(material.Material, model.Spin[i], name: "SpinStar" + i,
-					position: new SPoint(starX[i], 81), z: 4.0f, parent: attributes);
+					position: new SPoint(starX[i], 81), zOrder: 4.0f, parent: attributes);
 			}
 		}
 
@@ -253,12 +253,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				fontSize: (SX)28,
 				parent: parent,
 				position: position,
-				z: 3.0f + Label.AddZIndexDebugValue(0.1f),
-				size: (SX)200,
-				anchor: TextAnchor2.MiddleRight,
+				zindex: 3.0f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)200,
+				textAnchor: TextAnchor2.MiddleRight,
 				alignment: TextAlignment2.Right,
-				overflow: TextOverflowX.Scaled,
-				outlineSize: (SX)2
+				overflowX: TextOverflowX.Scaled,
+				strokeSize: (SX)2
 			);
 		}
 
@@ -298,13 +298,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				fontSize: (SX)46,
 				parent: parent,
 				position: new SPoint(leftX, 75),
-				z: 3.0f + Label.AddZIndexDebugValue(0.1f),
-				fontColour: ColorExtensions.FromRGBA(200, 200, 200, 255),
-				size: (SX)330,
-				anchor: TextAnchor2.BaselineCenter,
+				zindex: 3.0f + Label.AddZIndexDebugValue(0.1f),
+				color: ColorExtensions.FromRGBA(200, 200, 200, 255),
+				width: (SX)330,
+				textAnchor: TextAnchor2.BaselineCenter,
 				alignment: TextAlignment2.Center,
-				overflow: TextOverflowX.ScaledThenHidden,
-				outlineSize: (SX)4.6f
+				overflowX: TextOverflowX.ScaledThenHidden,
+				strokeSize: (SX)4.6f
 			);
 		}
 
@@ -341,13 +341,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				parent: parent,
 				fontSize: (SX)72,
 				position: new SPoint(leftX, 350),
-				z: 5.0f + Label.AddZIndexDebugValue(0.1f),
-				size: (SX)314,
-				anchor: TextAnchor2.MiddleCenter,
+				zindex: 5.0f + Label.AddZIndexDebugValue(0.1f),
+				width: (SX)314,
+				textAnchor: TextAnchor2.MiddleCenter,
 				alignment: TextAlignment2.Center,
-				overflow: TextOverflowX.ScaledThenHidden,
-				minFontSize: 16,
-				outlineSize: (SX)4.32f
+				overflowX: TextOverflowX.ScaledThenHidden,
+				minSize: 16,
+				strokeSize: (SX)4.32f
 			);
 
 			continueButton.MakeClickableWithAnimation(onClick);
@@ -362,19 +362,19 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				fontSize: (SX)24,
 				parent: parent,
 				position: new SPoint(422, 145),
-				z: 5.0f + Label.AddZIndexDebugValue(0.1f),
-				fontColour: Color.white,
-				size: (SX)330,
-				anchor: TextAnchor2.MiddleCenter,
+				zindex: 5.0f + Label.AddZIndexDebugValue(0.1f),
+				color: Color.white,
+				width: (SX)330,
+				textAnchor: TextAnchor2.MiddleCenter,
 				alignment: TextAlignment2.Center,
-				overflow: TextOverflowX.Wrapped,
-				lineSpacing: 0.87f
+				overflowX: TextOverflowX.Wrapped,
+				leading: 0.87f
 			);
 		}
 
 		private static Panel CreateMainPanel(IInstance parent)
 		{
-			return Panel.CreateBlack(new PPoint(178, 112), 17, 13, parent, "MainPanel", z: 35.0f);
+			return Panel.CreateBlack(new PPoint(178, 112), 17, 13, parent, "MainPanel", zIndex: 35.0f);
 		}
 
 		private static Graphic CreateModalBackground()
@@ -403,7 +403,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 		private static void CreateRenderPanel(IInstance parent, Material contentMaterial, Size size)
 		{
-			Graphic.Create(contentMaterial, size, name: "RenderPanel", position: new SPoint(6, 50), parent: parent, z: 3.0f);
+			Graphic.Create(contentMaterial, size, name: "RenderPanel", position: new SPoint(6, 50), parent: parent, zOrder: 3.0f);
 		}
 
 		private void CreateTitle()
@@ -415,9 +415,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				parent: mainPanel,
 				fontSize: (SX)72,
 				position: new SPoint(-51, 72),
-				z: 2,
+				zindex: 2,
 				alignment: TextAlignment2.Center,
-				overflow: TextOverflowX.Wrapped
+				overflowX: TextOverflowX.Wrapped
 			);
 
 			title.SetLocalScaleY(1.2f);
@@ -436,7 +436,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			background.FadeTo(0, time: 0.45f);
 
 			// Dispose and onClosed run only when the panel has fully left the screen.
-			mainPanel.MoveTo(easing: iTween.EaseType.easeInQuad, xTo: YScreen.width, time: 0.5f, onFinished: () =>
+			mainPanel.MoveTo(easeType: iTween.EaseType.easeInQuad, x: YScreen.width, time: 0.5f, onComplete: () =>
 			{
 				Dispose();
 

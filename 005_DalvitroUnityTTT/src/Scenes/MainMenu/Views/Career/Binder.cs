@@ -1,3 +1,4 @@
+using Resolution = Dalvitro.Unity.Widgets.Resolution;
 using System;
 using UnityEngine;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
@@ -247,8 +248,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			// "91" instead of "90" because when the binders open, the Stickers Pages might
 			// slip onto lower binders and hide their spines, so rotating the top binder 
 			// by 91 degrees fixes that issue
-			mid.RotateTo(null, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, duration: 0.7f, z: 91);
-			top.RotateTo(null, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, duration: 0.7f, z: 91);
+			mid.RotateTo(null, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, time: 0.7f, z: 91);
+			top.RotateTo(null, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, time: 0.7f, z: 91);
 
 			Effects.BinderOpen().Play(0.0f);
 		}
@@ -262,8 +263,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			var mid = Instance.FindChild("BINDER_BOT/BINDER_MID");
 			var top = Instance.FindChild("BINDER_BOT/BINDER_MID/BINDER_TOP");
 
-			mid.RotateTo(delay, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, duration: 0.7f, z: initialMidRotation);
-			top.RotateTo(delay, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, duration: 0.7f, z: initialTopRotation);
+			mid.RotateTo(delay, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, time: 0.7f, z: initialMidRotation);
+			top.RotateTo(delay, iTween.EaseType.easeInOutQuad, true, iTween.LoopType.none, time: 0.7f, z: initialTopRotation);
 
 			Effects.CloseEventTicket().Play(0.0f);
 		}
@@ -289,7 +290,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 		Label CreateTitle(IInstance parent, Style style)
 		{
 			var label = (Label) Label.Create(name, TempTranslationsProvider.Get("Binder.{0}".Fill(GetTextId())), style, parent: parent,
-				fontSize: (float) (SX) 38f, textAnchor: TextAnchor2.MiddleCenter, textAlignment: TextAlignment2.Center,
+				fontSize: (float) (SX) 38f, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
 				overflowX: TextOverflowX.ScaledThenHidden, width: (float) (SX) 175f, spacingY: (float) (SX) 2f);
 
 			label.Layer = Layers.Default;
@@ -297,7 +298,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			label.LocalPosition = new Vector3(-0.016f, 0.13f, 0.561f);
 			label.LocalRotation = new Vector3(0.998f, 90, 0).ToQuaternion();
 			// The 960-wide target resolution, within 5, uses twice the scale of the others.
-			var scale = Widgets.Resolution.TargetSize.Width.RoughlyEquals(960, 5) ? 0.0037f : 0.00185f;
+			var scale = Resolution.TargetSize.Width.RoughlyEquals(960, 5) ? 0.0037f : 0.00185f;
 			label.SetLocalScale(scale, scale, label.LocalScale.z);
 
 			return label;

@@ -100,9 +100,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
       colliderInternational = instance.FindChild("Rotate/International/ColliderInternational");
 
       // Binder views are built only after the binders are textured and the shadows set up.
-      Club          = new Binder(club, "CLUB", Models.CareerLevel.Club, delegate { return Assets.Textures.CareerMode.StickersClub; });
-      National      = new Binder(national, "NATIONAL", Models.CareerLevel.National, delegate { return Assets.Textures.CareerMode.StickersNational; });
-      International = new Binder(international, "INTERNATIONAL", Models.CareerLevel.International, delegate { return Assets.Textures.CareerMode.StickersInternational; });
+      Club          = new Binder(club, "CLUB", TTT.Models.CareerLevel.Club, delegate { return Assets.Textures.CareerMode.StickersClub; });
+      National      = new Binder(national, "NATIONAL", TTT.Models.CareerLevel.National, delegate { return Assets.Textures.CareerMode.StickersNational; });
+      International = new Binder(international, "INTERNATIONAL", TTT.Models.CareerLevel.International, delegate { return Assets.Textures.CareerMode.StickersInternational; });
 
       // Starts with clicks unsubscribed and the prefab raised by ten units, so nothing reacts
       // before AnimateIn or Display runs.

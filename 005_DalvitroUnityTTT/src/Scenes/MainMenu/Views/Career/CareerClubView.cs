@@ -1,3 +1,4 @@
+using Resolution = Dalvitro.Unity.Widgets.Resolution;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -44,8 +45,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			// Field of view and end position depend on the aspect ratio. Null entries are passed
 			// through to SwitchAR for the ratios without an override.
-			var targetFOV = Widgets.Resolution.SwitchAR(38, 38, 42, 38, null, null, null, null, null, 32, null);
-			var position = Widgets.Resolution.SwitchAR(new Vector3(1.539f, 2.121f, -14.980f), null, null, null, null, null, null, null, null,
+			var targetFOV = Resolution.SwitchAR(38, 38, 42, 38, null, null, null, null, null, 32, null);
+			var position = Resolution.SwitchAR(new Vector3(1.539f, 2.121f, -14.980f), null, null, null, null, null, null, null, null,
 				new Vector3(1.539f, 2.460f, -14.980f), null);
 
 			Instances.Common.Camera.Zoom(targetFOV, 2, 0.0f, iTween.EaseType.easeInOutQuad);

@@ -1,3 +1,4 @@
+using Resolution = Dalvitro.Unity.Widgets.Resolution;
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
     using static Assets.Animations.MainMenu;
@@ -43,7 +44,7 @@ using Dalvitro.Unity.Extensions;
 
             // Raise and rotate
             binders.International.Instance.RotateTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.8f, x: -1.312f, y: 97.479f, z: 0.72f);
-            binders.International.Instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, islocal: true, time: 1.3f, y: -0.138f);
+            binders.International.Instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true, time: 1.3f, y: -0.138f);
 
             // Gives the raise-and-rotate a 0.2 s head start before the binder opens and the camera
             // begins moving.
@@ -56,7 +57,7 @@ using Dalvitro.Unity.Extensions;
             Instances.Common.WatchMe.RotateTo(time: 2, x: rot.x, y: rot.y, z: rot.z);
             // The camera path runs through an intermediate point and ends at the stored view
             // position; rotation and path both take 2 s so they finish together.
-            Instances.Common.WatchMe.MoveTo(time: 2, to: new[] { new Vector3(1.65f, 2.7f, -13.908f), position });
+            Instances.Common.WatchMe.MoveTo(time: 2, path: new[] { new Vector3(1.65f, 2.7f, -13.908f), position });
 
             playAnimation();
         }
@@ -65,9 +66,9 @@ using Dalvitro.Unity.Extensions;
         {
             // This is the out-of-view zoom, so its 16:10 value is 32, while UpdateFieldOfView uses
             // 38 for every ratio.
-            int defaultFOV = Resolution.SwitchAR(38, sixteenNine: 38, twentyOneNine: 42, tenNine: 38, sixteenTen: 32);
+            int defaultFOV = Resolution.SwitchAR(38, _3to2: 38, _4to3: 42, _16to9: 38, _wides: 32);
 
-            var pos = Resolution.SwitchAR(new Vector3(1.539f, 2.121f, -14.98f), sixteenTen: new Vector3(1.539f, 2.46f, -14.98f));
+            var pos = Resolution.SwitchAR(new Vector3(1.539f, 2.121f, -14.98f), _wides: new Vector3(1.539f, 2.46f, -14.98f));
             Instances.Common.Camera.Zoom(defaultFOV);
 
             Instances.Common.WatchMe.MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, pos, 2);
@@ -86,7 +87,7 @@ using Dalvitro.Unity.Extensions;
             // Restores the angles and local Y captured by SetStartingValues; if neither animate-in
             // nor direct access has run, these are still zero.
             binders.International.Instance.RotateTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.2f, x: angle.x, y: angle.y, z: angle.z);
-            binders.International.Instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, islocal: true, time: 0.2f, y: internationalBinderStartingY);
+            binders.International.Instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, isLocal: true, time: 0.2f, y: internationalBinderStartingY);
             yield return new WaitForSeconds(0.3f);
             binders.FadeInClubShadows(0.2f);
             binders.FadeInNationalShadows(0.1f);

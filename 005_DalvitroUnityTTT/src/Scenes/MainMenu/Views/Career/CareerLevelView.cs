@@ -1,3 +1,4 @@
+using Resolution = Dalvitro.Unity.Widgets.Resolution;
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
     using Interfaces.GameServices;
@@ -180,7 +181,7 @@ using Dalvitro.Unity.Extensions;
 		{
 			// The handler delegate is passed by value at creation time, so subscribers added to
 			// GetBoostClicked afterwards are not reached through this ribbon.
-			boostRibbon = SL.Get<IRibbonFactory>().CreateForBoost(null, onClick: onGetBoostClicked, y: Resolution.SwitchAR(496, 606));
+			boostRibbon = SL.Get<IRibbonFactory>().CreateForBoost(null, onClick: onGetBoostClicked, posY: Resolution.SwitchAR(496, 606));
 		}
 
         public void PrepareContents(Action onComplete)
@@ -226,7 +227,7 @@ using Dalvitro.Unity.Extensions;
 
         protected void UpdateFieldOfView(float? animTime = null)
         {
-            int defaultFOV = Resolution.SwitchAR(38, sixteenNine: 38, twentyOneNine: 42, tenNine: 38, sixteenTen: 38);
+            int defaultFOV = Resolution.SwitchAR(38, _3to2: 38, _4to3: 42, _16to9: 38, _wides: 38);
 
             if (animTime != null)
             {

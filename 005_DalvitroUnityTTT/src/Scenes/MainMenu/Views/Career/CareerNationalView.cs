@@ -1,3 +1,4 @@
+using Resolution = Dalvitro.Unity.Widgets.Resolution;
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 {
 	using System.Collections;

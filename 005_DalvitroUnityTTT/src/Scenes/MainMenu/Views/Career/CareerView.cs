@@ -66,17 +66,17 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
             // The title anchor and camera field of view depend on the screen aspect ratio. Both
             // are chosen once, at construction.
             titlePosition = Resolution.SwitchAR(
-                AR3: new Vector3(2.94f, 4.881f, -14.152f),
-                fourByThree: new Vector3(2.94f, 4.881f, -14.152f),
-                sixteenByNine: new Vector3(2.9f, 4.91f, -14.152f),
-                eighteenByNine: new Vector3(3.2f, 4.91f, -14.152f),
-                nineteenByNine: new Vector3(3.15f, 4.91f, -14.152f));
+                _default: new Vector3(2.94f, 4.881f, -14.152f),
+                _3to2: new Vector3(2.94f, 4.881f, -14.152f),
+                _4to3: new Vector3(2.9f, 4.91f, -14.152f),
+                _16to9: new Vector3(3.2f, 4.91f, -14.152f),
+                _wides: new Vector3(3.15f, 4.91f, -14.152f));
             fieldOfView = Resolution.SwitchAR(
-                AR3: 38,
-                fourByThree: 38,
-                sixteenByNine: 42,
-                eighteenByNine: 38,
-                nineteenByNine: 32);
+                _default: 38,
+                _3to2: 38,
+                _4to3: 42,
+                _16to9: 38,
+                _wides: 32);
 
             // The container lives under the title's own parent, so it shares the title's space
             // rather than this view's Instance.
@@ -104,7 +104,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
                 .Then(Binders.AnimateIn)
                 .Wait(0.7f).Then(trophies.AnimateIn)
                 .Wait(0.8f).Then(ShowTickerAndReputation)
-                .Then(oc => backButton.Show(onComplete: oc))
+                .Then(oc => backButton.Show(0.0f, oc))
                 .Then(onComplete)
                 .Run();
         }
@@ -286,11 +286,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
             // Only the AR3 and nineteenByNine aspect ratios get an explicit target here.
             var AR3 = Resolution.SwitchAR(
-                AR3: new Vector3(1.539f, 2.121f, -14.98f),
-                nineteenByNine: new Vector3(1.539f, 2.46f, -14.98f));
+                _default: new Vector3(1.539f, 2.121f, -14.98f),
+                _wides: new Vector3(1.539f, 2.46f, -14.98f));
 
             Instances.Common.WatchMe
-                .MoveTo(0.6f, iTween.EaseType.easeInOutQuad, points: new[] { new Vector3(1.539f, 1.5f, -9f), AR3 }, time: 2.3f);
+                .MoveTo(0.6f, iTween.EaseType.easeInOutQuad, path: new[] { new Vector3(1.539f, 1.5f, -9f), AR3 }, time: 2.3f);
 
             Instances.Common.Camera
                 .Zoom(fieldOfView, 2.3f, 0.6f, onComplete: null)

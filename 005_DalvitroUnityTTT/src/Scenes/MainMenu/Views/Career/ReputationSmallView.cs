@@ -43,7 +43,7 @@ using Dalvitro.Unity.Extensions;
 
 			// Reset runs when the slide finishes, which puts the star and label back off-screen
 			// and restores the overlay's Y.
-			instance.MoveTo(easeType: iTween.EaseType.linear, duration: 0.45f, y: (float)(SY)75f, onComplete: Reset);
+			instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.45f, y: (float)(SY)75f, onComplete: Reset);
 		}
 
 		public void Display(Action onComplete)
@@ -86,7 +86,7 @@ using Dalvitro.Unity.Extensions;
 
 		private void CreateLabel()
 		{
-			label = Label.Create("ReputationLabel", string.Empty, font: Assets.Fonts.CooperBlackBt, size: (float)(SX)34f, parent: instance, boxX: (float)(SX)175.95f, anchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflow: TextOverflowX.Wrapped);
+			label = Label.Create("ReputationLabel", string.Empty, font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)34f, parent: instance, boxX: (float)(SX)175.95f, anchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflow: TextOverflowX.Wrapped);
 			label.MakeClickable(onClick);
 
 			var collider = label.GameObject.GetComponent<BoxCollider>();

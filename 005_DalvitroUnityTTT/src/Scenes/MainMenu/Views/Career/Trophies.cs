@@ -122,9 +122,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			// Start delays are 0, 0.2 and 0.4 seconds; each drop lasts 0.3 seconds, so the last
 			// one lands at 0.7 seconds.
-			trophyA.MoveTo(0.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, animateTime: animateDuration, y: dropY, onMotionCompleted: () => { Sfx.Effects.ItemsDropLand().Play(); });
-			trophyB.MoveTo(1.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, animateTime: animateDuration, y: dropY, onMotionCompleted: () => { Sfx.Effects.ItemsDropLand().Play(); });
-			trophyC.MoveTo(2.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, animateTime: animateDuration, y: dropY, onMotionCompleted: () => { Sfx.Effects.ItemsDropLand().Play(); });
+			trophyA.MoveTo(0.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, time: animateDuration, y: dropY, onComplete: () => { Sfx.Effects.ItemsDropLand().Play(); });
+			trophyB.MoveTo(1.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, time: animateDuration, y: dropY, onComplete: () => { Sfx.Effects.ItemsDropLand().Play(); });
+			trophyC.MoveTo(2.0f * individualDelay, easeType: iTween.EaseType.easeOutExpo, time: animateDuration, y: dropY, onComplete: () => { Sfx.Effects.ItemsDropLand().Play(); });
 			workbenchText.AnimateIn();
 			// 0.7 matches the shadow alpha set by Display, so both paths end in the same state.
 			shadow.FadeTo(0.7f, easeType: iTween.EaseType.linear, loopType: iTween.LoopType.none);

@@ -57,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				(Point)new SPoint(780, -26),
 				(Point)new SPoint(0.0f, 58.0f + 2.0f),
 				parent: parent,
-				zIndex: 1.0f);
+				zOrder: 1.0f);
 			return button;
 		}
 
@@ -96,9 +96,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				(SX)20.0f,
 				parent,
 				(Point)new SPoint(Lang.Switch(512f, 502, 502, 502, 502), 36.0f),
-				zIndex: 2.0f + Label.AddZIndexDebugValue(0.1f),
+				zindex: 2.0f + Label.AddZIndexDebugValue(0.1f),
 				width: (SX)235.71428f,
-				anchor: TextAnchor2.TopLeft,
+				textAnchor: TextAnchor2.TopLeft,
 				alignment: TextAlignment2.Right,
 				overflowMode: TextOverflowX.Wrapped);
 
@@ -109,9 +109,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				(SX)20.0f,
 				parent,
 				(Point)new SPoint(542f, 36.0f),
-				zIndex: 2.0f + Label.AddZIndexDebugValue(0.1f),
+				zindex: 2.0f + Label.AddZIndexDebugValue(0.1f),
 				width: (SX)235.71428f,
-				anchor: TextAnchor2.TopLeft,
+				textAnchor: TextAnchor2.TopLeft,
 				alignment: TextAlignment2.Right,
 				overflowMode: TextOverflowX.Wrapped);
 		}
@@ -136,7 +136,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				null,
 				null,
 				10.931818f,
-				letterSpacing: (SX)4.44f);
+				tracking: (SX)4.44f);
 		}
 
 		public TrophiesView(IInstance parent, TrophiesViewModel model, Action onCloseRequested)
@@ -183,15 +183,15 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			const float motionDuration = 1.5f;
 
-			camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: new Vector3(2.217f, 5.629f, -13.098f), animateTime: motionDuration);
+			camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: new Vector3(2.217f, 5.629f, -13.098f), time: motionDuration);
 
-			watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: new Vector3(2.471f, 1.85f, -15.149f), animateTime: motionDuration);
+			watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: new Vector3(2.471f, 1.85f, -15.149f), time: motionDuration);
 
 			Instances.Common.CameraFollowGrp.StopSwayingAndReset();
 
 			yield return new WaitForSeconds(1.2f);
 
-			instance.CentreVerticallyOnScreen(easeType: iTween.EaseType.easeOutQuad, duration: 0.5f);
+			instance.CentreVerticallyOnScreen(easeType: iTween.EaseType.easeOutQuad, time: 0.5f);
 
 			// Selects row 16, then scrolls back to row 0 after a delay of 2.
 			list.Select(16);
@@ -210,12 +210,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			const float motionDuration = 1.5f;
 
-			camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: startingCameraPosition, animateTime: motionDuration);
+			camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: startingCameraPosition, time: motionDuration);
 
-			watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: startingWatchMePosition, animateTime: motionDuration);
+			watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, position: startingWatchMePosition, time: motionDuration);
 
 			// Moves the overlay below the bottom edge of the screen, with a 40-unit margin.
-			instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, vy: YScreen.height + (PY)40.0f, animateTime: 0.5f);
+			instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, y: YScreen.height + (PY)40.0f, time: 0.5f);
 
 			Sfx.Effects.OptionsOverlayClose().Play();
 

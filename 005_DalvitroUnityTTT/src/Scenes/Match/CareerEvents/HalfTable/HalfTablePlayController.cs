@@ -194,9 +194,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
                         controller,
                         new NullBoostProvider(),
                         batIndex,
-                        colour: Settings.Profile.Skin,
-                        shotConfig: HumanShotAndSpinnerProvider.CreateForHalfTable( targetController.TargetsProvider ),
-                        allowPenDrag: true );
+                        skinId: Settings.Profile.Skin,
+                        shotAndSpinnerProvider: HumanShotAndSpinnerProvider.CreateForHalfTable( targetController.TargetsProvider ),
+                        allowTossedServes: true );
 
             playerController.SetBall( ball );
             playerController.BallHit += b => OnBatHitBall();

@@ -31,12 +31,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                                                  "LittleHouseBonus",
                                                  TempTranslationsProvider.Get("CommonTranslations.AddXSecondsNoWhiteSpace").Fill(scenario.Amount),
                                                  font: Assets.Fonts.CooperBlackBt,
-                                                 size: 22.0f,
+                                                 fontSize: 22.0f,
                                                  parent: parent,
-                                                 outlineZOffset: 1.0f + Label.AddZIndexDebugValue(0.1f),
-                                                 anchor: TextAnchor2.BottomCenter,
+                                                 zindex: 1.0f + Label.AddZIndexDebugValue(0.1f),
+                                                 textAnchor: TextAnchor2.BottomCenter,
                                                  alignment: TextAlignment2.Right,
-                                                 overflow: TextOverflowX.Wrapped,
+                                                 overflowX: TextOverflowX.Wrapped,
                                                  size3D: 2.2f,
                                                  layer: Layers.Ball,
                                                  drawBehindOtherUiElements: true);
@@ -116,14 +116,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             // Detached so it can float upward in world space and away from the house's rotation.
             bonusLabel.Parent = null;
             bonusLabel.SetRotationY(0.0f);
-            bonusLabel.FadeTo(0.0f, time: 0.8f, destroyOnComplete: true, completedAction: () => bonusLabel.Destroy());
+            bonusLabel.FadeTo(0.0f, time: 0.8f, onComplete: () => bonusLabel.Destroy());
             bonusLabel.MoveAdd(null, iTween.EaseType.linear, false, null, null, 0.7f, null, 1.5f, -3.0f, iTween.LoopType.none, null);
             bonusLabel.ScaleTo(scale: bonusLabel.LocalScale * 1.5f, time: 0.7f);
         }
 
         private void AnimateForNoBonus()
         {
-            bonusLabel.FadeTo(0.0f, time: 0.8f, destroyOnComplete: true, completedAction: () => bonusLabel.Destroy());
+            bonusLabel.FadeTo(0.0f, time: 0.8f, onComplete: () => bonusLabel.Destroy());
             bonusLabel.ScaleTo(scale: Vector3.zero, time: 0.7f);
         }
 

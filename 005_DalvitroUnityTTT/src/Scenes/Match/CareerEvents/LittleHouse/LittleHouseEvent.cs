@@ -112,7 +112,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
         void DisplayCareerProgress()
         {
             var reputationEarned = AwardReputationForFinishAndBonus(scorer.NormalisedFinish, scorer.ContiguousHitsBonus);
-            ShowCareerProgress(scorer.FinishText, scorer.MedalAwarded, wiffWaffTrophy: WiffWaffSays.GetForLittleHouse(scorer.MedalAwarded));
+            ShowCareerProgress(scorer.FinishText, scorer.MedalAwarded, false, WiffWaffSays.GetForLittleHouse(scorer.MedalAwarded));
             careerProgress.SetBackToBackBonus(scorer.ContiguousHits, config.BonusPerContiguousHit);
 			careerProgress.SetReputationEarned(reputationEarned);
             ((IView) careerProgress).PrepareAndDisplay();

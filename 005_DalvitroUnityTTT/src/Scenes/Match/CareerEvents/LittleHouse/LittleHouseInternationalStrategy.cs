@@ -69,12 +69,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             // rendered only once all three are set up.
             label.Suspend();
             // Once the fade finishes the label is destroyed, so each hit leaves nothing behind.
-            label.FadeTo(0, easeType: iTween.EaseType.linear, speed: 1.1f, onComplete: () =>
+            label.FadeTo(0, easeType: iTween.EaseType.linear, time: 1.1f, onComplete: () =>
             {
                 label.Destroy(0);
             });
             label.MoveAdd(null, iTween.EaseType.linear, true, null, null, 1f, speed: 1.5f);
-            label.ScaleTo(null, label.LocalScale * 1.5f, speed: 1, easeType: iTween.EaseType.linear);
+            label.ScaleTo(null, label.LocalScale * 1.5f, time: 1, easeType: iTween.EaseType.linear);
             dude.StopAnimation();
             dude.Topple();
             label.ResumeAndRender();

@@ -103,19 +103,19 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns
             var speedVector = new Vector3( speed, speed, speed );
 
             var skills = new CpuPlayerSkills(
-                positioningSkewness: speedVector,
-                swing: 1f,
-                movementAllowance: 1,
-                venomRandomness: 0f,
-                maxFlightTime: 1f,
-                greedinessSkill: 1f,
-                aggressionSkill: 1f,
-                power: 1,
-                height: speed,
-                heightRandomness: 0f,
-                varianceMetres: 1,
-                innovativeSkill: 0.1f,
-                zFlex: 1 );
+                acceleration: speedVector,
+                accuracy: 1f,
+                aggression: 1,
+                complacency: 0f,
+                continuation: 1f,
+                fitness: 1f,
+                latency: 1f,
+                patience: 1,
+                speed: speed,
+                composure: 0f,
+                rearRange: 1,
+                forwardRange: 0.1f,
+                intuition: 1 );
             
             // Each call builds a fresh character and replaces the previous one, so later mutations
             // only reach the most recent player.

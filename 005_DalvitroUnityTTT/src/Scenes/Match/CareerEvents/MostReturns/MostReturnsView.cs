@@ -70,11 +70,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
             // 2.5 s after it starts; the fade disables the label when it finishes.
             const float time  = 1.8f;
             const float delay = 0.7f;
-            label.FadeTo(0, time, easeType: iTween.EaseType.linear, delay: delay, onComplete: () => label.Disable());
-            label.MoveAdd(time, easeType: iTween.EaseType.linear, ignoreTimeScale: true, y: (SY)150, delay: delay);
+            label.FadeTo(0, time: time, easeType: iTween.EaseType.linear, delay: delay, onComplete: () => label.Disable());
+            label.MoveAdd(time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true, y: (SY)150, delay: delay);
             label.ScaleTo(
-                time, labelScale * 1.5f, delay: delay,
-                easeType: iTween.EaseType.linear, loopType: iTween.LoopType.none
+                time: time, scale: labelScale * 1.5f, delay: delay,
+                easeType: iTween.EaseType.linear, loop: iTween.LoopType.none
             );
         }
     }

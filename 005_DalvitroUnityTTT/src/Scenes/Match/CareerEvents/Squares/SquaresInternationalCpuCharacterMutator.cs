@@ -40,15 +40,15 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
             var strategies = new WeightedList<ICpuServiceShotFactory>(new SquaresServiceFactory());
             character = new MutableCpuPlayerCharacter(
                 skills: skills,
-                scenarios: new SquaresScenarioCalculator(),
-                estimator: new SquaresReturnPositionEstimator(),
-                servePatterns: new WeightedList<ICpuServicePatternFactory>(new DefaultServicePatternFactory()),
-                serves: strategies,
+                scenarioCalculator: new SquaresScenarioCalculator(),
+                returnPositionEstimater: new SquaresReturnPositionEstimator(),
+                servicePatterns: new WeightedList<ICpuServicePatternFactory>(new DefaultServicePatternFactory()),
+                services: strategies,
                 returnPatterns: new WeightedList<ICpuReturnPatternFactory>(new DefaultOffensiveReturnPatternFactory()),
                 returns: new WeightedList<ICpuReturnShotFactory>(new SquaresCpuReturnFactory(power, power)),
-                breakouts: null,
-                returnStrategies: null,
-                serveAndFollowStrategy: null);
+                guaranteedBreakOuts: null,
+                killerReturns: null,
+                possibleBreakOuts: null);
 
             character.WaitingPosition = new Vector3(-2, 3.5f, 5.5f);
             return new CpuPlayer(new MutablePlayerData("Good Guy", 0, 4, 1, 1, "He's a good guy", character));

@@ -38,26 +38,26 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
             // still 0 here, so the first returns have zero power and zero spin.
             character = new MutableCpuPlayerCharacter(
                 skills: skills,
-                scenarios: new SquaresScenarioCalculator(),
-                estimator: new SquaresReturnPositionEstimator(),
-                servePatterns: new WeightedList<ICpuServicePatternFactory>(new DefaultServicePatternFactory()),
-                serves: new WeightedList<ICpuServiceShotFactory>(new SquaresServiceFactory()),
+                scenarioCalculator: new SquaresScenarioCalculator(),
+                returnPositionEstimater: new SquaresReturnPositionEstimator(),
+                servicePatterns: new WeightedList<ICpuServicePatternFactory>(new DefaultServicePatternFactory()),
+                services: new WeightedList<ICpuServiceShotFactory>(new SquaresServiceFactory()),
                 returnPatterns: new WeightedList<ICpuReturnPatternFactory>(new DefaultOffensiveReturnPatternFactory()),
                 returns: new WeightedList<ICpuReturnShotFactory>(new SquaresCpuReturnFactory(power, power)),
-                returnStrategies: null,
-                breakouts: new[]
+                killerReturns: null,
+                guaranteedBreakOuts: new[]
                 {
                     new BreakOut(
-                        scenario: s => s.NearNetLow,
-                        shotStrategy: new SquaresCpuReturnFactory(0.3f, 0)),
+                        scenarioPredicate: s => s.NearNetLow,
+                        shotFactory: new SquaresCpuReturnFactory(0.3f, 0)),
                     new BreakOut(
-                        scenario: s => s.Low,
-                        shotStrategy: new SquaresCpuReturnFactory(0.3f, 0)),
+                        scenarioPredicate: s => s.Low,
+                        shotFactory: new SquaresCpuReturnFactory(0.3f, 0)),
                     new BreakOut(
-                        scenario: s => s.High,
-                        shotStrategy: new SquaresCpuReturnFactory(1.3f, 0.15f))
+                        scenarioPredicate: s => s.High,
+                        shotFactory: new SquaresCpuReturnFactory(1.3f, 0.15f))
                 },
-                serveAndFollowStrategy: null);
+                possibleBreakOuts: null);
 
             character.WaitingPosition = new Vector3(-2, 3.5f, 5.5f);
 

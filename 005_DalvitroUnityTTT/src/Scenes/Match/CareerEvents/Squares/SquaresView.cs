@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
                 name: "SquaresBonus",
                 text: TempTranslationsProvider.Get("CareerEventsSquares.SquaresBonus").Fill(bonus),
                 font: Assets.Fonts.CooperBlackBt,
-                size: (float)(SX)34);
+                fontSize: (float)(SX)34);
 
             bonusTextWidget.Position = new PPoint(548, 250);
             // The alpha includes a z-index debug value from Label.
@@ -44,8 +44,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
             // The fade runs 0.1 s longer than the grow and the move delay (0.8 s), so the text is
             // fully gone only after it has started moving.
             bonusTextWidget.FadeTo(
-                a: 0,
-                easing: iTween.EaseType.linear,
+                alpha: 0,
+                easeType: iTween.EaseType.linear,
                 time: 0.8f + 0.1f,
                 onComplete: () =>
                 {
@@ -54,17 +54,16 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 
             bonusTextWidget.MoveAdd(
                 position: null,
-                easing: iTween.EaseType.linear,
-                local: true,
+                easeType: iTween.EaseType.linear,
+                isLocal: true,
                 delay: 0.8f,
                 time: (float)(SX)150,
                 onComplete: null);
 
             bonusTextWidget.ScaleTo(
-                x: null,
-                s: bonusTextWidget.LocalScale * 1.5f,
+                scale: bonusTextWidget.LocalScale * 1.5f,
                 time: 0.8f,
-                easing: iTween.EaseType.linear);
+                easeType: iTween.EaseType.linear);
         }
 
         /// <summary>

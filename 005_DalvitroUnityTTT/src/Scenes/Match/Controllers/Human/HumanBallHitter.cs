@@ -144,11 +144,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human
 
             this.Log()
                 .Debug("Ball: {0}   Old Bat: {1}   Bat: {2}   Force: {3}   PV: {4}   ({5})",
-                    ball.Position.PrettyPrint(precision: 5, digits: 3),
-                    humanReturnShotInputData.OldBatPosition.PrettyPrint(precision: 5, digits: 3),
-                    humanReturnShotInputData.BatPosition.PrettyPrint(precision: 5, digits: 3),
-                    shotData.VelocityVector.PrettyPrint(precision: 5, digits: 3),
-                    ball.Rigidbody.Velocity.PrettyPrint(precision: 5, digits: 3),
+                    ball.Position.PrettyPrint(precision: 5, scale: 3),
+                    humanReturnShotInputData.OldBatPosition.PrettyPrint(precision: 5, scale: 3),
+                    humanReturnShotInputData.BatPosition.PrettyPrint(precision: 5, scale: 3),
+                    shotData.VelocityVector.PrettyPrint(precision: 5, scale: 3),
+                    ball.Rigidbody.Velocity.PrettyPrint(precision: 5, scale: 3),
                     this.Shot);
 
             // Strike and target data are written before BatHitBall fires, so listeners see the new

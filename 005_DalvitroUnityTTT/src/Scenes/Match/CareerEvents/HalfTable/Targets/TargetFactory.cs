@@ -111,7 +111,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable.Targets
             float sz = 1.0f + Label.AddZIndexDebugValue(z);
             Label l = Label.Create("Multiplier", string.Empty, null, Assets.Fonts.CooperBlackBt, (float)(SX)22f, parent,
                 new Point(0.70f, 0.13f), null, sz, null, Color.white, null, (float)(SX)245.38461f,
-                displayTextAnchor: TextAnchor2.MiddleRight, textAlignment: TextAlignment2.Right, xTextOverflow: TextOverflowX.Wrapped, letterSpacing: (float)(SX)2.2f);
+                textAnchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflowX: TextOverflowX.Wrapped, tracking: (float)(SX)2.2f);
             // Turned 180 degrees to match the targets' Y rotation so the text reads the right way
             // round.
             l.LocalRotation = new Vector3(0.0f, 180.0f, 0.0f).ToQuaternion();

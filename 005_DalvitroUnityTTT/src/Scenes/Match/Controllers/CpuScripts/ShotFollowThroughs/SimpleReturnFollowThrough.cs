@@ -75,14 +75,14 @@ using Dalvitro.Unity.Extensions;
 			bat.RotateTo(
 				time: null, 
 				easeType: iTween.EaseType.linear, 
-				islocal: null, 
-				looptype: iTween.LoopType.none, 
+				isLocal: null, 
+				loop: iTween.LoopType.none, 
 				delay: moveTime,
 				name: null, 
-				rX: rX0, 
-				rY: endY2, 
-				rZ: rZ0,
-				action: () => bat.RotateTo(time: null, easeType: iTween.EaseType.linear, islocal: null, looptype: iTween.LoopType.none, delay: 0.2f, name: null, rX: null, rY: rY0, rZ: null, action: null));
+				x: rX0, 
+				y: endY2, 
+				z: rZ0,
+				onComplete: () => bat.RotateTo(time: null, easeType: iTween.EaseType.linear, isLocal: null, loop: iTween.LoopType.none, delay: 0.2f, name: null, x: null, y: rY0, z: null, onComplete: null));
 
 			// Only this move reports completion, so onComplete fires when the translation ends,
 			// not when the rotation tweens end.

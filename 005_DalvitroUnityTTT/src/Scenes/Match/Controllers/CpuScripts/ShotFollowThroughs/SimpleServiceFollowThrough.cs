@@ -54,8 +54,8 @@ using Dalvitro.Unity.Extensions;
 			// atan, so the clamp yields 30.
 			rX = (rX * 2).Collar(-30, 30);
 
-			bat.RotateTo(time: null, easeType: iTween.EaseType.linear, islocal: null, looptype: iTween.LoopType.none, delay: 0.08f, name: null, rX: rX0, rY: rX, rZ: rZ0, 
-				action: () => bat.RotateTo(time: null, easeType: iTween.EaseType.linear, islocal: null, looptype: iTween.LoopType.none, delay: 0.3f, name: null, rX: null, rY: rY0, rZ: null, action: null));
+			bat.RotateTo(time: null, easeType: iTween.EaseType.linear, isLocal: null, loop: iTween.LoopType.none, delay: 0.08f, name: null, x: rX0, y: rX, z: rZ0, 
+				onComplete: () => bat.RotateTo(time: null, easeType: iTween.EaseType.linear, isLocal: null, loop: iTween.LoopType.none, delay: 0.3f, name: null, x: null, y: rY0, z: null, onComplete: null));
 
 			// The second move drops by -endY, so the bat ends back at its starting height;
 			// onComplete waits for both moves.

@@ -97,7 +97,7 @@ using Dalvitro.Unity.Extensions;
             var playerPower = power.UnitScaleToRange(.85f, .65f);
 
             return new ShortReturn(
-                accuracy: tessaPos,
+                power: tessaPos,
                 side: scenario.OtherSide,
                 offensive: true,
                 topSpinPower: null,
@@ -110,7 +110,7 @@ using Dalvitro.Unity.Extensions;
             var playerPower = power.UnitScaleToRange(.75f, .55f);
 
             return new ShortReturn(
-                accuracy: tessaPos,
+                power: tessaPos,
                 side: Sides.Any,
                 offensive: false,
                 topSpinPower: null,
@@ -122,7 +122,7 @@ using Dalvitro.Unity.Extensions;
             var playerPower = power.UnitScaleToRange(.7f, .35f);
 
             return new ShortReturn(
-                accuracy: power,
+                power: power,
                 side: Sides.Any,
                 offensive: false,
                 topSpinPower: null,

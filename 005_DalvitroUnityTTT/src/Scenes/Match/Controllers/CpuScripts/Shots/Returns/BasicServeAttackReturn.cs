@@ -18,6 +18,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns {
 		private int powerMax;
 		private int powerMin;
 
+		public BasicServeAttackReturn(float power, float? topSpinPower)
+			: base("Basic Serve Attack", power, topSpinPower: topSpinPower) { }
+
 		/// <summary>
 		/// powerMin and powerMax are only set by GetShortZ or GetLongZ. OnGetTargetPosition must
 		/// run before this.

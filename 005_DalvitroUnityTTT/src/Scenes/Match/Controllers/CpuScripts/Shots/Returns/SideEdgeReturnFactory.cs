@@ -36,6 +36,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns {
 	public partial class SideEdgeReturn : CpuReturnShotBase {
 		private readonly float zMin;
 
+		public SideEdgeReturn(float power, Sides side, bool offensive, float? topSpinPower, float? zMin)
+			: base("Side Edge", power, side, offensive, topSpinPower) {
+			this.zMin = zMin ?? Z0;
+		}
+
 		protected override float GetRandomX() {
 			// x is always 2.2 to 2.4 from the centre, so the ball lands near a side edge.
 			return GetForSides(

@@ -8,6 +8,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Shots.Returns {
 
 		private readonly float length;
 
+		public StunReturn(float power, float minLength, float maxLength, Sides side, float? ballBounce)
+			: base("Stun", power, side, ballBounce: ballBounce) {
+			length = Random.Range(minLength, maxLength);
+		}
+
 		protected override float OnGetSpeed( Scenario scenario ) {
 			// Longer shots hit harder. At power 0, length 0 gives 5.5 and length 1 gives 9.
 			var intensity = length.UnitScaleToRange(power.UnitScaleToRange(5.5f, 12f), power.UnitScaleToRange(9f, 12f));

@@ -60,11 +60,11 @@ using Dalvitro.Unity.Extensions;
 			var backSpin = (1 - (difficulty * 2)).Floor();
 
 			return new CpuServiceSpinner(
-				minMinSpin: 0.1f,
-				minSpin: minSpin,
-				endMultiplier: endMultiplier,
-				backSpin: 2.5f * -backSpin,
-				fromBackToFrontSpin: new Vector3(1.2f, 0, -0.15f));
+				period: 0.1f,
+				force: minSpin,
+				end: endMultiplier,
+				targetCameraX: 2.5f * -backSpin,
+				initialForce: new Vector3(1.2f, 0, -0.15f));
 		}
 	}
 }

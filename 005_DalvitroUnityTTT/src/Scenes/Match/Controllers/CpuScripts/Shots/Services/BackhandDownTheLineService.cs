@@ -56,11 +56,11 @@ using Dalvitro.Unity.Extensions;
 			var backSpin = difficulty.UnitScaleToRange(3, 4.5f);
 
 			return new CpuServiceSpinner(
-				minMinSpin: 0.1f,
-				minSpin: 1,
-				endMultiplier: endMultiplier,
-				backSpin: backSpin,
-				fromBackToFrontSpin: new Vector3(0.7f, 0, 0.2f));
+				period: 0.1f,
+				force: 1,
+				end: endMultiplier,
+				targetCameraX: backSpin,
+				initialForce: new Vector3(0.7f, 0, 0.2f));
 		}
 	}
 }

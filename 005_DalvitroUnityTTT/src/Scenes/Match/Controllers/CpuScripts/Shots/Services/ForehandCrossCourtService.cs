@@ -56,12 +56,12 @@ using Dalvitro.Unity.Extensions;
 			var minSpin = difficulty.UnitScaleToRange(1, 0);
 
 			return new CpuServiceSpinner(
-				minMinSpin: 0.1f,
-				minSpin: minSpin,
-				endMultiplier: endMultiplier,
-				backSpin: 3.5f,
-				fromBackToFrontSpin: new Vector3(0, 0.3f, 0),
-				fromFrontToBackSpin: new Vector3(0, 1.1f, 0.7f));
+				period: 0.1f,
+				force: minSpin,
+				end: endMultiplier,
+				targetCameraX: 3.5f,
+				initialForce: new Vector3(0, 0.3f, 0),
+				periodForce: new Vector3(0, 1.1f, 0.7f));
 		}
 	}
 }

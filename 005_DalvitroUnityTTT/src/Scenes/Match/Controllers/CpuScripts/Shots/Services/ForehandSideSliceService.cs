@@ -54,11 +54,11 @@ using Dalvitro.Unity.Extensions;
 		protected override IBallSpinner OnGetSpin(int endMultiplier)
 		{
 			return new CpuServiceSpinner(
-				minMinSpin: 0.1f, 
-				minSpin: 1, 
-				endMultiplier: endMultiplier,
-				backSpin: -3.5f,
-				fromBackToFrontSpin: new Vector3(-0.45f, 0, 0));
+				period: 0.1f, 
+				force: 1, 
+				end: endMultiplier,
+				targetCameraX: -3.5f,
+				initialForce: new Vector3(-0.45f, 0, 0));
 		}
 	}
 }

@@ -53,11 +53,11 @@ using Dalvitro.Unity.Extensions;
 			var backSpin = difficulty.UnitScaleToRange(3.5f, -3.5f);
 
 			return new CpuServiceSpinner(
-				minMinSpin: 0.1f,
-				minSpin: minSpin,
-				endMultiplier: endMultiplier,
-				backSpin: backSpin,
-				fromBackToFrontSpin: new Vector3(-0.65f, 0, 0));
+				period: 0.1f,
+				force: minSpin,
+				end: endMultiplier,
+				targetCameraX: backSpin,
+				initialForce: new Vector3(-0.65f, 0, 0));
 		}
 	}
 }
