@@ -34,6 +34,16 @@ namespace Dalvitro.Unity.Extensions
             return new Color(color.r, color.g, color.b, alpha);
         }
 
+        public static Color SetR(this Color color, float red)
+        {
+            return new Color(red, color.g, color.b, color.a);
+        }
+
+        public static Color SetG(this Color color, float green)
+        {
+            return new Color(color.r, green, color.b, color.a);
+        }
+
         public static Color WithAlpha(Color color, float alpha)
         {
             return color.SetA(alpha);

@@ -1,4 +1,6 @@
+using System;
 using Dalvitro.Unity.Behaviours.CameraControl;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
@@ -29,6 +31,12 @@ namespace Dalvitro.Unity.TTT.Widgets
 		public void StopFollowingTheWatchMe()
 		{
 			GameObject.GetComponent<SmoothLookAt>().enabled = false;
+		}
+
+		public MainCamera Zoom(float to, float overTime = 2f, float atTime = 0f, iTween.EaseType easeType = iTween.EaseType.easeInOutQuad, string iTweenName = "Zoom", Action onComplete = null)
+		{
+			this.ValueTo(FieldOfView, to, (i, v) => FieldOfView = v, onComplete, atTime, overTime, iTweenName, easeType);
+			return this;
 		}
 
 		public CameraBallRetreatBehaviour AddCameraRetreat(IBall ball, float sensitivity)

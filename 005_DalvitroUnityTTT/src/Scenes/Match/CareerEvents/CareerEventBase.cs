@@ -196,11 +196,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
         protected void RecoverToCareerProgress(CareerProgressGameState state) {
             careerProgress = SL.Get<IScreenFactory>().CreateRecoverCareerProgress(
                 state.ViewModel, state.TrophyIds, EndEvent);
-            Widgets.Fade.GoModal();
+            TTT.Widgets.Fade.GoModal();
             careerProgress.PrepareAndDisplay();
             Chains.Start
                 .Wait(0.2f)
-                .Then(Widgets.Screen2.FadeIn)
+                .Then(TTT.Widgets.Screen2.FadeIn)
                 .Then(ShowPrivacyPolicyDialog)
                 .Run();
         }

@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
             this.playerWon = playerWon;
             this.playerLost = playerLost;
 
-            Widgets.Screen2.FadeIn();
+            TTT.Widgets.Screen2.FadeIn();
             Context.Input.Enable();
 
             bestOfLabel = Label.Create(

@@ -170,7 +170,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents {
             // The restart waits for the advert to finish before the match is reset.
             remoteConfigAdvertBridge.ShowAdForPlacement(AdPlacement.QuickGame, () => Chains.Wait
                 .For(0.6f)
-                .Then(() => matchEventController.Restart(restarter, matchCompleteStrategy)));
+                .Then(() => matchEventController.NewMatch(restarter, matchCompleteStrategy)));
         }
 
         private void PresentRestartDialog(Action onYes) {

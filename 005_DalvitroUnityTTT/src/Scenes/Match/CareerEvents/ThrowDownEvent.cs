@@ -227,7 +227,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
     {
       Context.Input.Disable();
       Effects.Yes().Play();
-      matchEventController.Restart(restarter, matchCompleteStrategy);
+      matchEventController.NewMatch(restarter, matchCompleteStrategy);
     }
 
     private void PresentRestartDialog(Action onYes)

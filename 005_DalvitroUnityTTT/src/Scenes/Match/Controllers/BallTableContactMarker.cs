@@ -102,7 +102,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 			instance.GameObject.transform.position =
 				new Vector3(position.x.Collar(-2.405f, 2.405f), 2.501f,
 							position.z.Collar(-4.403f, 4.403f));
-			instance.SetAlpha();
+			instance.SetAlpha(1);
 		}
 		
 		private void SetBallColour( Colour ballColour)

@@ -11,6 +11,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using TTT.Interfaces.Ui;
     using Widgets;
 using Dalvitro.Unity.Extensions;
+    using SL = Dalvitro.Unity.Services.SL;
     using IInstance = Dalvitro.Unity.Widgets.IInstance;
 
     /// <summary>
@@ -131,7 +132,7 @@ using Dalvitro.Unity.Extensions;
         private static float CalculateUnitValue(float boost)
         {
             // The level is clamped to the 0..1 range the view expects.
-            return (boost / Settings.MaxBoostLevel).Collar();
+            return (boost / Settings.MaxBoostLevel).Collar(0f, 1f);
         }
 
         private BoostMeterController(IInstance parent, IBoostRefillController refillController, IBoostMeterApplicationsStrategy applicationsStrategy, Action onDisplayingDialog, Action onClosingDialog, float boostLevel)

@@ -11,6 +11,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using TTT.Data;
     using TTT.Interfaces;
 using Dalvitro.Unity.Extensions;
+    using SL = Dalvitro.Unity.Services.SL;
 
     /// <summary>
     /// Controller that manages the overlay dialog for boosting the meter

@@ -692,7 +692,7 @@ using Dalvitro.Unity.Services;
             Start
                 .With(oc =>
                 {
-                    MusicPlayer.Instance.FadeOut();
+                    MusicPlayer.Instance.FadeOut(4);
                     resultScreen.DisposeIfNotNull();
                     oc();
                 })

@@ -314,7 +314,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             bat.Grip = grip;
             // The X-shape grip lets the followed bat sit slightly lower over the table, 2.9
             // instead of 3.
-            ballFollower.MinimumYOverTable = grip == BatGrip.XShape ? 2.9f : 3;
+            ballFollower.MinimumYOverTable = grip == BatGrip.Penhold ? 2.9f : 3;
         }
 
         private void OnBatOffsetChanged(float offset)

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {
     using System;
-    using Extensions;
+    using Dalvitro.Unity.Extensions;
     using Widgets;
 
     /// <summary>

@@ -47,7 +47,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 
         public static void RotateEnvironment(Action onComplete = null)
         {
-            Environment.RotateEnvironment(onComplete);
+            Environment.RotateEnvironment();
+            onComplete?.Invoke();
         }
 
         public void Clear()

@@ -106,7 +106,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             var zoomTo = Resolution.SwitchAR(_default: 43, _3to2: 48, _16to9: 43, _wides: 43);
             watchMe.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: t, position: new Vector3(5.176f * side, 2.709f, 0.079f));
             camera.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: t, position: new Vector3(2.525f * side, 3.286f, -0.75f));
-            camera.Zoom(to: zoomTo, over: zoomDuration, easeType: iTween.EaseType.easeInOutQuad, name: "MatchWinner.Zoom");
+            camera.Zoom(to: zoomTo, overTime: zoomDuration, easeType: iTween.EaseType.easeInOutQuad, iTweenName: "MatchWinner.Zoom");
             title.MoveTo(easeType: iTween.EaseType.linear, time: t, y: (PY)150f);
             title.ScaleTo(easeType: iTween.EaseType.linear, time: t, scale: titleScale);
             Environment.Arena.FadeTo(time: t*0.7f, multiplier: 0.2f);

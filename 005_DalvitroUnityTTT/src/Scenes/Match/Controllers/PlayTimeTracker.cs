@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
         /// </summary>
         public static TimeSpan TimePlayed
         {
-            get { return PlayerPrefsExtensions.GetTimeSpan(PrefKey); }
+            get { return PlayerPrefsExtensions.GetTimeSpan(PrefKey, TimeSpan.Zero); }
             private set{ PlayerPrefsExtensions.SetTimeSpan(PrefKey, value); }
 
         }

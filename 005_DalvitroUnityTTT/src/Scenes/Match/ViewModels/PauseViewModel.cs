@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.ViewModels
             public bool Grip
             {
                 get { return Settings.Preferences.Grip == BatGrip.Penhold; }
-                set { Settings.Preferences.Grip = (value) ? BatGrip.Penhold : BatGrip.Shakehand; }
+                set { Settings.Preferences.Grip = (value) ? BatGrip.Penhold : BatGrip.Western; }
             }
 
             public float Offset

@@ -2,6 +2,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 {
     using Chains;
     using Controllers;
+    using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
     using UnityEngine;
 
     public class CpuBallTosser

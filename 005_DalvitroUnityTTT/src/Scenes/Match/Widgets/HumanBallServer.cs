@@ -118,7 +118,7 @@ using Dalvitro.Unity.Extensions;
             ball.EnableTrail();
             // A hit after a double-tap counts as a tossed serve; otherwise the ball was dropped
             // from its held position.
-            ball.ServiceType = ballTossed ? Widgets.ServiceType.Toss : Widgets.ServiceType.Drop;
+            ball.ServiceType = ballTossed ? Widgets.ServiceType.Advanced : Widgets.ServiceType.Basic;
         }
 
         public void BatMoved(Vector3 batPos)

@@ -160,7 +160,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
                 rb.isKinematic = true;
                 Object.Destroy(mc);
                 Object.Destroy(rb);
-                machine.SetAlpha();
+                machine.SetAlpha(1);
 
                 ((MeshRenderer[])machine.GameObject.GetComponentsInChildren<MeshRenderer>()).ForEach(mr => mr.material.shader = Assets.Shaders.SelfIllum);
                 machine.FindChild("SCORERMACHINE_OCCLUSION").GameObject.GetComponent<Renderer>().material.shader = Assets.Shaders.AlphaSelfIllum;

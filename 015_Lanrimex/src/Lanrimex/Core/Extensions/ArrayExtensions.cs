@@ -31,5 +31,10 @@ namespace Lanrimex.Core.Extensions
             Array.Copy(values, 0, array, start, values.Length);
             return array;
         }
+
+        public static string ToHexString(this byte[] bytes)
+        {
+            return Convert.ToHexString(bytes).ToLowerInvariant();
+        }
     }
 }

@@ -13,6 +13,22 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career
         private readonly IMaterialis outlineMaterial;
         private readonly IMaterialis pictureMaterial;
 
+        public EventPicture(EventPictureModel model)
+            : base("EventPicture")
+        {
+            if (model.PictureTextureProvider != null)
+            {
+                pictureMaterial = new Materialis(Assets.Shaders.SelfIllum, model.PictureTextureProvider()).Retain();
+                Graphic.Create(pictureMaterial.Material, model.PictureSprite, name: "Picture", position: model.PicturePosition, parent: this);
+            }
+
+            if (model.OutlineTextureProvider != null)
+            {
+                outlineMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, model.OutlineTextureProvider()).Retain();
+                Graphic.Create(outlineMaterial.Material, model.OutlineSprite, name: "Outline", zOrder: 1, parent: this);
+            }
+        }
+
         protected override void OnDispose()
         {
             base.OnDispose();

@@ -231,7 +231,7 @@ using Dalvitro.Unity.Extensions;
 
             if (animTime != null)
             {
-                Instances.Common.Camera.Zoom(defaultFOV, animTime: (float)animTime);
+                Instances.Common.Camera.Zoom(defaultFOV, overTime: (float)animTime);
             }
             else
             {

@@ -74,7 +74,7 @@ using Dalvitro.Unity.Extensions;
 
 			// National load out
 
-			Instances.Common.Camera.Zoom(fieldOfView, duration: 2f, easeType: iTween.EaseType.easeInOutQuad);
+			Instances.Common.Camera.Zoom(fieldOfView, overTime: 2f, easeType: iTween.EaseType.easeInOutQuad);
 
 			Instances.Common.WatchMe.MoveTo(time: 2f, position: cameraPosition, easeType: iTween.EaseType.easeInOutQuad);
 

@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
 			this.onPenalty = onPenalty;
 			// A null bonus falls back to a default BonusData, so the awarder always has data to
 			// work with.
-			bonusAwarder = new LittleHouseBonusAwarder(bonus ?? new LittleHouseScenario.BonusData(), house);
+			bonusAwarder = new LittleHouseBonusAwarder(bonus ?? new LittleHouseScenario.BonusData(9), house);
 		}
 
         public void Begin()

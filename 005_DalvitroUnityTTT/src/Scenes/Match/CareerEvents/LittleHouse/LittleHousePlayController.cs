@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                 Assets.Textures.CareerMode.LittleHouseGlassAndShadow).Retain();
             CreatePlayer();
             ConfigureRules();
-            soundEffect = Effects.TargetHit();
+            soundEffect = Effects.TargetHit(false);
             currentDudes = new List<LittleDude>();
             currentWalls = new List<LittleWall>();
             timeToLiveDetector = new BallTimeToLiveDetector(OnTimeout);
@@ -242,7 +242,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
 
         private void CreatePlayer()
         {
-            var human = new HumanPlayer("Player1")
+            var human = new HumanPlayer("Player1", 0)
             {
                 MatchData = new PlayerMatchData(Ends.Near, 1)
             };

@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
 
         public void ShowExplanatoryDialog(Action onComplete)
         {
-            Resolver.Get<IScreenFactory>().TempWidgets.CreateLittleHouseLegacyDialog(onComplete, true).PrepareAndDisplay();
+            Dalvitro.Unity.Services.SL.Resolver.Get<IScreenFactory>().TempWidgets.CreateLittleHouseLegacyDialog(onComplete, true).PrepareAndDisplay();
         }
 
         protected override void CreateEnvironment()

@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns {
             MatchContext.CameraFreeToFollow       = true;
 
             cameraBallRetreat =
-                ((Dalvitro.Unity.Widgets.Instance)Instances.Common.Camera).AddComponent<CameraBallRetreatBehaviour>().Configure(ball);
+                ((Dalvitro.Unity.Widgets.Instance)Instances.Common.Camera).AddComponent<CameraBallRetreatBehaviour>().Configure(ball, 1);
             cameraBallRetreat.Enabled = true;
         }
 

@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns
             this.character.Returns = new WeightedList<ICpuReturnShotFactory>(
                 new SideSpinReturnFactory(0.6f, 0.5f, 0.8f).Weighted(30),
                 new MirrorReturnFactory(0.6f).Weighted(20),
-                new BaseLineReturnFactory().Weighted(20),
+                new BaseLineReturnFactory(0.6f).Weighted(20),
                 new SideEdgeReturnFactory(0.7f).Weighted(20));
         }
 
@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns
             this.character.Returns = new WeightedList<ICpuReturnShotFactory>(
                 new SideSpinReturnFactory(0.8f, 0.2f, 0.4f).Weighted(30),
                 new MirrorReturnFactory(0.8f).Weighted(20),
-                new BaseLineReturnFactory().Weighted(20),
+                new BaseLineReturnFactory(0.8f).Weighted(20),
                 new SideEdgeReturnFactory(0.8f).Weighted(20));
 
             // Clearing first keeps each stage's breakouts from piling onto the ones added by an
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns
             this.character.Returns = new WeightedList<ICpuReturnShotFactory>(
                 new SideSpinReturnFactory(0.9f, 0.2f, 0.4f).Weighted(30),
                 new MirrorReturnFactory(0.9f).Weighted(20),
-                new BaseLineReturnFactory().Weighted(20),
+                new BaseLineReturnFactory(0.9f).Weighted(20),
                 new SideEdgeReturnFactory(0.9f).Weighted(20));
 
             // The list is rebuilt from scratch, so the near-net chip from the previous stage is
@@ -137,7 +137,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.MostReturns
             this.character.Returns = new WeightedList<ICpuReturnShotFactory>(
                 new SideSpinReturnFactory(1.0f, 0.2f, 0.4f).Weighted(30),
                 new MirrorReturnFactory(1.0f).Weighted(20),
-                new BaseLineReturnFactory().Weighted(20),
+                new BaseLineReturnFactory(1.0f).Weighted(20),
                 new SideEdgeReturnFactory(1.0f).Weighted(20));
 
             this.character.BreakOuts.Clear();

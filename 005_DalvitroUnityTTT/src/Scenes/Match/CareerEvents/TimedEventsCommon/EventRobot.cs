@@ -17,7 +17,7 @@ using Dalvitro.Unity.Extensions;
         {
             robot = new AdvancedRobot(controlPanel);
             robot.BallFired += OnBallFired;
-            robot.Load();
+            robot.Load(null);
             // Placed 23 units up on the Y axis before its entrance animation starts.
             robot.Position = new Vector3(0, 23f, 0);
         }

@@ -131,7 +131,7 @@ using Dalvitro.Unity.Extensions;
 
             // cameraBallRetreat is only set here, so BallHitBy, OnGoodService and OnServeWhenReady
             // must not run before OnBegin has called ConfigureCamera.
-            this.cameraBallRetreat = Instances.Common.Camera.AddComponent<CameraBallRetreatBehaviour>().Configure(this.ball);
+            this.cameraBallRetreat = Instances.Common.Camera.AddComponent<CameraBallRetreatBehaviour>().Configure(this.ball, 1);
             this.cameraBallRetreat.Enabled = true;
         }
 

@@ -338,6 +338,29 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
             }
         }
         
+        private void OnPlayerLostGroupStage(int finish)
+        {
+            Context.Input.Disable();
+            RateUsScheduler.Instance.Record.NegativeFinish();
+            groupStage.DisposeIfNotNull();
+
+            OnCareerEventComplete();
+            OnEventLost();
+
+            ShowCareerProgress(GetGroupStageFinishText(finish), Medal.None, AwardReputationForFinish(0f));
+            analytics.EventCompleted(GetResultForAnalytics(0));
+        }
+
+        private void OnPlayerWonGroupStage()
+        {
+            Context.Input.Disable();
+            childController = knockout;
+            Start.With(groupStage.AnimateOutLeftwards)
+                .Then(onComplete => knockout.PrepareForQuarters(groupStage.Groups, onComplete))
+                .Then(knockout.DisplayQuarters)
+                .Run();
+        }
+
         private void OnPlayerLostKnockout()
         {
             Context.Input.Disable();

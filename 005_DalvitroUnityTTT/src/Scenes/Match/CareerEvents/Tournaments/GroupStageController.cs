@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
 			var tableType = (LeagueTableType)state.Table.Value;
 
 			switch (tableType) {
-			case LeagueTableType.Group:
+			case LeagueTableType.GroupStage:
 				DisplayGroupStage ();
 				break;
 			case LeagueTableType.GroupStageSummary:

@@ -164,7 +164,7 @@ using Dalvitro.Unity.Services;
             Context.Input.Disable();
             Audio.Sfx.Effects.Yes().Play();
             Wait.For(0.6f).Then(
-                () => { matchEventController.Restart(restarter, matchCompleteStrategy); });
+                () => { matchEventController.NewMatch(restarter, matchCompleteStrategy); });
         }
 
         private void PresentRestartDialog(System.Action onYes)

@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views.Pause
             // The dot travels 26 scaled units in from each end, so it stays inside the end caps.
             minX = (SX) 26f;
             maxX = width - (SX) 26f;
-            bigDot = Graphic.Create(material.Material, bigDotSprite, null, "BigDot", new SPoint(50, 16), parent: instance, pivotPoints: GuiPivotPoints.Center);
+            bigDot = Graphic.Create(material.Material, bigDotSprite, null, "BigDot", new SPoint(50, 16), parent: instance, pivot: GuiPivotPoints.MiddleCentre);
         }
 
         public event Action<float> Changed
@@ -59,18 +59,18 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views.Pause
             {
                 // Input is clamped first, so a drag past either end pins the dot at the bound
                 // instead of leaving the track.
-                value = Extensions.NumericExtensions.Collar(value, minVal, maxVal);
+                value = NumericExtensions.Collar(value, minVal, maxVal);
                 // Changes within RoughlyEquals tolerance 5 are dropped, so there is no reposition
                 // and no Changed event. The very first set always goes through, because value
                 // starts null.
-                if (this.value.HasValue && Extensions.NumericExtensions.RoughlyEquals(value, this.value.Value, 5)) return;
+                if (this.value.HasValue && NumericExtensions.RoughlyEquals(value, this.value.Value, 5)) return;
                 if (this.value.HasValue)
                 {
                     // Ticks only when the rounded whole number changes, e.g. 3.4 to 3.6 rounds 3
                     // to 4 and ticks, while 3.1 to 3.4 stays at 3 and is silent.
-                    var previous = Extensions.NumericExtensions.Round(this.value.Value, 0);
-                    var current = Extensions.NumericExtensions.Round(value, 0);
-                    if (!Extensions.NumericExtensions.RoughlyEquals(previous, current, 2) && playSound)
+                    var previous = NumericExtensions.Round(this.value.Value, 0);
+                    var current = NumericExtensions.Round(value, 0);
+                    if (!NumericExtensions.RoughlyEquals(previous, current, 2) && playSound)
                     {
                         Audio.Sfx.Effects.SliderTick().Play();
                     }
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views.Pause
                 var ratio = (maxX - minX)/(maxVal - minVal);
                 var valueLeft = value - minVal;
                 var left = minX + ratio*valueLeft;
-                bigDot.LocalX = Extensions.NumericExtensions.Collar(left, minX, maxX);
+                bigDot.LocalX = NumericExtensions.Collar(left, minX, maxX);
                 changed(value);
             }
         }

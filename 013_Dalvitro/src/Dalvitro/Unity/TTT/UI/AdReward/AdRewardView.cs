@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.UI.AdReward
 		private bool eventUnlocked;
 		private bool disposed;
 		private Label newEvent;
-		private ModalToken fadeToken;
+		private IModalToken fadeToken;
 
 		private static ReputationRView CreateRView(IInstance parent, float r)
 		{

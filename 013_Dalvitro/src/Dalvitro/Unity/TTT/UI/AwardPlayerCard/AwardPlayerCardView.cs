@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.UI.AwardPlayerCard
         private readonly Action onClose;
         private readonly Models.Domain.IPlayer player;
         private readonly IScreenFactory screenFactory;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         private PerspectiveFilmingRenderCamera filmingCamera;
         private Graphic kutoGraphic;
         private IMaterialis kutoMaterialis;

@@ -32,8 +32,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
         private Label batTitle;
         private IMaterialis circleMaterial;
         private BatSkinVM currentBatSkinVm;
-        private Fade.ModalToken fadeTokenMain;
-        private Fade.ModalToken fadeTokenPos;
+        private Fade.IModalToken fadeTokenMain;
+        private Fade.IModalToken fadeTokenPos;
         private IInstance instance;
         private IMaterialis material;
         private Panel panel;

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.UI.BoostExplanation
         Label label;
         BoostMeterController boostMeter;
         Action onClose;
-        ModalToken fadeToken;
+        IModalToken fadeToken;
 
         public BoostExplanationView(BoostExplanationPresenter presenter, Action onClose, BoostMeterController boostMeterController) : base(presenter)
         {

@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// The default x of 230 matches the other sub labels, and the value sits in the column
 			// at x 431 on the same row, y 255.
 			return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "Arena", 
+			name: "Arena", 
 
 			text: text , 
 			
@@ -84,7 +84,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// this label. CutX clips text that is too long horizontally, which keeps a long arena
 			// name from running past its column.
 			var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "ArenaValue", 
+			name: "ArenaValue", 
 
 			text: text , 
 			
@@ -112,11 +112,11 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			backTexture: null , 
 			
-			align: TextAnchor2.UpperLeft , 
+			align: TextAnchor2.TopLeft , 
 			
 			alignH: TextAlignment2.Left , 
 			
-			overflowX: TextOverflowX.CutX , 
+			overflowX: TextOverflowX.Hidden , 
 			
 			height: null , 
 			
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// assuming both use the same units. This keeps a wrapped or long challenger label
 			// clear of its value.
 			return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "Challenger", 
+			name: "Challenger", 
 
 			text: text , 
 			
@@ -216,7 +216,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// exactly on a shared row. Width 380 from x 431 gives the value its own column to the
 			// right of the label.
 			var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "ChallengerValue", 
+			name: "ChallengerValue", 
 
 			text: text , 
 			
@@ -282,7 +282,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// details (285) labels. Showing more than one of these with defaults puts them almost
 			// on top of each other unless the caller passes a position.
 			return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "Challenge", 
+			name: "Challenge", 
 
 			text: text , 
 			
@@ -346,7 +346,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// Unlike the other values, the default starts at x 362 rather than 431, and its y of
 			// 268 is 20 above the label's 288.
 			var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "ChallengeValue", 
+			name: "ChallengeValue", 
 
 			text: text , 
 			
@@ -411,7 +411,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// This uses the same default row as the event type value's fixed y of 286, so moving
 			// the label here alone will not move the value.
 			return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "EventType", 
+			name: "EventType", 
 
 			text: text , 
 			
@@ -480,7 +480,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// Text that is too long is cut at the right edge instead of overflowing. With no width
 			// set, where the cut falls depends on the widget's own defaults.
 			var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "EventTypeValue", 
+			name: "EventTypeValue", 
 
 			text: text , 
 			
@@ -508,11 +508,11 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			backTexture: null , 
 			
-			align: TextAnchor2.UpperLeft , 
+			align: TextAnchor2.TopLeft , 
 			
 			alignH: TextAlignment2.Left , 
 			
-			overflowX: TextOverflowX.CutX , 
+			overflowX: TextOverflowX.Hidden , 
 			
 			height: null , 
 			
@@ -548,7 +548,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
             // The label sits at y 316, but its value defaults to y 296 at x 442. A change to one
             // does not follow the other.
             return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "GameStyle", 
+			name: "GameStyle", 
 
 			text: text , 
 			
@@ -612,7 +612,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
         {
             // The x of 442 is 11 to the right of the 431 used by most other values.
             var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "GameStyleValue", 
+			name: "GameStyleValue", 
 
 			text: text , 
 			
@@ -677,7 +677,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			// The y of 285 differs by only one from the event type row at 286, so these two labels
 			// share nearly the same default spot.
 			return Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "SessionDetails", 
+			name: "SessionDetails", 
 
 			text: text , 
 			
@@ -741,7 +741,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
             // Scale 0.8 makes this the only label here drawn smaller than its style's size. Its
             // default y of 265 is 20 above its label's 285.
             var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "SessionDetailsValue", 
+			name: "SessionDetailsValue", 
 
 			text: text , 
 			
@@ -809,7 +809,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
             // The title's default position of (228, 164) is above the challenger row at 185 and a
             // few units left of the 230 column used by the sub labels.
             var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "EventTitle", 
+			name: "EventTitle", 
 
 			text: text , 
 			
@@ -874,7 +874,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
             // This uses the main label style, like the challenger label. Width 615 with CutX clips
             // a long subtitle at the right edge instead of letting it spill past that width.
             var playerOneName = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
-			id: "SubTitle", 
+			name: "SubTitle", 
 
 			text: text , 
 			
@@ -906,7 +906,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			alignH: TextAlignment2.Left , 
 			
-			overflowX: TextOverflowX.CutX , 
+			overflowX: TextOverflowX.Hidden , 
 			
 			height: null , 
 			

@@ -541,8 +541,8 @@ namespace Dalvitro.Unity.TTT.UI.GetBoost
         private IMaterialis backgroundMaterial;
         private IMaterialis domeMaterial;
         private IMaterialis domeFillMaterial;
-        private Fade.ModalToken fadeToken;
-        private Fade.ModalToken fadeTokenPoS;
+        private Fade.IModalToken fadeToken;
+        private Fade.IModalToken fadeTokenPoS;
         private IPointOfSaleOfferDialog offerDialog;
     }
 }

@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.UI.HowToPlay
         private IMaterialis eventMaterial;
 
         [CanBeNull]
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
 
         private OverlayGroup instance;
 

@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.LeftTop
                 , name: "LeftTop"
-                , localPosition: new SPoint(x: 22, y: 2)
+                , position: new SPoint(x: 22, y: 2)
                 , zOrder: 1
                 , parent: instance);
 
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.TopRepeat
                 , name: "TopRepeat1"
-                , localPosition: new SPoint(x: 152, y: 2)
+                , position: new SPoint(x: 152, y: 2)
                 , zOrder: 1
                 , parent: instance);
 
@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.TopRepeat
                 , name: "TopRepeat2"
-                , localPosition: new SPoint(x: 352, y: 2)
+                , position: new SPoint(x: 352, y: 2)
                 , zOrder: 1
                 , parent: instance);
 
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.TopRepeat
                 , name: "TopRepeat3"
-                , localPosition: new SPoint(x: 552, y: 2)
+                , position: new SPoint(x: 552, y: 2)
                 , zOrder: 1
                 , parent: instance);
 
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.RightTop
                 , name: "RightTop"
-                , localPosition: new SPoint(x: 752, y: 2)
+                , position: new SPoint(x: 752, y: 2)
                 , zOrder: 1
                 , parent: instance);
 
@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.TopLeft
                 , name: "TopLeft"
-                , localPosition: new SPoint(x: 0, y: 0)
+                , position: new SPoint(x: 0, y: 0)
                 , zOrder: 1
                 , parent: instance);
 
@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 foregroundMaterial.Material
                 , PauseScreenForegroundAtlas.TopRight
                 , name: "TopRight"
-                , localPosition: new SPoint(x: 882, y: 0)
+                , position: new SPoint(x: 882, y: 0)
                 , zOrder: 1
                 , parent: instance);
 
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                     foregroundMaterial.Material
                     , PauseScreenForegroundAtlas.MidLeftStretcher
                     , name: "MidLeftStretcher"
-                    , localPosition: new SPoint(x: 0, y: 200)
+                    , position: new SPoint(x: 0, y: 200)
                     , zOrder: 1
                     , parent: instance)
                 .SetLocalScaleY( (SY)488f );
@@ -97,7 +97,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                     foregroundMaterial.Material
                     , PauseScreenForegroundAtlas.MidRightStretcher
                     , name: "MidRightStretcher"
-                    , localPosition: new SPoint(x: 882, y: 200)
+                    , position: new SPoint(x: 882, y: 200)
                     , zOrder: 1
                     , parent: instance)
                 .SetLocalScaleY( (SY)488f );
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                     backgroundMaterial.Material
                     , PauseScreenBackgroundAtlas.RepeatingTile
                     , name: nameN
-                    , localPosition: new SPoint(x: 22, y: 157 + i * 97)
+                    , position: new SPoint(x: 22, y: 157 + i * 97)
                     , zOrder: 1
                     , parent: instance);
             }
@@ -121,7 +121,7 @@ namespace Dalvitro.Unity.TTT.UI.InGameMenu
                 backgroundMaterial.Material
                 , PauseScreenBackgroundAtlas.Tab0On
                 , name: "Tabs"
-                , localPosition: new SPoint(x: 22, y: 28)
+                , position: new SPoint(x: 22, y: 28)
                 , zOrder: 1
                 , parent: instance);
 

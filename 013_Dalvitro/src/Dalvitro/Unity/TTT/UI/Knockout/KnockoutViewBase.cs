@@ -57,12 +57,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.FinalTitle.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 77.sx(),
+				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
 				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 7.583333f,
-				lineSpacing: 3.0800002f.sx());
+				lineSpacing: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleGroupStage(IInstance parent) {
@@ -71,12 +71,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.GroupStageTitle.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 88.sx(),
+				fontSize: 88.SX(),
 				position: new SPoint(62, 40),
 				localZ: 3f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 8.666667f,
-				lineSpacing: 3.52f.sx());
+				lineSpacing: 3.52f.SX());
 		}
 
 		protected IInstance CreateTitleRound1(IInstance parent) {
@@ -85,12 +85,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.Round1Title.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 77.sx(),
+				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
 				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 7.583333f,
-				lineSpacing: 3.0800002f.sx());
+				lineSpacing: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleRound2(IInstance parent) {
@@ -99,12 +99,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.Round2Title.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 77.sx(),
+				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
 				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 7.583333f,
-				lineSpacing: 3.0800002f.sx());
+				lineSpacing: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleQuarterFinal(IInstance parent) {
@@ -113,12 +113,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.QuarterFinalTitle.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 77.sx(),
+				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
 				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 7.583333f,
-				lineSpacing: 3.0800002f.sx());
+				lineSpacing: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleSemiFinal(IInstance parent) {
@@ -127,12 +127,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				translations.SemiTitle.Text,
 				Styles.TitleSilver,
 				parent: parent,
-				fontSize: 77.sx(),
+				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
 				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
 				anchor: TextAnchor2.BaselineLeft,
 				localX: 7.583333f,
-				lineSpacing: 3.0800002f.sx());
+				lineSpacing: 3.0800002f.SX());
 		}
 
 		static Camera CreateCamera(RenderTexture renderTexture) {
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeInQuad,
 				time: 0.4f,
-				xScreenCoord: -YScreen.width - 200.sx(),
+				xScreenCoord: -YScreen.width - 200.SX(),
 				onComplete: onComplete);
 
 			Effects.OptionsOverlayClose().Play();
@@ -225,12 +225,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 		/// changeBatPanel or nextMatchPanel throws here.
 		/// </summary>
 		public void ClearScreen(Action onComplete) {
-			quitPanel.MoveBy(yOffset: -550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
-			changeBatPanel.MoveBy(yOffset: -550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
+			quitPanel.MoveBy(y: -550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
+			changeBatPanel.MoveBy(y: -550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
 			// Top panels move up and bottom panels move down by the same 550, which RestoreScreen
 			// reverses.
-			nextMatchPanel.MoveBy(yOffset: 550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
-			rightPanel.MoveBy(yOffset: 550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
+			nextMatchPanel.MoveBy(y: 550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
+			rightPanel.MoveBy(y: 550, time: 0.3f, easeType: iTween.EaseType.easeInQuad);
 
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeInQuad,
@@ -285,16 +285,16 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 		public void RestoreScreen(Action onComplete) {
 			instance.Y = -YScreen.height;
 
-			quitPanel.MoveBy(delay: 0.4f, yOffset: 550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
-			changeBatPanel.MoveBy(delay: 0.4f, yOffset: 550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
+			quitPanel.MoveBy(delay: 0.4f, y: 550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
+			changeBatPanel.MoveBy(delay: 0.4f, y: 550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
 
 			nextMatchPanel.MoveBy(
 				delay: 0.4f,
-				yOffset: -550,
+				y: -550,
 				time: 0.3f,
 				easeType: iTween.EaseType.easeOutQuad);
 
-			rightPanel.MoveBy(delay: 0.4f, yOffset: -550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
+			rightPanel.MoveBy(delay: 0.4f, y: -550, time: 0.3f, easeType: iTween.EaseType.easeOutQuad);
 
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeOutQuad,
@@ -307,7 +307,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance = new OverlayGroup(instanceName, position: new PPoint(0, 0), parent: null, localZ: 2f);
 			// The camera renders into this texture, which contentMaterial shows inside the panel
 			// frame, so the texture size follows the screen scale.
-			renderTexture = new RenderTexture((int)874.sx(), (int)524.sy(), 24).EnableAntiAliasing();
+			renderTexture = new RenderTexture((int)874.SX(), (int)524.SY(), 24).EnableAntiAliasing();
 
 			camera = CreateCamera(renderTexture);
 			camera.Position = new Vector3(0, 1500, -352);
@@ -326,7 +326,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 
 			// Bottom margin for the buttons depends on the aspect ratio: 90 or 122, scaled to
 			// screen height.
-			clearPanelYFromBottom = Resolution.SwitchAR(90, 122).sy();
+			clearPanelYFromBottom = Resolution.SwitchAR(90, 122).SY();
 			panel = CreatePanel(instance, panelMaterial, contentMaterial);
 			// requestQuit is read here, so a subclass must assign it before calling LoadResources
 			// or the quit button gets a null callback.

@@ -114,11 +114,11 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
                 var structure = new TextureRepo();
                 this.buttonMaterialis = new Materialis(Shaders.AlphaSelfIllum, structure.Atlases.Leaderboard, null).Retain();
 
-                this.meButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.MeSprite, new SPoint(322, 370), depth: 2, name: "Me");
+                this.meButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.MeSprite, new SPoint(322, 370), zOrder: 2, name: "Me");
 
-                this.friendsButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.FriendsSprite, new SPoint(386, 370), depth: 2, name: "Friends");
+                this.friendsButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.FriendsSprite, new SPoint(386, 370), zOrder: 2, name: "Friends");
 
-                this.globalButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.GlobalSprite, new SPoint(450, 370), depth: 2, name: "Global");
+                this.globalButton = v.parent.AddGraphic(this.buttonMaterialis.Material, v.vm.GlobalSprite, new SPoint(450, 370), zOrder: 2, name: "Global");
 
                 this.meButton.MakeClickable(this.OnMeRequested);
                 this.friendsButton.MakeClickable(this.OnFriendsRequested);

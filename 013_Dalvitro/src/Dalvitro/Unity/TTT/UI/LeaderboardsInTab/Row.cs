@@ -27,11 +27,11 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
                 (SX)20f,
                 instance,
                 new SPoint(75f, 15),
-                depth: 2 + Label.AddZIndexDebugValue(),
-                anchor: TextAnchor2.UpperLeft,
+                zindex: 2 + Label.AddZIndexDebugValue(),
+                textAnchor: TextAnchor2.TopLeft,
                 width: (SX)235f,
                 alignment: global::Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Left,
-                overflow: TextOverflowX.Ellipsis
+                overflowX: TextOverflowX.Aposiopesis
             );
         }
 
@@ -50,11 +50,11 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
                 (SX)20f,
                 instance,
                 new SPoint(75f, 15),
-                depth: 2 + Label.AddZIndexDebugValue(),
-                anchor: TextAnchor2.UpperLeft,
+                zindex: 2 + Label.AddZIndexDebugValue(),
+                textAnchor: TextAnchor2.TopLeft,
                 width: (SX)235.71428f,
                 alignment: global::Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Left,
-                overflow: TextOverflowX.Ellipsis
+                overflowX: TextOverflowX.Aposiopesis
             );
         }
 
@@ -80,11 +80,11 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
                 (SX)20f,
                 newGroup,
                 orderPosition,
-                depth: 2 + Label.AddZIndexDebugValue(),
-                anchor: TextAnchor2.MiddleRight,
+                zindex: 2 + Label.AddZIndexDebugValue(),
+                textAnchor: TextAnchor2.MiddleRight,
                 width: (SX)45f,
                 alignment: global::Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Right,
-                overflow: TextOverflowX.Ellipsis
+                overflowX: TextOverflowX.Aposiopesis
             );
 
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create(
@@ -95,11 +95,11 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
                 (SX)20f,
                 newGroup,
                 scorePosition,
-                depth: 2 + Label.AddZIndexDebugValue(),
-                anchor: TextAnchor2.UpperLeft,
+                zindex: 2 + Label.AddZIndexDebugValue(),
+                textAnchor: TextAnchor2.TopLeft,
                 width: (SX)85f,
                 alignment: global::Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Left,
-                overflow: TextOverflowX.Ellipsis
+                overflowX: TextOverflowX.Aposiopesis
             );
 
             return newGroup;

@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.UI.Match
         
         private MainCamera camera;
         private Crowd crowd;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         private IForfeitButton forfeitButton;
         private IForfeitConfirm forfeitConfirm;
         private IGameResults gameResults;

@@ -29,14 +29,14 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
             // border material belongs to the view.
             flagMaterial.Retain();
             var container = new OverlayGroup("Flag Overlay" + flagVM.Flag, position: currentPosition,
-                parent: panel, z: 5);
+                parent: panel, zOrder: 5);
             flag = container.AddGraphic(flagMaterial.Material, position: new SPoint(4, 4), name: "Flag");
             if (flagVM.LanguageInfo.HasValue)
             {
                 AddLanguageInfo(container, borderMaterial);
             }
             outline = container.AddGraphic(borderMaterial.Material, UI.Atlases.FlagExtras.Border,
-                position: new SPoint(4, 4), z: 2, name: "Outline");
+                position: new SPoint(4, 4), zOrder: 2, name: "Outline");
             flag.SetAlpha(flagVM.Alpha);
             outline.Enabled = flagVM.ShowOutline;
             // Without this the flag shows but never reports a click.
@@ -69,7 +69,7 @@ namespace Dalvitro.Unity.TTT.UI.OptionsLanguage
         private void AddLanguageInfo(IInstance container, IMaterialis borderMaterial)
         {
             languageInfo = container.AddGraphic(borderMaterial.Material, flagVM.LanguageInfo,
-                new SPoint(69, 19), z: 1.1f, name: "Language Info");
+                new SPoint(69, 19), zOrder: 1.1f, name: "Language Info");
             languageInfo.SetAlpha(flagVM.Alpha);
         }
     }

@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                 material.Material
                 , PauseScreenForegroundAtlas.AudioOff
                 , name: "Audio"
-                , localPosition: position + (Point)new SPoint(20, 11)
+                , position: position + (Point)new SPoint(20, 11)
                 , zOrder: 2
                 , parent:parent);
 
@@ -71,12 +71,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                 , Styles.TitleSilver
                 , fontSize: (SX)52f
                 , parent: parent
-                , localPosition: position + (Point)new SPoint(30 * 3, 10 + 30)
-                , zOrder: 2 + Label.AddZIndexDebugValue(0.1f)
+                , position: position + (Point)new SPoint(30 * 3, 10 + 30)
+                , zindex: 2 + Label.AddZIndexDebugValue(0.1f)
                 , maxWidth: (SX)170f
-                , anchor: TextAnchor2.UpperLeft
+                , anchor: TextAnchor2.TopLeft
                 , alignment: TextAlignment2.Left
-                , overflowX: TextOverflowX.Shrink
+                , overflowX: TextOverflowX.Scaled
                 , lineSpacing: 52 / 4.5f
                 , outlineWidth: (SX)3.12f);
 
@@ -86,12 +86,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                 , Styles.TitleBlue
                 , fontSize: (SX)52f
                 , parent: parent
-                , localPosition: position + (Point)new SPoint(30 * 3, 10 + 30)
-                , zOrder: 2 + Label.AddZIndexDebugValue(0.1f)
+                , position: position + (Point)new SPoint(30 * 3, 10 + 30)
+                , zindex: 2 + Label.AddZIndexDebugValue(0.1f)
                 , maxWidth: (SX)170f
-                , anchor: TextAnchor2.UpperLeft
+                , anchor: TextAnchor2.TopLeft
                 , alignment: TextAlignment2.Left
-                , overflowX: TextOverflowX.Shrink
+                , overflowX: TextOverflowX.Scaled
                 , lineSpacing: 52 / 4.5f
                 , outlineWidth: (SX)3.12f);
 

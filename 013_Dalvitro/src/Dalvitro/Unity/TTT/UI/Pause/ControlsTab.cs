@@ -10,6 +10,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Widget.Sheets;
     using Widgets;
     using Atlases;
+    using Dalvitro.Unity.TTT.Atlases;
     using Scenes.MainMenu.Widgets;
     using Translations.Screens.Widget;
     using Widgets;

@@ -9,6 +9,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Ui.Orthographic;
     using Widgets;
     using Atlases;
+    using Dalvitro.Unity.TTT.Atlases;
     using Scenes.MainMenu.Widgets;
     using Translations.Screens.Widget;
     using Widgets;

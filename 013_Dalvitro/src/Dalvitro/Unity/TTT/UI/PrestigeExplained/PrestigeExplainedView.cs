@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.UI.PrestigeExplained
     public class PrestigeExplainedView : View<PrestigeExplainedPresenter>, IPrestigeExplained, IPrestigeExplainedPresentable
     {
         private readonly IPrestigeExplainedTranslations translations;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         private IInstance instance;
         private IMaterialis material;
         private Panel panel;

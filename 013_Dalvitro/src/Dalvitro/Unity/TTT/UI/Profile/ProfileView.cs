@@ -47,13 +47,13 @@ namespace Dalvitro.Unity.TTT.UI.Profile
         private BatSkin         batSkinHolder;
         private IBatSkinSelector batSkinSelector;
         private OverlayGroup    batSkinSelectorClickablePlane;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         private IMaterialis flagMaterial;
         private OverlayGroup  flagOverlay;
         private IInstance     instance;
         private IKeyboard keyboard;
         private OverlayGroup keyboardClickablePlane;
-        private Fade.ModalToken keyboardToken;
+        private Fade.IModalToken keyboardToken;
         private Material                opacityMaterial;
         private Panel                   panel;
         private Material                panelMaterial;

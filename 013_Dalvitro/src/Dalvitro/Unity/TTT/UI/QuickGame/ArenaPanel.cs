@@ -119,7 +119,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
             // The outline is at zOrder 3 and the content at 2, so the frame draws over the arena
             // picture. Both get the same 0.9 scale below so they stay aligned.
             var outline = leftPanel.AddGraphic(outlineMaterial.Material,
-               atlasRegion: Atlases.VsConfigurationAtlas.ArenaOutline,
+               atlasRegion: TTT.Atlases.VsConfigurationAtlas.ArenaOutline,
                point: new SPoint(-375f, -21f),
                zOrder: 3,
                name: "Arena Outline");
@@ -182,10 +182,10 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 width: (float)(SX)250f,
                 min: -1,
                 max: vm.MaxArenaId,
-                sliderLeftCap: Atlases.VsConfigurationAtlas.SliderLeftCap,
-                sliderRightCap: Atlases.VsConfigurationAtlas.SliderRightCap,
-                sliderMiddle: Atlases.VsConfigurationAtlas.SliderMiddle,
-                selectorDot: Atlases.VsConfigurationAtlas.BigDot);
+                sliderLeftCap: TTT.Atlases.VsConfigurationAtlas.SliderLeftCap,
+                sliderRightCap: TTT.Atlases.VsConfigurationAtlas.SliderRightCap,
+                sliderMiddle: TTT.Atlases.VsConfigurationAtlas.SliderMiddle,
+                selectorDot: TTT.Atlases.VsConfigurationAtlas.BigDot);
 
             arenaSliderLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Value",
                 string.Empty,
@@ -198,7 +198,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 maxWidth: (float)(SX)238f,
                 anchor: Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2.Middle,
                 alignment: Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Center,
-                overflow: Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX.Ellipsis,
+                overflow: Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX.Aposiopesis,
                 fontSize: (float)(SX)2.5f);
 
             // The handler is hooked up before the initial value is assigned. If setting Value

@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
 
         private void CreateVersus()
         {
-            vs = Graphic.Create(v.atlasMaterial.Material, VsConfigurationAtlas.Vs, name: "VS", position: new SPoint(435, -6), localZ: 2,
+            vs = Graphic.Create(v.atlasMaterial.Material, VsConfigurationAtlas.Vs, name: "VS", position: new SPoint(435, -6), zOrder: 2,
                 parent: instance, alpha: 0);
         }
 
@@ -269,7 +269,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     parent: parent, position: new SPoint(55, 83),
                     distanceFromCamera: x + Label.AddZIndexDebugValue(.1f),
                     maxWidth: (float) (SX) 110f,
-                    anchor: TextAnchor2.UpperLeft,
+                    anchor: TextAnchor2.TopLeft,
                     alignment: TextAlignment2.Left,
                     kerning: (float) (SX) 1.5f,
                     overflow: TextOverflowX.Censored);
@@ -281,7 +281,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     parent: parent, position: new SPoint(55, 110),
                     distanceFromCamera: x + Label.AddZIndexDebugValue(.1f),
                     maxWidth: (float) (SX) 110f,
-                    anchor: TextAnchor2.UpperLeft,
+                    anchor: TextAnchor2.TopLeft,
                     alignment: TextAlignment2.Left,
                     kerning: (float) (SX) 1.5f,
                     overflow: TextOverflowX.Censored);
@@ -291,10 +291,10 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 {
                     // The stars sit 36 units apart from x 468, giving x = 468, 504, 540 and 576.
                     skillStars[i] = Graphic.Create(materialis.Material, vm.SkillSprites[i], name: "SkillStar" + i,
-                        position: new SPoint(468 + i * 36, 96), localZ: x,
+                        position: new SPoint(468 + i * 36, 96), zOrder: x,
                         parent: overlayGroup);
                     staminaStars[i] = Graphic.Create(materialis.Material, vm.StaminaSprites[i], name: "StaminaStar" + i,
-                        position: new SPoint(468 + i * 36, 128), localZ: x,
+                        position: new SPoint(468 + i * 36, 128), zOrder: x,
                         parent: overlayGroup);
                 }
 
@@ -302,7 +302,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 flagMaterial =
                     new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Atlases.Flag(vm.OpponentFlag)).Retain();
 
-                flag = Graphic.Create(flagMaterial.Material, FlagAtlas.Flag, name: "Flag", position: new SPoint(636, 95), localZ: x,
+                flag = Graphic.Create(flagMaterial.Material, FlagAtlas.Flag, name: "Flag", position: new SPoint(636, 95), zOrder: x,
                     parent: overlayGroup, scale: 0.898f);
 
 
@@ -401,7 +401,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 // inside the group scaled by 0.82.
                 for (var i = 0; i < 5; i++)
                     ranking[i] = Graphic.Create(materialis.Material, vm.PlayerRatingSprites[i], name: "Level" + i,
-                        position: new SPoint(i * 36, 0), localZ: 2,
+                        position: new SPoint(i * 36, 0), zOrder: 2,
                         parent: overlayGroup);
 
 
@@ -460,7 +460,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
                     maxWidth: (float) (SX) 170f,
-                    anchor: TextAnchor2.UpperRight,
+                    anchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
                     kerning: (float) (SX) 3.4f,
                     overflow: TextOverflowX.Censored);
@@ -484,7 +484,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
                     maxWidth: (float) (SX) 350f,
-                    anchor: TextAnchor2.UpperRight,
+                    anchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
                     kerning: (float) (SX) 3.4f,
                     overflow: TextOverflowX.Censored);
@@ -500,7 +500,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     position: new SPoint(-53, 122), distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
                     maxWidth: (float) (SX) 170f,
-                    anchor: TextAnchor2.UpperRight,
+                    anchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
                     kerning: (float) (SX) 1.8f,
                     overflow: TextOverflowX.Censored);

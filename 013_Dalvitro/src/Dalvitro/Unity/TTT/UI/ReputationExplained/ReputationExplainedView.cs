@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.UI.ReputationExplained
 	{
 		readonly ReputationExplainedVM vm;
 		readonly IReputationExplainedTranslations translations;
-		ModalToken fadeToken;
+		IModalToken fadeToken;
 		IInstance instance;
 		Panel panel;
 

@@ -63,7 +63,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 					maxWidth: YScreen.width - 40,
 					anchor: TextAnchor2.BaselineCenter,
 					align: TextAlignment2.Center,
-					overflowX: TextOverflowX.Shrink,
+					overflowX: TextOverflowX.Scaled,
 					maxHeight: 14.666667f,
 					shadowOffset: (SX)3.96f
 				);
@@ -74,8 +74,8 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 
 			token = Start.Wait(1.5f).Then(() =>
 			{
-				text.FadeTo(0f, null, iTween.EaseType.linear, duration:0.2f);
-				text.MoveTo(duration: 0.4f, yAdjust: -(SY)100f, oc: oc);
+				text.FadeTo(0f, null, iTween.EaseType.linear, time:0.2f);
+				text.MoveTo(time: 0.4f, yAdjust: -(SY)100f, oc: oc);
 			})
 			.Run();
 		}

@@ -131,7 +131,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 
 		protected override void OnPrepare()
 		{
-			instance = new OverlayGroup("ServeView", position: new PPoint(0f, 0f), z: 1f);
+			instance = new OverlayGroup("ServeView", position: new PPoint(0f, 0f), zOrder: 1f);
 			// Ten second countdown; onTimeOut is handed straight to the timer.
 			timer = new MultiplayerTimer("ServeTimer", 10, instance, onTimeOut, 1f, scale: new Vector3(0.38f.SX(), 0.38f.SY(), 1), 
 				localPos: new Point(YScreen.RightSafeArea,0)+new SPoint(480,253));

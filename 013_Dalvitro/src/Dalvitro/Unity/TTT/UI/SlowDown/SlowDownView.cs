@@ -28,7 +28,7 @@ using Widget;
 		private readonly IInstance playerCardParent;
 		private readonly ISlowDownTranslations translations;
 		private readonly SlowDownVM vm;
-		private Fade.ModalToken fadeToken;
+		private Fade.IModalToken fadeToken;
 		private IInstance instance;
 		private Panel panel;
 

@@ -87,14 +87,14 @@ namespace Dalvitro.Unity.TTT.UI.TrophiesWon
                     name: "MainLabel",
                     text: text,
                     font: Fonts.CooperBlackBt,
-                    fontSize: 22.Sx(),
+                    fontSize: 22.SX(),
                     parent: parent,
                     localPosition: new SPoint(64, 19),
                     zIndex: 5 + Label.AddZIndexDebugValue(0.1f),
-                    maxWidth: 340.Sx(),
+                    maxWidth: 340.SX(),
                     anchor: TextAnchor2.MiddleLeft,
                     alignment: TextAlignment2.Left,
-                    overflowX: TextOverflowX.Ellipsis,
+                    overflowX: TextOverflowX.Aposiopesis,
                     maxLines: 1);
         }
 
@@ -104,14 +104,14 @@ namespace Dalvitro.Unity.TTT.UI.TrophiesWon
                     name: "SubLabel",
                     text: text,
                     font: Fonts.BradleyHandBold,
-                    fontSize: 18.Sx(),
+                    fontSize: 18.SX(),
                     parent: parent,
                     localPosition: new SPoint(430, 20),
                     zIndex: 5 + Label.AddZIndexDebugValue(0.1f),
-                    maxWidth: 335.Sx(),
+                    maxWidth: 335.SX(),
                     anchor: TextAnchor2.MiddleLeft,
                     alignment: TextAlignment2.Left,
-                    overflowX: TextOverflowX.Ellipsis,
+                    overflowX: TextOverflowX.Aposiopesis,
                     maxLines: 1);
         }
         #endregion

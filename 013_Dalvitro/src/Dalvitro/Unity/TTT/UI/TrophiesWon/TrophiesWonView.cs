@@ -27,7 +27,7 @@ public class TrophiesWonView : View<TrophiesWonPresenter>, ITrophiesWon, ITrophi
 	private readonly IGameServicesTrophiesWonIcon gameServicesIcon;
 	private readonly ITrophiesWonTranslations translation;
 	private readonly TrophiesWonViewModel model;
-	private Fade.ModalToken fadeToken;
+	private Fade.IModalToken fadeToken;
 	private IInstance instance;
 	private Panel panel;
 	private TrophiesWonRowView[] rows;

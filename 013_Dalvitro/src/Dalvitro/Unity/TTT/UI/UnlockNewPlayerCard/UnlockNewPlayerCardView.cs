@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.UI.UnlockNewPlayerCard
         OverlayGroup cardContainter;
         IMaterialis cardMaterial;
         ClearPanel continuePanel;
-        Fade.ModalToken fadeToken;
+        Fade.IModalToken fadeToken;
         IInstance geometry;
         IInstance instance;
 

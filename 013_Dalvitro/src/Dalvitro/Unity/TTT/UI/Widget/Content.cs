@@ -81,8 +81,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         protected void RenderBody(string body, float? maxWidth = null) {
             Label.Create("Body", body, fonts: Fonts.BradleyHandBold, fontSize: (SX)28f, parent: instance,
                         localPosition: new Point(panel.Size.Width / 2, (SY)127f), zIndex: 2f + Label.AddZIndexDebugValue(.1f),
-                        maxWidth: maxWidth.GetValueOrDefault((SX)((panelWidth - 1) * 36f)), anchor: TextAnchor2.UpperCenter,
-                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Overflow);
+                        maxWidth: maxWidth.GetValueOrDefault((SX)((panelWidth - 1) * 36f)), anchor: TextAnchor2.TopCenter,
+                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Visible);
         }
         /// <summary>
         /// Does nothing when the content was built without a close button.
@@ -94,7 +94,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
             ScreenComponents.AddCloseButton(instance, panel.Material, CloseClicked, localPosition:defaultClosePos, name:"Close Button");
         }
         protected void RenderIcon(Sprite icon) {
-            ScreenComponents.AddGraphic(instance, global::Dalvitro.Unity.TTT.Widgets.MessageBox.DialogAtlasMaterial, icon, defaultIconPos, zIndex: 5f);
+            ScreenComponents.AddGraphic(instance, global::Dalvitro.Unity.TTT.Widgets.MessageBox.DialogAtlasMaterial, icon, defaultIconPos, zOrder: 5f);
         }
         /// <summary>
         /// Titles use 35 units per step and shrink to fit; with panelWidth 5, the maximum is 140.
@@ -102,8 +102,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         protected void RenderTitle(string title) {
             Label.Create("Title", title, fonts: Fonts.CooperBlackBt, fontSize: (SX)40f, parent: instance,
                         localPosition: new Point(panel.Size.Width / 2, (SY)110f), zIndex: 2f + Label.AddZIndexDebugValue(.1f),
-                        maxWidth: (SX)(float)((panelWidth - 1) * 35), anchor: TextAnchor2.UpperCenter,
-                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Shrink, outlineWidth: (SX)4f, outline: Colours.StrokeForBlackPanel);
+                        maxWidth: (SX)(float)((panelWidth - 1) * 35), anchor: TextAnchor2.TopCenter,
+                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Scaled, outlineWidth: (SX)4f, outline: Colours.StrokeForBlackPanel);
         }
         /// <summary>
         /// Input is disabled before the subclass reacts, so a second click cannot get through.

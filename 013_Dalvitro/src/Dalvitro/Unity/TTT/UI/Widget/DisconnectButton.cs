@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             // Stopping running tweens keeps a slide from fighting the fade.
             instance.StopAllTweens(true);
             instance.FadeTo(
-                opacity: 1f,
+                alpha: 1f,
                 time: time,
                 ignoreTimeScale: true,
                 onComplete: () => { visible = true; });
@@ -86,7 +86,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             instance.StopAllTweens(true);
 
             instance.FadeTo(
-                opacity: 0f,
+                alpha: 0f,
                 time: time,
                 ignoreTimeScale: true);
         }

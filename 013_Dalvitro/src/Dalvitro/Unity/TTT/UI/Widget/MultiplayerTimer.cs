@@ -13,7 +13,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         private readonly ISoundEffect tickSfx;
         private float                 timesUpVolume;
 
-        public void SetVolume(float tickVolume, float timesUpVolume)
+        public void SetVolume(float tickVolume, float timesUpVolume = 1f)
         {
             // With sound off, volumes stay unset, since tickSfx is only used when playSound is
             // true.

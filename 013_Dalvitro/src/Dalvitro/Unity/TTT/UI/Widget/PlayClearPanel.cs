@@ -36,10 +36,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 
 		public PlayClearPanel(string text, float yFromBottom, Action onPlay, IInstance parent = null, float zOrder = 0f) {
 			this.onPlay = onPlay;
-			blueTextLabel  = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleBlue, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.overflow, letterSpacing : (float)(SX)4.32f);
-			silverTextLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleSilver, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.overflow, letterSpacing : (float)(SX)4.32f);
+			blueTextLabel  = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleBlue, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.Visible, letterSpacing : (float)(SX)4.32f);
+			silverTextLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleSilver, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.Visible, letterSpacing : (float)(SX)4.32f);
 			lockMaterialis  = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.VsConfigurationAtlas).Retain();
-			var sprite      = Atlases.VsConfigurationAtlas.Lock;
+			var sprite      = TTT.Atlases.VsConfigurationAtlas.Lock;
 			lockGraphic     = Dalvitro.Unity.Ui.Orthographic.Graphic.Create(lockMaterialis.Material, sprite, z: 0.7f);
 
 			// Panel width is the safe area, both edge margins, the lock width and the text width,
@@ -142,7 +142,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 			lockGraphic.LocalPosition = new SPoint(14, 7);
 			// The 0.4 s delay matches the panel's 0.4 s slide, so the lock fades in after the
 			// panel stops moving.
-			lockGraphic.FadeTo(alpha: 1, time: 0.2f, easing: iTween.EaseType.linear, delay: 0.4f);
+			lockGraphic.FadeTo(alpha: 1, time: 0.2f, easeType: iTween.EaseType.linear, delay: 0.4f);
 		}
 
 		void MovePanelAndAddLock(){

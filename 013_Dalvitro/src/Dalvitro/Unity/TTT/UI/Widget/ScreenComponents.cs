@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         {
             // The plane is sized by its local scale, not by a size argument, so children added
             // later inherit this scale.
-            var plane = new OverlayGroup(name, localPosition: position, parent: parent, layer: layer, zOrder: zOrder);
+            var plane = new OverlayGroup(name, position: position, parent: parent, layer: layer, zOrder: zOrder);
 
             // A null size falls back to a default Size for both axes, so the plane's scale is
             // whatever that default holds rather than being skipped.
@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                 material,
                 (Size)(size ?? new SSize(68f, 68f)),
                 name: name,
-                localPosition: position,
+                position: position,
                 spritePosition: spritePosition ?? (Point)new SPoint(0f, 60f),
                 wantsInput: false,
                 parent: parent,
@@ -145,7 +145,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                     material,
                     size: size ?? material.mainTexture.GetSize(),
                     name: name,
-                    localPosition: position,
+                    position: position,
                     parent: parent,
                     zOrder: zOrder,
                     pivot: pivot)
@@ -153,7 +153,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                     material,
                     sprite.Value,
                     name: name,
-                    localPosition: position,
+                    position: position,
                     parent: parent,
                     zOrder: zOrder,
                     alpha: alpha,
@@ -220,7 +220,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                 material,
                 sprite: sprite,
                 name: name,
-                localPosition: position,
+                position: position,
                 parent: parent,
                 zOrder: zOrder,
                 pivot: pivot);
@@ -279,8 +279,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                 parent: parent,
                 fontSize: fontSize,
                 strokeSize: strokeSize,
-                localPosition: position,
-                zOrder: zOrder + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
+                position: position,
+                zindex: zOrder + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
                 width: width,
                 textAnchor: textAnchor,
                 alignment: alignment,
@@ -307,8 +307,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                 parent: parent,
                 fontSize: (float)(SX)72f,
                 strokeSize: (float)(SX)4.32f,
-                localPosition: position,
-                zOrder: zOrder + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
+                position: position,
+                zindex: zOrder + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
                 textAnchor: Dalvitro.Unity.TTT.UI.Widgets.Label.Convert(pivot));
 
             // With no handler, MakeClickable receives null, and what it does then depends on its

@@ -44,13 +44,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.Patterns.Return
 		}
 
 		/// <summary>
-		/// The count is bumped before the parity test, so the first shot is Backhand, the second
-		/// Forehand, and so on; each call counts toward IsComplete.
+		/// The count is bumped before the parity test, so the first shot is Left (backhand), the second
+		/// Right (forehand), and so on; each call counts toward IsComplete.
 		/// </summary>
 		public ICpuReturnShot GetNextReturnShot(ICpuReturnShotProvider shotProvider, Scenario scenario, ICpuPlayerAttributes attributes)
 		{
 			var result = shotProvider.GetOffensiveShot();
-			result.Side = ++this.count % 2 == 0 ? Sides.Forehand : Sides.Backhand;
+			result.Side = ++this.count % 2 == 0 ? Sides.Right : Sides.Left;
 			return result;
 		}
 

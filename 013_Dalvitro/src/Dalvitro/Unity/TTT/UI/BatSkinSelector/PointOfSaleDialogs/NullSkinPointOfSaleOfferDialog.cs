@@ -1,5 +1,6 @@
 using System;
 using static Dalvitro.Unity.TTT.Assets;
+using Dalvitro.Unity.TTT.Audio;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Views;
 using Dalvitro.Unity.TTT.UI.Translations.Screens;
@@ -111,7 +112,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
         private void CreateBody(string body)
         {
             Label.Create("Body", body, default(Style), Fonts.BradleyHandBold, (float)(SX)30f, panel, new SPoint(422, 214), null,
-                         2 + Label.AddZIndexDebugValue(0.1f), null, null, null, (float)(SX)407f, null, TextAnchor2.MiddleCentre, TextAlignment2.Center,
+                         2 + Label.AddZIndexDebugValue(0.1f), null, null, null, (float)(SX)407f, null, TextAnchor2.MiddleCenter, TextAlignment2.Center,
                          TextOverflowX.None, null, null, null, null, null, null, 0.8f, 0.8f);
         }
 
@@ -123,8 +124,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
         private void CreateTitle(string title)
         {
             Label.Create("Title", title, font: Fonts.CooperBlackBt, maxSize: (float)(SX)40f, parentInstance: panel, localOffset: new SPoint(422, 110),
-                         zOffset: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: (float)(SX)390f, anchor: TextAnchor2.MiddleCentre, alignment: TextAlignment2.Center,
-                         overflow: TextOverflowX.Mask, pixelAdjustmentOffset: (float)(SX)4f);
+                         zOffset: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: (float)(SX)390f, anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
+                         overflow: TextOverflowX.Hidden, pixelAdjustmentOffset: (float)(SX)4f);
         }
 
         private void OnDecline()

@@ -57,13 +57,13 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
     {
       header = Graphic.Create(material.Material, PauseScreenForegroundAtlas.SkinsOff, parent: parent,
         position: position + (Point) new SPoint(20, 9),
-        pivot: GuiPivotPoints.TopLeft, z: 2, name: "Skin");
+        pivot: GuiPivotPoints.TopLeft, zOrder: 2, name: "Skin");
       titleOn = TTT.UI.Widgets.Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleSilver,
-        null, (SX) 52, parent, position + (Point) new SPoint(100, 40), z: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
+        null, (SX) 52, parent, position + (Point) new SPoint(100, 40), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
         width: (SX) 170, fontSizeMin: 11.555555f,
         outlineSize: (SX) 3.12f);
       titleOff = TTT.UI.Widgets.Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleBlue,
-        null, (SX) 52, parent, position + (Point) new SPoint(100, 40), z: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
+        null, (SX) 52, parent, position + (Point) new SPoint(100, 40), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
         width: (SX) 170, fontSizeMin: 11.555555f,
         outlineSize: (SX) 3.12f);
       // Only one of the two stacked titles is visible at a time; Enable and Disable swap them.
@@ -172,7 +172,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
     private BatSkin batSkinHolder;
     private TTT.UI.Widgets.Label batTitle;
     private IMaterialis circleMaterial;
-    private TTT.Widgets.Fade.ModalToken fadeTokenPos;
+    private TTT.Widgets.Fade.IModalToken fadeTokenPos;
     private Graphic header;
     private TTT.UI.Widgets.Label pagination;
 
@@ -188,9 +188,9 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
     private void CreateBatModel()
     {
       batTitle = TTT.UI.Widgets.Label.Create("bat name", string.Empty, null, Assets.Fonts.CooperBlackBt, (SX) 25,
-        panel, new SPoint(110, 323), z: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 160,
+        panel, new SPoint(110, 323), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 160,
         alignmentX: Widgets.TextAnchor2.MiddleCenter, alignment: Widgets.TextAlignment2.Center,
-        overflowX: Widgets.TextOverflowX.Overflow, outlineSize: (SX) 2.4f, lineSpacing: 1);
+        overflowX: Widgets.TextOverflowX.Visible, outlineSize: (SX) 2.4f, lineSpacing: 1);
       batSkinHolder = new BatSkin(BatSkinHolderVM.CreateForBatSkinSelector(null), "BatSkinHolder",
         new SPoint(29, 70), panel) {LocalScale = new Vector3(0.8f, 0.8f, 1)};
     }
@@ -201,10 +201,10 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
       paginationArrow = panel.AddGraphic(
         paginationMaterial.Material,
         vm.PaginationSprite(),
-        new SPoint(725, 148), z: 2, name: "arrow");
+        new SPoint(725, 148), zOrder: 2, name: "arrow");
       pagination = TTT.UI.Widgets.Label.Create("pagination", vm.PaginationText(), parent: panel, 
         position: new SPoint(760, 232),
-        z: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 82, alignmentX: Widgets.TextAnchor2.MiddleCenter, 
+        zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 82, alignmentX: Widgets.TextAnchor2.MiddleCenter, 
         alignment: Widgets.TextAlignment2.Center, font: Assets.Fonts.CooperBlackBt, fontSize: (SX) 26,
         outlineSize: (SX) 2.6f);
       paginationArrow.MakeClickable(NextPage);

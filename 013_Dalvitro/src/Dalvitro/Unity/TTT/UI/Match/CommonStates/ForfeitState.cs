@@ -3,6 +3,7 @@ using Dalvitro.Unity.TTT.Analytics;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.UI.Match.Interfaces;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
 {
@@ -36,11 +37,9 @@ namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
             // time spent on the results screen.
             model.PlayTimeTracker.PauseAndSave();
 
-            // A lost outcome for player 1 is tracked as Quit; any other outcome is tracked as
-            // Forfeit.
-            var result = model.Player1.Results.Outcome == Models.Multiplayer.MatchOutcomes.Lost
-                            ? EventResult.Quit
-                            : EventResult.Forfeit;
+            var result = model.Player1.Results.Outcome == Models.Multiplayer.MatchOutcomes.WonByDefault
+                            ? EventResult.Won
+                            : EventResult.Lost;
 
             Track.EventCompletedMultiplayer((int)model.Player1.Results.PrestigeWon,
                                             result,

@@ -31,8 +31,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
       // Play time is saved before analytics reads SessionElapsedMilliseconds, so the reported
       // session time includes the match.
       model.PlayTimeTracker.PauseAndSave();
-      // An aborted match is reported as Unclassified, neither Success nor Failure.
-      Track.EventCompletedMultiplayer((int) model.Player1.Results.PrestigeWon, EventResult.Unclassified, model.PlayTimeTracker.SessionElapsedMilliseconds);
+      Track.EventCompletedMultiplayer((int) model.Player1.Results.PrestigeWon, EventResult.Aborted, model.PlayTimeTracker.SessionElapsedMilliseconds);
     }
 
     private void OnQuit()

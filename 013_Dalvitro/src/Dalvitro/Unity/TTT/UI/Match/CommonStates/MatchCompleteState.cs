@@ -45,9 +45,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
       resultsDisplayed = true;
       OnDisplayMatchResults();
       var outcome = model.Player1.Results.Outcome;
-      // Only Completed and CompletedAndGoodsSport count as Success; every other outcome, including
-      // disqualification, is Failure.
-      var eventResult = outcome == MatchOutcomes.Completed || outcome == MatchOutcomes.CompletedAndGoodsSport ? EventResult.Success : EventResult.Failure;
+      var eventResult = outcome == MatchOutcomes.Won || outcome == MatchOutcomes.WonByDefault ? EventResult.Won : EventResult.Lost;
       Track.EventCompletedMultiplayer((int) model.Player1.Results.PrestigeWon, eventResult, model.PlayTimeTracker.SessionElapsedMilliseconds);
     }
 

@@ -2,6 +2,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 using Dalvitro.Unity.TTT.UI.Match.Interfaces;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
 {

@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
         public override void ConnectionFailed()
         {
             // The screen is null until OnEnter has displayed it.
-            if (screen.IsNotNull())
+            if (!screen.IsNull())
                 screen.Hide();
 
             base.ConnectionFailed();

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.DisconnectConfirm {
 
         private readonly IDisconnectConfirmTranslations translations;
 
-        private ModalToken fadeToken;
+        private IModalToken fadeToken;
         private IInstance instance;
         private IMaterialis material;
 

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ForfeitConfirm
 		private const Int32 centreY = 528;
 		private readonly IForfeitConfirmTranslations translations;
 		private Graphic closeButton;
-		private Fade.ModalToken fadeToken;
+		private Fade.IModalToken fadeToken;
 		private IInstance instance;
 		private IMaterialis material;
 		private MultiplayerTimer multiplayerTimer;

@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.GameResults {
         private readonly string winnerName;
 
         private Label bestOfText;
-        private ModalToken fadeToken;
+        private IModalToken fadeToken;
         private IInstance instance;
         private Label score;
         private Label title;

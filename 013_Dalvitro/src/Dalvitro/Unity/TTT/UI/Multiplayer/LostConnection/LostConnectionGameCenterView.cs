@@ -83,6 +83,6 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 		private readonly ILostConnectionGameCenterTranslations translations;
 
 		private Dialogue dialog;
-		private ModalToken fadeToken;
+		private IModalToken fadeToken;
 	}
 }

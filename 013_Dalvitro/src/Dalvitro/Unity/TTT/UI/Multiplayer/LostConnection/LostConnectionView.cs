@@ -81,6 +81,6 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LostConnection
 		private readonly ILostConnectionTranslations translations;
 
 		private Dialogue dialogue;
-		private ModalToken fadeToken;
+		private IModalToken fadeToken;
 	}
 }

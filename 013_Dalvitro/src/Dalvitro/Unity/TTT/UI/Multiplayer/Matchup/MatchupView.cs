@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Matchup
 		readonly PlayerCardData player2;
 
 		IPlayerCard currentPlayerCard;
-		Fade.ModalToken fadeToken;
+		Fade.IModalToken fadeToken;
 		IInstance instance;
 		IMaterialis material;
 		IPlayerCard opponentCard;

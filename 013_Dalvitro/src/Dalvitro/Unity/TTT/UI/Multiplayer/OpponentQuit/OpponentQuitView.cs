@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.OpponentQuit
         private readonly string opponentName;
         private readonly IOpponentQuitTranslations translations;
 
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         private IInstance instance;
         private IMaterialis material;
         private Panel panel;

@@ -2,6 +2,7 @@ using System;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using Lanrimex.Unity.Core;
+using Dalvitro.Unity.TTT.Audio;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;

@@ -100,13 +100,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			titleOn = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleSilver, null,
 				(float)(SX)52f , parent, position + new SPoint(90,40), null,
 				2 + Label.AddZIndexDebugValue(), null, null, null, (float)(SX)170f,null,TextAnchor.MiddleLeft
-				,TextAlignment.Left ,TextOverflowX.Ellipsis ,null,null,null,(float)(SX)3.12f ,null,null,null,null);
+				,TextAlignment.Left ,TextOverflowX.Aposiopesis ,null,null,null,(float)(SX)3.12f ,null,null,null,null);
 			// Same text, position and size as titleOn, differing only in style, so the two overlap
 			// exactly and exactly one is enabled at a time.
 			titleOff = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleBlue, null,
 				(float)(SX)52f , parent, position + new SPoint(90,40), null,
 				2 + Label.AddZIndexDebugValue(), null, null, null, (float)(SX)170f,null,TextAnchor.MiddleLeft
-				,TextAlignment.Left ,TextOverflowX.Ellipsis ,null,null,null,(float)(SX)3.12f ,null,null,null,null);
+				,TextAlignment.Left ,TextOverflowX.Aposiopesis ,null,null,null,(float)(SX)3.12f ,null,null,null,null);
 
 			// Leaves only titleOff visible until Enable is called.
 			titleOn.Disable();
@@ -197,12 +197,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			// 177.5 * 2 = 355, which puts it above the icon's bottom-left anchor at (121, 243).
 			Label.Create(model.P1RemainingTimeOuts, model.P1RemainingTimeOuts, null, Fonts.CooperBlackBt, (float)(SX)46f,
 				panel, new SPoint(65.5f * 2, 177.5f * 2), null, 2 + Label.AddZIndexDebugValue(), null, null, null,
-                (float)(SX)80f, null, TextAnchor.MiddleCenter,TextAlignment.Center,TextOverflowX.Ellipsis,null,null,null
+                (float)(SX)80f, null, TextAnchor.MiddleCenter,TextAlignment.Center,TextOverflowX.Aposiopesis,null,null,null
                 ,(float)(SX)4.6f,null,null,null,null);
 
 			Label.Create(model.P2RemainingTimeOuts, model.P2RemainingTimeOuts,null, Fonts.CooperBlackBt, (float)(SX)46f,
 				panel, new SPoint(115.5f*2,177.5f*2), null, 2 + Label.AddZIndexDebugValue(), null, null, null,
-				(float)(SX)80f,null, TextAnchor.MiddleCenter,TextAlignment.Center,TextOverflowX.Ellipsis,null,null,null
+				(float)(SX)80f,null, TextAnchor.MiddleCenter,TextAlignment.Center,TextOverflowX.Aposiopesis,null,null,null
 				,(float)(SX)4.6f,null,null,null,null);
 		}
 		#endregion

@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
             this.onClick = onClick;
 
             // Rotated 180 degrees on Z, like the strength monitor model.
-            geometry = Models.PlayerCard.Instantiate(rotation: (Vector3.forward * 180).ToQuaternion(), name: "PlayerCard", parent: this);
+            geometry = Dalvitro.Unity.TTT.Assets.Models.PlayerCard.Instantiate(rotation: (Vector3.forward * 180).ToQuaternion(), name: "PlayerCard", parent: this);
             // Both materialises are retained here and released in Dispose. Keep the two calls
             // paired.
             frontMaterialis = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, AssetRepo.Instance.Textures.MatchMakingCardTex.Card).Retain();
@@ -121,8 +121,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
             public PeerButton(MatchMakingCard v, MatchMakingCardVM.RowVM row, Action<string> onClick)
             {
                 container = new OverlayGroup("Button Container", position: row.Position, zOrder: 2.0f, parent: v.textGroup);
-                var badge = ScreenComponents.AddGraphic(container, v.buttonMaterialis.Material, position: new SPoint(0, 0), zOrder: 2.0f, gpp: GuiPivotPoints.TopLeft, name: "Button");
-                Label.Create(name: "PlayerName", text: row.Text, font: Fonts.CooperBlackBt, fontSize: (SX)35, parent: container, position: new SPoint(115, 26), zOrder: 3 + Label.AddZIndexDebugValue(0.1f), alignment: TextAlignment2.Centre, anchor: TextAnchor2.Centre, width: (SX)210, height: (SX)2.4f, overflowX: TextOverflowX.Clip);
+                var badge = ScreenComponents.AddGraphic(container, v.buttonMaterialis.Material, position: new SPoint(0, 0), zOrder: 2.0f, pivot: GuiPivotPoints.TopLeft, name: "Button");
+                Label.Create(name: "PlayerName", text: row.Text, font: Fonts.CooperBlackBt, fontSize: (SX)35, parent: container, position: new SPoint(115, 26), zindex: 3 + Label.AddZIndexDebugValue(0.1f), alignment: TextAlignment2.Center, textAnchor: TextAnchor2.MiddleCenter, width: (SX)210, tracking: (SX)2.4f, overflowX: TextOverflowX.Hidden);
 
                 // The sound is played once per button built while AddNewPlayer is set, not once
                 // per update.
@@ -134,7 +134,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
                 container.SetLocalRotationZ(0);
                 // Pulses the badge over 1000 ms between the given scale bounds. The flash is
                 // started without awaiting it, so the constructor returns immediately.
-                flasher = new Flasher(badge, duration: 1000, min: 0.35f, from: 1f, to: 1.4f);
+                flasher = new Flasher(badge, n: 1000, delay: 0.35f, flash: 1.4f);
                 flasher.Flash().Asynchronously();
             }
 
@@ -160,11 +160,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
                 fontSize: (SX)48,
                 parent: this,
                 position: new SPoint(14, -233),
-                zOrder: 2 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 2 + Label.AddZIndexDebugValue(0.1f),
                 width: (SX)320,
-                anchor: TextAnchor2.Centre,
-                alignment: TextAlignment2.Centre,
-                overflowX: TextOverflowX.Clip);
+                textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.Hidden);
 
             searchingText = Label.Create(name: "Searching",
                 text: vm.SearchingText,
@@ -172,11 +172,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
                 fontSize: (SX)40,
                 parent: this,
                 position: new SPoint(14, 280),
-                zOrder: 2 + Label.AddZIndexDebugValue(0.1f),
+                zindex: 2 + Label.AddZIndexDebugValue(0.1f),
                 width: (SX)340,
-                anchor: TextAnchor2.Centre,
-                alignment: TextAlignment2.Centre,
-                overflowX: TextOverflowX.Clip);
+                textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.Hidden);
 
             // Every peer button is positioned relative to this group's origin at (-130, -202).
             textGroup = new OverlayGroup(name: "TextGroup", position: new SPoint(-130, -202), parent: this);

@@ -7,6 +7,7 @@ using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
+using YScreen = Lanrimex.Unity.Core.YScreen;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
@@ -38,6 +39,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
         protected readonly float Z;
 
         private readonly LegalDialogContent content;
+        private readonly float offsetY;
 
         private OverlayGroup instance;
 
@@ -61,8 +63,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
             Point size = new SPoint(328f, 100f);
 
             var label = Label.Create(name, text, silver ? Styles.TitleSilver : Styles.TitleBlue, null, (SX)60f, parent,
-                topLeft + size * 0.5f, z: zOrder, pivotPointOverride: TextAnchor2.MiddleCenter,
-                alignment: TextAlignment2.Center, size: (SX)6f);
+                topLeft + new Point(size.x * 0.5f, size.y * 0.5f), zindex: zOrder, textAnchor: TextAnchor2.MiddleCenter,
+                alignment: TextAlignment2.Center, tracking: (SX)6f);
 
             var collider = label.AddComponent<BoxCollider>();
             collider.center = new SPoint(0f, -10f);
@@ -75,10 +77,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
 
         protected float HorizontalCentre { get; private set; }
 
-        protected LegalDialogView(TPresenter presenter, LegalDialogContent content, float zOrder = 15)
+        protected LegalDialogView(TPresenter presenter, LegalDialogContent content, float zOrder = 15, float offsetY = 0)
             : base(presenter)
         {
             this.content = content;
+            this.offsetY = offsetY;
             Z = zOrder;
 
             // The dialog can only be left through its two buttons.
@@ -94,7 +97,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
             // The fade sits at Z - 3, behind the overlay group at Z - 2 and the content at Z.
             fadeToken = Fade.GoModalWithGraphic(0f, 0.4f, 0.8f, Z - 3);
 
-            instance.CentreVerticallyOnScreen(null, iTween.EaseType.easeInOutQuad, 0.4f);
+            instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.4f,
+                y: (YScreen.height - instance.Size.Height) / 2 - (float)(SY)offsetY);
 
             Effects.OptionsOverlayOpen().Play();
 
@@ -130,7 +134,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
         protected override void OnPrepare()
         {
             // Placed one step behind the panel's contents, which all use Z.
-            instance = new OverlayGroup(content.Title, null, null, z: Z - 2);
+            instance = new OverlayGroup(content.Title, null, null, zOrder: Z - 2);
 
             // as soon as we add a child instance, the overall size will be based on that instance's size,
             // so after adding the Panel the instance will be the same size as the Panel.
@@ -146,20 +150,20 @@ namespace Dalvitro.Unity.TTT.UI.Widget.LegalDialog
                 new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, content.Icon).Retain();
 
             icon = Graphic.Create(iconMaterial.Material, new SSize(120f, 121f), name: "Icon",
-                position: new Point(HorizontalCentre, 0), z: Z, parent: panel);
+                position: new Point(HorizontalCentre, 0), zOrder: Z, parent: panel);
 
             // TITLE
-            titleText = Label.Create("Title", content.Title, font: Fonts.CooperBlackBt, fontSize: (SX)40f, z: Z, parent: panel,
+            titleText = Label.Create("Title", content.Title, font: Fonts.CooperBlackBt, fontSize: (SX)40f, zindex: Z, parent: panel,
                 position: new Point(HorizontalCentre, (SY)66f), alignment: TextAlignment2.Center,
-                pivotPointOverride: TextAnchor2.UpperCenter, size: (SX)4f);
+                textAnchor: TextAnchor2.TopCenter, tracking: (SX)4f);
 
             // BODY TEXT
             var panelWidth = panel.Size.Width;
 
             // Wraps at the panel width less 80 scaled units, keeping 40 on each side.
             bodyText = Label.Create("Body", content.Body, font: Fonts.BradleyHandBold, fontSize: (SX)content.BodyFontSize, parent: panel,
-                position: new Point(HorizontalCentre, (SY)135f), pivotPointOverride: TextAnchor2.UpperCenter,
-                alignment: TextAlignment2.Center, textLimit: TextOverflowX.Wrap, z: Z, overflow: panelWidth - (float)(SX)80f);
+                position: new Point(HorizontalCentre, (SY)135f), textAnchor: TextAnchor2.TopCenter,
+                alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped, zindex: Z, width: panelWidth - (float)(SX)80f);
 
             // Buttons don't have z-offset so they don't appear on top of the frame
             leftButton = CreateButton("LeftButton", content.LeftButtonLabel, content.LeftButtonAction, panel, new SPoint(20f, 386f), Z, true);

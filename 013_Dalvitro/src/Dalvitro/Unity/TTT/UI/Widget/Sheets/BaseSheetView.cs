@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
     using System;
     using static Assets;
     using Atlases;
+    using Dalvitro.Unity.TTT.Atlases;
     using Extensions;
     using Scenes.Match.Views.Pause;
     using Ui.Orthographic;
@@ -42,7 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
         {
             var slider = new Slider("Slider", panel, new SPoint(360, 36), material, 3, (SX)240, min, max, PauseScreenForegroundAtlas.SliderLeftCap, PauseScreenForegroundAtlas.SliderRightCap, PauseScreenForegroundAtlas.SliderMiddle, PauseScreenForegroundAtlas.BigDot, true, true);
             // The value label starts empty and is filled by the Changed handler below.
-            var label = Label.Create("Value", string.Empty, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(350, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)50, null, TextAnchor2.Center, TextAlignment2.Center, TextOverflowX.Extend, null, null, null, (SX)2);
+            var label = Label.Create("Value", string.Empty, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(350, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)50, null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Visible, null, null, null, (SX)2);
 
             // Subscribed before the initial value is assigned so the label shows the starting
             // value, rounded to a whole number.
@@ -56,8 +57,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
         {
             var toggle = new ToggleSwitch("Toggle", panel, new SPoint(400, 36), material, 3, initialValue);
             // The selected side is drawn white and the other grey; true selects the right label.
-            var leftLabel = Label.Create("LeftLabel", leftText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(395, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.grey : Color.white, null, (SX)200, null, TextAnchor2.Center, TextAlignment2.Center, TextOverflowX.Extend, null, null, null, (SX)2);
-            var rightLabel = Label.Create("RightLabel", rightText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(524, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.white : Color.grey, null, (SX)115, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Extend, null, null, null, (SX)2);
+            var leftLabel = Label.Create("LeftLabel", leftText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(395, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.grey : Color.white, null, (SX)200, null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Visible, null, null, null, (SX)2);
+            var rightLabel = Label.Create("RightLabel", rightText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(524, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.white : Color.grey, null, (SX)115, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)2);
 
             toggle.Changed += b =>
                 {
@@ -101,7 +102,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
         {
             Graphic.Create(material.Material, iconSprite, null, "Icon", new SPoint(-22, 18), null, 2, panel, 1);
             // The title text is also used as the label's name.
-            Label.Create(text, text, null, Fonts.CooperBlackBt, (SX)45, panel, new SPoint(37, 64), null, 2 + Label.AddZIndexDebugValue(0.1f), null, colour, null, (SX)265, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Extend, null, null, null, (SX)1, strokeColor);
+            Label.Create(text, text, null, Fonts.CooperBlackBt, (SX)45, panel, new SPoint(37, 64), null, 2 + Label.AddZIndexDebugValue(0.1f), null, colour, null, (SX)265, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)1, strokeColor);
 
             // Without showInfo the info icon is not created, so onInfo is never wired up.
             if (!showInfo)

@@ -102,7 +102,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor
             geometry.StopAllTweens();
             // visible becomes true only when the fade completes. A Display call made during the
             // fade therefore still runs.
-            geometry.FadeTo(value: 1, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true, onComplete: () => visible = true);
+            geometry.FadeTo(alpha: 1, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true, onComplete: () => visible = true);
         }
 
         public void FadeOut(Float time)
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor
             // Cleared at once, unlike FadeIn, so a later Display or Restore is not skipped.
             visible = false;
             geometry.StopAllTweens();
-            geometry.FadeTo(value: 0, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
+            geometry.FadeTo(alpha: 0, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
         }
 
         public void Hide()

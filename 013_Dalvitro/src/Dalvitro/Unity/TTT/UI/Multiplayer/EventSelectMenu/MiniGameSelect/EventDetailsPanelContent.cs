@@ -100,12 +100,12 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.MiniGameSelect
 
       opGrp.AddGraphic(pictureMaterial.Material,
         Atlases.MiniGameSelectAtlas.GlassTable, new SPoint(0, 0),
-        zIndex: 2, zIndexFromParent: 1, name: "Picture");
+        zOrder: 2, zIndexFromParent: 1, name: "Picture");
 
       // The outline is offset by -14, -12 so it frames the picture.
       opGrp.AddGraphic(circleMaterial.Material,
         Atlases.MiniGameSelectAtlas.CircleWhite, new SPoint(-14, -12),
-        zIndex: 2, zIndexFromParent: 1, name: "Outline");
+        zOrder: 2, zIndexFromParent: 1, name: "Outline");
     }
 
     private void CreateEventTitle()

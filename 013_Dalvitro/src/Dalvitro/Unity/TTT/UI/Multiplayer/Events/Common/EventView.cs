@@ -4,6 +4,7 @@ using Dalvitro.Unity.Chains;
 using static Dalvitro.Unity.Context;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
+using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Models.Multiplayer;
@@ -18,6 +19,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.TTT.Widgets;
 using Dalvitro.Unity.Widgets;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
+using MatchBroadcastEvents = Dalvitro.Unity.TTT.Scenes.Match.Controllers.MatchBroadcastEvents;
 
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
 {
@@ -29,7 +31,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
         private readonly IMultiplayerTranslations translations;
         private readonly EventVM vm;
         private EventCountdown countdown;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
 
         public EventView(IDisposer disposer, IEventPresenter p, EventVM vm, IMultiplayerTranslations translations) : base(disposer)
         {
@@ -118,7 +120,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
             // Both moves use the same ease and the same duration value 3, so watcher and camera
             // arrive together; only the camera move reports completion through oc.
             this.WatchMe.MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, this.vm.WatchMeAtTablePosition, 3);
-            this.Camera.MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, this.vm.CameraAtTablePosition, 3, onFinished: oc);
+            this.Camera.MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, this.vm.CameraAtTablePosition, 3, onComplete: oc);
             // The field of view is set at once, not animated with the move.
             this.Camera.FieldOfView = this.vm.FieldOfView;
         }
@@ -128,7 +130,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
             // Each call replaces the token field; earlier tokens are still disposed with this
             // view.
             this.fadeToken =
-                Fade.GoModalWithGraphic(inTime: 0, outTime: 0.4f, alpha: alpha, zOrder: zOrder)
+                Fade.GoModalWithGraphic(delay: 0, time: 0.4f, alpha: alpha, zOrder: zOrder)
                     .DisposeWith(this);
         }
 
@@ -196,6 +198,16 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
                 .Wait(4f)
                 .Then(oc)
                 .Run();
+        }
+
+        public void Prepare()
+        {
+            this.Camera = Instances.Common.Camera;
+            this.WatchMe = Instances.Common.WatchMe;
+            this.countdown = new EventCountdown().DisposeWith(this);
+            this.ForfeitButton = Dalvitro.Unity.TTT.Multiplayer.Events.Widgets.ForfeitButton
+                .Create(null, Materials.OverlayScorerAtlas, SL.Get<INativeBackListener>(), this.p.P1RequestedForfeit)
+                .DisposeWith(this);
         }
 
         public void ShowForfeitButton()

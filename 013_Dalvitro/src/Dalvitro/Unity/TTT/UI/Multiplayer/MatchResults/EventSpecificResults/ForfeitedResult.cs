@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
             Label.Create(
                 translations.Forfeit.Text, translations.Forfeit.Text, Styles.TitleSilver, null, (SX)90f, parent, new SPoint(192, 70), null, 2 + Label.AddZIndexDebugValue(0.1f),
                 null, null, null, (SX)300f, null,
-                TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Extend,
+                TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Visible,
                 null, null, null, (SX)4f
             );
         }

@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 			// The same string serves as both label text and name. Wrap overflow inside the
 			// 325-wide box lets longer translations break onto further lines.
 			Label.Create(text, text, Styles.TitleSilver, null,
-			             anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap,
+			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped,
 			             boxW: 325, y: 44, z: 2,
 			             lineHeight: 10.56f, charSpacing: 2.816f, lineSpacing: .84f,
 			             parent: parent, position: new SPoint(196, 65));

@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 			// The z-index sits at 2 plus whatever Label.AddZIndexDebugValue returns for .1f. Wrap
 			// overflow keeps longer translations inside the 300-wide box.
 			Label.Create(text, text, Styles.TitleSilver, null,
-			             anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Wrap,
+			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped,
 			             boxW: 300, y: 46, z: 2 + Label.AddZIndexDebugValue(.1f),
 			             charSpacing: 2.8f,
 			             parent: parent, position: new SPoint(192, 66));

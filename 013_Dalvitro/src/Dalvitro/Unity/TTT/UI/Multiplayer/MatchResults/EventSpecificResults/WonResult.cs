@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 
 			// Expand overflow (rather than Wrap) keeps the score on a single line.
 			Label.Create(text, text, Styles.TitleSilver, null,
-			             anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflow: TextOverflowX.Expand,
+			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible,
 			             boxW: 300, y: 100, z: 2 + Label.AddZIndexDebugValue(.1f),
 			             charSpacing: 4,
 			             parent: parent, position: new SPoint(192, 70));

@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     {
         protected readonly IControlsSheetTranslations translation;
         protected Dialogue dialog;
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
         protected InformationContent graphic;
 
         protected BaseControlInformationView(IControlsSheetTranslations translation)

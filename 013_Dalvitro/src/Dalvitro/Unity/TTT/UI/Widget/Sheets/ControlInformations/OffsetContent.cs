@@ -25,9 +25,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
       materialis = new Materialis (Shaders.AlphaSelfIllum, Textures.Atlases.ControlInformation).Retain ();
 
       ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (411, 244), euler: new U.Vector3 (0, 0, 180), depth: 2f, name: "Right Arrow");
-      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (157, 205), depth: 2f, name: "Left Arrow");
-      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityFinger, new SPoint (263, 229), depth: 3f, name: "Finger");
-      bat = ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityAndOffsetBat, new SPoint (245, 187), depth: 2f, name: "Bat");
+      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (157, 205), zOrder: 2f, name: "Left Arrow");
+      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityFinger, new SPoint (263, 229), zOrder: 3f, name: "Finger");
+      bat = ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityAndOffsetBat, new SPoint (245, 187), zOrder: 2f, name: "Bat");
       bat.Scale = .9f;
 
       // Horizontal travel of the bat, in unscaled screen units; each value is converted through SX

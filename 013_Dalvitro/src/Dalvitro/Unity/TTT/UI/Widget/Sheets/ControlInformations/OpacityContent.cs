@@ -25,11 +25,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     {
       materialis = new Materialis (Shaders.AlphaSelfIllumAlphaCombine, Textures.Atlases.ControlInformation).Retain ();
 
-      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityFinger, new SPoint (285, 251), depth: 3f, name: "Finger");
+      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityFinger, new SPoint (285, 251), zOrder: 3f, name: "Finger");
 
       limit = new Range2 (.3f, 1f);
       // The bat starts at the lower alpha, so the first fade in Animate brightens it.
-      bat = ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityAndOffsetBat, new SPoint (245, 187), depth: 2f, alpha: limit.Min, name: "Bat");
+      bat = ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityAndOffsetBat, new SPoint (245, 187), zOrder: 2f, alpha: limit.Min, name: "Bat");
     }
 
 
@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     {
       // On completion the target flips between the limits, giving an endless fade in and out with
       // one second per leg.
-      bat.FadeTo (value: alpha, easeType: EaseType.easeInOutQuad, loopType: LoopType.none, includeChildren: true, time: 1f, oncomplete: () => FadeBat (alpha >= limit.Max ? limit.Min : limit.Max));
+      bat.FadeTo (alpha: alpha, easeType: EaseType.easeInOutQuad, loopType: LoopType.none, includeChildren: true, time: 1f, oncomplete: () => FadeBat (alpha >= limit.Max ? limit.Min : limit.Max));
     }
 
 

@@ -77,9 +77,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
           location: new SPoint(181, 340),
           z: 2 + Label.AddZIndexDebugValue(0.1f),
           width: 160.SX(),
-          textAnchor: TextAnchor2.LowerCenter,
+          textAnchor: TextAnchor2.BottomCenter,
           textAlignment: TextAlignment2.Center,
-          textOverflowX: TextOverflowX.Wrap,
+          textOverflowX: TextOverflowX.Wrapped,
           lineSpacing: 2.6f.SX(),
           parent: v);
         // Starts in the idle state the loop returns to, so the first cycle looks the same as every
@@ -144,7 +144,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 
       private void MoveGroup(Point position)
       {
-        overlayGroup.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: 1, position: position);
+        overlayGroup.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: 1, position: position);
       }
 
       private void ResetAlpha()
@@ -187,9 +187,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
           location: new SPoint(386, 340),
           z: 2 + Label.AddZIndexDebugValue(0.1f),
           width: 160.SX(),
-          textAnchor: TextAnchor2.LowerCenter,
+          textAnchor: TextAnchor2.BottomCenter,
           textAlignment: TextAlignment2.Center,
-          textOverflowX: TextOverflowX.Wrap,
+          textOverflowX: TextOverflowX.Wrapped,
           lineSpacing: 2.6f.SX(),
           parent: v);
 
@@ -292,7 +292,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
       /// </summary>
       private void MoveInstance(IInstance instance, Point position, float time = 1)
       {
-        instance.MoveTo(ease: iTween.EaseType.easeInOutQuad, time: time, position: new Vector3(position.x, position.y, 1));
+        instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: time, position: new Vector3(position.x, position.y, 1));
       }
     }
   }

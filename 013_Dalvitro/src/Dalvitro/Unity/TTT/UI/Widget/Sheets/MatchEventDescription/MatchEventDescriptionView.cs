@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
 
                 label = Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Text", string.Empty, null, Fonts.BradleyHandBold, (SX)20f,
                     panel, new Point(labelX, (SY)30f), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)410f,
-                    null, TextAnchor2.UpperLeft, TextAlignment2.Left, TextOverflowX.Word, null, null, null, null, null, null, 0.9f);
+                    null, TextAnchor2.TopLeft, TextAlignment2.Left, TextOverflowX.Wrapped, null, null, null, null, null, null, 0.9f);
 
                 Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Next", translations.Next.Text, Styles.TitleBlue, null, (SX)48f,
                     panel, new SPoint(799, 111), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)145f,
@@ -236,8 +236,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
         {
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("MatchDetails", text, null, Fonts.CooperBlackBt, (SX)18f, parent,
                 new SPoint(-55, 70), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)320f, null,
-                TextAnchor2.UpperRight,
-                TextAlignment2.Center, TextOverflowX.Word, null, null, null, (SX)1.8f, null, null, null, 0.88f);
+                TextAnchor2.TopRight,
+                TextAlignment2.Center, TextOverflowX.Wrapped, null, null, null, (SX)1.8f, null, null, null, 0.88f);
         }
 
         private static void CreateOpponentName(IInstance parent, string name)
