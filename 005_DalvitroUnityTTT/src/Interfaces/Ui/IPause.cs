@@ -1,9 +1,8 @@
-using System;
+using Dalvitro.Unity.TTT.Scenes.Match.Controllers;
 
 namespace Dalvitro.Unity.TTT.Interfaces.Ui
 {
-	public interface IPause : IView
+	public interface IPause : IView, IRestartMatches
 	{
-		void AnimateOut(Action oc);
 	}
 }
