@@ -26,8 +26,8 @@ namespace Dalvitro.Unity.TTT.Behaviours.Input
         public void Awake() {
             // The material is created per instance, so OnDestroy must free it or it outlives the
             // component.
-            _material = new Material( XQ.BP.AP.OB );
-            _material.mainTexture = XQ.WQ.VB;
+            _material = new Material( Assets.Shaders.Custom.Vignette );
+            _material.mainTexture = Assets.Textures.VignetteMask;
         }
 
         [RF]
