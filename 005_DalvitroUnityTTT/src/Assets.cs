@@ -1249,6 +1249,11 @@ namespace Dalvitro.Unity.TTT
 			#endregion Classes
 		}
 
+		public static class Tags
+		{
+			public const string Environment = "Environment";
+		}
+
 		/// <summary>
 		/// Texture access. Most members cache their Texturino either in a static field or in store,
 		/// and reload only when the previous texture has been unloaded.

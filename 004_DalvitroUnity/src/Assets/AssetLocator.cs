@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.Assets
 			return GetTextureNatively(GetResolutionPath(path, Resolution.TargetSize), (int)width, (int)height, format, wrapMode, filterMode, ext, demult);
 		}
 
-		public static Texture2D GetHiLoTextureNatively(string path, int width, int height, TextureFormat format, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png")
+		public static Texture2D GetHiLoTextureNatively(string path, int width, int height, TextureFormat format = TextureFormat.RGBA32, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png")
 		{
 			return GetHiLoTextureNativelyCommon(path, width, height, ext, (w, h, path2) =>
 			{
@@ -86,9 +86,9 @@ namespace Dalvitro.Unity.Assets
 			});
 		}
 
-		public static Texture2D GetTextureNatively(string path, int width, int height, TextureFormat format, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png", bool deMult = false, int channels = 4)
+		public static Texture2D GetTextureNatively(string path, int width, int height, TextureFormat format = TextureFormat.RGBA32, TextureWrapMode wrapMode = TextureWrapMode.Clamp, FilterMode filterMode = FilterMode.Bilinear, string ext = "png", bool deMult = false, int channels = 4, bool useMipMaps = false)
 		{
-			var texture = new Texture2D(width, height, format, false)
+			var texture = new Texture2D(width, height, format, useMipMaps)
 			{
 				name = "{0}  ({1})".Fill(Path.GetFileName(path), Path.GetDirectoryName(path)),
 				filterMode = filterMode,

@@ -63,7 +63,7 @@ namespace Dalvitro.Unity.Extensions
         /// Returns unchanged for a NullInstance, a null instance or one that no longer exists, so
         /// it can be chained on objects that may have been destroyed.
         /// </summary>
-        public static IInstance FadeTo(this IInstance instance,float? alpha=null,float? delay=null, iTween.EaseType easeType=iTween.EaseType.easeOutExpo,float? from=null, bool includeChildren=true, iTween.LoopType loopType=iTween.LoopType.none, string name =null, float? time =null, Action onStart=null, Action onComplete=null)
+        public static IInstance FadeTo(this IInstance instance,float? alpha=null,float? delay=null, iTween.EaseType easeType=iTween.EaseType.easeOutExpo,float? from=null, bool includeChildren=true, iTween.LoopType loopType=iTween.LoopType.none, string name =null, float? time =null, Action onStart=null, Action onComplete=null, bool ignoreTimeScale=false)
         {
 			if(instance is NullInstance) return instance;
 
@@ -95,6 +95,7 @@ namespace Dalvitro.Unity.Extensions
             hash.Add("looptype",loopType);
             if(name.IsNullOrEmpty()==false) hash.Add("name",name);
             if(time.HasValue) hash.Add("time",time.Value);
+            if(ignoreTimeScale) hash.Add("ignoretimescale",true);
 
             // Callbacks must go into the hash before iTween is called, since iTween takes its
             // arguments from that hash.
@@ -106,7 +107,7 @@ namespace Dalvitro.Unity.Extensions
             return instance;
         }
 	
-        public static IInstance MoveAdd(this IInstance instance,float? delay = null, iTween.EaseType easeType = iTween.EaseType.easeOutExpo, bool isLocal = true, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, iTween.LoopType loop = iTween.LoopType.none, Action onComplete = null)
+        public static IInstance MoveAdd(this IInstance instance,float? delay = null, iTween.EaseType easeType = iTween.EaseType.easeOutExpo, bool isLocal = true, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, iTween.LoopType loop = iTween.LoopType.none, Action onComplete = null, bool ignoreTimeScale = false)
         {
             Hashtable hash = new Hashtable();
 
@@ -122,6 +123,7 @@ namespace Dalvitro.Unity.Extensions
             if (x.HasValue) hash.Add("x", x.Value);
             if (y.HasValue) hash.Add("y", y.Value);
             if (z.HasValue) hash.Add("z", z.Value);
+            if (ignoreTimeScale) hash.Add("ignoretimescale", true);
 
             iTweenCallbackBehaviour.AddOnCompleteCallBack(onComplete,instance.GameObject,hash);
 

@@ -286,7 +286,7 @@ namespace Dalvitro.Unity.TTT.Analytics
     public static void ShopOpened()
     {
       // During Setup the shop event is sent without event type or name.
-      if (CurrentEventType == EventType.Setup) Record(EventShopOpened); 
+      if (CurrentEventType == EventType.None) Record(EventShopOpened); 
       else Record(EventShopOpened,
         P(ParameterEventType, (int)CurrentEventType),
         P(ParameterEventName, (int)CurrentEventName));
@@ -294,7 +294,7 @@ namespace Dalvitro.Unity.TTT.Analytics
 
     public static void ShopClosed()
     {
-      if (CurrentEventType == EventType.Setup) Record(EventShopClosed); 
+      if (CurrentEventType == EventType.None) Record(EventShopClosed); 
       else Record(EventShopClosed,
         P(ParameterEventType, (int)CurrentEventType),
         P(ParameterEventName, (int)CurrentEventName));

@@ -202,7 +202,8 @@ namespace Dalvitro.Unity.TTT.Data
                     key => true,
                     key => store.LoadString(key),
                     store.SaveString,
-                    key => { });
+                    key => { },
+                    null, null);
 
                 this.timer = new ReusableTimer();
                 // Loading is deferred, presumably so that the owning state is fully constructed

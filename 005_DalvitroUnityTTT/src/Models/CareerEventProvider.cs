@@ -285,8 +285,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_03.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_03.Challenge"),
           originalOpponent: 5,
-          firstTo: 3,
-          targetScore: 5
+          bestOf: 3,
+          firstTo: 5
         );
       }
 
@@ -320,8 +320,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_05.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_05.Challenge"),
           originalOpponent: 9,
-          firstTo: 3,
-          targetScore: 5
+          bestOf: 3,
+          firstTo: 5
         );
       }
 
@@ -452,8 +452,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_12.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_12.Challenge"),
           originalOpponent: 12,
-          firstTo: 3,
-          targetScore: 11
+          bestOf: 3,
+          firstTo: 11
         );
       }
 
@@ -487,8 +487,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_14.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_14.Challenge"),
           originalOpponent: 17,
-          firstTo: 3,
-          targetScore: 11
+          bestOf: 3,
+          firstTo: 11
         );
       }
 
@@ -619,8 +619,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_21.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_21.Challenge"),
           originalOpponent: 21,
-          firstTo: 5,
-          targetScore: 11
+          bestOf: 5,
+          firstTo: 11
         );
       }
 
@@ -654,8 +654,8 @@
           name: TempTranslationsProvider.Get("CareerEvent_23.Name"),
           challenge: TempTranslationsProvider.Get("CareerEvent_23.Challenge"),
           originalOpponent: 27,
-          firstTo: 5,
-          targetScore: 11
+          bestOf: 5,
+          firstTo: 11
         );
       }
 

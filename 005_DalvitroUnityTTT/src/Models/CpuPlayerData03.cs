@@ -11,8 +11,8 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Models
 {
         /// <summary>
-        /// Opponent profile whose skill values all follow Rating except patience and spin, which
-        /// stay at 1.
+        /// Opponent profile whose skill values all follow Rating except complacency and rearRange,
+        /// which stay at 1.
         /// </summary>
         public class CpuPlayerData03 : 
             CpuPlayerData
@@ -22,7 +22,7 @@ namespace Dalvitro.Unity.TTT.Models
             /// pass the same values positionally, so their order must match the base constructor.
             /// </summary>
             public CpuPlayerData03() : 
-            base(firstName: "Teresa", lastName: "Hernandez", diskColorIndex: 143, maxSpeed: 1f, maxPower: 1f, portraitId: 3, hitstrokeFirstName: "Carlos", hitstrokeLastName: "Lopez", bestieFirstName: "Miguel", bestieLastName: "Garcia", bossFirstName: "Luis", bossLastName: "Martinez", ourFirstsFirstName: "Daniel", ourFirstsLastName: "Sanchez", doublesFirstName: "Hector", doublesLastName: "Torres", thirdFirstName: "Diego", thirdLastName: "Perez", hasHitstroke : false, sex: Sex.Female)
+            base(firstName: "Teresa", lastName: "Hernandez", country: 143, skill: 1f, stamina: 1f, index: 3, firstName2: "Carlos", lastName2: "Lopez", firstName3: "Miguel", lastName3: "Garcia", firstName4: "Luis", lastName4: "Martinez", firstName5: "Daniel", lastName5: "Sanchez", firstName6: "Hector", lastName6: "Torres", firstName7: "Diego", lastName7: "Perez", invertName : false, sex: Sex.Female)
         {
         }
 
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Models
                 .Choose(4, new LongLobReturnFactory(false))
                 .Choose(1, new LongLobReturnFactory(true));
             
-            // The threshold is fixed at 0.8 and ignores this player's patience of 1;
+            // The threshold is fixed at 0.8 and ignores this player's patience;
             // CpuPlayerData05 instead passes its own patience.
             builder.BreakoutWhen(s => s.Frustrated)
                 .WithProbabilityGreaterThan(a => 0.8f)
@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
             returns
-                .Add(30, new BaseLineCornerReturnFactory(0.3f, power: 0.3f));
+                .Add(30, new BaseLineCornerReturnFactory(0.3f, topSpinPower: 0.3f));
         }
 
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -86,32 +86,32 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override void BuildServices(CharacterBuilder.ServiceBuilder services)
         {
-            services.Add(20, new ForehandSideSliceServiceFactory(power: 0.2f, sideSpin: 0.5f))
+            services.Add(20, new ForehandSideSliceServiceFactory(min: 0.2f, max: 0.5f))
                 .Add(20, new LongStraightServiceFactory());
         }
 
         protected override CpuPlayerSkills GetSkills()
         {
-            // The one value feeds all three lineAccuracy axes and power, so line accuracy stays
+            // The one value feeds all three acceleration axes and speed, so acceleration stays
             // even across axes.
             var equalAccuracy = Rating;
 
-            // Only patience, spin and tweenerChance are constants; every other skill moves with
-            // Rating.
+            // Only complacency, rearRange and forwardRange are constants; every other skill moves
+            // with Rating.
             return new CpuPlayerSkills(
-                    lineAccuracy: new Vector3(equalAccuracy, equalAccuracy, equalAccuracy ),
-                    powerSpinAccuracy: Rating,
-                    netPlayAbility: Rating,
-                    patience: 1f,
-                    maxStrokeErrorProbability: Rating,
-                    consistency: Rating,
-                    lowSpinAbility: Rating,
-                    longStuff: Rating,
-                    power: equalAccuracy,
-                    sideSpinAbility: Rating,
-                    spin: 1f,
-                    tweenerChance: 0.1f,
-                    sliceRating: Rating);
+                    acceleration: new Vector3(equalAccuracy, equalAccuracy, equalAccuracy ),
+                    accuracy: Rating,
+                    aggression: Rating,
+                    complacency: 1f,
+                    continuation: Rating,
+                    fitness: Rating,
+                    latency: Rating,
+                    patience: Rating,
+                    speed: equalAccuracy,
+                    composure: Rating,
+                    rearRange: 1f,
+                    forwardRange: 0.1f,
+                    intuition: Rating);
         }
     }
 }

@@ -11,15 +11,14 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Models
 {
         /// <summary>
-        /// Defensive profile: slower maxSpeed 0.5 with maxPower 1.5, and low patience, low-spin and
-        /// slice values.
+        /// Defensive profile: lower skill 0.5 with stamina 1.5, and low complacency, latency and
+        /// intuition values.
         /// </summary>
         public class CpuPlayerData04 : CpuPlayerData
         {
             /// <summary>
-            /// Positional arguments follow the order of CpuPlayerData03's named call: names, disk
-            /// colour 176, maxSpeed 0.5, maxPower 1.5, portrait 4, the related characters' names,
-            /// hasHitstroke false, sex.
+            /// Positional arguments follow the order of CpuPlayerData03's named call: names, country
+            /// 176, skill 0.5, stamina 1.5, index 4, the aliases' names, invertName false, sex.
             /// </summary>
             public CpuPlayerData04() : 
                 base("Maxine", "Smalec", 176, 0.5f, 1.5f, 4, "Mateusz", "Ryba", "Sebastian", "Pyszka", "Jakub", "Pakulski", "Mateusz", "Kijek", "Antoni", "Poplawski", "Maciej", "Wozniak", false, Sex.Female)
@@ -48,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Models
                 .Choose(4, new LongLobReturnFactory(false))
                 .Choose(1, new LongLobReturnFactory(true));
             
-            // Fixed 0.8 threshold, unrelated to this player's patience of 0.3.
+            // Fixed 0.8 threshold, unrelated to this player's patience.
             builder.BreakoutWhen(s => s.Frustrated)
                 .WithProbabilityGreaterThan(a => 0.8f)
                 .Choose(10, new NetTwatReturnFactory(Rating))
@@ -58,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
             returns
-                .Add(30, new BaseLineCornerReturnFactory(0.3f, power: 0.3f));
+                .Add(30, new BaseLineCornerReturnFactory(0.3f, topSpinPower: 0.3f));
         }
 
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -96,22 +95,22 @@ namespace Dalvitro.Unity.TTT.Models
         {
             var equalAccuracy = Rating;
 
-            // Patience, lowSpinAbility and sliceRating are fixed at 0.3 whatever the Rating; the
+            // Complacency, latency and intuition are fixed at 0.3 whatever the Rating; the
             // rest scale with Rating.
             return new CpuPlayerSkills(
-                lineAccuracy: new Vector3(equalAccuracy, equalAccuracy, equalAccuracy),
-                powerSpinAccuracy: Rating,
-                netPlayAbility: Rating,
-                patience: 0.3f,
-                maxStrokeErrorProbability: Rating,
-                consistency: Rating,
-                lowSpinAbility: 0.3f,
-                longStuff: Rating,
-                power: equalAccuracy,
-                sideSpinAbility: Rating,
-                spin: 1f,
-                tweenerChance: 0.1f,
-                sliceRating: 0.3f);
+                acceleration: new Vector3(equalAccuracy, equalAccuracy, equalAccuracy),
+                accuracy: Rating,
+                aggression: Rating,
+                complacency: 0.3f,
+                continuation: Rating,
+                fitness: Rating,
+                latency: 0.3f,
+                patience: Rating,
+                speed: equalAccuracy,
+                composure: Rating,
+                rearRange: 1f,
+                forwardRange: 0.1f,
+                intuition: 0.3f);
         }
     }
 }

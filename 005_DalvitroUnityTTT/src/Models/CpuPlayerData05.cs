@@ -11,14 +11,15 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Models
 {
         /// <summary>
-        /// All-rounder profile whose patience is 1 - Rating, so a stronger player is less patient.
+        /// All-rounder profile whose complacency is 1 - Rating, so a stronger player is less
+        /// complacent.
         /// </summary>
         public class CpuPlayerData05 : 
             CpuPlayerData
         {
             /// <summary>
-            /// Positional order matches CpuPlayerData03's named call; maxSpeed is the int literal
-            /// 1, which converts to float.
+            /// Positional order matches CpuPlayerData03's named call; skill is the int literal 1,
+            /// which converts to float.
             /// </summary>
             public CpuPlayerData05() : 
                 base("Arjun", "Chaudhary", 102, 1, 1.5f, 5, "Gaurav", "Sachdev", "Avinash", "Behl", "Ajith", "Korrapati", "Gopal", "Joshi", "Kumara", "Kulkarni", "Vihaan", "Singh",  false, Sex.Male)
@@ -47,8 +48,7 @@ namespace Dalvitro.Unity.TTT.Models
                     .Choose(4, new LongLobReturnFactory(false))
                     .Choose(1, new LongLobReturnFactory(true));
             
-                // The threshold is this player's Patience. With patience 1 - Rating, Rating 0.7
-                // gives 0.3, so a higher Rating lowers the threshold.
+                // The threshold is this player's Patience, which GetSkills fixes at 0.6.
                 builder.BreakoutWhen(s => s.Frustrated)
                     .WithProbabilityGreaterThan(a => a.Patience)
                     .Choose(10, new NetTwatReturnFactory(Rating))
@@ -58,7 +58,7 @@ namespace Dalvitro.Unity.TTT.Models
             protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
             {
                 returns
-                    .Add(30, new BaseLineCornerReturnFactory(0.3f, power: 0.3f));
+                    .Add(30, new BaseLineCornerReturnFactory(0.3f, topSpinPower: 0.3f));
             }
 
             protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -85,31 +85,31 @@ namespace Dalvitro.Unity.TTT.Models
 
             protected override void BuildServices(CharacterBuilder.ServiceBuilder services)
             {
-                services.Add(20, new ForehandSideSliceServiceFactory(power: 0.2f, sideSpin: 0.5f))
+                services.Add(20, new ForehandSideSliceServiceFactory(min: 0.2f, max: 0.5f))
                     .Add(20, new LongStraightServiceFactory());
             }
 
             protected override CpuPlayerSkills GetSkills()
             {
-                // The z axis of lineAccuracy is halved. Rating 0.8 gives (0.8, 0.8, 0.4).
+                // The z axis of acceleration is halved. Rating 0.8 gives (0.8, 0.8, 0.4).
                 var allRounder = Rating;
                 
-                // longStuff is pinned at 0.6 and patience falls as Rating rises; both break from
+                // patience is pinned at 0.6 and complacency falls as Rating rises; both break from
                 // the Rating-driven pattern of the other skills.
                 return new CpuPlayerSkills(
-                    lineAccuracy: new Vector3(allRounder, allRounder, allRounder/2),
-                    powerSpinAccuracy: Rating,
-                    netPlayAbility: Rating,
-                    patience: 1f-Rating,
-                    maxStrokeErrorProbability: Rating,
-                    consistency: Rating,
-                    lowSpinAbility: Rating,
-                    longStuff: 0.6f,
-                    power: Rating,
-                    sideSpinAbility: allRounder,
-                    spin: 1f,
-                    tweenerChance: 0.1f,
-                    sliceRating: Rating);
+                    acceleration: new Vector3(allRounder, allRounder, allRounder/2),
+                    accuracy: Rating,
+                    aggression: Rating,
+                    complacency: 1f-Rating,
+                    continuation: Rating,
+                    fitness: Rating,
+                    latency: Rating,
+                    patience: 0.6f,
+                    speed: Rating,
+                    composure: allRounder,
+                    rearRange: 1f,
+                    forwardRange: 0.1f,
+                    intuition: Rating);
             }
         }
 }

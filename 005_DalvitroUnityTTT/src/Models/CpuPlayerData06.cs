@@ -28,8 +28,8 @@ namespace Dalvitro.Unity.TTT.Models
             // near the net and a deep return.
             builder.BreakoutWhen(s => s.NearNetLow)
                 .Always
-                .Choose(50, new NearNetChipReturnFactory())
-                .Choose(50, new BaseLineReturnFactory());
+                .Choose(50, new NearNetChipReturnFactory(0, Sides.Any))
+                .Choose(50, new BaseLineReturnFactory(0, Sides.Any, true));
             builder.BreakoutWhen(s => s.UnderPressureX && s.Left)
                 .Always
                 .Choose(10, new TramlinesReturnFactory(this.Rating))
@@ -38,14 +38,14 @@ namespace Dalvitro.Unity.TTT.Models
                 .Always
                 .Choose(10, new TramlinesReturnFactory(this.Rating))
                 .Choose(10, new NetTwatReturnFactory(this.Rating));
-            // Weights 4 and 1 give a defensive lob four times out of five and an offensive lob one
+            // Weights 4 and 1 give a plain lob four times out of five and an overshooting lob one
             // time in five.
             builder.BreakoutWhen(s => s.UnderPressureZ)
                 .Always
-                .Choose(4, new LongLobReturnFactory(isOffensive: false))
-                .Choose(1, new LongLobReturnFactory(isOffensive: true));
-            // The chance of this breakout depends on the Patience skill, which GetSkills sets to
-            // Rating, so the rating shapes how readily frustration triggers it.
+                .Choose(4, new LongLobReturnFactory(overshoot: false))
+                .Choose(1, new LongLobReturnFactory(overshoot: true));
+            // The chance of this breakout depends on the Patience skill, which GetSkills fixes at
+            // 0.7.
             builder.BreakoutWhen(s => s.Frustrated)
                 .WithProbabilityGreaterThan(a => a.Patience)
                 .Choose(40, new TramlinesReturnFactory(this.Rating))
@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
-            returns.Add(30, new BaseLineCornerReturnFactory(error: 0.7f, placeError: 0.3f));
+            returns.Add(30, new BaseLineCornerReturnFactory(0.7f, topSpinPower: 0.3f));
         }
 
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -89,22 +89,22 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override CpuPlayerSkills GetSkills()
         {
-            // Nearly every skill follows Rating; offensive error moves the other way, so a rating
-            // of 0.8 gives an error of 0.2.
+            // Nearly every skill follows Rating; complacency moves the other way, so a rating of
+            // 0.8 gives a complacency of 0.2.
             return new CpuPlayerSkills(
-                powerLevels: new Vector3(this.Rating, this.Rating, this.Rating),
-                minOffensiveServicePower: this.Rating,
-                minOffensiveReturnPower: this.Rating,
-                defaultOffensiveError: 1.0f - this.Rating,
-                netAttackTolerance: this.Rating,
-                netAttackAggression: this.Rating,
-                reactionSpeed: this.Rating,
-                netAttackRecoveryError: 0.7f,
-                lobReach: this.Rating,
-                defensiveBias: this.Rating,
-                normalBallSpeed: 1.0f,
-                killerBallSpeedBonus: 0.1f,
-                patience: this.Rating
+                acceleration: new Vector3(this.Rating, this.Rating, this.Rating),
+                accuracy: this.Rating,
+                aggression: this.Rating,
+                complacency: 1.0f - this.Rating,
+                continuation: this.Rating,
+                fitness: this.Rating,
+                latency: this.Rating,
+                patience: 0.7f,
+                speed: this.Rating,
+                composure: this.Rating,
+                rearRange: 1.0f,
+                forwardRange: 0.1f,
+                intuition: this.Rating
             );
         }
     }

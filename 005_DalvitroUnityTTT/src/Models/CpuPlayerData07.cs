@@ -25,8 +25,8 @@ namespace Dalvitro.Unity.TTT.Models
         {
             builder.BreakoutWhen(s => s.NearNetLow)
                 .Always
-                .Choose(50, new NearNetChipReturnFactory())
-                .Choose(50, new BaseLineReturnFactory());
+                .Choose(50, new NearNetChipReturnFactory(0, Sides.Any))
+                .Choose(50, new BaseLineReturnFactory(0, Sides.Any, true));
             builder.BreakoutWhen(s => s.UnderPressureX && s.Left)
                 .Always
                 .Choose(10, new TramlinesReturnFactory(this.Rating))
@@ -37,8 +37,8 @@ namespace Dalvitro.Unity.TTT.Models
                 .Choose(10, new NetTwatReturnFactory(this.Rating));
             builder.BreakoutWhen(s => s.UnderPressureZ)
                 .Always
-                .Choose(4, new LongLobReturnFactory(isOffensive: false))
-                .Choose(1, new LongLobReturnFactory(isOffensive: true));
+                .Choose(4, new LongLobReturnFactory(overshoot: false))
+                .Choose(1, new LongLobReturnFactory(overshoot: true));
             // Frustration triggers against a constant 0.8 here instead of the Patience skill, so
             // lowering patience in GetSkills has no effect on this breakout.
             builder.BreakoutWhen(s => s.Frustrated)
@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
-            returns.Add(30, new BaseLineCornerReturnFactory(error: 0.7f, placeError: 0.3f));
+            returns.Add(30, new BaseLineCornerReturnFactory(0.7f, topSpinPower: 0.3f));
         }
 
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -88,22 +88,22 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override CpuPlayerSkills GetSkills()
         {
-            // Here net attack recovery error follows Rating as well, so a higher rating raises
+            // Here patience follows Rating as well, so a higher rating raises
             // this value rather than leaving it at 0.7.
             return new CpuPlayerSkills(
-                powerLevels: new Vector3(this.Rating, this.Rating, this.Rating),
-                minOffensiveServicePower: this.Rating,
-                minOffensiveReturnPower: this.Rating,
-                defaultOffensiveError: 1.0f - this.Rating,
-                netAttackTolerance: this.Rating,
-                netAttackAggression: this.Rating,
-                reactionSpeed: this.Rating,
-                netAttackRecoveryError: this.Rating,
-                lobReach: this.Rating,
-                defensiveBias: this.Rating,
-                normalBallSpeed: 1.0f,
-                killerBallSpeedBonus: 0.1f,
-                patience: this.Rating
+                acceleration: new Vector3(this.Rating, this.Rating, this.Rating),
+                accuracy: this.Rating,
+                aggression: this.Rating,
+                complacency: 1.0f - this.Rating,
+                continuation: this.Rating,
+                fitness: this.Rating,
+                latency: this.Rating,
+                patience: this.Rating,
+                speed: this.Rating,
+                composure: this.Rating,
+                rearRange: 1.0f,
+                forwardRange: 0.1f,
+                intuition: this.Rating
             );
         }
     }

@@ -27,8 +27,8 @@ namespace Dalvitro.Unity.TTT.Models
             // one wins depends on how the builder resolves them.
             builder.BreakoutWhen(s => s.NearNetLow)
                 .Always
-                .Choose(50, new NearNetChipReturnFactory())
-                .Choose(50, new BaseLineReturnFactory());
+                .Choose(50, new NearNetChipReturnFactory(0, Sides.Any))
+                .Choose(50, new BaseLineReturnFactory(0, Sides.Any, true));
             // This entry is the only choice under its condition and is marked Always, so the
             // weight of 50 chooses nothing extra: any baseline ball on the right goes to the left
             // corner.
@@ -45,8 +45,8 @@ namespace Dalvitro.Unity.TTT.Models
                 .Choose(10, new NetTwatReturnFactory(this.Rating));
             builder.BreakoutWhen(s => s.UnderPressureZ)
                 .Always
-                .Choose(4, new LongLobReturnFactory(isOffensive: false))
-                .Choose(1, new LongLobReturnFactory(isOffensive: true));
+                .Choose(4, new LongLobReturnFactory(overshoot: false))
+                .Choose(1, new LongLobReturnFactory(overshoot: true));
             // This returns to the patience-based threshold, unlike the constant used by
             // CpuPlayerData07.
             builder.BreakoutWhen(s => s.Frustrated)
@@ -57,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
-            returns.Add(30, new BaseLineCornerReturnFactory(error: 0.7f, placeError: 0.3f));
+            returns.Add(30, new BaseLineCornerReturnFactory(0.7f, topSpinPower: 0.3f));
         }
 
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
@@ -94,22 +94,22 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override CpuPlayerSkills GetSkills()
         {
-            // Matches CpuPlayerData06: the net attack recovery error is fixed at 0.7 and every
+            // Matches CpuPlayerData06: patience is fixed at 0.7 and every
             // other skill tracks Rating.
             return new CpuPlayerSkills(
-                powerLevels: new Vector3(this.Rating, this.Rating, this.Rating),
-                minOffensiveServicePower: this.Rating,
-                minOffensiveReturnPower: this.Rating,
-                defaultOffensiveError: 1.0f - this.Rating,
-                netAttackTolerance: this.Rating,
-                netAttackAggression: this.Rating,
-                reactionSpeed: this.Rating,
-                netAttackRecoveryError: 0.7f,
-                lobReach: this.Rating,
-                defensiveBias: this.Rating,
-                normalBallSpeed: 1.0f,
-                killerBallSpeedBonus: 0.1f,
-                patience: this.Rating
+                acceleration: new Vector3(this.Rating, this.Rating, this.Rating),
+                accuracy: this.Rating,
+                aggression: this.Rating,
+                complacency: 1.0f - this.Rating,
+                continuation: this.Rating,
+                fitness: this.Rating,
+                latency: this.Rating,
+                patience: 0.7f,
+                speed: this.Rating,
+                composure: this.Rating,
+                rearRange: 1.0f,
+                forwardRange: 0.1f,
+                intuition: this.Rating
             );
         }
     }

@@ -25,11 +25,11 @@ namespace Dalvitro.Unity.TTT.Models
                 ;
 
             // Even split between a short chip and a deep reply, both scaled by Rating; the deep
-            // reply keeps low sideways spread.
+            // reply carries light top spin.
             builder
                 .BreakoutWhen(s => s.NearNetLow)
                 .Always.Choose(50, new NearNetChipReturnFactory(Rating, Sides.Any))
-                .Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, sidesiness: 0.2f))
+                .Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, topSpinPower: 0.2f))
                 ;
 
             // When pressed back, the plain lob is six times as likely as the other variant
@@ -108,25 +108,25 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Most skills track Rating directly, while reflexiveness is its complement; Rating 0.7
-        /// gives reflexiveness 0.3. Look time and accuracy are fixed here instead.
+        /// Most skills track Rating directly, while complacency is its complement; Rating 0.7
+        /// gives complacency 0.3. Aggression and patience are fixed here instead.
         /// </summary>
         protected override CpuPlayerSkills GetSkills()
         {
             return new CpuPlayerSkills(
                 new Vector3(Rating, Rating, Rating),
-                bumpRating: Rating,
-                lookTime: 0.7f,
-                reflexiveness: 1-Rating,
-                paceOnTheFly: Rating, 
-                balletFootedness: Rating, 
-                balance: Rating,
-                accuracy: 0.75f, 
-                stamina: Rating, 
-                eyecontact: Rating,
-                luck: 1f,
-                frustrationTime: 0.1f,
-                earlyPreparation: Rating);
+                accuracy: Rating,
+                aggression: 0.7f,
+                complacency: 1-Rating,
+                continuation: Rating, 
+                fitness: Rating, 
+                latency: Rating,
+                patience: 0.75f, 
+                speed: Rating, 
+                composure: Rating,
+                rearRange: 1f,
+                forwardRange: 0.1f,
+                intuition: Rating);
         }
 
     }

@@ -26,12 +26,12 @@ namespace Dalvitro.Unity.TTT.Models
                 .Always.Use(new SmashReturnFactory(1, Sides.Any))
                 ;
 
-            // Fifty-fifty between a chip and a deep low-spread reply, matching the near-net
+            // Fifty-fifty between a chip and a deep light-top-spin reply, matching the near-net
             // handling of the other profile.
             builder
                 .BreakoutWhen(s => s.NearNetLow)
                 .Always.Choose(50, new NearNetChipReturnFactory(Rating, Sides.Any))
-                .Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, sidesiness: 0.2f))
+                .Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, topSpinPower: 0.2f))
                 ;
 
             builder
@@ -103,25 +103,25 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Unlike the other profile, look time and accuracy also follow Rating, so this opponent
-        /// scales fully with its level; only luck and frustration time stay fixed.
+        /// Unlike the other profile, aggression and patience also follow Rating, so this opponent
+        /// scales fully with its level; only rearRange and forwardRange stay fixed.
         /// </summary>
         protected override CpuPlayerSkills GetSkills()
         {
             return new CpuPlayerSkills(
                 new Vector3(Rating, Rating, Rating),
-                bumpRating: Rating,
-                lookTime: Rating,
-                reflexiveness: 1 - Rating,
-                paceOnTheFly: Rating,
-                balletFootedness: Rating,
-                balance: Rating,
                 accuracy: Rating,
-                stamina: Rating,
-                eyecontact: Rating,
-                luck: 1f,
-                frustrationTime: 0.1f,
-                earlyPreparation: Rating);
+                aggression: Rating,
+                complacency: 1 - Rating,
+                continuation: Rating,
+                fitness: Rating,
+                latency: Rating,
+                patience: Rating,
+                speed: Rating,
+                composure: Rating,
+                rearRange: 1f,
+                forwardRange: 0.1f,
+                intuition: Rating);
         }
     }
 }

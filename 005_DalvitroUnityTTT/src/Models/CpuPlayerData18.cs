@@ -44,9 +44,10 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildBreakouts(CharacterBuilder builder)
         {
             // Choose weights are relative inside each rule: 50 and 50 give an even split, and 6
-            // against 1 makes the always-high lob come up about one time in seven.
+            // against 1 makes the overshooting lob come up about one time in seven.
             builder
-                .BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f))
+                .BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
+            builder
                 .BreakoutWhen(s => s.NearNetLow)
                     .Always
                         .Choose(
@@ -54,27 +55,33 @@ namespace Dalvitro.Unity.TTT.Models
                             new NearNetChipReturnFactory(Rating))
                         .Choose(
                             50,
-                            new BaseLineReturnFactory(Rating, Sides.Any, keepMarginFromCorner: true, pace: Rating))
+                            new BaseLineReturnFactory(Rating, Sides.Any, offensive: true, topSpinPower: Rating));
+            builder
                 .BreakoutWhen(s => s.UnderPressureX && s.Left)
                     .WithProbability(0.4f)
                         .Choose(10, new TramlinesReturnFactory(Rating))
-                        .Choose(10, new NetTwatReturnFactory(Rating))
+                        .Choose(10, new NetTwatReturnFactory(Rating));
+            builder
                 .BreakoutWhen(s => s.UnderPressureX && s.Right)
                     .WithProbability(0.4f)
                         .Choose(10, new TramlinesReturnFactory(Rating))
-                        .Choose(10, new NetTwatReturnFactory(Rating))
+                        .Choose(10, new NetTwatReturnFactory(Rating));
+            builder
                 .BreakoutWhen(s => s.UnderPressureZ)
                     .Always
                         .Choose(6, new LongLobReturnFactory())
-                        .Choose(1, new LongLobReturnFactory(alwaysHitHigh: true))
+                        .Choose(1, new LongLobReturnFactory(overshoot: true));
+            builder
                 .BreakoutWhen(s => s.ExtremeLeft)
                     .Always
-                        .Choose(40, new BaseLineCornerReturnFactory(Rating, Sides.Left, pace: Rating))
-                        .Choose(10, new SideSpinReturnFactory(Rating, Rating, Sides.Left))
+                        .Choose(40, new BaseLineCornerReturnFactory(Rating, Sides.Left, topSpinPower: Rating))
+                        .Choose(10, new SideSpinReturnFactory(Rating, Rating, Sides.Left));
+            builder
                 .BreakoutWhen(s => s.ExtremeRight)
                     .Always
-                        .Choose(40, new BaseLineCornerReturnFactory(Rating, Sides.Right, pace: Rating))
-                        .Choose(10, new SideSpinReturnFactory(Rating, Rating, Sides.Right))
+                        .Choose(40, new BaseLineCornerReturnFactory(Rating, Sides.Right, topSpinPower: Rating))
+                        .Choose(10, new SideSpinReturnFactory(Rating, Rating, Sides.Right));
+            builder
                 .BreakoutWhen(s => s.Frustrated && !s.Net)
                     .WithProbability(0.3f)
                         .Choose(10, new NetTwatReturnFactory(Rating))
@@ -88,9 +95,9 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
             returns
-                .Add(10, new BaseLineCornerReturnFactory(Rating, Sides.Any, pace: Rating))
-                .Add(10, new ReturnToSenderReturnFactory(0.8f, pace: 0.8f))
-                .Add(10, new DownTheLineReturnFactory(Rating, pace: Rating));
+                .Add(10, new BaseLineCornerReturnFactory(Rating, Sides.Any, topSpinPower: Rating))
+                .Add(10, new ReturnToSenderReturnFactory(0.8f, topSpinPower: 0.8f))
+                .Add(10, new DownTheLineReturnFactory(Rating, topSpinPower: Rating));
         }
 
         /// <summary>
@@ -102,7 +109,7 @@ namespace Dalvitro.Unity.TTT.Models
             patterns
                 .Add(35, new DefaultDefensiveReturnPatternFactory())
                 .Add(20, new DefaultOffensiveReturnPatternFactory())
-                .Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, lowerLoopThreshold: 3, upperLoopThreshold: 5))
+                .Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, minShots: 3, maxShots: 5))
                 .Add(10, new SameSideSwitchAndKillReturnPatternFactory(3, 5));
         }
 
@@ -111,9 +118,9 @@ namespace Dalvitro.Unity.TTT.Models
             returns
                 .Add(30, new DownTheLineReturnFactory(Rating))
                 .Add(20, new RandomPlacementReturnFactory(Rating))
-                .Add(20, new BaseLineReturnFactory(Rating, sides: Sides.Any, keepMarginFromCorner: true))
-                .Add(20, new SideEdgeReturnFactory(Rating, sides: Sides.Any, keepMarginFromCorner: true))
-                .Add(10, new SideSpinReturnFactory(Rating, Rating, sides: Sides.Any));
+                .Add(20, new BaseLineReturnFactory(Rating, side: Sides.Any, offensive: true))
+                .Add(20, new SideEdgeReturnFactory(Rating, side: Sides.Any, offensive: true))
+                .Add(10, new SideSpinReturnFactory(Rating, Rating, side: Sides.Any));
         }
 
         protected override void BuildServicePatterns(CharacterBuilder.ServicePatternsBuilder patterns)
@@ -137,27 +144,26 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Agility is 1 - Rating/2, so it drops more slowly than Rating rises. A Rating of 0.6
+        /// Complacency is 1 - Rating/2, so it drops more slowly than Rating rises. A Rating of 0.6
         /// gives 0.7, and a Rating of 1 still leaves 0.5.
         /// </summary>
         protected override CpuPlayerSkills GetSkills()
         {
-            // completelyMissWhenBadlyOutOfPosition and serveHopefulness are fixed at 1 here
-            // instead of following Rating.
+            // accuracy and rearRange are fixed at 1 here instead of following Rating.
             return new CpuPlayerSkills(
-                servesForPower: new UnityEngine.Vector3(Rating, Rating, Rating),
-                completelyMissWhenBadlyOutOfPosition: 1,
-                preparesForKillerReturns: Rating,
-                agility: 1 - (Rating/2),
-                recoversFromBreakout: Rating,
-                compensatorySpinThreshold: 0.5F,
-                consistency: Rating,
-                frustrationThreshold: Rating,
-                abilityToHoldOntoSet: Rating,
-                shiftProbabilityToNewDirectionWhenTired: Rating,
-                serveHopefulness: 1,
-                netServeVanishPoint: 0.1f,
-                winnerLunge: Rating);
+                acceleration: new UnityEngine.Vector3(Rating, Rating, Rating),
+                accuracy: 1,
+                aggression: Rating,
+                complacency: 1 - (Rating/2),
+                continuation: Rating,
+                fitness: 0.5F,
+                latency: Rating,
+                patience: Rating,
+                speed: Rating,
+                composure: Rating,
+                rearRange: 1,
+                forwardRange: 0.1f,
+                intuition: Rating);
         }
     }
 }

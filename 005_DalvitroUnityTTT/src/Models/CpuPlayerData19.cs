@@ -39,7 +39,8 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildBreakouts(CharacterBuilder builder)
         {
             builder
-                .BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f))
+                .BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
+            builder
                 .BreakoutWhen(s => s.NearNetLow)
                     .Always
                         .Choose(
@@ -47,29 +48,35 @@ namespace Dalvitro.Unity.TTT.Models
                             new NearNetChipReturnFactory(Rating))
                         .Choose(
                             50,
-                            new BaseLineReturnFactory(Rating, Sides.Any, keepMarginFromCorner: true, pace: 0.2f))
+                            new BaseLineReturnFactory(Rating, Sides.Any, offensive: true, topSpinPower: 0.2f));
+            builder
                 .BreakoutWhen(s => s.UnderPressureX && s.ExtremeLeft)
                     .WithProbabilityGreaterThan(a => a.Accuracy)
                         .Choose(10, new SideSpinReturnFactory(1f, 2f, Sides.Left))
                         .Choose(10, new TramlinesReturnFactory(Rating))
-                        .Choose(10, new NetTwatReturnFactory(Rating))
+                        .Choose(10, new NetTwatReturnFactory(Rating));
+            builder
                 .BreakoutWhen(s => s.UnderPressureX && s.ExtremeRight)
                     .WithProbabilityGreaterThan(a => a.Accuracy)
                         .Choose(10, new SideSpinReturnFactory(1f, 2f, Sides.Right))
                         .Choose(10, new TramlinesReturnFactory(Rating))
-                        .Choose(10, new NetTwatReturnFactory(Rating))
+                        .Choose(10, new NetTwatReturnFactory(Rating));
+            builder
                 .BreakoutWhen(s => s.UnderPressureZ)
                     .Always
                         .Choose(7, new LongLobReturnFactory())
-                        .Choose(1, new LongLobReturnFactory(alwaysHitHigh: true))
+                        .Choose(1, new LongLobReturnFactory(overshoot: true));
+            builder
                 .BreakoutWhen(s => s.ExtremeLeft)
                     .Always
                         .Choose(15, new SideSpinReturnFactory(Rating, Rating, Sides.Left))
-                        .Choose(10, new BaseLineCornerReturnFactory(Rating, Sides.Left, pace: Rating))
+                        .Choose(10, new BaseLineCornerReturnFactory(Rating, Sides.Left, topSpinPower: Rating));
+            builder
                 .BreakoutWhen(s => s.ExtremeRight)
                     .Always
                         .Choose(15, new SideSpinReturnFactory(Rating, Rating, Sides.Right))
-                        .Choose(10, new BaseLineCornerReturnFactory(Rating, Sides.Right, pace: Rating))
+                        .Choose(10, new BaseLineCornerReturnFactory(Rating, Sides.Right, topSpinPower: Rating));
+            builder
                 .BreakoutWhen(s => s.Frustrated && !s.Net)
                         .WithProbability(0.4f)
                             .Choose(10, new NetTwatReturnFactory(Rating))
@@ -77,15 +84,15 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Every killer shot uses a fixed 1 as its first argument, so only pace follows Rating.
+        /// Every killer shot uses a fixed 1 as its first argument, so only top spin follows Rating.
         /// Side spin carries 30 of the 50 weight, which is 60 percent.
         /// </summary>
         protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns)
         {
             returns
                 .Add(30, new SideSpinReturnFactory(1f, 1, 1.5f))
-                .Add(10, new DownTheLineReturnFactory(1f, pace: Rating))
-                .Add(10, new BaseLineCornerReturnFactory(1f, Sides.Any, pace: Rating));
+                .Add(10, new DownTheLineReturnFactory(1f, topSpinPower: Rating))
+                .Add(10, new BaseLineCornerReturnFactory(1f, Sides.Any, topSpinPower: Rating));
         }
 
         /// <summary>
@@ -97,7 +104,7 @@ namespace Dalvitro.Unity.TTT.Models
             patterns
                 .Add(30, new DefaultOffensiveReturnPatternFactory())
                 .Add(20, new SameSideSwitchAndKillReturnPatternFactory(2, 4))
-                .Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, 2, 4, pace: Rating))
+                .Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, 2, 4, topSpinPower: Rating))
                 .Add(10, new SetupForSmashReturnPatternFactory(Rating, 1, 2));
         }
 
@@ -109,8 +116,8 @@ namespace Dalvitro.Unity.TTT.Models
         {
             returns
                 .Add(50, new SideSpinReturnFactory(Rating, 0.5f, 0.8f, Sides.Any))
-                .Add(30, new BaseLineCornerReturnFactory(Rating, Sides.Any, pace: Rating))
-                .Add(30, new DownTheLineReturnFactory(Rating, pace: Rating));
+                .Add(30, new BaseLineCornerReturnFactory(Rating, Sides.Any, topSpinPower: Rating))
+                .Add(30, new DownTheLineReturnFactory(Rating, topSpinPower: Rating));
         }
 
         protected override void BuildServicePatterns(CharacterBuilder.ServicePatternsBuilder patterns)
@@ -134,25 +141,25 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Agility is 1 - Rating, so a Rating of 0.7 gives 0.3 and a Rating of 1 gives 0. Unlike
-        /// the other profile, how often it misses when badly out of position follows Rating.
+        /// Complacency is 1 - Rating, so a Rating of 0.7 gives 0.3 and a Rating of 1 gives 0.
+        /// Unlike the other profile, accuracy follows Rating.
         /// </summary>
         protected override CpuPlayerSkills GetSkills()
         {
             return new CpuPlayerSkills(
-                servesForPower: new UnityEngine.Vector3(Rating, Rating, Rating),
-                completelyMissWhenBadlyOutOfPosition: Rating,
-                preparesForKillerReturns: Rating,
-                agility: 1 - Rating,
-                recoversFromBreakout: Rating,
-                compensatorySpinThreshold: 0.625F,
-                consistency: Rating,
-                frustrationThreshold: Rating,
-                abilityToHoldOntoSet: Rating,
-                shiftProbabilityToNewDirectionWhenTired: Rating,
-                serveHopefulness: 1,
-                netServeVanishPoint: 0.1f,
-                winnerLunge: Rating);
+                acceleration: new UnityEngine.Vector3(Rating, Rating, Rating),
+                accuracy: Rating,
+                aggression: Rating,
+                complacency: 1 - Rating,
+                continuation: Rating,
+                fitness: 0.625F,
+                latency: Rating,
+                patience: Rating,
+                speed: Rating,
+                composure: Rating,
+                rearRange: 1,
+                forwardRange: 0.1f,
+                intuition: Rating);
         }
     }
 }

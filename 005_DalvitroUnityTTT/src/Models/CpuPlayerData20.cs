@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Models
 		
 		protected override void BuildBreakouts(CharacterBuilder builder) {
 			// breakouts
-			builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory());
+			builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
 			// The two weights of 50 split this breakout evenly between a chip and a baseline
 			// return.
 			builder.BreakoutWhen(s => s.NearNetLow).Always.Choose(50, new NearNetChipReturnFactory(Rating)).Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, 0.2f));
@@ -46,12 +46,12 @@ namespace Dalvitro.Unity.TTT.Models
 		
 		protected override void BuildKillerReturns(CharacterBuilder.KillerReturnsBuilder returns) {
 			// killer returns
-			returns.Add(10, new DownTheLineReturnFactory(1f, shotBias: Rating)).Add(10, new BaseLineCornerReturnFactory(1f, shotBias: Rating));
+			returns.Add(10, new DownTheLineReturnFactory(1f, topSpinPower: Rating)).Add(10, new BaseLineCornerReturnFactory(1f, topSpinPower: Rating));
 		}
 		
 		protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns) {
 			// return patterns
-			patterns.Add(30, new DefaultOffensiveReturnPatternFactory()).Add(30, new DefaultDefensiveReturnPatternFactory()).Add(20, new SameSideSwitchAndKillReturnPatternFactory(min: 2, max: 4)).Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, 2, 4, shotBias: Rating)).Add(10, new SetupForSmashReturnPatternFactory(Rating));
+			patterns.Add(30, new DefaultOffensiveReturnPatternFactory()).Add(30, new DefaultDefensiveReturnPatternFactory()).Add(20, new SameSideSwitchAndKillReturnPatternFactory(minShots: 2, maxShots: 4)).Add(10, new MirrorSwitchAndKillReturnPatternFactory(Rating, 2, 4, topSpinPower: Rating)).Add(10, new SetupForSmashReturnPatternFactory(Rating, 1, 2));
 		}
 		
 		protected override void BuildReturns(CharacterBuilder.ReturnsBuilder returns) {
@@ -70,11 +70,11 @@ namespace Dalvitro.Unity.TTT.Models
 		}
 		
 		protected override CpuPlayerSkills GetSkills() {
-			// Inconsistency is 1 - Rating, so it falls as the rating rises, e.g. a rating of 0.8
+			// Complacency is 1 - Rating, so it falls as the rating rises, e.g. a rating of 0.8
 			// gives 0.2, while most other skills take Rating directly.
-			return new CpuPlayerSkills(accuracy: new Vector3(Rating, Rating, Rating), speed: Rating, power: Rating, inconsistency: 1f - Rating,
-				finesse: Rating, killerAccuracy: 0.75f, servicePower: Rating, serviceInconsistency: Rating, serviceAccuracy: Rating,
-				spinAmplitudeMax: Rating, spinPositionJitter: 0.1f, reflexes: Rating);
+			return new CpuPlayerSkills(acceleration: new Vector3(Rating, Rating, Rating), accuracy: Rating, aggression: Rating, complacency: 1f - Rating,
+				continuation: Rating, fitness: 0.75f, latency: Rating, patience: Rating, speed: Rating,
+				composure: Rating, forwardRange: 0.1f, intuition: Rating);
 		}
 		
 	}

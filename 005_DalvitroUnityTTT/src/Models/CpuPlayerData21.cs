@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Models
 		
 		protected override void BuildBreakouts(CharacterBuilder builder) {
 			// breakouts
-			builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory());
+			builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
 			builder.BreakoutWhen(s => s.NearNetLow).Always.Choose(50, new NearNetChipReturnFactory(Rating)).Choose(50, new BaseLineReturnFactory(Rating, Sides.Any, true, Rating));
 			// This version checks Left and Right, not ExtremeLeft and ExtremeRight, so the
 			// breakout covers more situations under X pressure.

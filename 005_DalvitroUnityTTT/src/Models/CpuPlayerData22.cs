@@ -156,29 +156,29 @@ namespace Dalvitro.Unity.TTT.Models
         }
 
         /// <summary>
-        /// Most skills scale with Rating; scrambling and the flaw values are fixed, so changing
-        /// Rating leaves them as they are.
+        /// Most skills scale with Rating; accuracy, fitness, rearRange, forwardRange and intuition
+        /// are fixed, so changing Rating leaves them as they are.
         /// </summary>
         protected override CpuPlayerSkills GetSkills()
         {
-            // All three stability axes use the same Rating value.
+            // All three acceleration axes use the same Rating value.
             var stabilities = new Vector3(Rating, Rating, Rating);
             const float footballing = 1f;
 
             return new CpuPlayerSkills(
-                stabilities: stabilities, 
-                footballing: footballing, 
-                temper: Rating,
-                serveVolley: Rating, 
-                underhitSmash: Rating, 
-                scrambling: 0.625f,
-                dropHit: Rating, 
-                netFootwork: Rating, 
-                intelligence: Rating, 
-                precision: Rating,
-                accuracyFlaws: 1f,
-                lobForceFlaws: 0.1f,
-                smashForceFlaws: 1f
+                acceleration: stabilities, 
+                accuracy: footballing, 
+                aggression: Rating,
+                complacency: Rating, 
+                continuation: Rating, 
+                fitness: 0.625f,
+                latency: Rating, 
+                patience: Rating, 
+                speed: Rating, 
+                composure: Rating,
+                rearRange: 1f,
+                forwardRange: 0.1f,
+                intuition: 1f
             );
         }
     }

@@ -25,11 +25,11 @@ namespace Dalvitro.Unity.TTT.Models
         {
             // Every breakout is registered in this order; the conditions overlap (ExtremeLeft
             // alone and with UnderPressureX), so reordering may change which one applies.
-            builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory());
+            builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
 
             builder.BreakoutWhen(s => s.NearNetLow).Always
                 .Choose(50, new NearNetChipReturnFactory(Rating))
-                .Choose(50, new BaseLineReturnFactory(Rating, baselineAdjustment: 0.2f));
+                .Choose(50, new BaseLineReturnFactory(Rating, topSpinPower: 0.2f));
 
             // Unlike the Always entries, this fires with a chance that depends on the opponent's
             // Accuracy rather than a fixed value.
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Models
                 .Choose(10, new SideSpinReturnFactory(Rating, 0.3f, Sides.Right));
 
             // A fixed 0.5 chance, so edge balls get this setup return only about half the time.
-            builder.BreakoutWhen(s => s.Edge).WithProbability(0.5f).Use(new CrossCourtDriveSetupReturnFactory());
+            builder.BreakoutWhen(s => s.Edge).WithProbability(0.5f).Use(new CrossCourtDriveSetupReturnFactory(1f));
 
             // Excludes net situations, so a frustrated player never tries a net-targeting shot off
             // a net ball.
@@ -79,7 +79,7 @@ namespace Dalvitro.Unity.TTT.Models
         protected override void BuildReturnPatterns(CharacterBuilder.ReturnPatternsBuilder patterns)
         {
             patterns
-                .Add(60, new MirrorSwitchAndKillReturnPatternFactory(Rating))
+                .Add(60, new MirrorSwitchAndKillReturnPatternFactory(Rating, 4, 6))
                 .Add(10, new SetupForSmashReturnPatternFactory(Rating, 1, 2));
         }
 
@@ -119,8 +119,8 @@ namespace Dalvitro.Unity.TTT.Models
         protected override CpuPlayerSkills GetSkills()
         {
             // One skill is 1.0 - Rating, so it falls as Rating rises: a Rating of 0.7 gives 0.3.
-            // Cornering is fixed at 0.1 whatever the Rating.
-            return new CpuPlayerSkills(new Vector3(Rating, Rating, Rating), Rating, Rating, 1.0f - Rating, Rating, 0.75f, Rating, Rating, Rating, Rating, corneringRating: 0.1f, rallyingRating: Rating);
+            // The forward range is fixed at 0.1 whatever the Rating.
+            return new CpuPlayerSkills(new Vector3(Rating, Rating, Rating), Rating, Rating, 1.0f - Rating, Rating, 0.75f, Rating, Rating, Rating, Rating, forwardRange: 0.1f, intuition: Rating);
         }
     }
 }

@@ -24,11 +24,11 @@ namespace Dalvitro.Unity.TTT.Models
 
         protected override void BuildBreakouts(CharacterBuilder builder)
         {
-            builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory());
+            builder.BreakoutWhen(s => s.High).Always.Use(new SmashReturnFactory(1f));
 
             builder.BreakoutWhen(s => s.NearNetLow).Always
                 .Choose(50, new NearNetChipReturnFactory(Rating))
-                .Choose(50, new BaseLineReturnFactory(Rating, baselineAdjustment: 0.2f));
+                .Choose(50, new BaseLineReturnFactory(Rating, topSpinPower: 0.2f));
 
             // Uses a fixed 0.6 chance here rather than one derived from Accuracy, so this
             // opponent's pressure breakouts do not scale with skill.
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Models
 
             // Edge balls trigger the cross-court setup only with 0.3 chance, lower than the 0.5
             // used by CpuPlayerData25.
-            builder.BreakoutWhen(s => s.Edge).WithProbability(0.3f).Use(new CrossCourtDriveSetupReturnFactory());
+            builder.BreakoutWhen(s => s.Edge).WithProbability(0.3f).Use(new CrossCourtDriveSetupReturnFactory(1f));
 
             // Net balls are excluded, so frustration never produces these shots straight after a
             // net ball.
@@ -77,8 +77,8 @@ namespace Dalvitro.Unity.TTT.Models
             // Two patterns share weight 60 out of 130, so each is chosen about 46% of the time and
             // the smash setup about 8%.
             patterns
-                .Add(60, new MirrorSwitchAndKillReturnPatternFactory(Rating))
-                .Add(60, new SameSideSwitchAndKillReturnPatternFactory())
+                .Add(60, new MirrorSwitchAndKillReturnPatternFactory(Rating, 4, 6))
+                .Add(60, new SameSideSwitchAndKillReturnPatternFactory(4, 6))
                 .Add(10, new SetupForSmashReturnPatternFactory(Rating, 1, 2));
         }
 
@@ -90,7 +90,7 @@ namespace Dalvitro.Unity.TTT.Models
                 .Add(15, new SideSpinReturnFactory(Rating, 0.5f, 0.8f))
                 .Add(15, new ReturnToSenderReturnFactory(Rating, Rating))
                 .Add(10, new SideEdgeReturnFactory(Rating))
-                .Add(10, new BaseLineReturnFactory(Rating, baselineAdjustment: 0.1f));
+                .Add(10, new BaseLineReturnFactory(Rating, topSpinPower: 0.1f));
         }
 
         protected override void BuildServicePatterns(CharacterBuilder.ServicePatternsBuilder patterns)
@@ -120,9 +120,9 @@ namespace Dalvitro.Unity.TTT.Models
         protected override CpuPlayerSkills GetSkills()
         {
             // 1.0 - Rating makes this skill weaker as Rating grows, e.g. 0.6 gives 0.4. The fixed
-            // 0.875 is the only value that differs from CpuPlayerData25's 0.75; cornering stays
+            // 0.875 is the only value that differs from CpuPlayerData25's 0.75; forwardRange stays
             // fixed at 0.1.
-            return new CpuPlayerSkills(new Vector3(Rating, Rating, Rating), Rating, Rating, 1.0f - Rating, Rating, 0.875f, Rating, Rating, Rating, Rating, corneringRating: 0.1f, rallyingRating: Rating);
+            return new CpuPlayerSkills(new Vector3(Rating, Rating, Rating), Rating, Rating, 1.0f - Rating, Rating, 0.875f, Rating, Rating, Rating, Rating, forwardRange: 0.1f, intuition: Rating);
         }
     }
 }

@@ -19,10 +19,10 @@ namespace Dalvitro.Unity.TTT.Models
 
 		protected override void BuildBreakouts( CharacterBuilder builder )
 		{
-			builder.BreakoutWhen( s => s.High ).Always.Use( new SmashReturnFactory() );
+			builder.BreakoutWhen( s => s.High ).Always.Use( new SmashReturnFactory( 1f ) );
 			// The two low-near-net options share equal weights of 50, so each is picked half the
 			// time.
-			builder.BreakoutWhen( s => s.NearNetLow ).Always.Choose( 50, new NearNetChipReturnFactory(Rating) ).Choose( 50, new BaseLineReturnFactory( Rating, spin: 0.2f ) );
+			builder.BreakoutWhen( s => s.NearNetLow ).Always.Choose( 50, new NearNetChipReturnFactory(Rating) ).Choose( 50, new BaseLineReturnFactory( Rating, topSpinPower: 0.2f ) );
 			// Taken on only 60% of the qualifying moments, then split evenly three ways. The
 			// mirror line below must keep the same odds for left and right to stay symmetric.
 			builder.BreakoutWhen( s => s.UnderPressureX && s.ExtremeLeft ).WithProbability( 0.6f ).Choose( 10, new SideSpinReturnFactory( 1, 1, Sides.Left ) ).Choose( 10, new TramlinesReturnFactory(Rating) ).Choose( 10, new NetTwatReturnFactory(Rating) );
@@ -40,8 +40,8 @@ namespace Dalvitro.Unity.TTT.Models
 		protected override void BuildKillerReturns( CharacterBuilder.KillerReturnsBuilder returns )
 		{
 			returns
-				.Add( 10, new BaseLineCornerReturnFactory( 1, spin: Rating ) )
-				.Add( 10, new DownTheLineReturnFactory( 1, spin: Rating ) );
+				.Add( 10, new BaseLineCornerReturnFactory( 1, topSpinPower: Rating ) )
+				.Add( 10, new DownTheLineReturnFactory( 1, topSpinPower: Rating ) );
 		}
 
 		protected override void BuildReturnPatterns( CharacterBuilder.ReturnPatternsBuilder patterns )
@@ -51,17 +51,17 @@ namespace Dalvitro.Unity.TTT.Models
 			patterns
 				.Add( 60, new SameSideSwitchAndKillReturnPatternFactory(4, 6) )
 				.Add( 60, new CrossCourtReturnPatternFactory( Rating, 4, 6, 0.3f ) )
-				.Add( 10, new SetupForSmashReturnPatternFactory( Rating ) );
+				.Add( 10, new SetupForSmashReturnPatternFactory( Rating, 1, 2 ) );
 		}
 
 		protected override void BuildReturns( CharacterBuilder.ReturnsBuilder returns )
 		{
 			// Total weight is 50: the first two entries get 30% each and the last two 20% each.
 			returns
-				.Add( 15, new SideSpinReturnFactory( Rating ) )
+				.Add( 15, new SideSpinReturnFactory( Rating, 0.5f, 0.8f ) )
 				.Add( 15, new ReturnToSenderReturnFactory( Rating, Rating ) )
 				.Add( 10, new SideEdgeReturnFactory( Rating ) )
-				.Add( 10, new BaseLineReturnFactory( Rating, spin: 0.1f ) );
+				.Add( 10, new BaseLineReturnFactory( Rating, topSpinPower: 0.1f ) );
 		}
 
 		protected override void BuildServicePatterns( CharacterBuilder.ServicePatternsBuilder patterns )

@@ -19,8 +19,8 @@ namespace Dalvitro.Unity.TTT.Models
 
 		protected override void BuildBreakouts( CharacterBuilder builder )
 		{
-			builder.BreakoutWhen( s => s.High ).Always.Use( new SmashReturnFactory() );
-			builder.BreakoutWhen( s => s.NearNetLow ).Always.Choose( 50, new NearNetChipReturnFactory( Rating ) ).Choose( 50, new BaseLineReturnFactory( Rating, spin: 0.2f ) );
+			builder.BreakoutWhen( s => s.High ).Always.Use( new SmashReturnFactory( 1f ) );
+			builder.BreakoutWhen( s => s.NearNetLow ).Always.Choose( 50, new NearNetChipReturnFactory( Rating ) ).Choose( 50, new BaseLineReturnFactory( Rating, topSpinPower: 0.2f ) );
 			// Taken on 40% of qualifying moments here, against 60% in CpuPlayerData28. The
 			// right-hand line below must match.
 			builder.BreakoutWhen( s => s.UnderPressureX && s.ExtremeLeft ).WithProbability( 0.4f ).Choose( 10, new SideSpinReturnFactory( 1, 1, Sides.Left ) ).Choose( 10, new TramlinesReturnFactory(Rating) ).Choose( 10, new NetTwatReturnFactory(Rating) );
@@ -41,8 +41,8 @@ namespace Dalvitro.Unity.TTT.Models
 			// spin of 0.7, not Rating.
 			returns
 				.Add( 60, new MirrorReturnFactory( Rating, 0.7f ) )
-				.Add( 10, new BaseLineCornerReturnFactory( 1, spin: 0.7f ) )
-				.Add( 10, new DownTheLineReturnFactory( 1, spin: 0.7f ) );
+				.Add( 10, new BaseLineCornerReturnFactory( 1, topSpinPower: 0.7f ) )
+				.Add( 10, new DownTheLineReturnFactory( 1, topSpinPower: 0.7f ) );
 		}
 
 		protected override void BuildReturnPatterns( CharacterBuilder.ReturnPatternsBuilder patterns )
@@ -52,17 +52,17 @@ namespace Dalvitro.Unity.TTT.Models
 				.Add( 60, new MirrorSwitchAndKillReturnPatternFactory( Rating, 4, 6, 0.3f ) )
 				.Add( 60, new DownTheLineReturnPatternFactory( Rating, 4, 6, 0.3f ) )
 				.Add( 60, new CrossCourtReturnPatternFactory( Rating, 4, 6, 0.3f ) )
-				.Add( 10, new SetupForSmashReturnPatternFactory( Rating ) );
+				.Add( 10, new SetupForSmashReturnPatternFactory( Rating, 1, 2 ) );
 		}
 
 		protected override void BuildReturns( CharacterBuilder.ReturnsBuilder returns )
 		{
 			// Total weight is 85, so side spin takes about 59% of ordinary returns.
 			returns
-				.Add( 50, new SideSpinReturnFactory( Rating ) )
+				.Add( 50, new SideSpinReturnFactory( Rating, 0.5f, 0.8f ) )
 				.Add( 15, new ReturnToSenderReturnFactory( Rating, Rating ) )
 				.Add( 10, new SideEdgeReturnFactory( Rating ) )
-				.Add( 10, new BaseLineReturnFactory( Rating, spin: 0.2f ) );
+				.Add( 10, new BaseLineReturnFactory( Rating, topSpinPower: 0.2f ) );
 		}
 
 		protected override void BuildServicePatterns( CharacterBuilder.ServicePatternsBuilder patterns )

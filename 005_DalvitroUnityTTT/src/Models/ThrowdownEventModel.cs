@@ -19,11 +19,11 @@ namespace Dalvitro.Unity.TTT.Models
         /// <summary>
         /// The base receives true here, while every other event type passes false.
         /// </summary>
-        public ThrowdownEventModel(int arena, int id, CareerLevel level, int reputation, int residual, int threshold, string name, 
-            string challenge, int challenger, int bestOf, int firstTo) : base(arena, id, level, reputation, residual, threshold, name, true)
+        public ThrowdownEventModel(int arena, int index, CareerLevel level, int prize, int reward, int threshold, string name, 
+            string challenge, int originalOpponent, int bestOf, int firstTo) : base(arena, index, level, prize, reward, threshold, name, true)
         {
             Challenge = challenge;
-            Challenger = challenger;
+            Challenger = originalOpponent;
             this.bestOf = bestOf;
             this.firstTo = firstTo;
         }

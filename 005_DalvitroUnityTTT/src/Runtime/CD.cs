@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Base of the messages sent on the message bus; a message is routed by its type.
     /// </summary>
-    public interface CD
+    public interface CD : IBroadcastEvent
     {
     }
 }

@@ -34,42 +34,42 @@ namespace Dalvitro.Unity.TTT.UI
                 font: Assets.Fonts.BradleyHandBold,
                 fontSize: (float)(SX)24f,
                 color: ColorExtensions.FromHex("8f9fad"),
-                lineSpacing: (float)(SX)1f,
-                maxHeight: (float)(SX)190f,
+                leading: (float)(SX)1f,
+                width: (float)(SX)190f,
                 overflowX: TextOverflowX.ScaledThenHidden,
-                anchor: TextAnchor2.BaselineLeft);
+                textAnchor: TextAnchor2.BaselineLeft);
 
             EventSubValue = new Style(null,
                 font: Assets.Fonts.BradleyHandBold,
                 fontSize: (float)(SX)24f,
-                maxHeight: (float)(SX)380f,
+                width: (float)(SX)380f,
                 overflowX: TextOverflowX.Wrapped,
-                anchor: TextAnchor2.TopLeft);
+                textAnchor: TextAnchor2.TopLeft);
 
             EventMainLabel = new Style(
                 font: Assets.Fonts.CooperBlackBt,
                 fontSize: (float)(SX)32f,
-                maxHeight: (float)(SX)225f,
-                lineSpacing: (float)(SX)3.2f,
+                width: (float)(SX)225f,
+                leading: (float)(SX)3.2f,
                 overflowX: TextOverflowX.ScaledThenHidden,
-                anchor: TextAnchor2.BaselineLeft
+                textAnchor: TextAnchor2.BaselineLeft
             );
 
             EventMainValue = new Style(
                 font: Assets.Fonts.CooperBlackBt,
                 fontSize: (float)(SX)34f,
-                maxHeight: (float)(SX)345f,
+                width: (float)(SX)345f,
                 overflowX: TextOverflowX.ScaledThenHidden,
-                anchor: TextAnchor2.BaselineLeft
+                textAnchor: TextAnchor2.BaselineLeft
             );
 
             EventTitle = new Style(
                 font: Assets.Fonts.CooperBlackBt,
                 fontSize: (float)(SX)41f,
                 color: ColorExtensions.FromHex("0897d9"),
-                maxHeight: (float)(SX)585f,
+                width: (float)(SX)585f,
                 overflowX: TextOverflowX.ScaledThenHidden,
-                anchor: TextAnchor2.BaselineLeft
+                textAnchor: TextAnchor2.BaselineLeft
             );
 
             // Only a font is set here; the title styles below pass this as their first argument

@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Widgets
             // A no-op callback is used so MoveTo always has something to call when the move ends.
             if (onComplete == null) onComplete = () => { };
 
-            this.MoveTo (delay:delay, easeType:global::iTween.EaseType.easeInOutQuad, relative:false, time:time, b:Vector3.zero, onComplete:onComplete);
+            this.MoveTo (delay:delay, easeType:global::iTween.EaseType.easeInOutQuad, isLocal:false, time:time, position:Vector3.zero, onComplete:onComplete);
             }
 
         public void ResetThenStartSwaying (float? x = null, float? z = null, float delay = 0)
@@ -83,15 +83,15 @@ namespace Dalvitro.Unity.TTT.Widgets
                 time: 2f,
                 delay: null,
                 easeType: global::iTween.EaseType.easeInOutQuad,
-                relative: false,
-                b: new Vector3 (x0, Y, z0),
+                isLocal: false,
+                position: new Vector3 (x0, Y, z0),
                 onComplete: () => this.MoveTo 
                     (
                     time: 4f, 
                     delay: null, 
-                    easing: global::iTween.EaseType.easeInOutQuad, 
-                    relative: false, 
-                    b: new Vector3 (x1, Y, z1), 
+                    easeType: global::iTween.EaseType.easeInOutQuad, 
+                    isLocal: false, 
+                    position: new Vector3 (x1, Y, z1), 
                     loop: global::iTween.LoopType.pingPong, 
                     name: swayingName
                     ), 

@@ -3,6 +3,7 @@ using System;
 using Dalvitro.Unity.Chains;
 using Dalvitro.Unity.Design;
 using Dalvitro.Unity.Extensions;
+using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Atlases;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Interfaces;
@@ -45,6 +46,24 @@ namespace Dalvitro.Unity.TTT.Widgets
         private Action okRequested;
         private Action yesRequested;
         private bool delayedOpeningCancelled;
+
+        /// <summary>
+        /// The panel sets the dialog's size, so everything placed from Size is made after it. The
+        /// content is built into its own group below the title.
+        /// </summary>
+        private MessageBox(string name, string title, Action<IOverlay> content, int width, int height, MessageBoxIcons icon, MessageBoxButtons button, IInstance parent, float zOrder)
+            : base(name, parent: parent, zOrder: zOrder)
+        {
+            this.nativeBackListener = SL.Get<INativeBackListener>();
+            this.panel = this.CreatePanel(width, height);
+            this.Size = this.panel.Size;
+            this.title = this.CreateTitle(title);
+            this.icon = this.CreateIcon(DialogAtlasMaterial, icon);
+            this.closeButton = this.CreateCloseButton(button);
+            this.buttons = this.CreateButtons(button);
+            this.content = new OverlayGroup("Content", new Size(this.Size.Width, this.Size.Height - (SY)150), new Point(0, (SY)150), this, zOrder: 4.0f);
+            content(this.content);
+        }
 
         public event Action CancelRequested
         {
@@ -159,7 +178,7 @@ namespace Dalvitro.Unity.TTT.Widgets
         /// </summary>
         void IManagedScreen.Close()
         {
-            this.Context.Input.Disable();
+            Context.Input.Disable();
             this.nativeBackListener.Pop(this.OnNativeBackPressed);
             // The wait callback has not run yet, so nothing has moved on screen. Setting the
             // cancel flag and the Closed state is enough to stop the open.
@@ -189,7 +208,7 @@ namespace Dalvitro.Unity.TTT.Widgets
                 this.disposePending = true;
                 this.MoveOffScreenBot(animationDuration, EaseType.linear, 0.4f, onComplete: () =>
                 {
-                    this.Context.Input.Enable();
+                    Context.Input.Enable();
                     this.OnDispose();
                     this.closed();
                 });
@@ -212,7 +231,7 @@ namespace Dalvitro.Unity.TTT.Widgets
         /// </summary>
         void IManagedScreen.Open(float delay)
         {
-            this.Context.Input.Disable();
+            Context.Input.Disable();
             // The dialog starts above the screen and centred horizontally, so the MoveTo below
             // only changes Y.
             this.MoveOffScreenTop();
@@ -238,7 +257,7 @@ namespace Dalvitro.Unity.TTT.Widgets
                     // back button does not reach this dialog.
                     this.State = ManagedScreenStates.Open;
                     this.nativeBackListener.Push(this.OnNativeBackPressed);
-                    this.Context.Input.Enable();
+                    Context.Input.Enable();
                 });
 
                 Effects.OptionsOverlayOpen().Play();
@@ -648,7 +667,7 @@ namespace Dalvitro.Unity.TTT.Widgets
         {
             // Input stays off until the close animation finishes, so further taps or back presses
             // during the slide-out are ignored.
-            this.Context.Input.Disable();
+            Context.Input.Disable();
             this.closeRequested();
         }
     }

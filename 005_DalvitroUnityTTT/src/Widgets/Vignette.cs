@@ -64,13 +64,14 @@ namespace Dalvitro.Unity.TTT.Widgets
 
       material = new Material(Assets.Shaders.AlphaSelfIllumColourOverride);
 
-      // Base darkness of the overlay depends on screen resolution; only wvga gets full opacity.
+      // Base darkness of the overlay depends on the screen's aspect ratio; only 15:9 (wvga) gets
+      // full opacity.
       var alpha = Resolution.SwitchAR(
-                                      searchView: 0.7f,
-                                      vga:        0.7f,
-                                      wvga:       1,
-                                      wsvga:      0.7f,
-                                      fhd:        0.7f);
+                                      _default: 0.7f,
+                                      _4to3:    0.7f,
+                                      _15to9:   1,
+                                      _16to10:  0.7f,
+                                      _16to9:   0.7f);
 
       material.mainTexture = texture;
       material.color       = new Color(0, 0, 0, alpha);

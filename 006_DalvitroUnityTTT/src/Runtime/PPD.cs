@@ -1,4 +1,5 @@
 using System.Linq;
+using Lanrimex.Core.Diagnostics;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
@@ -7,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// Stores changed cloud keys in PlayerPrefs as one '|'-separated string, so pending changes
 	/// survive a restart until they are broadcast.
 	/// </summary>
-	[NJF(default(OJF), "/logs/cloudData.log", false, "")]
+	[Logger(default(LogLevels), "/logs/cloudData.log", false, "")]
 	public sealed class PPD : BU, System.IDisposable
 	{
 		readonly LPD database;

@@ -2,6 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     using A;
     using System;
+    using Lanrimex.Core.Networking;
 
     /// <summary>
     /// Provides a state-based implementation of <see cref="GSD"/>.
@@ -29,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this._overlay = new FSD(this, activity);
             this.LD.FC += new System.Action(this.OnRoomVariablesRequested);
             this.LD.GC += new System.Action(this.OnLeftRoom);
-            this.LD.HC += new System.Action<AKF>(this.OnRoomMessageReceived);
+            this.LD.HC += new System.Action<INetworkInterface>(this.OnRoomMessageReceived);
             this.LD.IC += new System.Action(this.OnTransmissionsConfirmed);
             this.LD.JC += new System.Action<string>(this.OnRoomVariablesUpdated);
             // Notifications arrive through the base class's subscription and are forwarded to the
@@ -180,7 +181,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             this.LD.FC -= new System.Action(this.OnRoomVariablesRequested);
             this.LD.GC -= new System.Action(this.OnLeftRoom);
-            this.LD.HC -= new System.Action<AKF>(this.OnRoomMessageReceived);
+            this.LD.HC -= new System.Action<INetworkInterface>(this.OnRoomMessageReceived);
             this.LD.IC -= new System.Action(this.OnTransmissionsConfirmed);
             this.LD.JC -= new System.Action<string>(this.OnRoomVariablesUpdated);
             this._overlay.Dispose();
@@ -193,7 +194,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             this._overlay.GB.QL();
         }
-        private void OnRoomMessageReceived(AKF message)
+        private void OnRoomMessageReceived(INetworkInterface message)
         {
             this._overlay.GB.TL(message);
         }

@@ -1,3 +1,4 @@
+using Lanrimex.Core.Networking;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
@@ -26,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public virtual void RL()
         {
         }
-        public virtual void TL(AKF message)
+        public virtual void TL(INetworkInterface message)
         {
         }
         public virtual void UL()

@@ -1,3 +1,4 @@
+using Lanrimex.Core.Networking;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
@@ -482,7 +483,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Loads <see cref="SSD"/> with a handshake built from the received <paramref name="message"/>.
         /// </summary>
-        public override void TL(AKF message)
+        public override void TL(INetworkInterface message)
         {
             // Builds the handshake from the incoming room message; the constant is passed to HNE
             // exactly as written.

@@ -1,12 +1,13 @@
 using System;
+using Lanrimex.Core.Networking;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
 	/// <summary>
-	/// Relays multiplayer data from the host, forwarding received bytes to KB subscribers only
-	/// while PB is true.
+	/// Relays multiplayer data from the host, forwarding received bytes to Received subscribers only
+	/// while Enabled is true.
 	/// </summary>
-	public sealed class NRD : AKF, IDisposable
+	public sealed class NRD : INetworkInterface, IDisposable
 	{
 		private readonly YQD host;
 
@@ -16,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private static Action<byte[]> dummyDataReceived;
 
-		public event Action JB
+		public event Action Disconnected
 		{
 			add
 			{
@@ -28,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 		}
 
-		public event Action<byte[]> KB
+		public event Action<byte[]> Received
 		{
 			add
 			{
@@ -40,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 		}
 
-		public bool PB
+		public bool Enabled
 		{
 			get
 			{
@@ -62,7 +63,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// after every subscriber is removed.
 			dataReceived = dummyDataReceived;
 			host = metagameHost;
-			PB = true;
+			Enabled = true;
 			// Receiving is on from construction; Dispose must run to detach this handler from the
 			// host.
 			metagameHost.CE += OnDataReceive;
@@ -71,33 +72,33 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public void Dispose()
 		{
 			host.CE -= OnDataReceive;
-			MB();
+			Disconnect();
 		}
 
-		public void LB()
+		public void Disable()
 		{
-			PB = false;
+			Enabled = false;
 		}
 
-		public void MB()
+		public void Disconnect()
 		{
 			host.GE();
 		}
 
-		public void NB()
+		public void Enable()
 		{
-			PB = true;
+			Enabled = true;
 		}
 
-		public void OB(byte[] data)
+		public void Send(byte[] data)
 		{
 			host.QE(data);
 		}
 
 		private void OnDataReceive(byte[] data)
 		{
-			// While paused through LB, incoming data is dropped, not queued.
-			if (PB)
+			// While paused through Disable, incoming data is dropped, not queued.
+			if (Enabled)
 			{
 				dataReceived(data);
 			}

@@ -2,6 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     using A;
     using System;
+    using Lanrimex.Core.Networking;
 
     public interface RQD
     {
@@ -12,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         event Action GC;
 
-        event Action<AKF> HC;
+        event Action<INetworkInterface> HC;
 
         event Action IC;
 

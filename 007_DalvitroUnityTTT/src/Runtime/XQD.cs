@@ -1,4 +1,5 @@
 using System;
+using Lanrimex.Core.Networking;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -100,7 +101,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public event System.Action<AKF> HC = delegate { };
+        public event System.Action<INetworkInterface> HC = delegate { };
 
         public event System.Action IC
         {

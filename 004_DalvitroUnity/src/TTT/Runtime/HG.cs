@@ -14,5 +14,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             action.InvokeIfNotNull();
         }
+
+        public static void BB<T>(Action<T> action, T arg)
+        {
+            action.InvokeIfNotNull(arg);
+        }
     }
 }

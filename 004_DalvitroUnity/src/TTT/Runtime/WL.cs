@@ -18,6 +18,17 @@ namespace Dalvitro.Unity.TTT.Runtime
             UL = parent;
         }
 
+        public WL(GuiCamera camera)
+        {
+            this.camera = camera;
+            LL = camera.GameObject;
+        }
+
+        public float BN
+        {
+            get { return camera.FarClipPlane; }
+        }
+
         public Rect ES
         {
             get { return camera.ViewPort; }

@@ -73,6 +73,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
 
       MessageBox.CreateOk(
         name: "ad_error",
+        height: 11,
         title: "Advert Error",
         text: "We couldn't find you an advert right now. Please check that you're online."
       ).Closed += oc;
@@ -89,6 +90,7 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
 
       MessageBox.CreateOk(
         name: "ad_unavailable",
+        height: 11,
         title: "Advert Unavailable",
         text: "We couldn't find you an advert right now. Please check that you're online."
       ).Closed += oc;

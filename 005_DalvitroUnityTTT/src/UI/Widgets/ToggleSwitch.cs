@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     }
 
     private static void CreateBackground(IInstance parent, IMaterialis material, Action onClick) {
-      Graphic.Create(material.Material, PauseScreenForegroundAtlas.ToggleBackground, parent: parent, zOrder: 0f, name: "Background", position: new SPoint(0f, -18f), hasCollider: true).MakeClickable(onClick);
+      Graphic.Create(material.Material, PauseScreenForegroundAtlas.ToggleBackground, parent: parent, zOrder: 0f, name: "Background", position: new SPoint(0f, -18f)).MakeClickable(onClick);
     }
 
     private void OnDragEnded(UnityEngine.Vector3 hp) {

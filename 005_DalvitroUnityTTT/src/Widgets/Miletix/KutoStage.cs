@@ -121,8 +121,8 @@ namespace Dalvitro.Unity.TTT.Widgets.Miletix
 		void MoveCamera (int adjustement = 5)
 		{
 			cameraHolder.RotateTo (
-				to: 4,
-				easetype: global::iTween.EaseType.easeInOutQuad,
+				time: 4,
+				easeType: global::iTween.EaseType.easeInOutQuad,
 				onComplete: () => MoveCamera(-adjustement),
 				y: adjustement);
 		}

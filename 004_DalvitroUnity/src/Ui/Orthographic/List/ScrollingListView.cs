@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lanrimex.Core.Extensions;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 
@@ -123,7 +122,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 				}
 			},
 				onComplete,
-				seconds: time,
+				time: time,
 				easeType: iTween.EaseType.easeOutQuad
 				);
 		}
@@ -153,7 +152,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 					}
 				},
 				onComplete,
-				seconds: time,
+				time: time,
 				easeType: iTween.EaseType.easeInOutSine);
 		}
 
@@ -178,7 +177,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 				}
 			},
 				onComplete,
-				seconds: time,
+				time: time,
 				easeType: iTween.EaseType.easeOutQuad
 				);
 		}
@@ -195,7 +194,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 				}
 			},
 				onComplete,
-				seconds: time,
+				time: time,
 				easeType: iTween.EaseType.easeOutQuad
 				);
 		}

@@ -1,6 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
+using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces;
@@ -394,7 +395,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 
             view.StopCameraSwaying();
             
-            MenuAdvance().Play(0);
+            Sfx.Effects.MenuAdvance().Play(0);
 
             // The title is selected and the child prepared before the view transfers to it, and
             // the child is displayed only after that transfer.

@@ -46,10 +46,10 @@ using Dalvitro.Unity.Extensions;
       // The title's resting place depends on screen aspect ratio. 4:3 matches the default.
       titlePosition = Resolution.SwitchAR(
         new Vector3(5.43f, 6.3f, -6.48f),
-        ar4_3: new Vector3(5.43f, 6.3f, -6.48f),
-        ar5_3: new Vector3(5.57f, 6.45f, -6.2f),
-        ar16_9: new Vector3(6.03f, 6.2f, -6.56f),
-        ar19_10: new Vector3(6.03f, 6.2f, -6.56f));
+        _4to3: new Vector3(5.43f, 6.3f, -6.48f),
+        _15to9: new Vector3(5.57f, 6.45f, -6.2f),
+        _16to9: new Vector3(6.03f, 6.2f, -6.56f),
+        _wides: new Vector3(6.03f, 6.2f, -6.56f));
     }
 
     /// <summary>
@@ -730,12 +730,12 @@ using Dalvitro.Unity.Extensions;
         parent: restoreButton,
         position: (Point)new SPoint(73, 82),
         zindex: 13 + Label.AddZIndexDebugValue(.1f),
-        lineHeight: 11.555555f,
+        padding: 11.555555f,
         width: (float)(SX)250f,
         textAnchor: TextAnchor2.BaselineCenter,
-        textAlignment: TextAlignment2.Center,
+        alignment: TextAlignment2.Center,
         overflowX: TextOverflowX.ScaledThenHidden,
-        charAndLineSpacing: (float)(SX)3.12f);
+        strokeSize: (float)(SX)3.12f);
 
       // Keeps the button parked one screen width plus 200 to the right. RightAlignWithScreen later
       // slides it into view.

@@ -188,7 +188,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
             // Parent menu is shown 0.2s after the title starts animating out.
             Start.With(titleMenuOption.AnimateOut)
                 .Wait(.2f)
-                .Then(delegate { returnToParentMenu(0f); })
+                .Then(delegate() { returnToParentMenu(0f); })
                 .Run();
         }
 

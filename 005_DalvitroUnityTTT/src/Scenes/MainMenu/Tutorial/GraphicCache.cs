@@ -21,12 +21,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
                 "Demo",
                 TempTranslationsProvider.Get("CommonTranslations.Demo"),
                 Styles.TitleSilver,
-                screenHeight: (float)(SX)72f,
-                maxTextWidth: (float)(SX)4.32f,
+                fontSize: (float)(SX)72f,
+                strokeSize: (float)(SX)4.32f,
                 position: new SPoint(0, 20),
-                z: 1f + Label.AddZIndexDebugValue(0.1f),
+                zindex: 1f + Label.AddZIndexDebugValue(0.1f),
                 textAnchor: TextAnchor2.RenderedTopLeft,
-                letterSpacing: 16
+                padding: 16
                 );
 
             // Try is centred with a width limit of 255, and DemoButton is left aligned with a
@@ -35,30 +35,30 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
                 "Try Button",
                 TempTranslationsProvider.Get("CommonTranslations.Try"),
                 Styles.TitleBlue,
-                screenHeight: (float)(SX)72f,
-                maxTextWidth: (float)(SX)4.32f,
+                fontSize: (float)(SX)72f,
+                strokeSize: (float)(SX)4.32f,
                 position: new SPoint(0, 0),
-                z: 3f + Label.AddZIndexDebugValue(0.1f),
-                maxWidth: (float)(SX)255f,
+                zindex: 3f + Label.AddZIndexDebugValue(0.1f),
+                width: (float)(SX)255f,
                 textAnchor: TextAnchor2.BaselineCenter,
-                textAlignment: TextAlignment2.Center,
-                textOverflow: TextOverflowX.Scaled,
-                letterSpacing: 16
+                alignment: TextAlignment2.Center,
+                overflowX: TextOverflowX.Scaled,
+                padding: 16
                 );
 
             DemoButton = Label.Create(
                 "Demo Button",
                 TempTranslationsProvider.Get("CommonTranslations.Demo"),
                 Styles.TitleBlue,
-                screenHeight: (float)(SX)72f,
-                maxTextWidth: (float)(SX)4.32f,
+                fontSize: (float)(SX)72f,
+                strokeSize: (float)(SX)4.32f,
                 position: new SPoint(0, 0),
-                z: 3f + Label.AddZIndexDebugValue(0.1f),
-                maxWidth: (float)(SX)240f,
+                zindex: 3f + Label.AddZIndexDebugValue(0.1f),
+                width: (float)(SX)240f,
                 textAnchor: TextAnchor2.BaselineLeft,
-                textAlignment: TextAlignment2.Left,
-                textOverflow: TextOverflowX.Scaled,
-                letterSpacing: 16
+                alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.Scaled,
+                padding: 16
                 );
 
             // The labels start hidden, so a lesson decides when they appear.

@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             playerLabel.Text  = t;
             // Text below the minimum length is tinted to show it would be replaced by the default
             // name.
-            playerLabel.Color = playerLabel.Text.Length < Profile.NameMinLength ? 182f.FromRGBA(18, 0, 255) : Color.white;
+            playerLabel.Color = playerLabel.Text.Length < Profile.NameMinLength ? ColorExtensions.FromRGBA(182, 18, 0, 255) : Color.white;
             playerLabel.ResumeAndRender();
         }
     }

@@ -45,6 +45,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
                                  }, () => Effects.OptionsOverlayOpen().Play());
         }
 
+        public void AnimateOut(float time, float delay, float? x, float? y, iTween.EaseType easeType, Action onComplete = null)
+        {
+            Content.PauseClickHandling();
+            panel  .MoveTo(delay, easeType, null, null, time, x, y, null, iTween.LoopType.none, onComplete);
+        }
+
         public void AnimateOutDown(Action onComplete)
         {
             // Slides the dialog past the bottom edge, disposes it, and only then calls onComplete.

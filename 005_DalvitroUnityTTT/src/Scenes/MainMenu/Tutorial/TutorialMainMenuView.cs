@@ -1,6 +1,7 @@
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 {
     using System;
+    using System.Collections;
     using Extensions;
     using Match.Controllers;
     using Dalvitro.Unity.TTT.Models.Domain;
@@ -61,6 +62,27 @@ using Dalvitro.Unity.Extensions;
                          nameEntryScreen.Dispose();
                          this.DisplayMenuForFirstTime();
                      }).Run();
+        }
+
+        /// <summary>
+        /// Reverses the intro: the robot leaves, the table folds up, and the camera and watch
+        /// target return to the positions in data over 2.7 s before onComplete runs.
+        /// </summary>
+        public IEnumerator AnimateToMainMenu(ReturnToMainMenuData data, Action onComplete)
+        {
+            this.BackButton.Hide();
+            this.Robot.PowerDown();
+            this.Robot.AnimateOut();
+            FoldUpTable();
+            Camera.StopAllTweens().MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, data.CameraPosition, 2.7f);
+            this.WatchMe.StopAllTweens().MoveTo(null, iTween.EaseType.easeInOutQuad, null, null, data.WatchMePosition, 2.7f);
+            yield return new WaitForSeconds(2.7f);
+            onComplete();
+        }
+
+        public void FadeMusicUp()
+        {
+            MusicPlayer.Instance.PlayBackground();
         }
 
         private static void FoldDownTable()

@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
         label = Label.Create("ForumLabel", TempTranslationsProvider.Get("CommonTranslations.Forum"), Styles.TitleBlue,
           null, (float)(SX)48f, this, new SPoint(0, 12),
           null, 1f + Label.AddZIndexDebugValue(), null, null, null, null, null, TextAnchor2.RenderedTopCenter,
-          overlayFactor: 11.52f, alphaScale: (float)(SX)3.072f);
+          padding: 11.52f, strokeSize: (float)(SX)3.072f);
       }
 
       private void CreateGraphic(Shader shader, ITexturino texture, Sprite sprite)
@@ -112,17 +112,17 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 
       public void Display(float time, float delay)
       {
-        StopAllTweens();
+        this.StopAllTweens();
         // Each display starts below the screen at -100 and slides up to 51, so calling it again
         // replays the entry animation.
         Y = -(float)(SY)100f;
-        MoveTo(delay, iTween.EaseType.easeOutQuad, y: (float)(SY)51f, time: time);
+        this.MoveTo(delay, iTween.EaseType.easeOutQuad, y: (float)(SY)51f, time: time);
       }
 
       public override IInstance Hide()
       {
-        StopAllTweens();
-        MoveTo(null, iTween.EaseType.linear, time: 0.4f, y: -(float)(SY)100f);
+        this.StopAllTweens();
+        this.MoveTo(null, iTween.EaseType.linear, time: 0.4f, y: -(float)(SY)100f);
         return this;
       }
 

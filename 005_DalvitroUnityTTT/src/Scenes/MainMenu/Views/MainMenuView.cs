@@ -127,7 +127,7 @@ using Dalvitro.Unity.Extensions;
             allowSwaying = true;
 
             Vignette.Show();
-            Curtain.FadeIn();
+            Screen2.FadeIn();
 
             // ShowPrivacyPolicyDialog takes the continuation, so the camera flight and the rest of
             // the chain wait until the policy has been accepted or was already agreed to.
@@ -166,7 +166,7 @@ using Dalvitro.Unity.Extensions;
             Instances.Common.Camera.Position = CameraPosition;
 
             Vignette.Show();
-            Curtain.FadeIn();
+            Screen2.FadeIn();
 
             Kuto.DisplayForDirectAccess();
             DisplayMessageIn(3);
@@ -235,7 +235,7 @@ using Dalvitro.Unity.Extensions;
             FlyCameraDownToTheTable();
 
             Vignette.Show();
-            Curtain.FadeIn();
+            Screen2.FadeIn();
 
             AwardPlayerCard(delay, onDisplayed);
         }
@@ -271,7 +271,7 @@ using Dalvitro.Unity.Extensions;
 
             CreateMenuOptions();
 
-            foldedTable = new FoldedTable();
+            foldedTable = new FoldedTable(ArenaData.Garage.TableIndex);
 
             // The back button, ribbons and menu options are all created with Instance as their
             // parent.
@@ -634,7 +634,7 @@ using Dalvitro.Unity.Extensions;
                 return;
             }
 
-            Instances.Common.CameraFollowGrp.StartSwaying(yAmount: -0.16f);
+            Instances.Common.CameraFollowGrp.StartSwaying(x: -0.16f);
         }
 
         public void DisplayBatSkinAwardDialog()

@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 		private readonly IBackButton backButton;
 		private readonly EmptyInstance container;
 		private readonly MenuOption menuOption;
-		private Fade.ModalToken fadeToken;
+		private Fade.IModalToken fadeToken;
 		private IMenu menu;
 		private IRibbon helpRibbon;
 		private IPlayerCard playerCard;
@@ -152,7 +152,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 		public void Prepare()
 		{
 			var screenFactory = SL.Get<IScreenFactory>();
-			var dummyPlayer = new Models.Domain.Player1();
+			var dummyPlayer = new TTT.Models.Domain.Player1();
 			var playerData = PlayerCardData.From(dummyPlayer);
 			playerCard = screenFactory.TempWidgets.CreatePlayerCard(playerData, "PlayerCard", null);
 			// Starts the card one screen height below the origin, keeping it off screen until the

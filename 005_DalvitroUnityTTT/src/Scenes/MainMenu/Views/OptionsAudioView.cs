@@ -65,13 +65,13 @@ using Dalvitro.Unity.Services;
                 new SX(132),
                 parent,
                 zindex: 3f + Label.AddZIndexDebugValue(0.1f),
-                sizeMaximum: new SX(750), 
-                childSpacingWhenMultilines: new SX(5.28f), 
+                width: new SX(750), 
+                strokeSize: new SX(5.28f), 
                 position: new SPoint(13, 66),
                 textAnchor: TextAnchor2.BaselineLeft,
-                textAlignment: TextAlignment2.Left,
-                textOverflowX: TextOverflowX.ScaledThenHidden, 
-                fontSizeMaximum: 13);
+                alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.ScaledThenHidden, 
+                padding: 13);
         }
 
         public OptionsAudioView(Action requestClose, PauseViewModel.AudioType model)

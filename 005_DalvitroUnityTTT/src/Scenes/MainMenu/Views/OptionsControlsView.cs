@@ -67,13 +67,13 @@ using Dalvitro.Unity.Services;
                 new SX(132),
                 parent,
                 zindex: 4f + Label.AddZIndexDebugValue(0.1f),
-                sizeMaximum: new SX(750),
-                childSpacingWhenMultilines: new SX(5.28f),
+                width: new SX(750),
+                strokeSize: new SX(5.28f),
                 position: new SPoint(13, (float) titleY),
                 textAnchor: TextAnchor2.RenderedMiddleLeft,
-                textAlignment: TextAlignment2.Left,
-                textOverflowX: TextOverflowX.ScaledThenHidden,
-                fontSizeMaximum: 13);
+                alignment: TextAlignment2.Left,
+                overflowX: TextOverflowX.ScaledThenHidden,
+                padding: 13);
         }
 
         public OptionsControlsView(Action requestClose, PauseViewModel.ControlsType model)

@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
             Layer layer = null)
         {
             // Placed 1.2 units in front so it sits within the camera's 0.1–2 clip range.
-            return new Bat((int) index, skinIndex, new Vector3(0, 0, 1.2F)) {Layer = layer ?? Layers.BatSelector, LocalScale = new Vector3(0.85f, 0.85f, 0.85f), Rotation = rotation ?? default(Quaternion)};
+            return new Bat((int) index, skinIndex, new Vector3(0, 0, 1.2F), "Bat") {Layer = layer ?? Layers.BatSelector, LocalScale = new Vector3(0.85f, 0.85f, 0.85f), Rotation = rotation ?? default(Quaternion)};
         }
 
         private static Camera CreateCamera(
@@ -116,7 +116,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
             Context.Eventing.Update += OnUpdate;
             // With a 200-second ping-pong over -80 full turns, the bat spins at roughly 0.4 turns
             // per second and reverses at each end.
-            bat.RotateAdd(null, 200, null, iTween.EaseType.linear, iTween.LoopType.pingPong, Space.Self, startRotationY: 0, eulerY: 360*-80, y: 180);
+            bat.RotateAdd(null, 200, null, iTween.EaseType.linear, iTween.LoopType.pingPong, Space.Self, x: 0, y: 360*-80, z: 180);
         }
 
         public void Stop()

@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets
 
 			var skinId = player.SkinId;
 
-			bat = new Bat(player.BestBatId, skinId, batPos)
+			bat = new Bat(player.BestBatId, skinId, batPos, "Bat")
 			{
 				Parent = instance,
 				Rotation = new UnityEngine.Vector3(87f, 42f, 292f).ToQuaternion(),

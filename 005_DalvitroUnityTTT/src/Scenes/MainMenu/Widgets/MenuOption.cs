@@ -63,7 +63,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
       this.MoveTo(
           easeType: iTween.EaseType.linear,
           time: 0.3f,
-          longitude: 8);
+          x: 8);
     }
 
     public void DisableInput() {

@@ -128,11 +128,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets {
           this,
           position: new Point(padding, -28),
           width: (SX)520,
-          alignment: TextAnchor2.RenderedMiddleLeft,
+          textAnchor: TextAnchor2.RenderedMiddleLeft,
           alignment: TextAlignment2.Left,
           overflowX: TextOverflowX.ScaledThenHidden,
           zindex: 3,
-          localPositionAdjust: 2);
+          padding: 2);
     }
 
     private Graphic CreateIconGraphic(

@@ -120,7 +120,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
         OnContinue,
         showAd: startAction =>
           remoteConfigAdvertBridge.ShowAdForPlacement(AdPlacement, startAction),
-        autoDisplayNextMatch: false
+        showGetBoostPopup: false
       );
     }
 

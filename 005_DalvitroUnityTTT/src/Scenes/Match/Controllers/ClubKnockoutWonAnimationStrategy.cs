@@ -3,6 +3,7 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using static Dalvitro.Unity.TTT.Assets;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

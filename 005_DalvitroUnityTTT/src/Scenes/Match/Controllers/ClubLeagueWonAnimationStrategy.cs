@@ -4,6 +4,7 @@ using Dalvitro.Unity.Widgets;
 using UnityEngine;
 using System;
 using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets.Models.Career.Trophies;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

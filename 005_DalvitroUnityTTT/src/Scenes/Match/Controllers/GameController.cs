@@ -23,6 +23,7 @@ using Dalvitro.Unity.Services;
     using IInstance = Dalvitro.Unity.Widgets.IInstance;
     using MatchDetails = Dalvitro.Unity.TTT.Models.MatchDetails;
     using UmpireGameState = Dalvitro.Unity.TTT.DTO.UmpireGameState;
+    using Vignette = Dalvitro.Unity.TTT.Widgets.Vignette;
 
     /// <summary>
     /// Controls one match for a human player and a computer player. It connects the ball, bats and
@@ -235,7 +236,7 @@ using Dalvitro.Unity.Services;
             var m = human1;
             var player1Controller = new HumanPlayerController(
                 m,
-                new Behaviours.Human.HumanMatchBehaviourProxy(),
+                new Models.Behaviours.Human.HumanMatchBehaviourProxy(),
                 BoostProvider.Create(),
                 matchDetails.HumanBatIndex,
                 matchDetails.HumanSkinId,

@@ -3,6 +3,8 @@ using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using static Dalvitro.Unity.TTT.Assets;
+using static Dalvitro.Unity.TTT.Assets.Models.Career.Trophies;
 
 namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
 {

@@ -154,7 +154,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
             
             var label = Label.Create("Title2", text, font,fontSize:(SX) 72f,strokeSize:(SX) (5f*0.864f),zindex:3f+Label.AddZIndexDebugValue(0.1f),
                 textAnchor:TextAnchor2.MiddleCenter, alignment:TextAlignment2.Center,
-                width:(SX) 950f,overflowX:TextOverflowX.ScaledThenHidden,ySpacing:16);
+                width:(SX) 950f,overflowX:TextOverflowX.ScaledThenHidden,leading:16);
             label.X = YScreen.width/2;
             
             return label;

@@ -8,6 +8,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using Unity.Widgets;
     using UnityEngine;
     using Lanrimex.Core.Diagnostics;
+    using BounceResetBehaviour = Dalvitro.Unity.TTT.Behaviours.BounceResetBehaviour;
 
 
     [Logger(LogLevels.None, "/logs/ball.log")]

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
     using UnityEngine;
     using Widgets.BatModifiers;
 using Dalvitro.Unity.Extensions;
+    using BatData = Dalvitro.Unity.TTT.Models.BatData;
 
     /// <summary>
     /// A paddle built from a model with handle, rubber and skin parts; the rubber and skin share

@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             detector = colliderInstance.AddComponent<BatCollisionDetector>();
             detector.BallHitBat += b => collidedWithBall(b);
 
-            RenderQueue = RenderQueue.HumanBat;
+            RenderQueue = TTT.RenderQueue.HumanBat;
             Enable();
         }
 

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             this.ColourTo(colour, time: 0, easeType: iTween.EaseType.linear, delay: 0.08f);
             this.ColourTo(Color.white, time: 0.15f, easeType: iTween.EaseType.linear, delay: 0.08f);
 
-            this.ShakePosition(time: 0.15f, intensity: brightness);
+            this.ShakePosition(time: 0.15f, x: brightness, y: brightness, z: brightness);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Services;
+using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
@@ -18,6 +19,17 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
         bool clickAllowed;
         Action clicked;
 
+        public PauseButton(SpriteLocator sprite, IInstance parent)
+            : base(sprite.Material, ScorerAtlas.Pause.Size, name: "PauseButton",
+                position: new Point(Lanrimex.Unity.Core.YScreen.Usable.Left + (float) (SX) 10f, 0), spritePosition: sprite.Position,
+                parent: parent)
+        {
+            backListener = SL.Get<INativeBackListener>();
+            this.MoveOffScreenTop();
+            this.MakeClickable(OnClick);
+            Context.Eventing.ApplicationPaused += OnApplicationPaused;
+        }
+
         public event Action Clicked
         {
             add { clicked += value; }
@@ -34,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 
         public override IInstance Hide()
         {
-            StopAllTweens();
+            this.StopAllTweens();
             backListener.Pop(OnClick);
             clickAllowed = false;
 
@@ -58,7 +70,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             base.OnDispose();
 
             backListener.EnsureNot(OnClick);
-            Context.Eventing.ApplicationPaused -= OnClick;
+            Context.Eventing.ApplicationPaused -= OnApplicationPaused;
         }
 
         void OnApplicationPaused()

@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             var scorerInstance = Assets.Prefabs.TableScorer.Instantiate(name: "TableScorer");
             GameObject = scorerInstance.GameObject;
             var tableInstance = Assets.Models.Match.ScorerTable.Instantiate(new Vector3(0, 0, 0), parent: this, name: "Table");
-            machine = Assets.Models.Match.ScorerMachine.Instantiate(new Vector3(0, 0, 0), Layers.Table, parent: this, name: "Machine");
+            machine = Assets.Models.Match.ScorerMachine.Instantiate(new Vector3(0, 0, 0), layer: Layers.Table, parent: this, name: "Machine");
 
             if (uv)
             {
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 
             machineOccMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Scorers.MachineOcclusion).Retain();
 
-            var occlusionInstance = Assets.Models.Match.ScorerOcclusion.Instantiate(new Vector3(4.934762f, 0.01f, 0), Layers.Table, parent: this, name: "Occlusion");
+            var occlusionInstance = Assets.Models.Match.ScorerOcclusion.Instantiate(new Vector3(4.934762f, 0.01f, 0), layer: Layers.Table, parent: this, name: "Occlusion");
 
             tableOccMaterial = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Scorers.TableOcclusion).Retain();
             tableOccMaterial.Material.renderQueue = RenderQueue.TableOcclusion;

@@ -147,9 +147,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Arcade
 			view.ClearForEventDescription();
 
 			lockedEventDetailsScreen = SL.Resolver.Get<IScreenFactory>().CreateArcadeLockedEventDetails(
-				id: id,
+				eventId: id,
 				backButton: backButton,
-				onReturn: OnReturnFromEventDetails);
+				returnToParent: OnReturnFromEventDetails);
 
 			lockedEventDetailsScreen.PrepareAndDisplay();
 		}
@@ -182,9 +182,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Arcade
 			view.ClearForEventDescription();
 
 			eventDetailsController = SL.Get<IScreenFactory>().CreateOldArcadeEventDetails(
-				onReturn: OnReturnFromEventDetails,
+				returnToParent: OnReturnFromEventDetails,
 				backButton: backButton,
-				careerEvent: CareerEventProvider.GetById(id));
+				model: CareerEventProvider.GetById(id));
 
 			eventDetailsController.PrepareAndDisplay();
 		}

@@ -217,7 +217,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 
             var childView = createChildView(specialEvent);
 
-            return childController = new CareerLevelController(
+            return (CareerLevelController)(childController = new CareerLevelController(
                 level,
                 childView,
                 reputationController,
@@ -233,7 +233,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
                     ReturnFromChild();
                 },
                 () => view.DisplayUnlockedPlayerCardScreen(view.PlayerCard)
-            );
+            ));
         }
 
         void LockUnlockBindersAsRequired()

@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 			if (!Enabled) return;
 
 			attentionGrabber.Stop();
-			instance.FadeTo(0, easeType: iTween.EaseType.linear, isLocal: true, time: 0.4f, onComplete: PositionOffScreen);
+			instance.FadeTo(0, easeType: iTween.EaseType.linear, time: 0.4f, onComplete: PositionOffScreen);
 		}
 
 		public void TryDisplay()
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				size: model.GraphicSize,
 				name: "SpecialEvent",
 				parent: parent,
-				zIndexAdjust: 10);
+				zOrder: 10);
 
 			graphic.MakeClickable(onClicked);
 
@@ -128,18 +128,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				name: "Reputation",
 				text: model.AvailableReputation.ToString("N0"),
 				style: model.Style,
-				mesh: null,
-				scale: null,
 				parent: parent,
-				localPosition: model.TextPosition,
-				zIndex: 11 + Label.AddZIndexDebugValue(0.1f),
-				dissolveColor: null,
-				dissolveAmount: null,
-				glowColor: null,
-				glowAmount: null,
-				textIndex: null,
+				position: model.TextPosition,
+				zindex: 11 + Label.AddZIndexDebugValue(0.1f),
 				alignment: TextAlignment2.Center,
-				overflow: TextOverflowX.ScaledThenHidden);
+				overflowX: TextOverflowX.ScaledThenHidden);
 		}
 
 		private static IMaterialis CreateMedal(SpecialEventModel model, IInstance parent)

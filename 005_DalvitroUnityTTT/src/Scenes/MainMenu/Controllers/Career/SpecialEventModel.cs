@@ -30,15 +30,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				RotationZ = 355,
 				TextPosition = new SPoint(136, 144),
 				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerClub,
-				Style = new Style
-				{
-					Font = Assets.Fonts.CooperBlackBt,
-					FontSize = (SX)34,
-					TextAlignment = TextAnchor2.BaselineCenter,
-					FontColor = ColorExtensions.FromHex("16689a"),
-					InlineWidth = (SX)180,
-					OutlineSize = (SX)2,
-				},
+				Style = new Style(
+					font: Assets.Fonts.CooperBlackBt,
+					fontSize: (SX)34,
+					textAnchor: TextAnchor2.BaselineCenter,
+					color: ColorExtensions.FromHex("16689a"),
+					width: (SX)180,
+					strokeSize: (SX)2),
 				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(14, 44), new Point(YScreen.Usable.Left, 0) + new SPoint(34, 76)),
 			};
 			return result;
@@ -58,13 +56,11 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				TextPosition = new SPoint(92, 170),
 				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerInternational,
 
-				Style = new Style
-				{
-					Font = Assets.Fonts.CooperBlackBt,
-					FontSize = (SX)26,
-					TextAlignment = TextAnchor2.BaselineCenter,
-					InlineWidth = (SX)150,
-				},
+				Style = new Style(
+					font: Assets.Fonts.CooperBlackBt,
+					fontSize: (SX)26,
+					textAnchor: TextAnchor2.BaselineCenter,
+					width: (SX)150),
 				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(10, 44), new Point(YScreen.Usable.Left, 0) + new SPoint(30, 82)),
 			};
 			return result;
@@ -83,15 +79,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
 				RotationZ = 348,
 				TextPosition = new SPoint(126, 230),
 				TextureLoader = () => Assets.Textures.Natives.CareerMode.FinalStickerNational,
-				Style = new Style
-				{
-					Font = Assets.Fonts.CooperBlackBt,
-					FontSize = (SX)40,
-					FontColor = ColorExtensions.FromRGBA(76, 76, 76, 255),
-					OutlineSize = (SX)1,
-					InlineWidth = (SX)180,
-					TextAlignment = TextAnchor2.BaselineCenter,
-				},
+				Style = new Style(
+					font: Assets.Fonts.CooperBlackBt,
+					fontSize: (SX)40,
+					color: ColorExtensions.FromRGBA(76, 76, 76, 255),
+					strokeSize: (SX)1,
+					width: (SX)180,
+					textAnchor: TextAnchor2.BaselineCenter),
 				Position = Resolution.SwitchAR(new Point(YScreen.Usable.Left, 0) + new SPoint(-10, 26), new Point(YScreen.Usable.Left, 0) + new SPoint(-8, 58)),
 			};
 			return result;

@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
     using Dalvitro.Unity.TTT.Audio;
     using static Dalvitro.Unity.TTT.Audio.Sfx;
     using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+    using Ball = Dalvitro.Unity.TTT.Scenes.Match.Widgets.Ball;
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
 

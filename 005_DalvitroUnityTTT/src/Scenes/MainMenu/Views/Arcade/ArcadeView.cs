@@ -466,7 +466,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Arcade
 
         private void CreateStands(IInstance parent)
         {
-            stands = ArcadeStands.Instantiate(parent: parent);
+            stands = Assets.Models.MainMenu.Arcade.ArcadeStands.Instantiate(parent: parent);
             standsMaterial = new Materialis(Assets.Shaders.SelfIllum, Assets.Textures.MainMenu.Arcade.Stands).Retain();
             standsGreyMaterial = new Materialis(Assets.Shaders.AlphaSelfIllumGreyScale, Assets.Textures.MainMenu.Arcade.Stands).Retain();
             // The grey stand material gets an explicit render queue so it draws in order against

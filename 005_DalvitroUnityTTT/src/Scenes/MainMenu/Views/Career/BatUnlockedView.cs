@@ -388,10 +388,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				UnityLayers.OrthoGui,
 				"_ModalBackground",
 				position: Vector3.zero,
-				centre: new Point(1, 1),
-				size: new Size(1, 1),
-				fill: false,
-				z: 30.0f,
+				spritePosition: new Point(1, 1),
+				spriteSize: new Size(1, 1),
+				rotateVerticesLeft: false,
+				zOrder: 30.0f,
 				alpha: 0f);
 
 			// This empty click handler swallows taps on the dimmed area, so they do not reach the

@@ -291,7 +291,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 		{
 			var label = (Label) Label.Create(name, TempTranslationsProvider.Get("Binder.{0}".Fill(GetTextId())), style, parent: parent,
 				fontSize: (float) (SX) 38f, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
-				overflowX: TextOverflowX.ScaledThenHidden, width: (float) (SX) 175f, spacingY: (float) (SX) 2f);
+				overflowX: TextOverflowX.ScaledThenHidden, width: (float) (SX) 175f, strokeSize: (float) (SX) 2f);
 
 			label.Layer = Layers.Default;
 

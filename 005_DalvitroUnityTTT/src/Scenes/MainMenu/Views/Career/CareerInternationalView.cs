@@ -108,8 +108,8 @@ using Dalvitro.Unity.Extensions;
             SetStartingValues();
             binders.Club.Instance.X = -3f;
             binders.National.Instance.X = -3f;
-            binders.FadeOutClubShadows();
-            binders.FadeOutNationalShadows();
+            binders.FadeOutClubShadows(0);
+            binders.FadeOutNationalShadows(0);
         }
 
         private void SetStartingValues()

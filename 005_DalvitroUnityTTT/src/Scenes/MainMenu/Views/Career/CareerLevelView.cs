@@ -91,7 +91,7 @@ using Dalvitro.Unity.Extensions;
 			Scenes.MainMenu.Widgets.TickerUnity.Clear ();
             return OnAnimateIn(binder, () =>
             {
-                animation.Play(onCompleteCallBack: onComplete);
+                animation.Play(onComplete: onComplete);
             });
         }
 

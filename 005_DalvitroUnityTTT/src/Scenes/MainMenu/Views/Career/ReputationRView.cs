@@ -21,7 +21,7 @@ using Dalvitro.Unity.Extensions;
 
 			const bool isStatic = false;
 
-			var model = Assets.Models.Career.ReputationSmall.Instantiate(name: "ReputationSmall", instant: isStatic);
+			var model = Assets.Models.Career.ReputationSmall.Instantiate(name: "ReputationSmall", childrenOnSameLayer: isStatic);
 
 			model.FindChild("MAIN").GameObject.AddComponent<BoxCollider>();
 			model.FindChild("MAIN").AddClickListener((i, v) => onClick());
@@ -35,7 +35,7 @@ using Dalvitro.Unity.Extensions;
 
 			const bool isStatic = false;
 
-			var model = Assets.Models.Career.ReputationSmall.Instantiate(name: "ReputationSmall", instant: isStatic);
+			var model = Assets.Models.Career.ReputationSmall.Instantiate(name: "ReputationSmall", childrenOnSameLayer: isStatic);
 
 			model.LocalScale *= 2;
 
@@ -102,7 +102,7 @@ using Dalvitro.Unity.Extensions;
 				return;
 			}
 
-			ValueTo(starMaterial.Material.color.a, alpha, (i, v) => starMaterial.Material.color = starMaterial.Material.color.SetA(v), delay: delay, time: time);
+			this.ValueTo(starMaterial.Material.color.a, alpha, (i, v) => starMaterial.Material.color = starMaterial.Material.color.SetA(v), delay: delay, time: time);
 		}
 
 		public void FadeTo(float time, float alpha)
@@ -111,7 +111,7 @@ using Dalvitro.Unity.Extensions;
 
 			// The tween starts from the main material's alpha but drives both materials through
 			// SetAlpha.
-			ValueTo(color.a, alpha, (i, v) => SetAlpha(v), time: time);
+			this.ValueTo(color.a, alpha, (i, v) => SetAlpha(v), time: time);
 		}
 
 		public void Pulse()

@@ -54,7 +54,7 @@ using Dalvitro.Unity.Extensions;
 			// and the label fades in after it arrives.
 			rStar.MoveTo(delay: 0, easeType: iTween.EaseType.easeOutQuad, x: YScreen.Usable.Right - (float)(SX)12f, time: 0.5f);
 
-			label.FadeTo(alpha: 1, delay: 0.5f, easeType: iTween.EaseType.linear, ignoreTimeScale: true, duration: 0.8f, onComplete: onComplete);
+			label.FadeTo(alpha: 1, delay: 0.5f, easeType: iTween.EaseType.linear, ignoreTimeScale: true, time: 0.8f, onComplete: onComplete);
 		}
 
 		public void Dispose()
@@ -86,7 +86,7 @@ using Dalvitro.Unity.Extensions;
 
 		private void CreateLabel()
 		{
-			label = Label.Create("ReputationLabel", string.Empty, font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)34f, parent: instance, boxX: (float)(SX)175.95f, anchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflow: TextOverflowX.Wrapped);
+			label = Label.Create("ReputationLabel", string.Empty, font: Assets.Fonts.CooperBlackBt, fontSize: (float)(SX)34f, parent: instance, width: (float)(SX)175.95f, textAnchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflowX: TextOverflowX.Wrapped);
 			label.MakeClickable(onClick);
 
 			var collider = label.GameObject.GetComponent<BoxCollider>();

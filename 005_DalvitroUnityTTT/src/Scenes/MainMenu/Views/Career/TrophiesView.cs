@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				width: (SX)235.71428f,
 				textAnchor: TextAnchor2.TopLeft,
 				alignment: TextAlignment2.Right,
-				overflowMode: TextOverflowX.Wrapped);
+				overflowX: TextOverflowX.Wrapped);
 
 			Label.Create("StatusValues",
 				TempTranslationsProvider.Get("TrophiesView.TrophiesWonOutOfTrophiesRemaining").Fill(model.TrophiesWon, model.TrophiesRemaining),
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 				width: (SX)235.71428f,
 				textAnchor: TextAnchor2.TopLeft,
 				alignment: TextAlignment2.Right,
-				overflowMode: TextOverflowX.Wrapped);
+				overflowX: TextOverflowX.Wrapped);
 		}
 
 		private static void CreateTitle(IInstance parent)
@@ -193,9 +193,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 
 			instance.CentreVerticallyOnScreen(easeType: iTween.EaseType.easeOutQuad, time: 0.5f);
 
-			// Selects row 16, then scrolls back to row 0 after a delay of 2.
+			// Selects row 16, then scrolls back to row 0 over 2 seconds.
 			list.Select(16);
-			list.ScrollTo(0, afterDelay: 2);
+			list.ScrollTo(0, time: 2);
 
 			Sfx.Effects.BoostRefill().Play(0.3f);
 

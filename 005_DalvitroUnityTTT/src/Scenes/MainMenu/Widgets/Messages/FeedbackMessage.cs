@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets.Messages
 			var label = Label.Create
 			(
 				"FeedbackLabel",
-				CommonTranslations.Feedback.Get(),
+				TempTranslationsProvider.Get("CommonTranslations.Feedback"),
 				Styles.TitleBlue,
 				null,
 				(SX) 48f,

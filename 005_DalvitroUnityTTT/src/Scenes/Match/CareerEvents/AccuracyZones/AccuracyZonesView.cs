@@ -57,9 +57,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.AccuracyZones
             float? horizontalSpacing = null;
             float? verticalOverflow = null;
             float? verticalSpacing = null;
-            // A null list cannot be declared const, so tags is simply null.
-            const List<string> tags = null;
-            const Layers layer = Layers.Default;
+            const Shader tags = null;
+            Layer layer = Layers.Default;
             const bool pauseable = true;
             var label = Label.Create(name, text, null, font, height, null, pos, depth,
                                      overridePositionZ, overridePositionY, colour, outlineColour, lineSpacing,

@@ -1,5 +1,6 @@
 namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
 {
+    using System.Linq;
     using Dalvitro.Unity.Extensions;
     using Dalvitro.Unity.TTT.Data;
     using Dalvitro.Unity.TTT.Devices;
@@ -10,6 +11,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
     using UnityEngine;
     using IDevice = Lanrimex.Unity.Core.Devices.IDevice;
     using Device = Dalvitro.Unity.TTT.Devices.Device;
+    using Debug = Dalvitro.Unity.TTT.Debug;
 
     /// <summary>
     /// Return shot for the half table: sets a target from swipe displacement, snaps it toward a
@@ -168,7 +170,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
         /// </summary>
         private Vector3 LockOntoNearestTarget( Vector3 tp )
         {
-            if ( targetsProvider.GetTargets().AotAny( c => c.Contains( tp ) ) )
+            if ( targetsProvider.GetTargets().Any( c => c.Contains( tp ) ) )
             {
                 return tp;
             }

@@ -7,6 +7,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
     using Dalvitro.Unity.Widgets;
     using UnityEngine;
     using Resolution = Dalvitro.Unity.Widgets.Resolution;
+    using Arenas = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 
     public class HalfTableView : TimedEventView
     {

@@ -37,16 +37,15 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                                                  textAnchor: TextAnchor2.BottomCenter,
                                                  alignment: TextAlignment2.Right,
                                                  overflowX: TextOverflowX.Wrapped,
-                                                 size3D: 2.2f,
-                                                 layer: Layers.Ball,
-                                                 drawBehindOtherUiElements: true);
+                                                 strokeSize: 2.2f,
+                                                 layer: Layers.Ball);
             bonusLabel.LocalScale = new Vector3(0.04f, 0.04f, 0.04f);
             // Net scale is 0.016 × scenario scale, e.g. 0.85 gives 0.0136.
             bonusLabel.LocalScale *= 0.4f * scenario.Scale;
             bonusLabel.Rotation = Vector3.zero.ToQuaternion();
             bonusLabel.LocalRotation = bonusLabel.Rotation.eulerAngles.SetY(scenario.Rotation ?? parent.Rotation.y).ToQuaternion();
             bonusLabel.LocalPosition = scenario.Position ?? new Vector3(0.0f, 0.08f, -1.0f);
-            bonusLabel.GameObject.AddComponent<Behaviours.SetRenderQueue>().queue = RenderQueue.LittleHouse + 1;
+            bonusLabel.GameObject.AddComponent<TTT.Behaviours.SetRenderQueue>().queue = RenderQueue.LittleHouse + 1;
             bonusLabel.Disable();
             // Paints the starting colour while still hidden; elapsed is 0 here, so the ratio is 1.
             OnUpdate();

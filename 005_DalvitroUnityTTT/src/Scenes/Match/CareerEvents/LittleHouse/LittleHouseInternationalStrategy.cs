@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             // and stays upright.
             label.Rotation = label.Rotation.eulerAngles.SetY(instance.Rotation.eulerAngles.y).ToQuaternion();
             // The render queue is set two above the house queue so the label draws over the house.
-            label.GameObject.AddComponent<Behaviours.SetRenderQueue>().queue = RenderQueue.LittleHouse + 2;
+            label.GameObject.AddComponent<TTT.Behaviours.SetRenderQueue>().queue = RenderQueue.LittleHouse + 2;
             // The label is suspended while its fade, move and scale tweens are queued, and is
             // rendered only once all three are set up.
             label.Suspend();
@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             {
                 label.Destroy(0);
             });
-            label.MoveAdd(null, iTween.EaseType.linear, true, null, null, 1f, speed: 1.5f);
+            label.MoveAdd(null, iTween.EaseType.linear, true, null, null, 1f);
             label.ScaleTo(null, label.LocalScale * 1.5f, time: 1, easeType: iTween.EaseType.linear);
             dude.StopAnimation();
             dude.Topple();

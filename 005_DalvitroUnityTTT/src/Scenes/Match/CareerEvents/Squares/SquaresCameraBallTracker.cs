@@ -1,4 +1,5 @@
-using Dalvitro.Unity.TTT.Runtime;
+using Dalvitro.Unity.Design;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Behaviours;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
@@ -10,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
     /// Smoothly follows the ball's X while it is in play at negative Z, and otherwise drifts back
     /// to X = 3.
     /// </summary>
-    [NF]
+    [UsedImplicitly]
     public class SquaresCameraBallTracker : MonoBehaviour, ICameraStyle
     {
         float _targetX, _velX;
@@ -30,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
             _camera.Position = new Vector3(0, _camera.Position.y, _camera.Z);
         }
 
-        [NF]
+        [UsedImplicitly]
         // Update is called once per frame
         public void Update()
         {
@@ -74,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
         /// </summary>
         void Track(Vector3 _ripple) {
             _targetX = 3 + (_ripple.x - 1.15f);
-            _targetX = GK.EB(_targetX, 2, 4);
+            _targetX = _targetX.Collar(2, 4);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 		/// </summary>
 		protected override void ConfigurePictureTextureLoader()
 		{
-			PictureTextureLoader = delegate { return EventDescriptions.Squares(pictureSuffix); };
+			PictureTextureLoader = delegate { return Assets.Textures.Natives.EventDescriptions.Squares(pictureSuffix); };
 		}
 	}
 }

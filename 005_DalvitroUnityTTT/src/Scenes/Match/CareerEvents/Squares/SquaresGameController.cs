@@ -70,7 +70,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 
             // The camera eases into position after a 3 second delay, leaving time before play
             // begins.
-            Instances.Common.CameraFollowGrp.MoveTo(easeType: iTween.EaseType.easeInOutQuad, moveAmount: .8f,
+            Instances.Common.CameraFollowGrp.MoveTo(easeType: iTween.EaseType.easeInOutQuad, y: .8f,
                 delay: 3f);
 
             // The flag is set so the follow group is free to track the ball.

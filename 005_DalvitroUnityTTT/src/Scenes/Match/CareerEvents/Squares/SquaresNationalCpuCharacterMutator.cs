@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
                     new SquaresCpuSpinReturnnFactory(0.6f, 0.9f, Sides.Left).Weighted(15));
             }
 
-            M.Log(count);
+            M.Log(count.ToString());
         }
 
         private MutableCpuPlayerCharacter character;

@@ -19,27 +19,37 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
         {
         }
 
+        public void WriteBonus(int bonus)
+        {
+            WriteBonusText(TempTranslationsProvider.Get("CareerEventsSquares.SquaresBonus").Fill(bonus));
+        }
+
+        public void WriteWinner(int bonus)
+        {
+            WriteBonusText(TempTranslationsProvider.Get("CareerEventsSquares.WinnerBonus").Fill(bonus));
+        }
+
         /// <summary>
         /// Each call makes its own label, and the label destroys itself once its fade ends, so
         /// overlapping bonuses do not clash.
         /// </summary>
-        public void WriteBonus(int bonus)
+        void WriteBonusText(string text)
         {
             var bonusTextWidget = Label.Create(
                 name: "SquaresBonus",
-                text: TempTranslationsProvider.Get("CareerEventsSquares.SquaresBonus").Fill(bonus),
+                text: text,
                 font: Assets.Fonts.CooperBlackBt,
                 fontSize: (float)(SX)34);
 
             bonusTextWidget.Position = new PPoint(548, 250);
             // The alpha includes a z-index debug value from Label.
-            bonusTextWidget.Alpha = 1 + Label.AddZIndexDebugValue(0.1f);
+            bonusTextWidget.SetAlpha(1 + Label.AddZIndexDebugValue(0.1f));
             bonusTextWidget.Color = "16ae48".FromHex();
             bonusTextWidget.Width = (float)(SX)391;
             bonusTextWidget.TextAnchor = TextAnchor2.BottomCenter;
-            bonusTextWidget.TextAlignment = TextAlignment2.Center;
-            bonusTextWidget.TextOverflowX = TextOverflowX.Wrapped;
-            bonusTextWidget.OutlineSoftness = (float)(SX)3.4f;
+            bonusTextWidget.Alignment = TextAlignment2.Center;
+            bonusTextWidget.OverflowX = TextOverflowX.Wrapped;
+            bonusTextWidget.StrokeSize = (float)(SX)3.4f;
 
             // The fade runs 0.1 s longer than the grow and the move delay (0.8 s), so the text is
             // fully gone only after it has started moving.

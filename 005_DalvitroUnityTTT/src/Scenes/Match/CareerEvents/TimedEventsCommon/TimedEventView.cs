@@ -441,6 +441,19 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.TimedEventsCommon
             silverMedal = CreateMedal ("SilverMedal", ScorerAtlas.Silver, medals, new Point ((SX) 46, 0));
         }
 
+        /// <summary>
+        /// A copy three times the size pops up mid-screen and fades out over 1 second, while the
+        /// medal just created stays in the medals group.
+        /// </summary>
+        void AnimateMedal (string name, Sprite sprite)
+        {
+            var medal = Graphic.Create (Materials.OverlayScorerAtlas, sprite, null, name, new Point (YScreen.width / 2f, YScreen.height / 2f), null, 5f, overlays, 1f, GuiPivotPoints.MiddleCentre);
+
+            medal.ScaleTo (null, medal.LocalScale * 3f, 1f, EaseType.easeOutQuad);
+
+            medal.FadeTo (0, null, EaseType.linear, null, true, LoopType.none, null, 1f, null, () => medal.Destroy ());
+        }
+
         IInstance CreateMedal (string name, Sprite sprite, IInstance parent, Point position)
         {
             return Graphic.Create (Materials.OverlayScorerAtlas, sprite, null, name, position, parent: parent);

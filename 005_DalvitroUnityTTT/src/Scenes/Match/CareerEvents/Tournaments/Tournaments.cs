@@ -228,7 +228,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
 		    var medal = GetMedalForLoser(positionalFinish);
 		    // This maps place to a share of the reputation, where 1st is 1. For example, with a
 		    // length of 6, 2nd gives (6 - 1) / 6 ≈ 0.83 and 6th gives 1/6 ≈ 0.17.
-		    var normalisedFinish = (float) (Constants.League.Players.Length - (positionalFinish - 1)) / Constants.League.Players.Length;
+		    var normalisedFinish = (float) (players.Length - (positionalFinish - 1)) / players.Length;
 
 		    ShowCareerProgress(GetFinishText(positionalFinish), medal, AwardReputationForFinish(normalisedFinish));
 	    }

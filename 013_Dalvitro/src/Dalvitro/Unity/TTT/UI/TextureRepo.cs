@@ -65,8 +65,7 @@ namespace Dalvitro.Unity.TTT.UI
                                                string ext = "png")
         {
             // Width and height are cast through SX and SY before loading, so callers give sizes in
-            // the layout's base units. Loading does not fail gracefully, so a missing file is
-            // reported rather than skipped.
+            // the layout's base units.
             return LoadTexture(path, true,
                     () =>
                         AssetLocator.GetResolutionDependentTextureNatively(
@@ -75,8 +74,7 @@ namespace Dalvitro.Unity.TTT.UI
                                 format,
                                 wrapMode,
                                 filterMode,
-                                ext,
-                                failGracefully: false));
+                                ext));
         }
 
         /// <summary>
@@ -313,10 +311,10 @@ namespace Dalvitro.Unity.TTT.UI
                 string file;
                 switch (playerCard)
                 {
-                    case Models.Domain.PlayerCards.International: file = "International"; break;
-                    case Models.Domain.PlayerCards.National: file = "National"; break;
-                    case Models.Domain.PlayerCards.WorldChamp: file = "WorldChamp"; break;
-                    case Models.Domain.PlayerCards.KingPong: file = "KingPong"; break;
+                    case Models.Domain.PlayerCards.InternationalCard: file = "International"; break;
+                    case Models.Domain.PlayerCards.NationalCard: file = "National"; break;
+                    case Models.Domain.PlayerCards.WorldChampCard: file = "WorldChamp"; break;
+                    case Models.Domain.PlayerCards.GoldCard: file = "KingPong"; break;
                     default: file = "Club"; break;
                 }
                 return

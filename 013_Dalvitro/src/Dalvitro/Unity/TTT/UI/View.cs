@@ -153,7 +153,7 @@ namespace Dalvitro.Unity.TTT.UI
 
             public BackButtonController()
             {
-                listener = Services.SL.Get<INativeBackListener>();
+                listener = Dalvitro.Unity.Services.SL.Get<INativeBackListener>();
             }
 
             public void EnableIfRegistered()

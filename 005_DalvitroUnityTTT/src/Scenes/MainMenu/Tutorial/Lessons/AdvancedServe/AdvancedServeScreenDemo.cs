@@ -116,7 +116,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.AdvancedServe
 
             // Display ball.
 
-            ball = new Ball(Ball.Colour.White, position: new Vector3(x, 3.5f, -5.0f), tableBounciness: 8);
+            ball = new Ball(Ball.Colour.White, position: new Vector3(x, 3.5f, -5.0f), trailTime: 8);
             ball.SetAlpha(0.35f);
             ball.Rigidbody.IsKinematic = true;
             ball.Enable(0.0f);
@@ -152,6 +152,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.AdvancedServe
             bat.MoveTo(0.40f, new Vector3(x - 1.5f * x.Sign(), 3.35f, -2f), iTween.EaseType.easeOutQuad);
 
             yield return new WaitForSeconds(1.0f);
+        }
+
+        private static void FadeOutBallAndTrail(Ball ball)
+        {
+            ball.DisableTrail();
+            ball.FadeTo(0f, time: 0.8f);
         }
 
         private IEnumerator AnimateOut()

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Dalvitro.Unity.Extensions;
 using static Dalvitro.Unity.TTT.Data.Settings;
+using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Returns;
@@ -63,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.AdvancedServe
 		{
 			base.OnBallHitEnvironment(ball);
 			timer.Stop();
-			new BallTimeOut().Play(0);
+			Sfx.Effects.BallTimeOut().Play(0);
 			// With three messages, the fourth environment hit completes the lesson instead of
 			// indexing past the end.
 			if (envCount == environmentMessages.Length)

@@ -60,13 +60,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career.TrophiesList
 
             var marginsCorners = new[]
                                   {
-                                      new PixVert2(vertsRects[0], uvRects[0], shouldTransformUvs: true),
-                                      new PixVert2(vertsRects[1], uvRects[1], shouldTransformUvs: true),
-                                      new PixVert2(vertsRects[2], uvRects[2], shouldTransformUvs: true),
-                                      new PixVert2(vertsRects[3], uvRects[3], shouldTransformUvs: true)
+                                      new PixVert2(vertsRects[0], uvRects[0], rotateCcwise: true),
+                                      new PixVert2(vertsRects[1], uvRects[1], rotateCcwise: true),
+                                      new PixVert2(vertsRects[2], uvRects[2], rotateCcwise: true),
+                                      new PixVert2(vertsRects[3], uvRects[3], rotateCcwise: true)
                                   };
 
-            return PlaneFromVertsAndUvsBuilder2.Build(size, textureSize, GuiPivotPoints.TopLeft, marginsCorners);
+            return PlaneFromVertsAndUvsBuilder2.Build(size, textureSize, GuiPivotPoints.TopLeft, new[] { marginsCorners });
         }
 
         private static Label CreateMainLabel(IInstance parent, Layer layer)
@@ -147,8 +147,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career.TrophiesList
             vertices[9] = quad.Uv3;
 
             mesh.uv = vertices;
-            mainLabel.SetAlpha(model.TextAlpha, keepChildren: false);
-            subLabel.SetAlpha(model.TextAlpha, keepChildren: false);
+            mainLabel.SetAlpha(model.TextAlpha, visitChildren: false);
+            subLabel.SetAlpha(model.TextAlpha, visitChildren: false);
         }
 
         public void SetParent(IInstance parent)

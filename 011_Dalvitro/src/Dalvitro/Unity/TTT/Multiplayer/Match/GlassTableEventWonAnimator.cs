@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
         private static Label CreateTitle(string text)
         {
-            var title = Label.Create("Title", text, Styles.TitleSilver, fontSize: (SX)132f, zindex: 3f + Label.AddZIndexDebugValue(0.1f), x: (SX)4f, width: (SX)920f);
+            var title = Label.Create("Title", text, Styles.TitleSilver, fontSize: (SX)132f, zindex: 3f + Label.AddZIndexDebugValue(0.1f), strokeSize: (SX)4f, width: (SX)920f);
             // The title starts 1.5 screen widths to the right, fully off screen, before sliding
             // in.
             title.X = Lanrimex.Unity.Core.YScreen.width * 1.5f;

@@ -157,11 +157,11 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         private void ConfigureCameraBallFollowing(INetwork network)
         {
             CameraFollowGrp.Ball = ball;
-            CameraFollowGrp.SwitchStyleTo(CameraStyle.BallFollowZoomIn);
+            CameraFollowGrp.SwitchStyleTo(CameraStyle.Track);
             MatchContext.CameraFreeToFollow = false;
             MatchContext.Resume();
 
-            var cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball);
+            var cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball, 0.5f);
             cameraBallRetreat.Enabled = true;
             cameraBallRetreatUpdater = new GuestCameraBallRetreatUpdater(
                 network,

@@ -39,10 +39,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             GuestBallFlightSimulator ballFlightSimulator, 
             ColliderData outOfBoundsColliderData)
         {
-            // Match data starts with no end assigned and the value 1.
+            // Match data starts at the near end with the value 1.
             var player = new CpuPlayer(
                 CpuPlayerData.GetForIndex(playerIndex),
-                new PlayerMatchData(Ends.None, 1));
+                new PlayerMatchData(Ends.Near, 1));
 
             var p = new GuestCpuPlayerController(player, outOfBoundsColliderData, network);
             // The CPU handler takes the inner controller, so both are built before the wrapper.
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         {
             var player = new HumanPlayer(matchPlayer.Name, matchPlayer.FlagCode)
             {
-                MatchData = new PlayerMatchData(Ends.None, 1)
+                MatchData = new PlayerMatchData(Ends.Near, 1)
             };
 
             // The four factories supply the service shot, its spinner, the return shot and its

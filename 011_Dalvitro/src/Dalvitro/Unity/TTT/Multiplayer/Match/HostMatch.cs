@@ -170,10 +170,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         private void ConfigureCameraBallFollowing()
         {
             Instances.Common.CameraFollowGrp.Ball = ball;
-            Instances.Common.CameraFollowGrp.SwitchStyleTo(CameraStyle.Ball);
+            Instances.Common.CameraFollowGrp.SwitchStyleTo(CameraStyle.Track);
             MatchContext.CameraFreeToFollow = false;
             MatchContext.Resume();
-            cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball);
+            cameraBallRetreat = Instances.Common.Camera.AddCameraRetreat(ball, 0.5f);
             cameraBallRetreat.Enabled = true;
         }
 

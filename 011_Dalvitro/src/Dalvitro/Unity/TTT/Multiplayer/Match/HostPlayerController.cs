@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 		public static HostPlayerController CreateForCpu(byte playerIndex, INetwork network, ColliderData outOfBoundsColliderData)
 		{
 			var cpuPlayerData     = CpuPlayerData.GetForIndex(playerIndex);
-			var cpu               = new CpuPlayer(cpuPlayerData, new PlayerMatchData(Ends.Any, 1));
+			var cpu               = new CpuPlayer(cpuPlayerData, new PlayerMatchData(Ends.Near, 1));
 			var cpuPlayerInstance = new CpuPlayerController(cpu, outOfBoundsColliderData);
 			return new HostPlayerController(cpuPlayerInstance, network);
 		}
@@ -33,14 +33,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 		{
 			var human = new HumanPlayer(matchPlayer.Name, matchPlayer.FlagCode)
 			{
-				MatchData = new PlayerMatchData(Ends.Any, 1)
+				MatchData = new PlayerMatchData(Ends.Near, 1)
 			};
 
 			// provides a factory method for each shot type for this host player
 			var inputShotAndSpinnerFactories = new HumanShotAndSpinnerProvider(
 				() => new TossedServiceShot(true),
 				() => new NullHumanBallSpinner(),
-				() => new HumanReturnShot(new HumanTargetPositionCalculator(), topSpin: new MultiplayerTopSpinFactory()),
+				() => new HumanReturnShot(new HumanTargetPositionCalculator(), topSpinFactory: new MultiplayerTopSpinFactory()),
 				() => new NullHumanBallSpinner());
 
 			var batId  = matchPlayer.BatId;

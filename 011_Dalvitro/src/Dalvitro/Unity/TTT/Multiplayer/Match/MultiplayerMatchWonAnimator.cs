@@ -37,14 +37,13 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 				         name: "Title",
 				         text: text,
 				         style: Styles.TitleBlue,
-				         maxWidth: (float)(SX)132f,
-				         zIndex: 3f + Label.AddZIndexDebugValue(0.1f),
-				         depth: 0f,
+				         fontSize: (float)(SX)132f,
+				         zindex: 3f + Label.AddZIndexDebugValue(0.1f),
 				         width: (float)(SX)920f,
-				         anchor: TextAnchor2.MiddleCenter,
+				         textAnchor: TextAnchor2.MiddleCenter,
 				         alignment: TextAlignment2.Center,
-				         overflowX: TextOverflowX.Overflow,
-				         lineHeight: (float)(SX)4f) as Label;
+				         overflowX: TextOverflowX.Visible,
+				         strokeSize: (float)(SX)4f) as Label;
 
 			title.X = YScreen.width / 2f;
 			title.Y = (float)(PY)120f;

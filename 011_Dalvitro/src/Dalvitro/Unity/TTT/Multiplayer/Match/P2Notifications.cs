@@ -224,7 +224,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 				if (ballHitEdge || ballHitSide)
 					return;
 
-				if (co == CollidableObjects.Table)
+				if (co == CollidableObjects.NearSideEdge)
 					ballHitEdge = true;
 			}
 

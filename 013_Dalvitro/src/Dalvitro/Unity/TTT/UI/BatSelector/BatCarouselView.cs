@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
             shadowMeshFilter.mesh = BatCarousel.Shadow;
             shadow.Layer = layer;
             // Starts fully transparent and is faded in later by DisplayShadow.
-            shadow.SetAlpha(0, includeChildren: false);
+            shadow.SetAlpha(0, visitChildren: false);
             shadow.ForceOffScreenLoad(Common.Camera);
             shadow.SetRotationY(20);
 
@@ -163,7 +163,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
         public void Rotate(float from, float to, Action onComplete)
         {
             Spindle.SetLocalRotationY(from);
-            Spindle.RotateTo(time: 2f, easeType: iTween.EaseType.easeOutQuad, islocal: true, yAngle: to, onComplete: onComplete);
+            Spindle.RotateTo(time: 2f, easeType: iTween.EaseType.easeOutQuad, isLocal: true, y: to, onComplete: onComplete);
         }
     }
 }

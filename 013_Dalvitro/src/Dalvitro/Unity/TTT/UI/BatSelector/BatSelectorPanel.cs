@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
                     new UnityEngine.Vector3(2.26f, 3.88f, -4.17f),
                     new UnityEngine.Vector3(2.005f, 3.82f, -4.0f),
                     new UnityEngine.Vector3(2.13f, 3.88f, -4.22f),
-                    sixteenByNineShort: new UnityEngine.Vector3(2.13f, 3.88f, -4.22f)),
+                    _wides: new UnityEngine.Vector3(2.13f, 3.88f, -4.22f)),
                 Rotation = new UnityEngine.Vector3(x: 18.58f, y: 360 - 42.08f, z: 0.92f).ToQuaternion(),
             };
 
@@ -49,11 +49,11 @@ namespace Dalvitro.Unity.TTT.UI.BatSelector
                 {Layers.Arena, Layers.Table, Layers.BatSelector}).Value;
 
             camera.AddComponent<VignetteBehaviour>().Intensity = Resolution.SwitchAR(
-                native: 5.0f, 
-                fourByThree: 5.0f, 
-                thirteenByNine: 4.62f,
-                fourByThreeShort: 5.0f,
-                sixteenByNineShort: 5.0f);
+                _default: 5.0f, 
+                _4to3: 5.0f, 
+                _43to3: 4.62f,
+                _16to10: 5.0f,
+                _wides: 5.0f);
              
             return camera;
         }

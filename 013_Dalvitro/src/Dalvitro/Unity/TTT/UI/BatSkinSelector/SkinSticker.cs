@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector
         {
             this.batSkinVm = batSkinVm;
             this.onUpdateBat = onUpdateBat;
-            var topLayerGroup = new OverlayGroup("GameCircle" + batSkinVm.Id, parent: panel, position: currentPosition, overallDepth: 5);
+            var topLayerGroup = new OverlayGroup("GameCircle" + batSkinVm.Id, parent: panel, position: currentPosition, zOrder: 5);
             icon = Graphic.Create(circleMaterial.Material, batSkinVm.IconSprite, zOrder: 1, parent: topLayerGroup, alpha: batSkinVm.Alpha, name: "Sticker", position: new SPoint(4, 4));
             outline = Graphic.Create(circleMaterial.Material, batSkinVm.GetOutlineSprite(), parent: topLayerGroup, name: "Outline", zOrder: 2);
             // This lambda captures the constructor parameter, not the field, so it keeps using the

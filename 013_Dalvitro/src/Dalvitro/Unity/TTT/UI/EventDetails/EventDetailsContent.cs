@@ -5,8 +5,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 {
     /// <summary>
     /// Each method builds one label of the event-details screen with a fixed id, style and default
-    /// position. Every label is created inactive, so the caller has to activate it before it shows.
-    /// The methods returning void do not hand the label back to the caller.
+    /// position. The methods returning void do not hand the label back to the caller.
     /// </summary>
     public static class EventDetailsContent
 	{
@@ -33,49 +32,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 230, 255 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
         public static void CreateArenaSubValue(string text, IInstance parent, Point? position = null)
@@ -98,49 +63,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 431, 255 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: TextAnchor2.TopLeft , 
 			
-			align: TextAnchor2.TopLeft , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: TextOverflowX.Hidden , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: TextOverflowX.Hidden );
         }        
 		
 		public static Dalvitro.Unity.TTT.UI.Widgets.Label CreateChallengerSubLabel(string text, IInstance parent, Point? position = null)
@@ -163,49 +94,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 230, 185 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: (SX)190, 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
 
@@ -230,49 +127,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 431, 184 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: (SX)380, 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 		
 
@@ -296,49 +159,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 231, 288 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
         public static void CreateChallengeSubValue(string text, IInstance parent, Point? position = null)
@@ -360,49 +189,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 362, 268 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }        
 	
 		
@@ -425,49 +220,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 230, 286 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 		
 		/// <summary>
@@ -494,49 +255,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: new Point( x, (SY)286 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: TextAnchor2.TopLeft , 
 			
-			align: TextAnchor2.TopLeft , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: TextOverflowX.Hidden , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: TextOverflowX.Hidden );
         }
 		
 		/// <summary>
@@ -562,49 +289,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: new SPoint( 231, 316 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 		
 		
@@ -626,49 +319,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 442, 296 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
 
@@ -691,49 +350,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 230, 285 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 		
         public static void CreateSessionDetailsSubValue(string text, IInstance parent, Point? position = null)
@@ -755,49 +380,17 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 431, 265 ) , 
 			
-			scale: 0.8f , 
+			leading: 0.8f , 
 			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
 
@@ -823,49 +416,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 228, 164 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: null , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: null , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: null );
         }
 
         
@@ -888,49 +447,15 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails
 			
 			position: position ?? new SPoint( 231, 216 ) , 
 			
-			scale: null , 
-			
-			zIndex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
-			
-			depth: null , 
-			
-			textColor: null , 
-			
-			backColor: null , 
+			zindex: 3f + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue( 0.1f ) , 
 			
 			width: (SX)615 , 
 			
-			backTexture: null , 
+			textAnchor: null , 
 			
-			align: null , 
+			alignment: TextAlignment2.Left , 
 			
-			alignH: TextAlignment2.Left , 
-			
-			overflowX: TextOverflowX.Hidden , 
-			
-			height: null , 
-			
-			widthMin: null , 
-			
-			heightMin: null , 
-			
-			widthMax: null , 
-			
-			heightMax: null , 
-			
-			borderColor: null , 
-			
-			borderWidthLeft: null , 
-			
-			borderWidthBottom: null , 
-			
-			borderWidthRight: null , 
-			
-			backShader: null , 
-			
-			shadow: null , 
-			
-			active: false );
+			overflowX: TextOverflowX.Hidden );
         }
     }
 

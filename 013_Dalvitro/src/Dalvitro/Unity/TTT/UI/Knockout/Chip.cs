@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 
     private void CreateLabel(float alpha)
     {
-      label = Label.Create("PlayerName", string.Empty, null, Fonts.CooperBlackBt, 22, textContainer, null, null, null, null, Color.white, null, 180F, null, TextAnchor2.TextEast, TextAlignment2.Left, TextOverflowX.Visible);
+      label = Label.Create("PlayerName", string.Empty, null, Fonts.CooperBlackBt, 22, textContainer, null, null, null, null, Color.white, null, 180F, null, TextAnchor2.MiddleLeft, TextAlignment2.Left, TextOverflowX.Visible);
       // The high render queue draws the name over the chip; it is set again after every material
       // or color change.
       label.GameObject.GetComponent<Renderer>().material.renderQueue = 9005;

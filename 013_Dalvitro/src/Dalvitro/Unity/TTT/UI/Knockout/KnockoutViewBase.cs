@@ -59,10 +59,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
-				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 7.583333f,
-				lineSpacing: 3.0800002f.SX());
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 7.583333f,
+				strokeSize: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleGroupStage(IInstance parent) {
@@ -73,10 +73,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 88.SX(),
 				position: new SPoint(62, 40),
-				localZ: 3f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 8.666667f,
-				lineSpacing: 3.52f.SX());
+				zindex: 3f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 8.666667f,
+				strokeSize: 3.52f.SX());
 		}
 
 		protected IInstance CreateTitleRound1(IInstance parent) {
@@ -87,10 +87,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
-				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 7.583333f,
-				lineSpacing: 3.0800002f.SX());
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 7.583333f,
+				strokeSize: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleRound2(IInstance parent) {
@@ -101,10 +101,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
-				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 7.583333f,
-				lineSpacing: 3.0800002f.SX());
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 7.583333f,
+				strokeSize: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleQuarterFinal(IInstance parent) {
@@ -115,10 +115,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
-				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 7.583333f,
-				lineSpacing: 3.0800002f.SX());
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 7.583333f,
+				strokeSize: 3.0800002f.SX());
 		}
 
 		protected IInstance CreateTitleSemiFinal(IInstance parent) {
@@ -129,10 +129,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 				parent: parent,
 				fontSize: 77.SX(),
 				position: new SPoint(49f, 32f),
-				localZ: 2f + Label.AddZIndexDebugValue(0.1f),
-				anchor: TextAnchor2.BaselineLeft,
-				localX: 7.583333f,
-				lineSpacing: 3.0800002f.SX());
+				zindex: 2f + Label.AddZIndexDebugValue(0.1f),
+				textAnchor: TextAnchor2.BaselineLeft,
+				padding: 7.583333f,
+				strokeSize: 3.0800002f.SX());
 		}
 
 		static Camera CreateCamera(RenderTexture renderTexture) {
@@ -153,10 +153,10 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			Material contentMaterial) {
 			var panel = CompoundGraphic.Create(
 				"Panel",
-				Models.Career.TournamentWindowEdging,
+				Assets.Models.Career.TournamentWindowEdging,
 				panelMaterial,
 				parent: parent,
-				size: new SPoint(32, 22));
+				position: new SPoint(32, 22));
 
 			var content = panel.FindChild("Content");
 
@@ -178,7 +178,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 
 		public void AnimateIn(Action onComplete) {
 			Effects.OptionsOverlayOpen().Play();
-			instance.MoveTo(xScreenCoord: 0f, time: 0.5f, easeType: iTween.EaseType.easeOutQuad);
+			instance.MoveTo(x: 0f, time: 0.5f, easeType: iTween.EaseType.easeOutQuad);
 			// Waits 0.7 s, a little longer than the 0.5 s slide, so onComplete runs after the move
 			// has settled.
 			Wait.For(0.7f).Then(onComplete);
@@ -196,7 +196,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeInQuad,
 				time: 0.4f,
-				yScreenCoord: YScreen.height,
+				y: YScreen.height,
 				onComplete: onComplete);
 			Effects.OptionsOverlayClose().Play();
 		}
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeInQuad,
 				time: 0.4f,
-				xScreenCoord: -YScreen.width - 200.SX(),
+				x: -YScreen.width - 200.SX(),
 				onComplete: onComplete);
 
 			Effects.OptionsOverlayClose().Play();
@@ -235,7 +235,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeInQuad,
 				time: 0.5f,
-				yScreenCoord: YScreen.height,
+				y: YScreen.height,
 				onComplete: onComplete);
 
 			Effects.OptionsOverlayClose().Play();
@@ -299,12 +299,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
 			instance.MoveTo(
 				easeType: iTween.EaseType.easeOutQuad,
 				time: 0.5f,
-				yScreenCoord: 0,
+				y: 0,
 				onComplete: onComplete);
 		}
 
 		protected void LoadResources(string instanceName) {
-			instance = new OverlayGroup(instanceName, position: new PPoint(0, 0), parent: null, localZ: 2f);
+			instance = new OverlayGroup(instanceName, position: new PPoint(0, 0), parent: null, zOrder: 2f);
 			// The camera renders into this texture, which contentMaterial shows inside the panel
 			// frame, so the texture size follows the screen scale.
 			renderTexture = new RenderTexture((int)874.SX(), (int)524.SY(), 24).EnableAntiAliasing();

@@ -6,7 +6,6 @@ using Dalvitro.Unity.TTT.Scenes.Dev;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
-using Lanrimex.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
 {

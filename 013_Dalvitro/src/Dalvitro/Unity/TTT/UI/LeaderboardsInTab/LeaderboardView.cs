@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
             this.parent = parent;
             this.materialis = materialis;
 
-            var leaderboardContainer = CompoundGraphic.Create("LeagueTable", Models.Leaderboard, materialis, parent, new SPoint(310, 120), depth: 2);
+            var leaderboardContainer = CompoundGraphic.Create("LeagueTable", Assets.Models.Leaderboard, materialis, parent, new SPoint(310, 120), zOrder: 2);
 
             // The container's z rotation is reset to 0 after creation.
             leaderboardContainer.SetLocalRotationZ(0);

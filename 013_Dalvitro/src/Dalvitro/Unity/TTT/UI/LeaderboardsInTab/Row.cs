@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.UI.LeaderboardsInTab
         /// </summary>
         private static IInstance CreateRow(IInstance parent, IInstance rowClone, Vector3 rowPosition, string order, string score, Point orderPosition, Point scorePosition)
         {
-            var newGroup = new OverlayGroup("Row", null, rowPosition, parent, depth: (int)rowPosition.z);
+            var newGroup = new OverlayGroup("Row", null, rowPosition, parent, zOrder: (int)rowPosition.z);
 
             // The clone is re-parented into the row group and reset to the group's origin. Its
             // scale is halved on x and y.

@@ -73,12 +73,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                 , parent: parent
                 , position: position + (Point)new SPoint(30 * 3, 10 + 30)
                 , zindex: 2 + Label.AddZIndexDebugValue(0.1f)
-                , maxWidth: (SX)170f
-                , anchor: TextAnchor2.TopLeft
+                , width: (SX)170f
+                , textAnchor: TextAnchor2.TopLeft
                 , alignment: TextAlignment2.Left
                 , overflowX: TextOverflowX.Scaled
-                , lineSpacing: 52 / 4.5f
-                , outlineWidth: (SX)3.12f);
+                , padding: 52 / 4.5f
+                , strokeSize: (SX)3.12f);
 
             titleOff = Label.Create(
                 translations.Title.Text
@@ -88,12 +88,12 @@ namespace Dalvitro.Unity.TTT.UI.Pause
                 , parent: parent
                 , position: position + (Point)new SPoint(30 * 3, 10 + 30)
                 , zindex: 2 + Label.AddZIndexDebugValue(0.1f)
-                , maxWidth: (SX)170f
-                , anchor: TextAnchor2.TopLeft
+                , width: (SX)170f
+                , textAnchor: TextAnchor2.TopLeft
                 , alignment: TextAlignment2.Left
                 , overflowX: TextOverflowX.Scaled
-                , lineSpacing: 52 / 4.5f
-                , outlineWidth: (SX)3.12f);
+                , padding: 52 / 4.5f
+                , strokeSize: (SX)3.12f);
 
             // The tab starts inactive, so only the off title is shown.
             titleOn.Disable();

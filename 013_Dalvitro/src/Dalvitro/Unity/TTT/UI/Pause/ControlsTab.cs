@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         {
             // The body sits 100 by 120 scaled units from the parent, shifted down by bodyYOffset,
             // which defaults to zero.
-            sheet = new ControlsSheetView(parent, material, Xy.Point(sx(100), sy(120) + bodyYOffset), model, showInfo, translation);
+            sheet = new ControlsSheetView(parent, material, new Point((SX)100f, (SY)120f + bodyYOffset), model, showInfo, translation);
             // The sheet is built and shown, then hidden at once, so it exists before the first
             // switch and only Enable shows it.
             sheet.PrepareAndDisplay();
@@ -66,13 +66,13 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         {
             header = Graphic.Create(material.Material,
                                                         PauseScreenForegroundAtlas.ControlsOff,
-                                                        displayName:"Controls",
-                                                        position:position + Xy.SPoint(20, 11),
+                                                        name:"Controls",
+                                                        position:position + (Point)new SPoint(20, 11),
                                                         parent:parent);
             // Both labels share one spot and text and differ only in style; the silver one is the
             // selected look and the blue one the unselected look.
-            titleOn = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, maxWidth:sx(190), parent:parent, position:position + Xy.SPoint(90, 40), zIndex:2 + Label.AddZIndexDebugValue());
-            titleOff = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleBlue, maxWidth:sx(190), parent:parent, position:position + Xy.SPoint(90, 40), zIndex:2 + Label.AddZIndexDebugValue());
+            titleOn = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleSilver, width:(SX)190f, parent:parent, position:position + (Point)new SPoint(90, 40), zindex:2 + Label.AddZIndexDebugValue());
+            titleOff = Label.Create(translation.Title.Text, translation.Title.Text, Styles.TitleBlue, width:(SX)190f, parent:parent, position:position + (Point)new SPoint(90, 40), zindex:2 + Label.AddZIndexDebugValue());
             // Headers start unselected: Off sprite with the blue title. The presenter later
             // enables the stored tab.
             titleOn.Disable();

@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
     using Models;
     using Dalvitro.Unity.TTT.Widgets;
     using Services;
+    using Dalvitro.Unity.Services;
     using Ui.Orthographic;
     using Widgets;
     using Atlases;
@@ -45,7 +46,7 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         {
             // The sheet comes from the screen factory in the service locator instead of being
             // built here, so material is not used by this method.
-            sheet = SL.Get<IScreenFactory>().TempWidgets.CreateEventSheet(parent, Xy.SPoint(60, 116), matchDetails, requestClearScreen, requestRestoreScreen);
+            sheet = SL.Get<IScreenFactory>().TempWidgets.CreateEventSheet(parent, (Point)new SPoint(60, 116), matchDetails, requestClearScreen, requestRestoreScreen);
             sheet.PrepareAndDisplay();
             sheet.Disable();
         }
@@ -54,13 +55,13 @@ namespace Dalvitro.Unity.TTT.UI.Pause
         {
             header = Graphic.Create(material.Material,
                                                         PauseScreenForegroundAtlas.EventsOff,
-                                                        displayName:"Event",
-                                                        position:position + Xy.SPoint(20, 11),
+                                                        name:"Event",
+                                                        position:position + (Point)new SPoint(20, 11),
                                                         parent:parent);
             // Width 185 here against 190 on the controls tab; the title is placed at 90 by 40 from
             // the header position.
-            titleOn = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleSilver, maxWidth:sx(185), parent:parent, position:position + Xy.SPoint(90, 40), zIndex:2 + Label.AddZIndexDebugValue());
-            titleOff = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleBlue, maxWidth:sx(185), parent:parent, position:position + Xy.SPoint(90, 40), zIndex:2 + Label.AddZIndexDebugValue());
+            titleOn = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleSilver, width:(SX)185f, parent:parent, position:position + (Point)new SPoint(90, 40), zindex:2 + Label.AddZIndexDebugValue());
+            titleOff = Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleBlue, width:(SX)185f, parent:parent, position:position + (Point)new SPoint(90, 40), zindex:2 + Label.AddZIndexDebugValue());
             titleOn.Disable();
 
             header.MakeClickable(onHeaderClick);

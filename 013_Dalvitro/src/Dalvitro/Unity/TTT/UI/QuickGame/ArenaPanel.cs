@@ -119,13 +119,13 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
             // The outline is at zOrder 3 and the content at 2, so the frame draws over the arena
             // picture. Both get the same 0.9 scale below so they stay aligned.
             var outline = leftPanel.AddGraphic(outlineMaterial.Material,
-               atlasRegion: TTT.Atlases.VsConfigurationAtlas.ArenaOutline,
-               point: new SPoint(-375f, -21f),
+               sprite: TTT.Atlases.VsConfigurationAtlas.ArenaOutline,
+               position: new SPoint(-375f, -21f),
                zOrder: 3,
                name: "Arena Outline");
             
             var arena = leftPanel.AddGraphic(arenaMaterial.Material,
-                point: new SPoint(-360f, -8f),
+                position: new SPoint(-360f, -8f),
                 zOrder: 2,
                 name: "Arena Content");
 
@@ -176,30 +176,30 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 AssetRepo.Instance.Textures.Atlases.VsConfigurationAtlas).Retain();
             arenaSlider = new Slider("Slider",
                 parent: rightPanel,
-                optPoint: new SPoint(10f, 81),
+                position: new SPoint(10f, 81),
                 material: sliderMaterial,
                 zOrder: 3,
                 width: (float)(SX)250f,
-                min: -1,
-                max: vm.MaxArenaId,
-                sliderLeftCap: TTT.Atlases.VsConfigurationAtlas.SliderLeftCap,
-                sliderRightCap: TTT.Atlases.VsConfigurationAtlas.SliderRightCap,
-                sliderMiddle: TTT.Atlases.VsConfigurationAtlas.SliderMiddle,
-                selectorDot: TTT.Atlases.VsConfigurationAtlas.BigDot);
+                minVal: -1,
+                maxVal: vm.MaxArenaId,
+                leftCapSprite: TTT.Atlases.VsConfigurationAtlas.SliderLeftCap,
+                rightCapSprite: TTT.Atlases.VsConfigurationAtlas.SliderRightCap,
+                middleSprite: TTT.Atlases.VsConfigurationAtlas.SliderMiddle,
+                bigDotSprite: TTT.Atlases.VsConfigurationAtlas.BigDot);
 
             arenaSliderLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Value",
                 string.Empty,
-                fontName: Assets.Fonts.CooperBlackBt,
-                charSize: (float)(SX)26f,
+                font: Assets.Fonts.CooperBlackBt,
+                fontSize: (float)(SX)26f,
                 parent: rightPanel,
-                point: new SPoint(135f, 60),
-                zOrder: 3 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(.1f),
+                position: new SPoint(135f, 60),
+                zindex: 3 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(.1f),
                 color: Color.white,
-                maxWidth: (float)(SX)238f,
-                anchor: Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2.Middle,
+                width: (float)(SX)238f,
+                textAnchor: Dalvitro.Unity.TTT.UI.Widgets.TextAnchor2.MiddleCenter,
                 alignment: Dalvitro.Unity.TTT.UI.Widgets.TextAlignment2.Center,
-                overflow: Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX.Aposiopesis,
-                fontSize: (float)(SX)2.5f);
+                overflowX: Dalvitro.Unity.TTT.UI.Widgets.TextOverflowX.Aposiopesis,
+                strokeSize: (float)(SX)2.5f);
 
             // The handler is hooked up before the initial value is assigned. If setting Value
             // fires Changed, the stored arena goes through the presenter once, and the duplicate

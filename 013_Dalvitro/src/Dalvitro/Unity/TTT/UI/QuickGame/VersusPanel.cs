@@ -48,9 +48,9 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
 
         public void AnimateIn()
         {
-            leftPanel.MoveTo(customTransferDuration: 0.4f, localX: (float) (SX) 480f);
-            rightPanel.MoveTo(customTransferDuration: 0.4f, localX: (float) (SX) 480f);
-            vs.FadeTo(customTransferDuration: 0.4f, alpha: 1, delay: 0.3f);
+            leftPanel.MoveTo(time: 0.4f, isLocal: true, x: (float) (SX) 480f);
+            rightPanel.MoveTo(time: 0.4f, isLocal: true, x: (float) (SX) 480f);
+            vs.FadeTo(time: 0.4f, alpha: 1, delay: 0.3f);
 
             // The 0.5 s wait lets the panel slides (0.4 s) and the VS fade (0.3 s delay plus 0.4
             // s) get mostly under way before the slider appears.
@@ -183,22 +183,22 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 (float) (SX) 400f,
                 1,
                 vm.MaxDifficulty,
-                sliderLeftCap: VsConfigurationAtlas.SliderLeftCap,
-                sliderRightCap: VsConfigurationAtlas.SliderRightCap,
-                sliderMiddle: VsConfigurationAtlas.SliderMiddle,
-                ball: VsConfigurationAtlas.BigDot,
-                manual: true, hasBall: true);
+                leftCapSprite: VsConfigurationAtlas.SliderLeftCap,
+                rightCapSprite: VsConfigurationAtlas.SliderRightCap,
+                middleSprite: VsConfigurationAtlas.SliderMiddle,
+                bigDotSprite: VsConfigurationAtlas.BigDot,
+                draggable: true, playSound: true);
 
 
             difficultySliderLabel = Label.Create("Value", vm.DifficultyLevel,
                 font: Assets.Fonts.CooperBlackBt,
                 fontSize: (float) (SX) 38f,
                 parent: instance, position: new SPoint(706, 194),
-                distanceFromCamera: 3 + Label.AddZIndexDebugValue(.1f),
+                zindex: 3 + Label.AddZIndexDebugValue(.1f),
                 color: ColorExtensions.FromRGBA(71, 0, 0, 255)
-                , maxWidth: (float) (SX) 176f, overflow: TextOverflowX.Censored,
-                kerning: (float) (SX) 1f,
-                outlineColor: ColorExtensions.FromRGBA(202, 143, 145, 255));
+                , width: (float) (SX) 176f, overflowX: TextOverflowX.Scaled,
+                strokeSize: (float) (SX) 1f,
+                strokeColor: ColorExtensions.FromRGBA(202, 143, 145, 255));
 
 
             // The handler is attached before the initial Value is assigned, so that assignment may
@@ -267,24 +267,24 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     font: Assets.Fonts.BradleyHandBold,
                     fontSize: (float) (SX) 28f,
                     parent: parent, position: new SPoint(55, 83),
-                    distanceFromCamera: x + Label.AddZIndexDebugValue(.1f),
-                    maxWidth: (float) (SX) 110f,
-                    anchor: TextAnchor2.TopLeft,
+                    zindex: x + Label.AddZIndexDebugValue(.1f),
+                    width: (float) (SX) 110f,
+                    textAnchor: TextAnchor2.TopLeft,
                     alignment: TextAlignment2.Left,
-                    kerning: (float) (SX) 1.5f,
-                    overflow: TextOverflowX.Censored);
+                    strokeSize: (float) (SX) 1.5f,
+                    overflowX: TextOverflowX.Scaled);
 
                 Label.Create("Stamina",
                     translations.Stamina.Text,
                     font: Assets.Fonts.BradleyHandBold,
                     fontSize: (float) (SX) 28f,
                     parent: parent, position: new SPoint(55, 110),
-                    distanceFromCamera: x + Label.AddZIndexDebugValue(.1f),
-                    maxWidth: (float) (SX) 110f,
-                    anchor: TextAnchor2.TopLeft,
+                    zindex: x + Label.AddZIndexDebugValue(.1f),
+                    width: (float) (SX) 110f,
+                    textAnchor: TextAnchor2.TopLeft,
                     alignment: TextAlignment2.Left,
-                    kerning: (float) (SX) 1.5f,
-                    overflow: TextOverflowX.Censored);
+                    strokeSize: (float) (SX) 1.5f,
+                    overflowX: TextOverflowX.Scaled);
 
 
                 for (var i = 0; i < 4; i++)
@@ -342,11 +342,11 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     font: Assets.Fonts.CooperBlackBt,
                     fontSize: (float) (SX) 34f,
                     parent: parent, position: new SPoint(57, 55),
-                    distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
+                    zindex: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
-                    maxWidth: (float) (SX) 362f,
-                    kerning: (float) (SX) 3.4f,
-                    overflow: TextOverflowX.Censored);
+                    width: (float) (SX) 362f,
+                    strokeSize: (float) (SX) 3.4f,
+                    overflowX: TextOverflowX.Scaled);
 
                 return label;
             }
@@ -409,7 +409,7 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                 director.CaptureStillFrame();
 
                 var kutoGraphic =
-                    parent.AddGraphic(stage.KutoMaterialis.Material, position: new SPoint(-480.75f, -45.3f), localZ: 3,
+                    parent.AddGraphic(stage.KutoMaterialis.Material, position: new SPoint(-480.75f, -45.3f), zOrder: 3,
                         name: "Kuto Graphic");
                 kutoGraphic.Scale = (float) (SX) .5f;
 
@@ -457,13 +457,13 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     font: Assets.Fonts.CooperBlackBt,
                     fontSize: (float) (SX) 34f,
                     parent: parent, position: new SPoint(-53, 153),
-                    distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
+                    zindex: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
-                    maxWidth: (float) (SX) 170f,
-                    anchor: TextAnchor2.TopRight,
+                    width: (float) (SX) 170f,
+                    textAnchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
-                    kerning: (float) (SX) 3.4f,
-                    overflow: TextOverflowX.Censored);
+                    strokeSize: (float) (SX) 3.4f,
+                    overflowX: TextOverflowX.Scaled);
             }
 
             private void CreateKuto()
@@ -481,13 +481,13 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     font: Assets.Fonts.CooperBlackBt,
                     fontSize: (float) (SX) 34f,
                     parent: parent, position: new SPoint(-53, 55),
-                    distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
+                    zindex: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
-                    maxWidth: (float) (SX) 350f,
-                    anchor: TextAnchor2.TopRight,
+                    width: (float) (SX) 350f,
+                    textAnchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
-                    kerning: (float) (SX) 3.4f,
-                    overflow: TextOverflowX.Censored);
+                    strokeSize: (float) (SX) 3.4f,
+                    overflowX: TextOverflowX.Scaled);
             }
 
             private void CreatePlayerStrap()
@@ -497,13 +497,13 @@ namespace Dalvitro.Unity.TTT.UI.QuickGame
                     font: Assets.Fonts.CooperBlackBt,
                     fontSize: (float) (SX) 18f,
                     parent: parent,
-                    position: new SPoint(-53, 122), distanceFromCamera: 2 + Label.AddZIndexDebugValue(.1f),
+                    position: new SPoint(-53, 122), zindex: 2 + Label.AddZIndexDebugValue(.1f),
                     color: Color.white,
-                    maxWidth: (float) (SX) 170f,
-                    anchor: TextAnchor2.TopRight,
+                    width: (float) (SX) 170f,
+                    textAnchor: TextAnchor2.TopRight,
                     alignment: TextAlignment2.Right,
-                    kerning: (float) (SX) 1.8f,
-                    overflow: TextOverflowX.Censored);
+                    strokeSize: (float) (SX) 1.8f,
+                    overflowX: TextOverflowX.Scaled);
             }
         }
     }

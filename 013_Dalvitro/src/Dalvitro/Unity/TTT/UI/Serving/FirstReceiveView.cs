@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 	using Dalvitro.Unity.TTT.UI.Translations.Screens;
 	using Chains;
 	using Extensions;
+	using Dalvitro.Unity.Extensions;
 	using UI.Widget;
 
 	public class FirstReceiveView : ReceiveView

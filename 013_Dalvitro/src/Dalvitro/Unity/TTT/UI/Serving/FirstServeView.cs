@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 			token = Start.With(() =>
 				{
 					overlayMessages.YourServe(306f);
-					timer.MoveTo(0.4f, iTween.EaseType.easeOutQuad, true, time:0.6f, xTo:(SX)480f);
+					timer.MoveTo(0.4f, iTween.EaseType.easeOutQuad, true, time:0.6f, x:(SX)480f);
 				})
 				.Wait(2.0f)
 				.Then(() =>
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 					// After two seconds the timer moves off to the right, so later hides must
 					// slide it away rather than just disable it.
 					timerHide = MoveTimerOffScreen;
-					timer.MoveTo(time: 0.6f, xTo: screenRight, oc: oc);
+					timer.MoveTo(time: 0.6f, x: screenRight, onComplete: oc);
 				})
 				.Run();
 		}

@@ -58,24 +58,24 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 					Styles.TitleSilver,
 					fontSize: (SX)66f,
 					parent: instance,
-					point: new SPoint(480, 295),
-					zAdjust: 1f,
-					maxWidth: YScreen.width - 40,
-					anchor: TextAnchor2.BaselineCenter,
-					align: TextAlignment2.Center,
+					position: new SPoint(480, 295),
+					zindex: 1f,
+					width: YScreen.width - 40,
+					textAnchor: TextAnchor2.BaselineCenter,
+					alignment: TextAlignment2.Center,
 					overflowX: TextOverflowX.Scaled,
-					maxHeight: 14.666667f,
-					shadowOffset: (SX)3.96f
+					padding: 14.666667f,
+					strokeSize: (SX)3.96f
 				);
 
 			text.ScaleFrom(null, new UnityEngine.Vector3(0,0,0), 0.3f, iTween.EaseType.linear);
-			text.FadeFrom(0f, null, iTween.EaseType.linear, true, duration:0.2f);
+			text.FadeFrom(0f, null, iTween.EaseType.linear, true, time:0.2f);
 			Audio.Sfx.Effects.ServiceWarning().Play(0f);
 
 			token = Start.Wait(1.5f).Then(() =>
 			{
 				text.FadeTo(0f, null, iTween.EaseType.linear, time:0.2f);
-				text.MoveTo(time: 0.4f, yAdjust: -(SY)100f, oc: oc);
+				text.MoveTo(time: 0.4f, y: -(SY)100f, onComplete: oc);
 			})
 			.Run();
 		}
@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 
 		protected override void OnPrepare()
 		{
-			instance = new OverlayGroup("ReceiveView", point: new PPoint(0,0), zScale:1);
+			instance = new OverlayGroup("ReceiveView", position: new PPoint(0,0), zOrder:1);
 		}
 	}
 }

@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 			// before it slides in and after it slides out.
 			offScreenRight = YScreen.width + 50f.SX();
 			screenRight = YScreen.Usable.Right - 58f.SX();
-			materialis = new Materialis(Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.ServeCards.YellowCard, null).Retain();
+			materialis = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.ServeCards.YellowCard, null).Retain();
 			DisableBackButtonSupport();
 		}
 
@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 		{
 			card = instance.AddGraphic(materialis.Material, null, new SPoint(401, 234), null, new Vector3(0f, 0f, -10f));
 			
-			text = Label.Create("Text", translations.YouNeedToServe.Text, Styles.TitleSilver, size: 72f.SX(), parent: instance, localPos: new SPoint(480,295), lineHeight: 4.32f.SX(), anchor: TextAnchor2.BottomCenter, lineSpacing: 16);
+			text = Label.Create("Text", translations.YouNeedToServe.Text, Styles.TitleSilver, fontSize: 72f.SX(), parent: instance, position: new SPoint(480,295), strokeSize: 4.32f.SX(), textAnchor: TextAnchor2.BottomCenter, padding: 16);
 			Effects.ServiceWarning().Play();
 			text.ScaleFrom(null, Vector3.zero, 0.3f, iTween.EaseType.linear);
 			text.FadeFrom(0f, easeType: iTween.EaseType.linear, time: 0.2f);
@@ -133,8 +133,8 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 		{
 			instance = new OverlayGroup("ServeView", position: new PPoint(0f, 0f), zOrder: 1f);
 			// Ten second countdown; onTimeOut is handed straight to the timer.
-			timer = new MultiplayerTimer("ServeTimer", 10, instance, onTimeOut, 1f, scale: new Vector3(0.38f.SX(), 0.38f.SY(), 1), 
-				localPos: new Point(YScreen.RightSafeArea,0)+new SPoint(480,253));
+			timer = new MultiplayerTimer("ServeTimer", 10, instance, onTimeOut, 1f, localScale: new Vector3(0.38f.SX(), 0.38f.SY(), 1), 
+				localPosition: new Point(YScreen.RightSafeArea,0)+new SPoint(480,253));
 			timer.SetVolume(1f);
 			// Kept disabled until OnDisplay so it is not shown before the slide-in.
 			timer.Disable();

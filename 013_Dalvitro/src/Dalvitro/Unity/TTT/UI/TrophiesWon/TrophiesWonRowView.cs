@@ -5,6 +5,7 @@ using Dalvitro.Unity.TTT.UI.Widgets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;
+using static Dalvitro.Unity.Extensions.NumericExtensions;
 using Lanrimex.Core;
 using Lanrimex.Core.Extensions;
 
@@ -89,13 +90,12 @@ namespace Dalvitro.Unity.TTT.UI.TrophiesWon
                     font: Fonts.CooperBlackBt,
                     fontSize: 22.SX(),
                     parent: parent,
-                    localPosition: new SPoint(64, 19),
-                    zIndex: 5 + Label.AddZIndexDebugValue(0.1f),
-                    maxWidth: 340.SX(),
-                    anchor: TextAnchor2.MiddleLeft,
+                    position: new SPoint(64, 19),
+                    zindex: 5 + Label.AddZIndexDebugValue(0.1f),
+                    width: 340.SX(),
+                    textAnchor: TextAnchor2.MiddleLeft,
                     alignment: TextAlignment2.Left,
-                    overflowX: TextOverflowX.Aposiopesis,
-                    maxLines: 1);
+                    overflowX: TextOverflowX.Aposiopesis);
         }
 
         private static Label CreateSubLabel(IInstance parent, string text)
@@ -106,13 +106,12 @@ namespace Dalvitro.Unity.TTT.UI.TrophiesWon
                     font: Fonts.BradleyHandBold,
                     fontSize: 18.SX(),
                     parent: parent,
-                    localPosition: new SPoint(430, 20),
-                    zIndex: 5 + Label.AddZIndexDebugValue(0.1f),
-                    maxWidth: 335.SX(),
-                    anchor: TextAnchor2.MiddleLeft,
+                    position: new SPoint(430, 20),
+                    zindex: 5 + Label.AddZIndexDebugValue(0.1f),
+                    width: 335.SX(),
+                    textAnchor: TextAnchor2.MiddleLeft,
                     alignment: TextAlignment2.Left,
-                    overflowX: TextOverflowX.Aposiopesis,
-                    maxLines: 1);
+                    overflowX: TextOverflowX.Aposiopesis);
         }
         #endregion
         #region[C-tor: Instance]

@@ -31,6 +31,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         }
         public virtual void BackRequested() {
         }
+        public void Closed(Action oc) {
+            OnClosing(oc);
+        }
         public void Displayed() {
             OnDisplayed();
         }
@@ -79,10 +82,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         /// - 1) * 36 = 144.
         /// </summary>
         protected void RenderBody(string body, float? maxWidth = null) {
-            Label.Create("Body", body, fonts: Fonts.BradleyHandBold, fontSize: (SX)28f, parent: instance,
-                        localPosition: new Point(panel.Size.Width / 2, (SY)127f), zIndex: 2f + Label.AddZIndexDebugValue(.1f),
-                        maxWidth: maxWidth.GetValueOrDefault((SX)((panelWidth - 1) * 36f)), anchor: TextAnchor2.TopCenter,
-                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Visible);
+            Label.Create("Body", body, font: Fonts.BradleyHandBold, fontSize: (SX)28f, parent: instance,
+                        position: new Point(panel.Size.Width / 2, (SY)127f), zindex: 2f + Label.AddZIndexDebugValue(.1f),
+                        width: maxWidth.GetValueOrDefault((SX)((panelWidth - 1) * 36f)), textAnchor: TextAnchor2.TopCenter,
+                        alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible);
         }
         /// <summary>
         /// Does nothing when the content was built without a close button.
@@ -91,7 +94,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
             if (!showCloseButton) {
                 return;
             }
-            ScreenComponents.AddCloseButton(instance, panel.Material, CloseClicked, localPosition:defaultClosePos, name:"Close Button");
+            ScreenComponents.AddCloseButton(instance, panel.Material, CloseClicked, position:defaultClosePos, name:"Close Button");
         }
         protected void RenderIcon(Sprite icon) {
             ScreenComponents.AddGraphic(instance, global::Dalvitro.Unity.TTT.Widgets.MessageBox.DialogAtlasMaterial, icon, defaultIconPos, zOrder: 5f);
@@ -100,10 +103,10 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
         /// Titles use 35 units per step and shrink to fit; with panelWidth 5, the maximum is 140.
         /// </summary>
         protected void RenderTitle(string title) {
-            Label.Create("Title", title, fonts: Fonts.CooperBlackBt, fontSize: (SX)40f, parent: instance,
-                        localPosition: new Point(panel.Size.Width / 2, (SY)110f), zIndex: 2f + Label.AddZIndexDebugValue(.1f),
-                        maxWidth: (SX)(float)((panelWidth - 1) * 35), anchor: TextAnchor2.TopCenter,
-                        alignment: TextAlignment2.Center, overflow: TextOverflowX.Scaled, outlineWidth: (SX)4f, outline: Colours.StrokeForBlackPanel);
+            Label.Create("Title", title, font: Fonts.CooperBlackBt, fontSize: (SX)40f, parent: instance,
+                        position: new Point(panel.Size.Width / 2, (SY)110f), zindex: 2f + Label.AddZIndexDebugValue(.1f),
+                        width: (SX)(float)((panelWidth - 1) * 35), textAnchor: TextAnchor2.TopCenter,
+                        alignment: TextAlignment2.Center, overflowX: TextOverflowX.Scaled, strokeSize: (SX)4f, strokeColor: Colours.StrokeForBlackPanel);
         }
         /// <summary>
         /// Input is disabled before the subclass reacts, so a second click cannot get through.

@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             this.onClick = onClick;
             // Without a separate onClose, closing counts the same as pressing the button.
             this.onClose = onClose ?? onClick;
-            this.iconSprite = iconSprite ?? Atlases.DialogAtlas.Information;
+            this.iconSprite = iconSprite ?? TTT.Atlases.DialogAtlas.Information;
         }
 
         public override void BackRequested()
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             // edge.
             instance.AddTextButton(
                 buttonText,
-                GuiPivotPoints.MiddleCenter,
+                GuiPivotPoints.MiddleCentre,
                 OnButtonClicked,
                 2f,
                 new Point(panel.Size.Width / 2f, panel.Size.Height - (float)(SY)70f));

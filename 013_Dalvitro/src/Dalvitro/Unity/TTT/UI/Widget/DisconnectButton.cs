@@ -3,6 +3,7 @@ using Dalvitro.Unity.Extensions;
 using static Dalvitro.Unity.TTT.Assets;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
+using YScreen = Lanrimex.Unity.Core.YScreen;
 using Point = Dalvitro.Unity.Point;
 
 namespace Dalvitro.Unity.TTT.UI.Widget
@@ -40,9 +41,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             instance
                 .AddGraphic(
                     material.Material,
-                    pivotPoint: GuiPivotPoints.UpperRight,
+                    pivot: GuiPivotPoints.TopRight,
                     position: new Point(),
-                    depth: 2f)
+                    zOrder: 2f)
                 .MakeClickable(OnClick);
 
             // Starts hidden above the screen; Display slides it down to Y 3.
@@ -75,7 +76,6 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             instance.FadeTo(
                 alpha: 1f,
                 time: time,
-                ignoreTimeScale: true,
                 onComplete: () => { visible = true; });
         }
 
@@ -87,8 +87,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
 
             instance.FadeTo(
                 alpha: 0f,
-                time: time,
-                ignoreTimeScale: true);
+                time: time);
         }
 
         public void Hide()
@@ -116,7 +115,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             visible = true;
             instance.MoveTo(
                 time: .5f,
-                immediate: true,
+                isLocal: true,
                 y: (float)(SY)3f);
         }
 

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
 
         private Dialogue dialog;
 
-        private Fade.ModalToken fadeToken;
+        private Fade.IModalToken fadeToken;
 
         protected LegacyDialog(ILegacyDialogTranslations translations, bool autoDispose, int panelWidth, int panelHeight)
             : base(new NullPresenter())
@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             Sfx.Effects.OptionsOverlayOpen().Play();
             // The fade uses this view's ZOrder; the dialog in OnPrepare is one above so it draws
             // over the dimming.
-            fadeToken = Fade.GoModalWithGraphic(opacity: .8f, zorder: ZOrder);
+            fadeToken = Fade.GoModalWithGraphic(alpha: .8f, zOrder: ZOrder);
         }
 
         protected override void OnDispose()

@@ -4,6 +4,8 @@ using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Audio;
 using static Dalvitro.Unity.TTT.Audio.Sfx;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using Dalvitro.Unity.Widgets;
+using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.UI.Widget
 {
@@ -12,6 +14,32 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         private readonly bool         playSound;
         private readonly ISoundEffect tickSfx;
         private float                 timesUpVolume;
+
+        public MultiplayerTimer(string name, int targetTime, IInstance parent = null, Action ended = null, float alpha = 0f,
+                                Vector3 position = new Vector3(), Vector3? localScale = null, bool playSound = true,
+                                Vector3 localPosition = new Vector3(), Quaternion localRotation = new Quaternion(),
+                                bool redToGreen = false)
+            : base(targetTime, null, redToGreen, name)
+        {
+            this.playSound = playSound;
+            if (playSound)
+                tickSfx = Effects.TickTock(false);
+
+            onComplete = () =>
+            {
+                OnTimerCompleted();
+                ended.InvokeIfNotNull();
+            };
+
+            Parent = parent;
+            LocalPosition = position + localPosition;
+            if (localScale.HasValue)
+                LocalScale = localScale.Value;
+            // An all-zero quaternion is no rotation at all, so the dial keeps its own.
+            if (!localRotation.Equals(new Quaternion()))
+                LocalRotation = localRotation;
+            this.SetAlpha(alpha, true);
+        }
 
         public void SetVolume(float tickVolume, float timesUpVolume = 1f)
         {

@@ -31,16 +31,16 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 		private const int leftWidthOffset = 26;
 
 		public static ClearPanel CreateRight(float yFromBottom, IInstance parent = null, float zOrder = 0f) {
-			return ClearPanel.CreateSilverPlay(yFromBottom: yFromBottom, parent: parent, zOrder:zOrder + 3);
+			return ClearPanel.CreateSilverPlay(delegate { }, yFromBottom: yFromBottom, parent: parent, zOrder:zOrder + 3);
 		}
 
 		public PlayClearPanel(string text, float yFromBottom, Action onPlay, IInstance parent = null, float zOrder = 0f) {
 			this.onPlay = onPlay;
-			blueTextLabel  = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleBlue, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.Visible, letterSpacing : (float)(SX)4.32f);
-			silverTextLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleSilver, fontSize: (float)(SX)72f, overflowMode : TextOverflowX.Visible, letterSpacing : (float)(SX)4.32f);
+			blueTextLabel  = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleBlue, fontSize: (float)(SX)72f, overflowX : TextOverflowX.Visible, tracking : (float)(SX)4.32f);
+			silverTextLabel = Dalvitro.Unity.TTT.UI.Widgets.Label.Create(text, text, Styles.TitleSilver, fontSize: (float)(SX)72f, overflowX : TextOverflowX.Visible, tracking : (float)(SX)4.32f);
 			lockMaterialis  = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.VsConfigurationAtlas).Retain();
 			var sprite      = TTT.Atlases.VsConfigurationAtlas.Lock;
-			lockGraphic     = Dalvitro.Unity.Ui.Orthographic.Graphic.Create(lockMaterialis.Material, sprite, z: 0.7f);
+			lockGraphic     = Dalvitro.Unity.Ui.Orthographic.Graphic.Create(lockMaterialis.Material, sprite, zOrder: 0.7f);
 
 			// Panel width is the safe area, both edge margins, the lock width and the text width,
 			// so the lock fits later.
@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 			panel.Enable();
 			// Slides the panel left by its enabled width plus the right safe area, from the
 			// off-screen start set just above.
-			panel.MoveAdd(easing: iTween.EaseType.easeInOutQuad, time: 0.4f, x: -(enabledTextPosX + YScreen.RightSafeArea), onComplete: delegate{
+			panel.MoveAdd(easeType: iTween.EaseType.easeInOutQuad, time: 0.4f, x: -(enabledTextPosX + YScreen.RightSafeArea), onComplete: delegate{
 				oc.InvokeIfNotNull();
 				isInPlace = true;
 			});
@@ -147,7 +147,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget {
 
 		void MovePanelAndAddLock(){
 			silverTextLabel.Parent = null;
-			panel.MoveTo(easing: iTween.EaseType.easeInOutQuad, time: 0.4f, x: YScreen.Usable.Right - disabledTextPosX + leftWidthOffset, onComplete: ()=>{
+			panel.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.4f, x: YScreen.Usable.Right - disabledTextPosX + leftWidthOffset, onComplete: ()=>{
 					// Reattach the silver label only after the panel has settled, so from then on
 					// it moves with the panel.
 					silverTextLabel.Parent = panel;

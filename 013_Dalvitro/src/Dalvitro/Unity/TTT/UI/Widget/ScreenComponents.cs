@@ -67,7 +67,6 @@ namespace Dalvitro.Unity.TTT.UI.Widget
                 name: name,
                 position: position,
                 spritePosition: spritePosition ?? (Point)new SPoint(0f, 60f),
-                wantsInput: false,
                 parent: parent,
                 zOrder: zOrder,
                 pivot: pivot);

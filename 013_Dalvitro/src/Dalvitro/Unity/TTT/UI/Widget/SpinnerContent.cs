@@ -84,7 +84,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
 					position: new Point(panel.Size.Width / 2, panel.Size.Height - (float)(SY)90f),
 					zOrder: 2,
 					name: "Spinner",
-					pivot: GuiPivotPoints.BottomCenter));
+					pivot: GuiPivotPoints.BottomCentre));
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
       /// Extra slide distance used when the timer is added after the other player confirms first;
       /// computed once for the whole process.
       /// </summary>
-      private static readonly float expandWidth = YScreen.RightSafeArea + 90.S();
+      private static readonly float expandWidth = YScreen.RightSafeArea + 90.SX();
       private readonly int p1ReadyFirstTime;
       private readonly int p2ReadyFirstTime;
       private readonly ITimedClearPanelPresenter presenter;
@@ -81,19 +81,19 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          // The presenter must have its view before any state runs, since state constructors call
          // back into the view.
          presenter.View = this;
-         title = Label.Create("Title", text, Styles.TitleBlue, fontSize: 72.S(), outlineWidth: 4.32F.S());
+         title = Label.Create("Title", text, Styles.TitleBlue, fontSize: 72.SX(), strokeSize: 4.32F.SX());
          // The timer starts with the local-first time; P2ReadyFirst replaces it with the
          // remote-first time before starting.
-         timer = new MultiplayerTimer("Timer", p1ReadyFirstTime, ended: presenter.CountdownCompleted, scale: new Vector3(0.35F.SX(), 0.35F.SY(), 1));
+         timer = new MultiplayerTimer("Timer", p1ReadyFirstTime, ended: presenter.CountdownCompleted, localScale: new Vector3(0.35F.SX(), 0.35F.SY(), 1));
 
          // Opening width is measured from the title, so the title must be created before the
          // panel.
-         var openWidth = YScreen.RightSafeArea + 26 + 200.S() + title.Size.Width / 1.S() + 20;
+         var openWidth = YScreen.RightSafeArea + 26 + 200.SX() + title.Size.Width / 1.SX() + 20;
          panel = new RightClearPanel("TimedClearPanel", openWidth, yFromBottom, title, parent, zOrder);
          title.Parent = panel;
          title.LocalPosition = new SPoint(26, 70);
          title.ZOrder = zOrder + Label.AddZIndexDebugValue(0.1f);
-         textPosX = title.Size.Width + 46.S();
+         textPosX = title.Size.Width + 46.SX();
 
          // Clicking the title is how the local player confirms.
          title.MakeClickableWithAnimation(presenter.Ready);
@@ -108,7 +108,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          panel.Enable(0);
          // Slides left by the title width plus margin and safe area, leaving only the title
          // visible.
-         panel.MoveAdd(easeType: iTween.EaseType.easeInOutQuad, time: 0.4F, x: -(textPosX + YScreen.RightSafeArea), oc: oc);
+         panel.MoveAdd(easeType: iTween.EaseType.easeInOutQuad, time: 0.4F, x: -(textPosX + YScreen.RightSafeArea), onComplete: oc);
       }
 
       public void AnimateOut()
@@ -143,7 +143,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          panel.MoveAdd(time: 0.3f, x: -expandWidth);
          title.MoveAdd(time: 0.3f, x: expandWidth);
          timer.SetVolume(1f);
-         timer.FadeTo(1, 0.15f, delay: 0.2f);
+         timer.FadeTo(1, time: 0.15f, delay: 0.2f);
       }
 
       public void P1ReadySecond()
@@ -162,7 +162,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          timer.Start();
          timer.SetVolume(1f);
          // The fade waits until the widening slide is almost done.
-         timer.FadeTo(1, 0.15f, delay: 0.2f);
+         timer.FadeTo(1, time: 0.15f, delay: 0.2f);
       }
 
       public void StartTimer()

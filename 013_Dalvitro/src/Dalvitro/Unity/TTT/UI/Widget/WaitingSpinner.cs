@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          // nothing.
          if (instance == null || instance.StillExists == false) { return; }
 
-         instance.Disable(renderDepth: 0);
+         instance.Disable(delay: 0);
       }
 
       public void Start()
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          float ZRotation = (instance.LocalRotation.eulerAngles.z + 30f) % 360;
          instance.SetLocalRotationZ(ZRotation);
          // Each step schedules the next one; the chain stops only when running is false.
-         Wait.For(seconds: 0.03f).Then(Rotate);
+         Wait.For(time: 0.03f).Then(Rotate);
       }
    }
 }

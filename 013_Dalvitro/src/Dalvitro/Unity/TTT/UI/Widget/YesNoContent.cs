@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Atlases;
 using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.UI.Widgets;
@@ -44,9 +45,9 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          var noText = TempTranslationsProvider.Get("CommonTranslations.No");
          // No and Yes sit 20 units either side of the panel centre, 40 units above the bottom
          // edge.
-         instance.AddNoButton(noText, OnNoClicked, new Point(x: panel.Size.Width / 2 - 20.S(), y: panel.Size.Height - 40F.SY()));
+         instance.AddNoButton(noText, OnNoClicked, new Point(x: panel.Size.Width / 2 - 20.SX(), y: panel.Size.Height - 40F.SY()));
          var yesText = TempTranslationsProvider.Get("CommonTranslations.Yes");
-         instance.AddYesButton(yesText, OnYesClicked, new Point(x: panel.Size.Width / 2 + 20.S(), y: panel.Size.Height - 40F.SY()));
+         instance.AddYesButton(yesText, OnYesClicked, new Point(x: panel.Size.Width / 2 + 20.SX(), y: panel.Size.Height - 40F.SY()));
       }
 
       private void OnNoClicked()

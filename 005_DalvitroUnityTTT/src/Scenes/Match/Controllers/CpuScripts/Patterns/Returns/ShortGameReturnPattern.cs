@@ -101,7 +101,7 @@ using Dalvitro.Unity.Extensions;
                 side: scenario.OtherSide,
                 offensive: true,
                 topSpinPower: null,
-                playerPower: playerPower);
+                ballBounce: playerPower);
         }
 
         private ICpuReturnShot GetShot()
@@ -114,7 +114,7 @@ using Dalvitro.Unity.Extensions;
                 side: Sides.Any,
                 offensive: false,
                 topSpinPower: null,
-                playerPower: playerPower);
+                ballBounce: playerPower);
         }
 
         private ICpuReturnShot GetStunShot()
@@ -126,7 +126,7 @@ using Dalvitro.Unity.Extensions;
                 side: Sides.Any,
                 offensive: false,
                 topSpinPower: null,
-                playerPower: playerPower);
+                ballBounce: playerPower);
         }
 
         private ICpuReturnShot ReturnKiller(ICpuReturnShotProvider shotProvider, Scenario scenario)

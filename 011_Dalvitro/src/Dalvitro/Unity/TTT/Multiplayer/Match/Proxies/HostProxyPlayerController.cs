@@ -34,9 +34,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.Proxies {
 
         [PublicAPI]
         public static HostProxyPlayerController CreateForHuman(IMatchPlayer matchPlayer, INetwork network) {
-            // The remote human always starts at Ends.Home, country 0, with 2 passed as match data.
+            // The remote human always starts at Ends.Far, country 0, with 2 passed as match data.
             return new HostProxyPlayerController(new HostPoxyHumanPlayerController(
-                new ProxyPlayer(matchPlayer.Name, 0, new PlayerMatchData(Ends.Home, 2)), matchPlayer.BatId, matchPlayer.SkinId), network);
+                new ProxyPlayer(matchPlayer.Name, 0, new PlayerMatchData(Ends.Far, 2)), matchPlayer.BatId, matchPlayer.SkinId), network);
         }
 
         HostProxyPlayerController(IHostProxyPlayerController inner, INetwork network) {

@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
 
     public void CreateBody(IInstance parent, IMaterialis material)
     {
-      panel = parent.AddVerticalRedBlackPanel(0.3f, false, z: 23, x: 13, w: 2f, p: (Point) new SPoint(40, 111), debugId: "Skin");
+      panel = parent.AddVerticalRedBlackPanel(0.3f, false, width: 23, height: 13, zOrder: 2f, position: (Point) new SPoint(40, 111), name: "Skin");
       CreateStickers();
       CreateBatModel();
       CreatePagination();
@@ -60,12 +60,12 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
         pivot: GuiPivotPoints.TopLeft, zOrder: 2, name: "Skin");
       titleOn = TTT.UI.Widgets.Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleSilver,
         null, (SX) 52, parent, position + (Point) new SPoint(100, 40), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
-        width: (SX) 170, fontSizeMin: 11.555555f,
-        outlineSize: (SX) 3.12f);
+        width: (SX) 170, padding: 11.555555f,
+        strokeSize: (SX) 3.12f);
       titleOff = TTT.UI.Widgets.Label.Create(translations.Title.Text, translations.Title.Text, Styles.TitleBlue,
         null, (SX) 52, parent, position + (Point) new SPoint(100, 40), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f),
-        width: (SX) 170, fontSizeMin: 11.555555f,
-        outlineSize: (SX) 3.12f);
+        width: (SX) 170, padding: 11.555555f,
+        strokeSize: (SX) 3.12f);
       // Only one of the two stacked titles is visible at a time; Enable and Disable swap them.
       titleOn.Disable();
       header.MakeClickable(presenter.RequestSkinTab);
@@ -189,8 +189,8 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
     {
       batTitle = TTT.UI.Widgets.Label.Create("bat name", string.Empty, null, Assets.Fonts.CooperBlackBt, (SX) 25,
         panel, new SPoint(110, 323), zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 160,
-        alignmentX: Widgets.TextAnchor2.MiddleCenter, alignment: Widgets.TextAlignment2.Center,
-        overflowX: Widgets.TextOverflowX.Visible, outlineSize: (SX) 2.4f, lineSpacing: 1);
+        textAnchor: Widgets.TextAnchor2.MiddleCenter, alignment: Widgets.TextAlignment2.Center,
+        overflowX: Widgets.TextOverflowX.Visible, strokeSize: (SX) 2.4f, leading: 1);
       batSkinHolder = new BatSkin(BatSkinHolderVM.CreateForBatSkinSelector(null), "BatSkinHolder",
         new SPoint(29, 70), panel) {LocalScale = new Vector3(0.8f, 0.8f, 1)};
     }
@@ -204,9 +204,9 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
         new SPoint(725, 148), zOrder: 2, name: "arrow");
       pagination = TTT.UI.Widgets.Label.Create("pagination", vm.PaginationText(), parent: panel, 
         position: new SPoint(760, 232),
-        zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 82, alignmentX: Widgets.TextAnchor2.MiddleCenter, 
+        zindex: 2 + TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), width: (SX) 82, textAnchor: Widgets.TextAnchor2.MiddleCenter, 
         alignment: Widgets.TextAlignment2.Center, font: Assets.Fonts.CooperBlackBt, fontSize: (SX) 26,
-        outlineSize: (SX) 2.6f);
+        strokeSize: (SX) 2.6f);
       paginationArrow.MakeClickable(NextPage);
     }
 

@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
                 return;
             }
 
-            if (batSkinVm.State == BatSkin.States.NotOwned)
+            if (batSkinVm.State == BatSkin.States.Locked)
             {
                 Purchase(batSkinVm);
                 return;

@@ -22,7 +22,7 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.Tab
         {
             // Unowned or unavailable skins are ignored without changing the preview.
             if (batSkinVm.Unavailable ||
-                batSkinVm.State == BatSkin.States.NotOwned)
+                batSkinVm.State == BatSkin.States.Locked)
             {
                 return;
             }

@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.UI.Knockout.Vertical
       this.trophyStrategy = trophyStrategy;
       // Note: the scene is created before the materials, so a throw while building them leaves the
       // instance unowned.
-      this.tree = TournamentSpecials.Instantiate(transformName: "Specials_OffscreenRender");
+      this.tree = TournamentSpecials.Instantiate(name: "Specials_OffscreenRender");
 
       this.layer0Material = new Materialis(Shaders.SelfIllum, CareerMode.TournamentGroupBased).Retain();
       this.layer1Material = new Materialis(Shaders.AlphaSelfIllum, CareerMode.TournamentGroupBased).Retain();

@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.CommonStates
       // joiner twice.
       network.UnsubscribeFrom<P2MatchResultsCommand>(OnUpdateMatchResultsCommandReceived);
       model.UpdatePlayer2(cmd.GoodSportBonus, cmd.LevelBonusPercentage, cmd.PrestigeBeforeMatch, cmd.LuckyDipRange, cmd.SkinId, cmd.WinnerBonus);
-      network.Acknowledge(cmd);
+      network.Acknowledge(cmd, 1);
       joiner.ReceivedUpdateFromP2();
     }
 

@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.UI.Match.GuestStates
     public override void PointComplete()
     {
       base.PointComplete();
-      Broadcast(new MatchBroadcastEvents.PointComplete());
+      Broadcast(new Scenes.Match.Controllers.MatchBroadcastEvents.PointComplete());
     }
 
     public override void ReplayPoint()

@@ -74,7 +74,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 
 		public void NoWifi(Action oc)
 		{
-			var c = new OkContent(translations.NoWifiTitle.Text, translations.NoWifiBody.Text, oc, boxWidth: (PX)450f);
+			var c = new OkContent(translations.NoWifiTitle.Text, translations.NoWifiBody.Text, oc, bodyMaxWidth: (PX)450f);
 			UpdateDialog(c);
 
 			Sfx.Effects.OptionsOverlayOpen().Play();
@@ -84,8 +84,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		{
 			var a = new CustomButtonContent(title: translations.P1NeedsToUpgradeTitle.Text,
 			                                body: translations.P1NeedsToUpgradeBody.Text.Fill(p2Name),
-			                                buttonLabel: translations.P1NeedsToUpgradeButton.Text, image: DialogAtlas.Information,
-			                                boxWidth: (PX)550f, f: onUpgrade, showCloseButton: true, onClosed: onClose);
+			                                buttonText: translations.P1NeedsToUpgradeButton.Text, iconSprite: DialogAtlas.Information,
+			                                bodyMaxWidth: (PX)550f, onClick: onUpgrade, showCloseButton: true, onClose: onClose);
 			UpdateDialog(a);
 			Sfx.Effects.OptionsOverlayOpen().Play();
 		}
@@ -93,8 +93,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		public void P2NeedsToUpgrade(string p2Name, Action onOk)
 		{
 			var c = new OkContent(title: translations.P2NeedsToUpgradeTitle.Text,
-			                      body: translations.P2NeedsToUpgradeBody.Text.Fill(p2Name), oc: onOk,
-			                      image: DialogAtlas.Information, boxWidth: (PX)550f);
+			                      body: translations.P2NeedsToUpgradeBody.Text.Fill(p2Name), onOk: onOk,
+			                      iconSprite: DialogAtlas.Information, bodyMaxWidth: (PX)550f);
 			UpdateDialog(c);
 
 			Sfx.Effects.OptionsOverlayOpen().Play();
@@ -114,7 +114,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		{
 			var c = new ContinueContent(title: translations.TimedOutTitle.Text,
 			                            body: translations.TimedOutBody.Text.Fill(p2Name), onContinue: oc,
-			                            boxWidth: (PX)500f);
+			                            bodyMaxWidth: (PX)500f);
 			UpdateDialog(c);
 
 			Sfx.Effects.OptionsOverlayOpen().Play();
@@ -143,7 +143,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 			var c = new SpinnerContent(title: translations.RequestSentTitle.Text,
 			                           body: translations.RequestSentBody.Text.Fill(p2Name),
 			                           showCloseButton: true,
-			                           onCloseRequested: () => CloseRequested(onCloseRequested));
+			                           onClose: () => CloseRequested(onCloseRequested));
 			UpdateDialog(c);
 
 			Sfx.Effects.OptionsOverlayOpen().Play();
@@ -165,7 +165,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		private void CreateDialog()
 		{
 			// The dialog is placed at z 15, just above the fade at z 14 that UpdateDialog creates.
-			dialog = Dialogue.Create(16, 11, new EmptyContent(), ZOrder: 15, prefix: "Dialogue");
+			dialog = Dialogue.Create(16, 11, new EmptyContent(), zOrder: 15, name: "Dialogue");
 		}
 
 		private void UpdateDialog(Content content)
@@ -174,7 +174,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 			// replaces fadeToken without releasing the previous one.
 			dialog.Update(content, () =>
 			                       {
-				                       fadeToken = Fade.GoModalWithGraphic(0f, .4f, .9f, ZOrder: 14);
+				                       fadeToken = GoModalWithGraphic(0f, .4f, .9f, zOrder: 14);
 				                       dialog.OpenDown();
 			                       });
 		}
@@ -182,6 +182,6 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		private readonly ILobbyTranslations translations;
 
 		private Dialogue dialog;
-		private ModalToken fadeToken;
+		private IModalToken fadeToken;
 	}
 }

@@ -3,6 +3,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults
     using System.Linq;
     using Atlases;
     using Extensions;
+    using Dalvitro.Unity.Extensions;
     using Models.Repositories;
     using Ui.Orthographic;
     using Sprite = Ui.Orthographic.Sprite;

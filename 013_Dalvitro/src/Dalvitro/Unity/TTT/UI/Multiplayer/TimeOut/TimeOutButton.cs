@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			this.backListener = backListener;
 			this.onClick = onClick;
 			// Starts off screen to the left, at x = -100, matching where Hide sends it.
-			instance = new OverlayGroup("TimeOutButton", parent: parent, origin: new SPoint(-100, 10));
+			instance = new OverlayGroup("TimeOutButton", parent: parent, position: new SPoint(-100, 10));
 			hand = instance.AddGraphic(material, ScorerAtlas.TimeOut, new SPoint(6, 10), null, default(Vector3), 2f, 1f, "Hand");
 			hand.MakeClickable(OnClick);
             // Enabled gates Display and OnClick; it is set from outside, for example once no
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
             if (!Enabled) return;
             clickable = true;
             instance.StopAllTweens();
-            instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.5f, ox: YScreen.Usable.Left + (float)(SY)10f);
+            instance.MoveTo(easeType: iTween.EaseType.easeInOutQuad, time: 0.5f, x: YScreen.Usable.Left + (float)(SY)10f);
 
             // Display and Hide must come in pairs so each Push of OnClick is matched by a Pop.
             backListener.Push(OnClick);
@@ -69,7 +69,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
             backListener.Pop(OnClick);
             clickable = false;
             instance.StopAllTweens();
-            instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.4f, ox: -(float)(SY)100f);
+            instance.MoveTo(easeType: iTween.EaseType.linear, time: 0.4f, x: -(float)(SY)100f);
         }
 
 		#endregion

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			material = new Materialis(assets.Shaders.AlphaSelfIllumAlphaCombine, assets.Textures.Atlases.TimeOutSplash).Retain();
 			instance = new OverlayGroup("TimeOutSplash", null, (Point)new PPoint(0, 0));
 
-			var style = new Style(Styles.Award, size: (float)(SX)110f, borderGlow: 0.1f);
+			var style = new Style(Styles.Award, fontSize: (float)(SX)110f, strokeSize: 0.1f);
 
 			var container = new OverlayGroup("Container", null, (Point)new SPoint(0, 0), instance, zOrder: 2);
 			hand = ScreenComponents.AddGraphic(
@@ -51,9 +51,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 				style,
 				position: new Point(hand.LocalX + (float)(SX)20f, (float)(SY)378f),
 				parent: container,
-				textAlignment: Widgets.TextAlignment2.Right,
-				anchor: Widgets.TextAnchor2.Right,
-				roundToInt: false
+				alignment: Widgets.TextAlignment2.Right,
+				textAnchor: Widgets.TextAnchor2.MiddleRight
 			);
 
 			outt = Widgets.Label.Create(
@@ -62,9 +61,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 				style,
 				position: new Point(hand.LocalX + (float)(SX)150f, (float)(SY)356f),
 				parent: container,
-				textAlignment: Widgets.TextAlignment2.Left,
-				anchor: Widgets.TextAnchor2.Left,
-				roundToInt: false
+				alignment: Widgets.TextAlignment2.Left,
+				textAnchor: Widgets.TextAnchor2.MiddleLeft
 			);
 
 			time.SetLocalScaleY(1.2f);
@@ -96,8 +94,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			// Stops any unfinished Display tweens so the hide tweens are not fought.
 			instance.StopAllTweens(true);
 
-			time.MoveTo(null, global::iTween.EaseType.linear, null, null, 0.2f, customX: -(float)(SX)342f);
-			outt.MoveTo(null, global::iTween.EaseType.linear, null, null, 0.2f, customX: YScreen.width + (float)(SX)250f);
+			time.MoveTo(null, global::iTween.EaseType.linear, null, null, 0.2f, x: -(float)(SX)342f);
+			outt.MoveTo(null, global::iTween.EaseType.linear, null, null, 0.2f, x: YScreen.width + (float)(SX)250f);
 			// Dispose runs when the fade completes, so the splash cannot be shown again after
 			// Hide.
 			hand.FadeTo(0f, null, global::iTween.EaseType.linear, null, true, global::iTween.LoopType.none, null, 0.3f, null, Dispose);
@@ -113,8 +111,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 		{
 			visible = true;
 			Sfx.Effects.TimeOut().Play(0);
-			time.MoveTo(null, global::iTween.EaseType.linear, true, null, 0.2f, customX: hand.LocalX + (float)(SX)20f);
-			outt.MoveTo(null, global::iTween.EaseType.linear, true, null, 0.2f, customX: hand.LocalX + (float)(SX)150f);
+			time.MoveTo(null, global::iTween.EaseType.linear, true, null, 0.2f, x: hand.LocalX + (float)(SX)20f);
+			outt.MoveTo(null, global::iTween.EaseType.linear, true, null, 0.2f, x: hand.LocalX + (float)(SX)150f);
 			// onBlockingFinish fires when the hand fade ends, after the 0.2s word slides.
 			hand.FadeTo(1, null, global::iTween.EaseType.linear, null, true, global::iTween.LoopType.none, null, 0.3f, null, onBlockingFinish);
 		}

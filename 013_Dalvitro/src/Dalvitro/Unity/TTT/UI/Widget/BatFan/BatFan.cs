@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.BatFan {
 
             batList = CreateBatModels(name);
             filmingCamera = new PerspectiveFilmingRenderCamera(new SSize(250, 265),
-                focus: 10, aperture: 1f, distance: 5, fieldOfView: 30,
+                depth: 10, nearClipPlane: 1f, farClipPlane: 5, fieldOfView: 30,
                 layer: Layers.BatSelector);
             material = new Materialis(Shaders.AlphaSelfIllum,
                 new Texturino(filmingCamera.Output)).Retain();
@@ -73,10 +73,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.BatFan {
 
         Graphic CreateGraphic() {
             var g = Graphic.Create(material.Material, new SSize(250, 265),
-                objectName: "BatSkinHolderGraphic",
+                name: "BatSkinHolderGraphic",
                 position: new Point(0, 0),
-                centerSize: null,
-                produceSoundBlockers: false,
                 zOrder: 5,
                 parent: this);
             return g;
@@ -90,7 +88,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.BatFan {
         void UpdateModelsIn(Action oc) {
             foreach (var pair in batList) {
                 pair.Bat.RotateTo(null, iTween.EaseType.easeOutQuad, time: 0.3f,
-                    oz: pair.Model.Rotation.z);
+                    z: pair.Model.Rotation.z);
                 pair.Bat.MoveTo(null, iTween.EaseType.easeOutQuad, time: 0.3f,
                     x: pair.Model.Position.x, y: pair.Model.Position.y);
             }

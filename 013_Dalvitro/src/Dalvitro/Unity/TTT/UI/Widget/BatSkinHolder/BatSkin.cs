@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.BatSkinHolder {
             : base(name, vm.Size, position, parent, zOrder: zOrder) {
             this.vm = vm;
             geometry = BatSkinStand.Instantiate(vm.Position, vm.Rotation,
-                objectName: "BatSkinHolder");
+                name: "BatSkinHolder");
 
             var tex = AssetRepo.Instance.Textures.BatSkinStand;
             alphaMaterial = new Materialis(
@@ -66,10 +66,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.BatSkinHolder {
             }
 
             graphic = Graphic.Create(graphicMaterial.Material, vm.Size,
-                objectName: "BatSkinHolderGraphic",
+                name: "BatSkinHolderGraphic",
                 position: new Point(0, 0),
-                centerSize: null,
-                produceSoundBlockers: false,
                 zOrder: 3,
                 parent: this);
         }

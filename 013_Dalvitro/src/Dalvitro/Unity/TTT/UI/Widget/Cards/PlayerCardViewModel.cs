@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 			Rotation = new Vector3(0, 0, 180).ToQuaternion();
 			// Scale is 0.6 of the model, passed through SX and SY so the card tracks screen
 			// scaling on each axis.
-			Scale = new Vector3(0.6.SX(), 0.6.SY(), 1f);
+			Scale = new Vector3(0.6f.SX(), 0.6f.SY(), 1f);
 			FrontSprite = AssetRepo.Instance.Textures.PlayerCardsTex.PlayerCardFront(data.PlayerCard);
 			StageVm = new KutoStageVm(data.BatId, data.PlayerCard, data.SkinId);
 		}
@@ -67,16 +67,16 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
 		{
 			switch (PlayerCard)
 			{
-				case PlayerCards.All_Gold:
+				case PlayerCards.GoldCard:
 					return translation.AllGoldLevelBody;
 
-				case PlayerCards.International:
+				case PlayerCards.InternationalCard:
 					return translation.InternationalLevelBody;
 
-				case PlayerCards.National:
+				case PlayerCards.NationalCard:
 					return translation.NationalLevelBody;
 
-				case PlayerCards.World_Champ:
+				case PlayerCards.WorldChampCard:
 					return translation.WorldChampLevelBody;
 			}
 

@@ -5,6 +5,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
     using Atlases;
     using Dalvitro.Unity.TTT.Atlases;
     using Extensions;
+    using Dalvitro.Unity.Extensions;
     using Scenes.Match.Views.Pause;
     using Ui.Orthographic;
     using UI.Widgets;
@@ -58,7 +59,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
             var toggle = new ToggleSwitch("Toggle", panel, new SPoint(400, 36), material, 3, initialValue);
             // The selected side is drawn white and the other grey; true selects the right label.
             var leftLabel = Label.Create("LeftLabel", leftText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(395, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.grey : Color.white, null, (SX)200, null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Visible, null, null, null, (SX)2);
-            var rightLabel = Label.Create("RightLabel", rightText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(524, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.white : Color.grey, null, (SX)115, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)2);
+            var rightLabel = Label.Create("RightLabel", rightText, null, Fonts.CooperBlackBt, (SX)26, panel, new SPoint(524, 58), null, 3 + Label.AddZIndexDebugValue(0.1f), null, initialValue ? Color.white : Color.grey, null, (SX)115, null, TextAnchor2.TopLeft, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)2);
 
             toggle.Changed += b =>
                 {
@@ -102,7 +103,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets
         {
             Graphic.Create(material.Material, iconSprite, null, "Icon", new SPoint(-22, 18), null, 2, panel, 1);
             // The title text is also used as the label's name.
-            Label.Create(text, text, null, Fonts.CooperBlackBt, (SX)45, panel, new SPoint(37, 64), null, 2 + Label.AddZIndexDebugValue(0.1f), null, colour, null, (SX)265, null, TextAnchor2.Left, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)1, strokeColor);
+            Label.Create(text, text, null, Fonts.CooperBlackBt, (SX)45, panel, new SPoint(37, 64), null, 2 + Label.AddZIndexDebugValue(0.1f), null, colour, null, (SX)265, null, TextAnchor2.TopLeft, TextAlignment2.Left, TextOverflowX.Visible, null, null, null, (SX)1, strokeColor);
 
             // Without showInfo the info icon is not created, so onInfo is never wired up.
             if (!showInfo)

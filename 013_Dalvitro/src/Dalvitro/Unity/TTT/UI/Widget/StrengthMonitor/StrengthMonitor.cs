@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor
 
             // The model is created at startPosition and only slides to endPosition when Display or
             // Restore runs.
-            geometry = Models.ConnectionStrength.Instantiate(startPosition, layer: UnityLayers.OrthoGui,
+            geometry = Assets.Models.ConnectionStrength.Instantiate(startPosition, layer: UnityLayers.OrthoGui,
                               parent: parent, scale: new Vector3((SX)0.5f, (SY)0.5f, 1), name: "StrengthMonitor").DisposeWith(disposer);
             geometry.SetLocalRotationZ(180);
 
@@ -102,7 +102,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor
             geometry.StopAllTweens();
             // visible becomes true only when the fade completes. A Display call made during the
             // fade therefore still runs.
-            geometry.FadeTo(alpha: 1, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true, onComplete: () => visible = true);
+            geometry.FadeTo(alpha: 1, time: time, easeType: iTween.EaseType.linear, onComplete: () => visible = true);
         }
 
         public void FadeOut(Float time)
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.StrengthMonitor
             // Cleared at once, unlike FadeIn, so a later Display or Restore is not skipped.
             visible = false;
             geometry.StopAllTweens();
-            geometry.FadeTo(alpha: 0, time: time, easeType: iTween.EaseType.linear, ignoreTimeScale: true);
+            geometry.FadeTo(alpha: 0, time: time, easeType: iTween.EaseType.linear);
         }
 
         public void Hide()

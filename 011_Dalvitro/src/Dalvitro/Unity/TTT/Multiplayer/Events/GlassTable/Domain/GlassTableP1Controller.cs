@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             timers = new TimerGroup().DisposeWith(this);
 
             // The ball's layer keeps it separate from the other player's ball in collisions.
-            ball = new Ball { Layer = Layers.P1Ball, MaxBounciness = 0.7f }.DisposeWith(this);
+            ball = new Ball(Ball.Colour.White) { Layer = Layers.P1Ball, MaxBounciness = 0.7f }.DisposeWith(this);
             ball.DisableTrailVelocityColouring();
 
             CreatePlayer(batId, skinId);
@@ -81,7 +81,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             this.ConfigureRules();
 
             frozenBatModifier = new FrozenBatModifier(this);
-            soundEffect = Sfx.Effects.GTTargetHit(bonus: false).DisposeWith(this);
+            soundEffect = Sfx.Effects.GTTargetHit(disposeOnComplete: false).DisposeWith(this);
 
             positionExtrapolator = new ProxyBatPositionExtrapolator(playerController.Bat).DisposeWith(this);
 
@@ -111,7 +111,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         public void Start()
         {
             CameraFollowGrp.Ball = ball;
-            CameraFollowGrp.SwitchStyleTo(CameraStyle.Behind);
+            CameraFollowGrp.SwitchStyleTo(CameraStyle.Default);
             MatchContext.CameraFreeToFollow = true;
 
             playerController.Resume();
@@ -160,14 +160,14 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
         private void CreatePlayer(byte batIndex, ushort skinId)
         {
-            var player = new HumanPlayer(playerCardId: "Player1", flagCode: 0)
+            var player = new HumanPlayer(name: "Player1", flagCode: 0)
             {
-                MatchData = new PlayerMatchData(activeEnds: Ends.Both, seed: 1)
+                MatchData = new PlayerMatchData(end: Ends.Near, number: 1)
             };
 
             var ai = new HalfTableHumanBehaviour();
             var shotAndSpinnerProvider = HumanShotAndSpinnerProvider.CreateForHalfTable(this.targetsProvider);
-            playerController = new HumanPlayerController(player, ai, new NullBoostProvider(), batIndex, skinId, shotAndSpinnerProvider, alwaysAllowBallMovement: true)
+            playerController = new HumanPlayerController(player, ai, new NullBoostProvider(), batIndex, skinId, shotAndSpinnerProvider, allowTossedServes: true)
                                    .DisposeWith(this);
 
             playerController.SetBall(ball);

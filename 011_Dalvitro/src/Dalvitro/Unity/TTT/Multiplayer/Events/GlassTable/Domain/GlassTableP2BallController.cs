@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
             view.OnP2BallHitGlass += OnP2BallHitGlass;
 
-            ball = new Ball(Ball.Colour.Invisible)
+            ball = new Ball(Ball.Colour.White)
                 {
                     MaxBounciness = 0.7f,
                     Name = "P2Ball"

@@ -84,7 +84,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
         public void TargetHit()
         {
-            ISoundEffect sfx = Audio.Sfx.Effects.GTTargetHit();
+            ISoundEffect sfx = Audio.Sfx.Effects.GTTargetHit(true);
             sfx.VolumeMultiplier = 0.1f;
             sfx.Play();
         }

@@ -4,7 +4,7 @@ using Dalvitro.Unity.TTT.Models.Repositories;
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 {
     /// <summary>
-    /// Every player starts as Naughty until one of the Update methods sets a real outcome.
+    /// Every player starts as None until one of the Update methods sets a real outcome.
     /// </summary>
     public abstract class GlassTableResultsPlayer : MatchResultsPlayer<GlassTablePlayer>
     {
@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
         protected GlassTableResultsPlayer(ILuckyDipRepo luckyDipRepo) : base(luckyDipRepo)
         {
-            Outcome = MatchOutcomes.Naughty;
+            Outcome = MatchOutcomes.None;
         }
 
         public void UpdateForForfeit()
@@ -40,8 +40,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
         protected override byte GetGoodSportBonus(MatchOutcomes outcome)
         {
-            // A guest abort win earns half the usual good-sport bonus, 5 points instead of 10.
-            return outcome == MatchOutcomes.GuestAbortWin ? (byte)5 : (byte)10;
+            // An aborted match earns half the usual good-sport bonus, 5 points instead of 10.
+            return outcome == MatchOutcomes.Aborted ? (byte)5 : (byte)10;
         }
     }
 }

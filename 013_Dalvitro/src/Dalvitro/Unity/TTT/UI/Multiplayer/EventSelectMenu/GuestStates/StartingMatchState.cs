@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
 
       // Unlike the mini-game start, no error callback is passed here.
       Network.SendWithFeedback(new ReadyToPlayCommand(),
-        to: View.SwitchToMultiplayer);
+        onAck: View.SwitchToMultiplayer);
     }
 
     public override void NetworkFailed() =>

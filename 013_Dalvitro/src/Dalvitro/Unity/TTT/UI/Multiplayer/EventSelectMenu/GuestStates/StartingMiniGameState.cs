@@ -43,8 +43,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.GuestStates
       Session.SetEvent(@event);
 
       Network.SendWithFeedback(new ReadyToPlayCommand(),
-        to: View.SwitchToMultiplayer,
-        error: context.TransitionTo_NetworkFailedState);
+        onAck: View.SwitchToMultiplayer,
+        onTimeOut: context.TransitionTo_NetworkFailedState);
 
       View.PrepareToStartEvent();
     }

@@ -62,13 +62,13 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.MiniGameSelect
       float xPos = GetPosX(arenaSubLabel, eventDetailsSubLabel);
 
       EventDetailsContent.CreateArenaSubValue(
-        translations: ArenaData.ForArena(arenaIndex).Name,
-        parent: panel, localPos: new Point(xPos, (SY)188));
+        text: ArenaData.ForArena(arenaIndex).Name,
+        parent: panel, position: new Point(xPos, (SY)188));
 
       // This value sits at Y 202, not at its label's 222.
       EventDetailsContent.CreateSessionDetailsSubValue(
-        translations: miniGameSelectTranslations.SessionDetails.Text,
-        parent: panel, localPos: new Point(xPos, (SY)202));
+        text: miniGameSelectTranslations.SessionDetails.Text,
+        parent: panel, position: new Point(xPos, (SY)202));
     }
 
     private float GetPosX(Label arena, Label sessionDetails)
@@ -95,24 +95,24 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.MiniGameSelect
       pictureMaterial = new Materialis(shaders.AlphaSelfIllum,
         textures.Atlases.MiniGameSelectAtlas).Retain();
 
-      var opGrp = new OverlayGroup("GlassTable", sPos: new SPoint(44, 92),
-        parent: panel, zIndex: 2);
+      var opGrp = new OverlayGroup("GlassTable", position: new SPoint(44, 92),
+        parent: panel, zOrder: 2);
 
       opGrp.AddGraphic(pictureMaterial.Material,
         Atlases.MiniGameSelectAtlas.GlassTable, new SPoint(0, 0),
-        zOrder: 2, zIndexFromParent: 1, name: "Picture");
+        zOrder: 2, alpha: 1, name: "Picture");
 
       // The outline is offset by -14, -12 so it frames the picture.
       opGrp.AddGraphic(circleMaterial.Material,
         Atlases.MiniGameSelectAtlas.CircleWhite, new SPoint(-14, -12),
-        zOrder: 2, zIndexFromParent: 1, name: "Outline");
+        zOrder: 2, alpha: 1, name: "Outline");
     }
 
     private void CreateEventTitle()
     {
       EventDetailsContent.CreateEventTitle(
-        title: miniGameSelectTranslations.GlassTableTitle.Text, parent: panel,
-        localPos: new SPoint(228, 100));
+        text: miniGameSelectTranslations.GlassTableTitle.Text, parent: panel,
+        position: new SPoint(228, 100));
     }
 
     private void CreateEventTypeTitle()
@@ -121,11 +121,11 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu.MiniGameSelect
       // before the +3 layer offset.
       Label.Create(name: "EventTypeTitle",
         text: translations.MiniGame.Text, style: Styles.TitleSilver,
-        font: null, fixedWidthDisregardingScaleXForSpacing: (SX)132,
-        parent: panel, localPosDisregardingScaleX: (SX)5.28f,
-        localPos: new SPoint(220, -13),
-        fixedWidth: (SX)630, zIndex: Label.AddZIndexDebugValue(0.1f) + 3,
-        lineSpacing: 13);
+        font: null, fontSize: (SX)132,
+        parent: panel, strokeSize: (SX)5.28f,
+        position: new SPoint(220, -13),
+        width: (SX)630, zindex: Label.AddZIndexDebugValue(0.1f) + 3,
+        padding: 13);
     }
   }
 }

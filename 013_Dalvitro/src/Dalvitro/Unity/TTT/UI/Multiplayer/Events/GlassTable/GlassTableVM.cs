@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.GlassTable {
 			WatchMeAtTablePosition              = Environment.WatchMeAtTablePosition;
 			// A 16:9 screen gets a 45 degree field of view, and the other aspect ratios use about
 			// 40.
-			FieldOfView                         = Resolution.SwitchAR(40, x4_3:40, x16_9:45, nexus7:40.5f, nexus9:40.5f);
+			FieldOfView                         = Resolution.SwitchAR<float>(40, _4to3:40, _16to9:45, _16to10:40.5f, _43to3:40.5f);
 		}
 	}
 

@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby.States
             }
             catch (System.Exception e)
             {
-                M.Log(e);
+                M.Log("{0}", e);
             }
         }
 

@@ -29,8 +29,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 			// 325-wide box lets longer translations break onto further lines.
 			Label.Create(text, text, Styles.TitleSilver, null,
 			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped,
-			             boxW: 325, y: 44, z: 2,
-			             lineHeight: 10.56f, charSpacing: 2.816f, lineSpacing: .84f,
+			             width: 325, fontSize: 44, zindex: 2,
+			             padding: 10.56f, strokeSize: 2.816f, leading: .84f,
 			             parent: parent, position: new SPoint(196, 65));
 		}
 

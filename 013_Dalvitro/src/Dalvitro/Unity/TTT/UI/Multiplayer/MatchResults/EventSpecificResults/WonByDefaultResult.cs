@@ -28,8 +28,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 			// overflow keeps longer translations inside the 300-wide box.
 			Label.Create(text, text, Styles.TitleSilver, null,
 			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Wrapped,
-			             boxW: 300, y: 46, z: 2 + Label.AddZIndexDebugValue(.1f),
-			             charSpacing: 2.8f,
+			             width: 300, fontSize: 46, zindex: 2 + Label.AddZIndexDebugValue(.1f),
+			             strokeSize: 2.8f,
 			             parent: parent, position: new SPoint(192, 66));
 		}
 

@@ -41,8 +41,8 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.EventSpecificResults
 			// Expand overflow (rather than Wrap) keeps the score on a single line.
 			Label.Create(text, text, Styles.TitleSilver, null,
 			             textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center, overflowX: TextOverflowX.Visible,
-			             boxW: 300, y: 100, z: 2 + Label.AddZIndexDebugValue(.1f),
-			             charSpacing: 4,
+			             width: 300, fontSize: 100, zindex: 2 + Label.AddZIndexDebugValue(.1f),
+			             strokeSize: 4,
 			             parent: parent, position: new SPoint(192, 70));
 		}
 

@@ -28,13 +28,13 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
       materialis = new Materialis (Shaders.AlphaSelfIllum, Textures.Atlases.ControlInformation).Retain ();
 
       ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.GripWestern, new SPoint (138, 178), null, zOrder: 2f, name: "Western Graphic");
-      // Caption sits under the western graphic; overflow Shrink keeps longer translations inside
+      // Caption sits under the western graphic; overflow Scaled keeps longer translations inside
       // the 160 extent instead of spilling over.
-      Label.Create ("Western", translation.GripWestern.Text, null, Fonts.CooperBlackBt, width: (float) (SX) 26f, parent: this, position: new SPoint (181, 340), z: 2 + Label.AddZIndexDebugValue (.1f), extents: (float) (SX) 160f, anchor: P.MiddleCenter, alignment: PH.MiddleCenter, overflow: PX.Shrink, outlineThickness: (float) (SX) 2.6f);
+      Label.Create ("Western", translation.GripWestern.Text, null, Fonts.CooperBlackBt, fontSize: (float) (SX) 26f, parent: this, position: new SPoint (181, 340), zindex: 2 + Label.AddZIndexDebugValue (.1f), width: (float) (SX) 160f, textAnchor: P.MiddleCenter, alignment: PH.Center, overflowX: TextOverflowX.Scaled, strokeSize: (float) (SX) 2.6f);
 
       ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.GripPenhold, new SPoint (344, 178), null, zOrder: 2f, name: "Penhold Graphic");
       // Same layout as the western caption, shifted to sit under the penhold graphic.
-      Label.Create ("Penhold", translation.GripPenhold.Text, null, Fonts.CooperBlackBt, width: (float) (SX) 26f, parent: this, position: new SPoint (386, 340), z: 2 + Label.AddZIndexDebugValue (.1f), extents: (float) (SX) 160f, anchor: P.MiddleCenter, alignment: PH.MiddleCenter, overflow: PX.Shrink, outlineThickness: (float) (SX) 2.6f);
+      Label.Create ("Penhold", translation.GripPenhold.Text, null, Fonts.CooperBlackBt, fontSize: (float) (SX) 26f, parent: this, position: new SPoint (386, 340), zindex: 2 + Label.AddZIndexDebugValue (.1f), width: (float) (SX) 160f, textAnchor: P.MiddleCenter, alignment: PH.Center, overflowX: TextOverflowX.Scaled, strokeSize: (float) (SX) 2.6f);
     }
 
 

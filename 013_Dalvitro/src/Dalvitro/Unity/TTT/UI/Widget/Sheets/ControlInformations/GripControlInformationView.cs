@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
         protected override void OnPrepare()
         {
             // Both the close button and the back button run AnimateOut.
-            dialog = UI.Widgets.Dialogue.Create(16, 12, new UI.Widgets.CustomContent(translation.GripTitle.Text, translation.GripBody.Text, centered: true, close: AnimateOut), name: "Dialogue");
+            dialog = Dialogue.Create(16, 12, new CustomContent(translation.GripTitle.Text, translation.GripBody.Text, onClose: AnimateOut), name: "Dialogue");
             graphic = new GripContent(translation, dialog);
 
             RegisterBackButtonAction(AnimateOut);

@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     {
       materialis = new Materialis (Shaders.AlphaSelfIllum, Textures.Atlases.ControlInformation).Retain ();
 
-      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (411, 244), euler: new U.Vector3 (0, 0, 180), depth: 2f, name: "Right Arrow");
+      ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (411, 244), rotation: new U.Vector3 (0, 0, 180), zOrder: 2f, name: "Right Arrow");
       ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OffsetArrow, new SPoint (157, 205), zOrder: 2f, name: "Left Arrow");
       ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityFinger, new SPoint (263, 229), zOrder: 3f, name: "Finger");
       bat = ScreenComponents.AddGraphic (this, materialis.Material, ControlInformationAtlas.OpacityAndOffsetBat, new SPoint (245, 187), zOrder: 2f, name: "Bat");

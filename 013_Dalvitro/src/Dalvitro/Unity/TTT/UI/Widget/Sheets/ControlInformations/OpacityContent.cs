@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     {
       // On completion the target flips between the limits, giving an endless fade in and out with
       // one second per leg.
-      bat.FadeTo (alpha: alpha, easeType: EaseType.easeInOutQuad, loopType: LoopType.none, includeChildren: true, time: 1f, oncomplete: () => FadeBat (alpha >= limit.Max ? limit.Min : limit.Max));
+      bat.FadeTo (alpha: alpha, easeType: EaseType.easeInOutQuad, loopType: LoopType.none, includeChildren: true, time: 1f, onComplete: () => FadeBat (alpha >= limit.Max ? limit.Min : limit.Max));
     }
 
 

@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
         protected override void OnPrepare()
         {
             // Both the close button and the back button run AnimateOut.
-            dialog = UI.Widgets.Dialogue.Create(16, 12, new UI.Widgets.CustomContent(translation.OpacityTitle.Text, translation.OpacityBody.Text, centered: true, close: AnimateOut), name: "Dialogue");
+            dialog = Dialogue.Create(16, 12, new CustomContent(translation.OpacityTitle.Text, translation.OpacityBody.Text, onClose: AnimateOut), name: "Dialogue");
             graphic = new OpacityContent(dialog);
 
             RegisterBackButtonAction(AnimateOut);

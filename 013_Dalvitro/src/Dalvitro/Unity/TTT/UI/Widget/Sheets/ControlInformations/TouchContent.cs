@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
       this.translation = translation;
       // Retained here and released in OnDispose, so every graphic built from it must belong to
       // this content and not outlive it.
-      materialis = new Materialis(ShaderAtlas.AlphaSelfIllumAlphaCombine, AtlasTextures.ControlInformation).Retain();
+      materialis = new Materialis(AlphaSelfIllumAlphaCombine, ControlInformation).Retain();
       absolute = new Absolute(this);
       relative = new Relative(this);
     }
@@ -74,13 +74,13 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 
         Label.Create(nameof(Absolute), v.translation.TouchAbsolute.Text,
           fontSize: 26.SX(),
-          location: new SPoint(181, 340),
-          z: 2 + Label.AddZIndexDebugValue(0.1f),
+          position: new SPoint(181, 340),
+          zindex: 2 + Label.AddZIndexDebugValue(0.1f),
           width: 160.SX(),
           textAnchor: TextAnchor2.BottomCenter,
-          textAlignment: TextAlignment2.Center,
-          textOverflowX: TextOverflowX.Wrapped,
-          lineSpacing: 2.6f.SX(),
+          alignment: TextAlignment2.Center,
+          overflowX: TextOverflowX.Wrapped,
+          strokeSize: 2.6f.SX(),
           parent: v);
         // Starts in the idle state the loop returns to, so the first cycle looks the same as every
         // later one.
@@ -184,13 +184,13 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 
         Label.Create("Relative", v.translation.TouchRelative.Text,
           fontSize: 26.SX(),
-          location: new SPoint(386, 340),
-          z: 2 + Label.AddZIndexDebugValue(0.1f),
+          position: new SPoint(386, 340),
+          zindex: 2 + Label.AddZIndexDebugValue(0.1f),
           width: 160.SX(),
           textAnchor: TextAnchor2.BottomCenter,
-          textAlignment: TextAlignment2.Center,
-          textOverflowX: TextOverflowX.Wrapped,
-          lineSpacing: 2.6f.SX(),
+          alignment: TextAlignment2.Center,
+          overflowX: TextOverflowX.Wrapped,
+          strokeSize: 2.6f.SX(),
           parent: v);
 
         FadeIn();

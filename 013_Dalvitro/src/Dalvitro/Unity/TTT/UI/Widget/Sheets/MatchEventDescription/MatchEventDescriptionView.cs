@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
                 var title = Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Title", translations.QuickTips.Text, Styles.TitleSilver,
                     null, (SX)48f,
                     panel, new SPoint(19, 74), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)200f,
-                    null, TextAnchor2.MiddleLeft, TextAlignment2.Left, TextOverflowX.Character, 11.52f, null, null, (SX)3.072f);
+                    null, TextAnchor2.MiddleLeft, TextAlignment2.Left, TextOverflowX.Hidden, 11.52f, null, null, (SX)3.072f);
 
                 // The body text starts 30 scaled units after the measured title width, so a longer
                 // translated title pushes the tip text right rather than overlapping it.
@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
 
                 Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Next", translations.Next.Text, Styles.TitleBlue, null, (SX)48f,
                     panel, new SPoint(799, 111), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)145f,
-                    null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Character, 11.52f, null, null, (SX)3.072f)
+                    null, TextAnchor2.MiddleCenter, TextAlignment2.Center, TextOverflowX.Hidden, 11.52f, null, null, (SX)3.072f)
                     .MakeClickable(() =>
                     {
                         Effects.KeyPress().Play();
@@ -211,7 +211,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
                     (SX)34f, parent, new SPoint(-38, 174), null,
                     2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)230f, null, TextAnchor2.MiddleCenter,
                     TextAlignment2.Center,
-                    TextOverflowX.Character, null, null, null, (SX)3.4f);
+                    TextOverflowX.Hidden, null, null, null, (SX)3.4f);
         }
 
         private static void CreateChangeBat(IInstance parent, IMaterialis material, Action onClick)
@@ -245,7 +245,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("OpponentName", name, null, Fonts.CooperBlackBt, (SX)34f, parent,
                 new SPoint(38, 55), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)362f, null,
                 TextAnchor2.MiddleLeft, TextAlignment2.Left,
-                TextOverflowX.Character, null, null, null, (SX)3.4f);
+                TextOverflowX.Hidden, null, null, null, (SX)3.4f);
         }
 
         private static IInstance CreatePanel(IInstance parent, out IInstance left, out IInstance right)
@@ -286,14 +286,14 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("PlayerName", name, null, Fonts.CooperBlackBt, (SX)34f, parent,
                 new SPoint(-40, 57), null, 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)290f, null,
                 TextAnchor2.MiddleCenter, TextAlignment2.Center,
-                TextOverflowX.Character, null, null, null, (SX)3.4f);
+                TextOverflowX.Hidden, null, null, null, (SX)3.4f);
         }
 
         private void CreatePlayerStrap(IInstance parent)
         {
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("PlayerStrap", translations.ArmedWith.Text, null, Fonts.CooperBlackBt, (SX)18f, parent, new SPoint(-56, 135), null,
                 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, Color.white, null, (SX)180f, null, TextAnchor2.MiddleCenter,
-                TextAlignment2.Center, TextOverflowX.Character, null, null, null, (SX)1.8f);
+                TextAlignment2.Center, TextOverflowX.Hidden, null, null, null, (SX)1.8f);
         }
 
         private static void CreateVs(IInstance parent, IMaterialis material)
@@ -324,11 +324,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
             // size next to the shrunken stars.
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Skill", translations.Skill.Text, null, Fonts.BradleyHandBold, (SX)28f, rightPanel, new SPoint(53, 102), null,
                 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)115f, null, TextAnchor2.MiddleRight, TextAlignment2.Left,
-                TextOverflowX.Character, null, null, null, (SX)1.5f);
+                TextOverflowX.Hidden, null, null, null, (SX)1.5f);
 
             Dalvitro.Unity.TTT.UI.Widgets.Label.Create("Stamina", translations.Stamina.Text, null, Fonts.BradleyHandBold, (SX)28f, rightPanel, new SPoint(53, 128), null,
                 2 + Dalvitro.Unity.TTT.UI.Widgets.Label.AddZIndexDebugValue(0.1f), null, null, null, (SX)115f, null, TextAnchor2.MiddleRight, TextAlignment2.Left,
-                TextOverflowX.Character, null, null, null, (SX)1.5f);
+                TextOverflowX.Hidden, null, null, null, (SX)1.5f);
 
             for (int i = 0; i < 4; i++)
             {
@@ -341,7 +341,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.MatchEventDescription
 
             // The flag sits at x = 636, one 36-unit step beyond where a fifth star would begin, on
             // the skill row.
-            flag = Dalvitro.Unity.Ui.Orthographic.Graphic.Create(flagMaterial.Material, FlagAtlas.Flag, name: "Flag", position: new SPoint(636, 96), parent: scaled, opacity: 0.898f);
+            flag = Dalvitro.Unity.Ui.Orthographic.Graphic.Create(flagMaterial.Material, FlagAtlas.Flag, name: "Flag", position: new SPoint(636, 96), parent: scaled, alpha: 0.898f);
         }
     }
 }

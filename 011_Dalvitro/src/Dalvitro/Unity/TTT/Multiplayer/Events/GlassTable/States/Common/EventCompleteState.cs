@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.States.Common
             // update P2 twice.
             Network.UnsubscribeFrom<P2MatchResultsCommand>(OnUpdateMatchResultsCommandReceived);
             C.Model.UpdatePlayer2(cmd.GoodSportBonus, cmd.LevelBonusPercentage, cmd.PrestigeBeforeMatch, cmd.LuckyDipRange, cmd.SkinId, cmd.WinnerBonus);
-            Network.Acknowledge(cmd);
+            Network.Acknowledge(cmd, 1);
             joiner.ReceivedUpdateFromP2();
         }
 

@@ -47,9 +47,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
         private static Multiplier CreateMultiplierLabel(IInstance parent, float posY, Vector3 scale)
         {
             var valueContainer = new OverlayGroup("Multiplier", parent: parent) {LocalPosition = new Vector3(-0.4f, posY, 0), LocalRotation = Vector3Extensions.ToQuaternion(Vector3.zero), LocalScale = Vector3.one};
-            var multiplierValueLabel = Label.Create("value", string.Empty, font: Fonts.Bicubik, fontSize: (SX)40f, position: new SPoint(0, 0), zindex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, alignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomRight, parent: valueContainer);
+            var multiplierValueLabel = Label.Create("value", string.Empty, font: Fonts.Bicubik, fontSize: (SX)40f, position: new SPoint(0, 0), zindex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, alignment: TextAlignment2.Right, textAnchor: TextAnchor2.BottomRight, parent: valueContainer);
             // The "x" sits 0.054 lower so its baseline matches the larger number.
-            var multiplierXLabel = Label.Create("x", "x", font: Fonts.Bicubik, fontSize: (SX)25f, position: new SPoint(0, -0.054f), zindex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, depth: 0, alignment: TextAlignment2.Left, textAnchor: TextAnchor2.BottomLeft, parent: valueContainer);
+            var multiplierXLabel = Label.Create("x", "x", font: Fonts.Bicubik, fontSize: (SX)25f, position: new SPoint(0, -0.054f), zindex: 1f + Label.AddZIndexDebugValue(0.1f), color: Color.white, alignment: TextAlignment2.Left, textAnchor: TextAnchor2.BottomLeft, parent: valueContainer);
 
             multiplierXLabel.LocalRotation = multiplierValueLabel.LocalRotation = Vector3Extensions.ToQuaternion(Vector3.zero);
             multiplierXLabel.LocalScale = multiplierValueLabel.LocalScale = scale;

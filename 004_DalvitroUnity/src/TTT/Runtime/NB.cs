@@ -1,0 +1,10 @@
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    /// <summary>
+    /// An input receiver: the scene node whose hits it takes.
+    /// </summary>
+    public interface NB
+    {
+        QD ZH { get; }
+    }
+}
