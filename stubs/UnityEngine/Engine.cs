@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
-		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception.GetType().FullName + ": " + exception.Message + " at " + exception.TargetSite); }
+		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception); }
 	}
 
 	public static class Application
@@ -127,13 +127,17 @@ namespace UnityEngine
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			Object placeholder;
 			if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject))
-				placeholder = new GameObject(name, false);
+				placeholder = GameObject.Blank(name, false);
 			else if (typeof(Component).IsAssignableFrom(systemTypeInstance))
 				placeholder = new GameObject(name, false).AddComponent(systemTypeInstance);
 			else
 			{
 				placeholder = (Object)Activator.CreateInstance(systemTypeInstance, true);
 				placeholder.name = name;
+				// As the engine's loader leaves them, a blank asset's serialised arrays are empty, not null.
+				foreach (System.Reflection.FieldInfo field in systemTypeInstance.GetFields())
+					if (field.FieldType.IsArray && field.GetValue(placeholder) == null)
+						field.SetValue(placeholder, Array.CreateInstance(field.FieldType.GetElementType(), 0));
 			}
 			return placeholder;
 		}

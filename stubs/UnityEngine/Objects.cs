@@ -97,6 +97,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool inScene;
 		internal bool keptOnLoad;
+		// A blank model stands in for missing art: it has a renderer, and every child part asked for by name.
+		internal bool blank;
 		private bool activeFlag = true;
 
 		public GameObject() : this("New Game Object") { }
@@ -151,9 +153,16 @@ namespace UnityEngine
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
-		public T GetComponent<T>() { return components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault(); }
+		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
-		public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
+		public Component GetComponent(Type type)
+		{
+			Component found = components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+			// A blank model carries each engine component that the code asks it for.
+			if (found == null && blank && typeof(Component).IsAssignableFrom(type) && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract)
+				found = AddComponent(type);
+			return found;
+		}
 
 		public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
 
@@ -196,11 +205,12 @@ namespace UnityEngine
 			if (name.Contains("/"))
 			{
 				string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-				GameObject root = Live.FirstOrDefault(g => g.activeInHierarchy && g.transform.parent == null && g.name == parts[0]);
-				Transform found = root == null ? null : parts.Length == 1 ? root.transform : root.transform.Find(parts[1]);
+				GameObject root = Live.FirstOrDefault(g => g.activeInHierarchy && g.transform.parent == null && g.name == parts[0]) ?? Blank(parts[0], true);
+				Transform found = parts.Length == 1 ? root.transform : root.transform.Find(parts[1]);
 				return found != null && found.gameObject.activeInHierarchy ? found.gameObject : null;
 			}
-			return Live.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == name);
+			// The scenes are not here: a blank object stands for each one that the code looks up by name.
+			return Live.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == name) ?? Blank(name, true);
 		}
 
 		public static GameObject CreatePrimitive(PrimitiveType type)
@@ -218,12 +228,21 @@ namespace UnityEngine
 			return go;
 		}
 
+		internal static GameObject Blank(string name, bool inScene)
+		{
+			GameObject blank = new GameObject(name, inScene) { blank = true };
+			blank.AddComponentInternal(new MeshFilter());
+			blank.AddComponentInternal(new MeshRenderer { sharedMaterial = new Material((Shader)null) });
+			return blank;
+		}
+
 		internal override Object CloneObject() { return CloneTree(null); }
 
 		private GameObject CloneTree(Transform parent)
 		{
 			GameObject clone = new GameObject(name + (parent == null ? "(Clone)" : ""), true);
 			clone.activeFlag = activeFlag;
+			clone.blank = blank;
 			clone.layer = layer;
 			clone.transform.parentInternal = parent;
 			if (parent != null) parent.children.Add(clone.transform);

@@ -54,7 +54,14 @@ namespace UnityEngine
 			Transform current = this;
 			foreach (string part in name.Split('/'))
 			{
-				current = current.children.FirstOrDefault(c => c.name == part);
+				Transform child = current.children.FirstOrDefault(c => c.name == part);
+				if (child == null && current.gameObject.blank)
+				{
+					child = GameObject.Blank(part, current.gameObject.inScene).transform;
+					child.parentInternal = current;
+					current.children.Add(child);
+				}
+				current = child;
 				if (current == null) return null;
 			}
 			return current;
