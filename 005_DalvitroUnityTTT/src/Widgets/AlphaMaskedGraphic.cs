@@ -1,4 +1,5 @@
 using System;
+using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.Ui.Orthographic;
 using Dalvitro.Unity.Widgets;
 using UnityEngine;

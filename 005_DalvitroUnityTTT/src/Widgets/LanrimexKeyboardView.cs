@@ -160,11 +160,11 @@ namespace Dalvitro.Unity.TTT.Widgets
                                  text:              s,
                                  font:              Assets.Fonts.TrebuchetMs,
                                  fontSize:          (SX) 32,
-                                 fillColour:        Color.black,
-                                 sizeX:             (SX) 37.12f,
-                                 align:             TextAnchor2.MiddleCenter,
+                                 color:             Color.black,
+                                 width:             (SX) 37.12f,
+                                 textAnchor:        TextAnchor2.MiddleCenter,
                                  alignment:         TextAlignment2.Center,
-                                 truncationMode:    TextOverflowX.ScaledThenHidden);
+                                 overflowX:         TextOverflowX.ScaledThenHidden);
 
         label.Parent = key;
         label.LocalPosition = new Point(0, 8);

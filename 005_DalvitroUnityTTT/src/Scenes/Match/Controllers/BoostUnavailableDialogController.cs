@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers
     using Scenes.Match.Views;
     using Services;
 using Dalvitro.Unity.Services;
+using Dalvitro.Unity.Extensions;
 
     /// <summary>
     /// Orchestrator that manages the overlay dialog for boosting the meter

@@ -91,7 +91,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
                 alignment: TextAlignment2.Center,
                 overflowX: TextOverflowX.ScaledThenHidden,
                 width: (SX)75, 
-                yAdvance: (SX)4, yScale: 0.9f
+                strokeSize: (SX)4, leading: 0.9f
             );
 
             return instance;
@@ -119,12 +119,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views {
             Label.Create("TextLabel1",
                 TempTranslationsProvider.Get("BoostUnavailableDialogController.ItsAllGone"),
                 font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent: parent, position: new SPoint(242, 176),
-                zindex: 13 + Label.AddZIndexDebugValue(0.1f), width: (SX)385, yScale: 0.8f);
+                zindex: 13 + Label.AddZIndexDebugValue(0.1f), width: (SX)385, leading: 0.8f);
             Label.Create("TextLabel2",
                 message,
                 font: Assets.Fonts.BradleyHandBold, fontSize: (SX)28, parent: parent, position: new SPoint(230, 228),
                 zindex: 13 + Label.AddZIndexDebugValue(0.1f), width: (SX)395.5f,
-                yScale: 0.8f);
+                leading: 0.8f);
         }
 
         static float GetYOffset(float u)

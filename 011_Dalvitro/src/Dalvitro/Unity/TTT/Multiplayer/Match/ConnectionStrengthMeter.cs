@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
                 
                 color: color,
                 width: SX.f(259.2857f),
-                depth: 0.9f);
+                leading: 0.9f);
 
             labelRtt = Label.Create(
                 "RTT",

@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain
 			// Points the shared camera at this ball; Start has to run after the constructor so
 			// that ball exists.
 			Dalvitro.Unity.TTT.Instances.Common.CameraFollowGrp.Ball = ball;
-			Dalvitro.Unity.TTT.Instances.Common.CameraFollowGrp.SwitchStyleTo(Data.CameraStyle.FlightCamCentreCourt);
+			Dalvitro.Unity.TTT.Instances.Common.CameraFollowGrp.SwitchStyleTo(Data.CameraStyle.Default);
 			MatchContext.CameraFreeToFollow = true;
 			
 			playerController.Resume();

@@ -12,9 +12,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain
 		const int winnerBonus = 50;
 
 		protected ZoneFightResultsPlayer(ILuckyDipRepo luckyDipRepo)
-			: base(luckyDipRepo) { Outcome = MatchOutcomes.Unplayed; }
+			: base(luckyDipRepo) { Outcome = MatchOutcomes.None; }
 
-		public void UpdateForForfeit() { base.UpdateForNaughtyPlayer(MatchOutcomes.ForfeitLoss); }
+		public void UpdateForForfeit() { base.UpdateForNaughtyPlayer(MatchOutcomes.Forfeited); }
 		public void UpdateForLoss() { base.UpdateForGoodPlayer(MatchOutcomes.Lost, 0); }
 		public void UpdateForWin() { base.UpdateForGoodPlayer(MatchOutcomes.Won, winnerBonus); }
 		/// <summary>
@@ -25,11 +25,11 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain
 		public void UpdateForWinByDefault(float normalisedTimeRemainiwng) { base.UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus * normalisedTimeRemainiwng)); }
 
 		/// <summary>
-		/// A tie earns 5 good-sport points. Every other outcome passed here earns 10.
+		/// An aborted match earns 5 good-sport points. Every other outcome passed here earns 10.
 		/// </summary>
 		protected override byte GetGoodSportBonus(MatchOutcomes outcome)
 		{
-			if(outcome == MatchOutcomes.Tie) return 5;
+			if(outcome == MatchOutcomes.Aborted) return 5;
 			return 10;
 		}
 	}

@@ -39,18 +39,18 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.UI.Widgets
             // Player 1's name sits left-aligned to the right of its flag; long names are truncated
             // to the label width.
             this.p1Name = Label.Create ( p1Profile.Name, p1Profile.Name, null, Fonts.CooperBlackBt, 38.SX(),
-                point: new Point ( 200.PX(), 46.SY() ), z: 1f + Label.AddZIndexDebugValue ( 0.1f ),
+                position: new Point ( (PX)200, 46.SY() ), zindex: 1f + Label.AddZIndexDebugValue ( 0.1f ),
                 color: Color.white,
-                textAnchor: TextAnchor2.MiddleLeft, textAlignment: TextAlignment2.Left, overFlow: TextOverflowX.Truncate,
-                width: 160.SX(), lineSpacing: 3.SX() );
+                textAnchor: TextAnchor2.MiddleLeft, alignment: TextAlignment2.Left, overflowX: TextOverflowX.Hidden,
+                width: 160.SX(), leading: 3.SX() );
 
             // Mirrors player 1: right-aligned so the name ends near player 2's flag on the
             // opposite side.
             this.p2Name = Label.Create ( p2Profile.Name, p2Profile.Name, null, Fonts.CooperBlackBt, 38.SX(),
-                point: new Point ( 760.PX(), 46.SY() ), z: 1f + Label.AddZIndexDebugValue ( 0.1f ),
+                position: new Point ( (PX)760, 46.SY() ), zindex: 1f + Label.AddZIndexDebugValue ( 0.1f ),
                 color: Color.white,
-                textAnchor: TextAnchor2.MiddleRight, textAlignment: TextAlignment2.Right, overFlow: TextOverflowX.Truncate,
-                width: 160.SX(), lineSpacing: 3.SX() );
+                textAnchor: TextAnchor2.MiddleRight, alignment: TextAlignment2.Right, overflowX: TextOverflowX.Hidden,
+                width: 160.SX(), leading: 3.SX() );
         }
 
         public void Dispose()
