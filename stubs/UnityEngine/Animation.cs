@@ -32,7 +32,7 @@ namespace UnityEngine
 		public bool playAutomatically { get; set; } = true;
 		public bool isPlaying { get { return states.Any(s => s.Running); } }
 
-		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
+		public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name) ?? BlankClip(name); } }
 
 		public AnimationClip GetClip(string name) { return this[name]?.clip; }
 
@@ -40,6 +40,14 @@ namespace UnityEngine
 		{
 			RemoveClip(newName);
 			states.Add(new AnimationState { clip = clip, name = newName });
+		}
+
+		// A blank model's art is missing: it has each clip that the code asks for by name, blank.
+		private AnimationState BlankClip(string name)
+		{
+			if (!gameObject.blank) return null;
+			AddClip(new AnimationClip { name = name }, name);
+			return states.Last();
 		}
 
 		public void RemoveClip(string clipName) { states.RemoveAll(s => s.name == clipName); }

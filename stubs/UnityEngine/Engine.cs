@@ -134,6 +134,8 @@ namespace UnityEngine
 			{
 				placeholder = (Object)Activator.CreateInstance(systemTypeInstance, true);
 				placeholder.name = name;
+				// A blank mesh keeps the extent of a unit cube, so what is sized from it can be touched.
+				if (placeholder is Mesh mesh) mesh.bounds = new Bounds(Vector3.zero, Vector3.one);
 				// As the engine's loader leaves them, a blank asset's serialised arrays are empty, not null.
 				foreach (System.Reflection.FieldInfo field in systemTypeInstance.GetFields())
 					if (field.FieldType.IsArray && field.GetValue(placeholder) == null)

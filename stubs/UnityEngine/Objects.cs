@@ -158,8 +158,8 @@ namespace UnityEngine
 		public Component GetComponent(Type type)
 		{
 			Component found = components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
-			// A blank model carries each engine component that the code asks it for.
-			if (found == null && blank && typeof(Component).IsAssignableFrom(type) && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract)
+			// A blank model carries each engine component that the code asks it for, but the screen's GUI elements, which no model holds.
+			if (found == null && blank && typeof(Component).IsAssignableFrom(type) && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract && type != typeof(GUIText) && type != typeof(GUITexture))
 				found = AddComponent(type);
 			return found;
 		}
@@ -216,7 +216,12 @@ namespace UnityEngine
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
 			GameObject go = new GameObject(type.ToString());
-			go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
+			// The primitive's mesh keeps only the corners of its extent: a plane is 10 by 10 units, the others about 1.
+			Vector3 extent = type == PrimitiveType.Plane ? new Vector3(5f, 0f, 5f) : type == PrimitiveType.Quad ? new Vector3(0.5f, 0.5f, 0f)
+				: type == PrimitiveType.Capsule || type == PrimitiveType.Cylinder ? new Vector3(0.5f, 1f, 0.5f) : Vector3.one * 0.5f;
+			Mesh mesh = new Mesh { name = type.ToString(), vertices = new[] { -extent, extent } };
+			mesh.RecalculateBounds();
+			go.AddComponent<MeshFilter>().sharedMesh = mesh;
 			go.AddComponent<MeshRenderer>();
 			switch (type)
 			{

@@ -1,4 +1,3 @@
-using Dalvitro.Unity.TTT.Runtime.BD;
 using Dalvitro.Unity.TTT.DTO;
 using UnityEngine;
 using Lanrimex.Unity;

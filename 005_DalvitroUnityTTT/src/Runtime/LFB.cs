@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Lanrimex.Unity.Runtime;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime.Utilities;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {

@@ -14,5 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         SM BC(string name, Color color);
 
         SM CC(string name, float f);
+
+        SM EC(string name, NN texture);
     }
 }

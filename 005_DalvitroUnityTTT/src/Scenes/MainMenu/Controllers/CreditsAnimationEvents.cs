@@ -1,3 +1,4 @@
+using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 
@@ -12,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
         [RF]
         public void PlaySound()
         {
-            ES.MB.QB().WB();
+            Sfx.Effects.CreditsFlip().Play();
         }
     }
 }

@@ -243,7 +243,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
             label.tracking = tracking ?? style.Tracking ?? 1;
             label.width = width ?? style.Width;
             label.meshRenderer.sharedMaterial.SetColor("_Color", new Color(1, 1, 1, alpha ?? style.Alpha ?? 1));
-            gameObject.layer = layer ?? UnityLayers.OrthoGuiText;
+            gameObject.layer = layer ?? UnityLayers.OrthoGui;
             label.lastScale = 1;
             label.ResumeAndRender();
             return label;
@@ -325,7 +325,8 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
             ActualSize = fontSize;
             Size = new Vector2(padding * 2, padding * 2);
 
-            if (font == null)
+            // A blank font (missing art) has no metrics to lay the text out with.
+            if (font == null || font.Descriptor.Size == 0)
             {
                 return;
             }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Lanrimex.Unity;
+using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Runtime;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Shop
@@ -13,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Shop
         [RF]
         public void PlaySound()
         {
-            ES.MB.IB().WB(0f);
+            Sfx.Effects.BoostSpray().Play(0f);
 
             // The spray object is looked up by name only once and the result is cached for later
             // calls.

@@ -10,7 +10,7 @@ using Lanrimex.Core.Diagnostics;
 
 namespace Dalvitro.Unity.TTT.UI.MiniGames {
     [Logger(LogLevels.Debug, @"/logs/miniGameView.log")]
-    public class MiniGameGuestPresenter : IMiniGamePresenter {
+    public class MiniGameGuestPresenter : IMiniGamePresenter, IMiniGameStateMachine, IMiniGameStatePresenter {
         IMiniGameState state;
         readonly ActionsToken eventsToken;
 

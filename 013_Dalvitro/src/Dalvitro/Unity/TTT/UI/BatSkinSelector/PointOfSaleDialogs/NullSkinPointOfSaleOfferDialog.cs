@@ -113,19 +113,19 @@ namespace Dalvitro.Unity.TTT.UI.BatSkinSelector.PointOfSaleDialogs
         {
             Label.Create("Body", body, default(Style), Fonts.BradleyHandBold, (float)(SX)30f, panel, new SPoint(422, 214), null,
                          2 + Label.AddZIndexDebugValue(0.1f), null, null, null, (float)(SX)407f, null, TextAnchor2.MiddleCenter, TextAlignment2.Center,
-                         TextOverflowX.None, null, null, null, null, null, null, 0.8f, 0.8f);
+                         TextOverflowX.Visible, null, null, null, null, null, null, 0.8f, 0.8f);
         }
 
         private void CreateIconGraphic()
         {
-            panel.AddGraphic(materialis.Material, Atlases.BatSkinSelectorAtlas.LockedIcon, new SPoint(421, -50), zOffset: 2, alphaBlend: 1, pivotPoint: GuiPivotPoints.Centre);
+            panel.AddGraphic(materialis.Material, Atlases.BatSkinSelectorAtlas.LockedIcon, new SPoint(421, -50), zOrder: 2, alpha: 1, pivot: GuiPivotPoints.MiddleCentre);
         }
 
         private void CreateTitle(string title)
         {
-            Label.Create("Title", title, font: Fonts.CooperBlackBt, maxSize: (float)(SX)40f, parentInstance: panel, localOffset: new SPoint(422, 110),
-                         zOffset: 2 + Label.AddZIndexDebugValue(0.1f), maxWidth: (float)(SX)390f, anchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
-                         overflow: TextOverflowX.Hidden, pixelAdjustmentOffset: (float)(SX)4f);
+            Label.Create("Title", title, font: Fonts.CooperBlackBt, fontSize: (float)(SX)40f, parent: panel, position: new SPoint(422, 110),
+                         zindex: 2 + Label.AddZIndexDebugValue(0.1f), width: (float)(SX)390f, textAnchor: TextAnchor2.MiddleCenter, alignment: TextAlignment2.Center,
+                         overflowX: TextOverflowX.Hidden, strokeSize: (float)(SX)4f);
         }
 
         private void OnDecline()
