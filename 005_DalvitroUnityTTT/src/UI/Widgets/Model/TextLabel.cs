@@ -325,14 +325,19 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
             ActualSize = fontSize;
             Size = new Vector2(padding * 2, padding * 2);
 
-            // A blank font (missing art) has no metrics to lay the text out with.
-            if (font == null || font.Descriptor.Size == 0)
+            if (font == null)
             {
                 return;
             }
 
             try
             {
+                // A blank font (missing art) has no metrics to lay the text out with.
+                if (font.Descriptor.Size == 0)
+                {
+                    return;
+                }
+
                 var scaledFont = new ScaledFontDescriptor(font.Descriptor, fontSize, minSize, tracking, leading, paragraphSpacing);
                 var innerWidth = width.HasValue ? width.Value - padding * 2 : float.MaxValue;
                 var model = new TextModel(text, scaledFont, color, scaledFont.Padding);

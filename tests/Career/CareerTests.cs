@@ -1,0 +1,63 @@
+using System.Linq;
+using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.TTT.Models;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
+using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
+using Xunit;
+
+namespace Tests.Career
+{
+	[Collection("Game services")]
+	public class CareerTests
+	{
+		[Fact]
+		public void ReputationOpensEachEventWhoseThresholdItReachesAndTheLevelOfTheLastOne()
+		{
+			var career = Settings.Career;
+			career.AddReputation(4999 - career.Reputation);
+			Assert.Equal(2, career.Events.LastUnlockedId);
+			career.AddReputation(1);
+			Assert.Equal(3, career.Events.LastUnlockedId);
+			Assert.Equal(CareerLevel.Club, career.CurrentLevel);
+
+			career.AddReputation(46000 - career.Reputation);
+			Assert.Equal(9, career.Events.LastUnlockedId);
+			Assert.Equal(CareerLevel.National, career.CurrentLevel);
+			Assert.Equal(CareerLevel.National, Settings.Notifications.GetAndClear_LevelUnlocked().Level);
+
+			career.AddReputation(-1000);
+			Assert.Equal(46000, career.Reputation);
+		}
+
+		[Fact]
+		public void AnElevenNilGameWinsItsTrophyOnceWithItsReputationAndQueuesItForTheGameResults()
+		{
+			Settings.Career.Trophies[5].Reset();
+			Trophies.Display.GetForBinderAndClear();
+			int reputation = Settings.Career.Reputation;
+			Trophies.Record.GameWon(11, 11, 1);
+			Assert.False(Trophies.GetForId(5).IsWon);
+
+			Trophies.Record.GameWon(11, 11, 0);
+			Trophies.Record.GameWon(11, 11, 0);
+			Assert.True(Trophies.GetForId(5).IsWon);
+			Assert.Equal(reputation + 250, Settings.Career.Reputation);
+			Assert.Equal(new[] { 5 }, Trophies.Display.GetForGameAndClear());
+		}
+
+		[Fact]
+		public void TheOtherMatchesOfALeagueRoundArePlayedOutToItsFormat()
+		{
+			var players = new[] { Player.CreateHuman("Ada", 0) }
+				.Concat(new[] { 4, 5, 6, 7, 8 }.Select(id => Player.CreateCpuOpponent(id, "", "", 0))).ToArray();
+			var league = new LeagueController(new CareerEventDetails(6, CareerLevel.Club, "League", "", "League"), 5, 3, players, null, null, null, null);
+
+			league.SimulateOtherMatches();
+			var played = players.Where(p => p.Stats.Played == 1).ToArray();
+			Assert.Equal(4, played.Length);
+			Assert.DoesNotContain(league.CurrentPlayerMatch.Player2, played);
+			Assert.Equal(2, played.Count(p => p.Stats.Won == 1 && p.Stats.For == 2 && p.Stats.Against < 2));
+			Assert.Equal(2, played.Count(p => p.Stats.Lost == 1 && p.Stats.Against == 2 && p.Stats.For < 2));
+		}
+	}
+}

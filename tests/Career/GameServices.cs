@@ -1,0 +1,35 @@
+using Dalvitro.Unity.Services;
+using Dalvitro.Unity.TTT.Android.Play.Commons.UI;
+using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.TTT.Interfaces;
+using Dalvitro.Unity.TTT.Models;
+using Dalvitro.Unity.TTT.UI.en;
+using Xunit;
+
+namespace Tests.Career
+{
+	// The registrations the Play entry points hand to the service locator, with the career kept in memory.
+	public sealed class InMemoryRegistrations : Dalvitro.Unity.TTT.Android.Play.ServiceRegistrations
+	{
+		public InMemoryRegistrations() : base(new ScreenFactory(new Translations())) { }
+
+		protected override ILocalStore Singleton_ILocalStore()
+		{
+			return new FakeLocalStore();
+		}
+	}
+
+	public sealed class GameServices
+	{
+		public GameServices()
+		{
+			SL.Initialise(() => new InMemoryRegistrations());
+			Settings.Initialise();
+			CareerEventProvider.Initialise();
+			AdWatchProvider.Initialise(SL.Get<IRemoteConfigAdapter>());
+		}
+	}
+
+	[CollectionDefinition("Game services")]
+	public sealed class GameServicesCollection : ICollectionFixture<GameServices> { }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Dalvitro.Unity;
+using Dalvitro.Unity.TTT.Models;
+using Dalvitro.Unity.TTT.Models.Domain;
+using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
+using Dalvitro.Unity.TTT.Multiplayer.Networking;
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
+using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Multiplayer
+{
+	[Collection("Game services")]
+	public class NetworkTests : IDisposable
+	{
+		private readonly GameObject scene = new GameObject("EntryPoint");
+		private readonly INetwork host, guest;
+		private readonly List<string> log = new List<string>();
+
+		public NetworkTests()
+		{
+			// As in a scene, the entry point polls and dispatches the networks and runs the timers each frame.
+			scene.AddComponent<EntryPoint>();
+			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			host = new NetworkFactory().Create(a, b);
+			guest = new NetworkFactory().Create(b, a);
+			// The networks are not disposed: closing a socket ends its pending receive with an exception
+			// on a pool thread, which a test host does not survive. So they must not time out later.
+			host.DisableConnectionTimeOut();
+			guest.DisableConnectionTimeOut();
+		}
+
+		[Fact]
+		public void PairedPlayersShakeHandsAndMeetEachOther()
+		{
+			foreach (var (network, name) in new[] { (host, "Host"), (guest, "Guest") })
+			{
+				var player = new PlayerDto(1, 44, name, 10, 20, PlayerCards.ClubCard, 3, CareerLevel.Club);
+				new SimpleHandshaker(player, (other, version) => log.Add(name + " meets " + other.Name),
+					() => log.Add(name + " timed out"), (other, version) => log.Add(name + " incompatible")).Start(network, 2);
+			}
+			Run(1);
+			log.Sort();
+			Assert.Equal(new[] { "Guest meets Host", "Host meets Guest" }, log);
+		}
+
+		[Fact]
+		public void HostAndGuestSynchroniseOnceEachHasTheOthersEventLoaded()
+		{
+			host.Synchronise(new EventLoadedCommand(), 10, () => log.Add("host"), () => log.Add("host timed out"));
+			Run(0.5f);
+			Assert.Empty(log);
+
+			guest.Synchronise(new EventLoadedCommand(), 10, () => log.Add("guest"), () => log.Add("guest timed out"));
+			Run(1);
+			log.Sort();
+			Assert.Equal(new[] { "guest", "host" }, log);
+		}
+
+		[Fact]
+		public void AnUnacknowledgedReadyCommandIsResentAndThenTimesOut()
+		{
+			host.SubscribeTo<ReadyCommand>(c => log.Add("received"), new ActionsToken());
+			guest.Execute(new ReadyCommand()).OnAcknowledged(() => log.Add("acknowledged"))
+				.TimeOutAfter(1, () => log.Add("timed out")).Run();
+
+			Run(2);
+			Assert.Equal("timed out", log[log.Count - 1]);
+			Assert.DoesNotContain("acknowledged", log);
+			Assert.True(log.FindAll(e => e == "received").Count >= 2, string.Join(", ", log));
+		}
+
+		private static void Run(float seconds)
+		{
+			for (int frame = 0; frame < seconds * 30; frame++)
+			{
+				PlayerLoop.RunFrame(1 / 30f);
+				Thread.Sleep(3);
+			}
+		}
+
+		private static IPEndPoint FreeLoopback()
+		{
+			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+			{
+				return (IPEndPoint) probe.Client.LocalEndPoint;
+			}
+		}
+
+		public void Dispose()
+		{
+			UnityEngine.Object.DestroyImmediate(scene);
+		}
+	}
+}
