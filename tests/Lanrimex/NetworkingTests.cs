@@ -61,7 +61,7 @@ namespace Tests.Lanrimex
 			Assert.Equal(0u, tracker.BitField);
 		}
 
-		private static IPEndPoint FreeLoopback()
+		internal static IPEndPoint FreeLoopback()
 		{
 			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
 			{

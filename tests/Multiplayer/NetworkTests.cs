@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Dalvitro.Unity;
 using Dalvitro.Unity.TTT.Models;
@@ -11,6 +10,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Networking;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos;
 using UnityEngine;
+using Tests.Lanrimex;
 using Xunit;
 
 namespace Tests.Multiplayer
@@ -26,7 +26,7 @@ namespace Tests.Multiplayer
 		{
 			// As in a scene, the entry point polls and dispatches the networks and runs the timers each frame.
 			scene.AddComponent<EntryPoint>();
-			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			IPEndPoint a = NetworkingTests.FreeLoopback(), b = NetworkingTests.FreeLoopback();
 			host = new NetworkFactory().Create(a, b);
 			guest = new NetworkFactory().Create(b, a);
 			// The networks are not disposed: closing a socket ends its pending receive with an exception
@@ -81,14 +81,6 @@ namespace Tests.Multiplayer
 			{
 				PlayerLoop.RunFrame(1 / 30f);
 				Thread.Sleep(3);
-			}
-		}
-
-		private static IPEndPoint FreeLoopback()
-		{
-			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-			{
-				return (IPEndPoint) probe.Client.LocalEndPoint;
 			}
 		}
 
