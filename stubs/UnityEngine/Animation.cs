@@ -28,7 +28,10 @@ namespace UnityEngine
 	{
 		private List<AnimationState> states = new List<AnimationState>();
 
-		public AnimationClip clip { get; set; }
+		private AnimationClip defaultClip;
+
+		// A blank model's default clip is blank too.
+		public AnimationClip clip { get { return defaultClip ?? (defaultClip = BlankClip("")?.clip); } set { defaultClip = value; } }
 		public bool playAutomatically { get; set; } = true;
 		public bool isPlaying { get { return states.Any(s => s.Running); } }
 

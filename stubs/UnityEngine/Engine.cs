@@ -175,16 +175,32 @@ namespace UnityEngine
 		}
 	}
 
+	// The keyboard last opened takes the keys typed while it is active, as a phone's keyboard takes them from the game.
 	public sealed class TouchScreenKeyboard
 	{
+		private static TouchScreenKeyboard opened;
+
 		public string text { get; set; }
 		public bool active { get; set; }
-		public bool done { get { return false; } }
-		public bool wasCanceled { get { return false; } }
+		public bool done { get; private set; }
+		public bool wasCanceled { get; private set; }
 
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert)
 		{
-			return new TouchScreenKeyboard { text = text, active = true };
+			return opened = new TouchScreenKeyboard { text = text, active = true };
+		}
+
+		internal static bool Take(KeyCode key)
+		{
+			TouchScreenKeyboard keyboard = opened;
+			if (keyboard == null || !keyboard.active) return false;
+			if (key == KeyCode.Escape) keyboard.wasCanceled = true;
+			else if (key == KeyCode.Return) keyboard.done = true;
+			else if (key == KeyCode.Backspace) keyboard.text = string.IsNullOrEmpty(keyboard.text) ? "" : keyboard.text.Substring(0, keyboard.text.Length - 1);
+			else if (key >= KeyCode.A && key <= KeyCode.Z || key >= KeyCode.Alpha0 && key <= KeyCode.Alpha9 || key == KeyCode.Space) keyboard.text += (char)key;
+			else return false;
+			keyboard.active = !keyboard.done && !keyboard.wasCanceled;
+			return true;
 		}
 	}
 

@@ -53,7 +53,7 @@ namespace UnityEngine
 
 		internal static void BeginFrame()
 		{
-			keys.AddRange(fedKeys);
+			keys.AddRange(fedKeys.Where(k => !TouchScreenKeyboard.Take(k)));
 			fedKeys.Clear();
 			inputString = new string(keys.Select(Character).Where(c => c != '\0').ToArray());
 			if (fedTap.HasValue)

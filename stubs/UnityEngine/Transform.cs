@@ -47,7 +47,20 @@ namespace UnityEngine
 		public Transform root { get { Transform t = this; while (t.parentInternal != null) t = t.parentInternal; return t; } }
 		public int childCount { get { return children.Count; } }
 
-		public Transform GetChild(int index) { return children[index]; }
+		public Transform GetChild(int index)
+		{
+			// A blank model has a blank child at each index asked for, as it has one for each name.
+			while (index >= children.Count && gameObject.blank) AddBlankChild(children.Count.ToString());
+			return children[index];
+		}
+
+		private Transform AddBlankChild(string name)
+		{
+			Transform child = GameObject.Blank(name, gameObject.inScene).transform;
+			child.parentInternal = this;
+			children.Add(child);
+			return child;
+		}
 
 		public Transform Find(string name)
 		{
@@ -55,12 +68,7 @@ namespace UnityEngine
 			foreach (string part in name.Split('/'))
 			{
 				Transform child = current.children.FirstOrDefault(c => c.name == part);
-				if (child == null && current.gameObject.blank)
-				{
-					child = GameObject.Blank(part, current.gameObject.inScene).transform;
-					child.parentInternal = current;
-					current.children.Add(child);
-				}
+				if (child == null && current.gameObject.blank) child = current.AddBlankChild(part);
 				current = child;
 				if (current == null) return null;
 			}
