@@ -1,27 +1,42 @@
 using System;
+using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface TSB
+    public sealed class RMC : QMC
     {
-        event Action<FJD> TB;
+        /// <summary>
+        /// Plain clip with scale fixed at 1 and no setup before playing.
+        /// </summary>
+        public RMC(AudioClip aClip, string aName, QD aHost, Func<float> aVolumeSource, bool aDisposeWhenDone = true)
+            : base(aName, aClip, aHost, aVolumeSource, 1f, aDisposeWhenDone)
+        {
+        }
 
-        event Action<FJD> UB;
+        protected override void YB(AudioSource aSource)
+        {
+        }
+    }
 
-        event Action<FJD> VB;
+    public sealed class SMC : QMC
+    {
+        /// <summary>
+        /// 3D clip. Doppler is turned off so moving sources don't bend the pitch.
+        /// </summary>
+        public SMC(AudioClip aClip, string aName, QD aHost, Func<float> aVolumeSource, float aVolumeScale = 1f, bool aDisposeWhenDone = true, float aMinDistance = 1f, float aMaxDistance = 30f, AudioRolloffMode aRolloff = AudioRolloffMode.Logarithmic) : base(aName, aClip, aHost, aVolumeSource, aVolumeScale, aDisposeWhenDone)
+        {
+            NB.minDistance = aMinDistance;
+            NB.maxDistance = aMaxDistance;
+            NB.rolloffMode = aRolloff;
+            NB.dopplerLevel = 0f;
+        }
 
-        event Action<FJD> WB;
-
-        GLD XB { get; }
-
-        VMD YB { get; }
-
-        MSB ZB { get; }
-
-        SM AC { get; }
-
-        VRC BC { get; }
-
-        QD CC { get; }
+        /// <summary>
+        /// Runs on every WB, so it overrides aMinDistance from the constructor with 5.
+        /// </summary>
+        protected override void YB(AudioSource aSource)
+        {
+            aSource.minDistance = 5f;
+        }
     }
 }
