@@ -22,6 +22,7 @@ namespace Tests.Multiplayer
 			var wrong = new List<string>();
 			var types = typeof(MessageSerialiser).Assembly.GetTypes()
 				.Where(t => typeof(IMessage).IsAssignableFrom(t) && !t.IsAbstract && t.Namespace.StartsWith(typeof(MessageSerialiser).Namespace));
+			Assert.NotEmpty(types);
 			foreach (Type type in types)
 			{
 				var message = (IMessage) Build(type);
