@@ -896,7 +896,8 @@ using Dalvitro.Unity.Services;
 
         /// <summary>
         /// Unlike Umpire_ChangeEnds, this also shows a message and clears the screen before the
-        /// ends change. EndsHaveChanged is what restores the screen.
+        /// ends change. EndsHaveChanged is what restores the screen. The ends change 2 s later, as
+        /// between points, so the tidy-up's 0.8 s ball.Disable comes before the next serve.
         /// </summary>
         protected virtual void Umpire_MidGameEndChange()
         {
@@ -904,7 +905,7 @@ using Dalvitro.Unity.Services;
             overlayMessages.ChangeEnds();
             notifications.Record.ChangeEnds();
             OnClearScreen();
-            OnChangeEnds();
+            timers.Wait(2f, OnChangeEnds);
         }
 
         protected virtual void Umpire_OfferReplay()
