@@ -25,9 +25,11 @@ namespace UnityEngine
 
 		internal bool Raycast(Ray ray, out float distance)
 		{
+			distance = 0f;
+			// A collider scaled to nothing has no extent for a ray to hit.
+			if (transform.lossyScale == Vector3.zero) return false;
 			Vector3 origin = transform.InverseTransformPoint(ray.origin);
 			Vector3 through = transform.InverseTransformPoint(ray.origin + ray.direction);
-			distance = 0f;
 			if (!LocalBounds.IntersectRay(new Ray(origin, through - origin), out float localDistance)) return false;
 			Vector3 localHit = origin + (through - origin).normalized * localDistance;
 			distance = Vector3.Distance(ray.origin, transform.TransformPoint(localHit));
