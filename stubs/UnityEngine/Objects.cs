@@ -160,7 +160,11 @@ namespace UnityEngine
 			Component found = components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 			// A blank model carries each engine component that the code asks it for, but the screen's GUI elements, which no model holds.
 			if (found == null && blank && typeof(Component).IsAssignableFrom(type) && type.Assembly == typeof(GameObject).Assembly && !type.IsAbstract && type != typeof(GUIText) && type != typeof(GUITexture))
+			{
 				found = AddComponent(type);
+				// Its collider carries a physic material, as the model's art would.
+				if (found is Collider collider) collider.sharedMaterial = new PhysicMaterial();
+			}
 			return found;
 		}
 
