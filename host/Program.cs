@@ -1,6 +1,7 @@
 // The start: plays the engine's part. It puts the named scene script on a new GameObject, runs the
 // player loop, follows Application.LoadLevel by the game's Levels, and feeds Input from standard
-// input: a line "tap X Y" taps the screen there, any other line names a KeyCode to press.
+// input: a line "tap X Y" taps the screen there, "pause" and "resume" put the game in the background
+// and back as the phone does, any other line names a KeyCode to press.
 using System;
 using System.Collections.Concurrent;
 using System.Runtime.ExceptionServices;
@@ -73,6 +74,10 @@ internal static class Program
 		if (words.Length == 3 && words[0] == "tap")
 		{
 			PlayerLoop.FeedTouch(new Vector2(float.Parse(words[1]), float.Parse(words[2])));
+		}
+		else if (line == "pause" || line == "resume")
+		{
+			PlayerLoop.SendApplicationPause(line == "pause");
 		}
 		else if (Enum.TryParse(line, true, out KeyCode key))
 		{

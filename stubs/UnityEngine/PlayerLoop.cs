@@ -33,6 +33,12 @@ namespace UnityEngine
 
 		public static void FeedTouch(Vector2 position) { Input.Feed(position); }
 
+		public static void SendApplicationPause(bool paused)
+		{
+			foreach (Component c in Behaviours())
+				if (IsRunning(c)) Send(c, "OnApplicationPause", paused);
+		}
+
 		public static void RunFrame(float deltaTime)
 		{
 			Time.Advance(deltaTime);
