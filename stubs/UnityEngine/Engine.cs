@@ -127,7 +127,7 @@ namespace UnityEngine
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			Object placeholder;
 			if (systemTypeInstance == typeof(Object) || systemTypeInstance == typeof(GameObject))
-				placeholder = GameObject.Blank(name, false);
+				placeholder = Models.Shape(GameObject.Blank(name, false));
 			else if (typeof(Component).IsAssignableFrom(systemTypeInstance))
 				placeholder = new GameObject(name, false).AddComponent(systemTypeInstance);
 			else

@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using Dalvitro.Unity;
+using Dalvitro.Unity.Behaviours;
+using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.TTT.Extensions;
+using Dalvitro.Unity.TTT.Models;
+using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using UnityEngine;
+using Xunit;
+using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
+
+namespace Tests.Career
+{
+	[Collection("Game services")]
+	public class SkittlesTests : IDisposable
+	{
+		// The match scene as the first scene of a run starts it, short of its delayed awake, where the
+		// licence check sends a career event back to the menu: the test begins behind it.
+		private sealed class Match : global::Match
+		{
+			public void StartUp() { OnStartingUp(); }
+
+			protected override void OnDelayedAwake() { }
+		}
+
+		[Fact]
+		public void ASkittlesEventDropsItsFirstRackInOnceTheCountdownEnds()
+		{
+			new GameObject("Match").AddComponent<Match>().StartUp();
+			Settings.History.AgreedToPrivacyPolicy = true;
+			Environment.LoadCameraForMatch();
+			InputDispatcher.Instance.AddGuiLayerDetector(UnityInstances.Common.GuiCamera).AddWorldLayerDetector();
+			EventContext.CurrentEvent = CareerEventProvider.GetById(2).CreateEventController();
+			EventContext.CurrentEvent.StartEvent();
+			Run(120);
+			// Continue on the how-to-play screen.
+			PlayerLoop.FeedTouch(new Vector2(1257.5f, 99.2f));
+			Run(600);
+
+			var pins = GameObject.Find("SkittleSequence(Clone)").GetComponentsInChildren<Rigidbody>();
+			Assert.Equal(new[] { "level_00" }, pins.Select(pin => pin.transform.parent.name).Distinct());
+			Assert.All(pins, pin => Assert.True(pin.velocity.y < 0f));
+		}
+
+		private static void Run(int frames)
+		{
+			for (int frame = 0; frame < frames; frame++)
+			{
+				PlayerLoop.RunFrame(1f / 60f);
+			}
+		}
+
+		public void Dispose()
+		{
+			PlayerLoop.UnloadScene();
+			EventContext.CurrentEvent = null;
+		}
+	}
+}
