@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.TTT.EntryPoints;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
+using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Match
+{
+	[Collection("Game services")]
+	public class QuickGameTests : IDisposable
+	{
+		// The match scene, started as the first scene of a run starts it.
+		private sealed class Match : global::Match
+		{
+			public void StartUp() { OnStartingUp(); }
+		}
+
+		public QuickGameTests()
+		{
+			// A quick game in the match scene, waiting for the player's serve.
+			Settings.History.AgreedToPrivacyPolicy = true;
+			Settings.Career.RequiresBoostExplanation = false;
+			EventContext.CurrentEvent = (IEventController)typeof(MatchEntryPointBase).GetMethod("GetQuickGameEvent", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+			new GameObject("Match").AddComponent<Match>().StartUp();
+			Run(600);
+		}
+
+		[Fact]
+		public void AMatchSuspendedMidGameIsRestoredWithItsScoreAtTheNextStart()
+		{
+			// The player drops the serve: the engine reports the ball on the floor, which the stand-in's physics does not.
+			GameObject.Find("Ground").SendMessage("OnTriggerEnter", GameObject.Find("Ball").collider);
+			Run(300);
+			PlayerLoop.SendApplicationPause(true);
+
+			PlayerLoop.UnloadScene();
+			EventContext.CurrentEvent = null;
+			new GameObject("Match").AddComponent<Match>().StartUp();
+			Run(60);
+			var score = Assert.IsType<QuickGameEvent>(EventContext.CurrentEvent).SaveGameState().QuickGame.Match.Umpire.ScoreCard;
+			Assert.Equal((0, 1), (score.P1.Points, score.P2.Points));
+		}
+
+		[Fact]
+		public void AMatchUnloadsWithoutAFault()
+		{
+			var log = new StringWriter();
+			var console = Console.Out;
+			Console.SetOut(log);
+			try
+			{
+				PlayerLoop.UnloadScene();
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			Assert.DoesNotContain("Exception", log.ToString());
+		}
+
+		private static void Run(int frames)
+		{
+			for (int frame = 0; frame < frames; frame++)
+			{
+				PlayerLoop.RunFrame(1f / 60f);
+			}
+		}
+
+		public void Dispose()
+		{
+			PlayerLoop.UnloadScene();
+			EventContext.CurrentEvent = null;
+			GameState.DeleteFromDisk();
+		}
+	}
+}
