@@ -1,10 +1,14 @@
+using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Extensions;
 using Dalvitro.Unity.TTT.Analytics;
+using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Multiplayer.BroadcastEvents;
 using Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain;
 using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets;
+using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 
 namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
 {
@@ -50,6 +54,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable
 
 		public void Start()
 		{
+			Environment.LoadCameraForMatch();
+			TickerUnity.LoadResources();
+			InputDispatcher.Instance.AddGuiLayerDetector(UnityInstances.Common.GuiCamera).AddWorldLayerDetector();
+
 			Track.CurrentEventName = EventName.GlassTable;
 
 			// The network subscription is made in Start, so a remote forfeit is only routed once a

@@ -202,6 +202,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.Events.Common
 
         public void Prepare()
         {
+            Vignette.LoadResources();
             this.Camera = Instances.Common.Camera;
             this.WatchMe = Instances.Common.WatchMe;
             this.countdown = new EventCountdown().DisposeWith(this);
