@@ -75,7 +75,7 @@ namespace Tests.Multiplayer
 			Assert.True(log.FindAll(e => e == "received").Count >= 2, string.Join(", ", log));
 		}
 
-		private static void Run(float seconds)
+		internal static void Run(float seconds)
 		{
 			for (int frame = 0; frame < seconds * 30; frame++)
 			{
