@@ -13,18 +13,8 @@ namespace UnityEngine
 		{
 			if (model.name != "SkittleSequence") return model;
 			for (int level = 0; level < 20; level++)
-			{
-				GameObject rack = new GameObject("level_" + level.ToString("00"), false);
-				Attach(rack, model);
-				Attach(GameObject.Blank("pin", false), rack);
-			}
+				model.transform.Adopt(new GameObject("level_" + level.ToString("00"), false).transform).AddBlankChild("pin");
 			return model;
-		}
-
-		private static void Attach(GameObject child, GameObject parent)
-		{
-			child.transform.parentInternal = parent.transform;
-			parent.transform.children.Add(child.transform);
 		}
 	}
 }

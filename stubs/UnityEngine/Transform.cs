@@ -54,9 +54,11 @@ namespace UnityEngine
 			return children[index];
 		}
 
-		private Transform AddBlankChild(string name)
+		internal Transform AddBlankChild(string name) { return Adopt(GameObject.Blank(name, gameObject.inScene).transform); }
+
+		// Makes a new object a child without the moves and activation changes of SetParent.
+		internal Transform Adopt(Transform child)
 		{
-			Transform child = GameObject.Blank(name, gameObject.inScene).transform;
 			child.parentInternal = this;
 			children.Add(child);
 			return child;
