@@ -30,6 +30,18 @@ namespace Tests.Career
 		}
 	}
 
+	public static class GameLoop
+	{
+		// Runs the player loop for that much game time, at 60 frames a second.
+		public static void Run(float seconds)
+		{
+			for (int frame = 0; frame < System.Math.Round(seconds * 60); frame++)
+			{
+				UnityEngine.PlayerLoop.RunFrame(1f / 60f);
+			}
+		}
+	}
+
 	[CollectionDefinition("Game services")]
 	public sealed class GameServicesCollection : ICollectionFixture<GameServices> { }
 }

@@ -33,23 +33,16 @@ namespace Tests.Career
 			InputDispatcher.Instance.AddGuiLayerDetector(UnityInstances.Common.GuiCamera).AddWorldLayerDetector();
 			EventContext.CurrentEvent = CareerEventProvider.GetById(2).CreateEventController();
 			EventContext.CurrentEvent.StartEvent();
-			Run(120);
+			GameLoop.Run(2f);
 			// Continue on the how-to-play screen.
 			PlayerLoop.FeedTouch(new Vector2(1257.5f, 99.2f));
-			Run(600);
+			GameLoop.Run(10f);
 
 			var pins = GameObject.Find("SkittleSequence(Clone)").GetComponentsInChildren<Rigidbody>();
 			Assert.Equal(new[] { "level_00" }, pins.Select(pin => pin.transform.parent.name).Distinct());
 			Assert.All(pins, pin => Assert.True(pin.velocity.y < 0f));
 		}
 
-		private static void Run(int frames)
-		{
-			for (int frame = 0; frame < frames; frame++)
-			{
-				PlayerLoop.RunFrame(1f / 60f);
-			}
-		}
 
 		public void Dispose()
 		{

@@ -8,6 +8,7 @@ using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.Views;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using Tests.Career;
 using UnityEngine;
 using Xunit;
 using MatchDetails = Dalvitro.Unity.TTT.Models.MatchDetails;
@@ -41,14 +42,14 @@ namespace Tests.Match
 				}
 			} } });
 			new GameObject("Match", typeof(global::Match));
-			Run(5f);
+			GameLoop.Run(5f);
 			var ball = Resources.FindObjectsOfTypeAll(typeof(BallData)).Cast<BallData>().Single(b => b != null && b.name == "Ball").gameObject;
 			Assert.True(ball.activeInHierarchy);
 
 			// Player 1 serves straight onto the far side: a bad service, and the computer's fifth point changes ends;
 			// player 1's next serve holds the ball in play.
 			GameObject.Find("FarSide").GetComponent<FarSideCollisionDetector>().OnTriggerEnter(ball.GetComponent<SphereCollider>());
-			Run(4f);
+			GameLoop.Run(4f);
 			Assert.True(ball.activeInHierarchy);
 		}
 
@@ -62,13 +63,6 @@ namespace Tests.Match
 			};
 		}
 
-		private static void Run(float seconds)
-		{
-			for (float t = 0; t < seconds; t += 1f / 60f)
-			{
-				PlayerLoop.RunFrame(1f / 60f);
-			}
-		}
 
 		public void Dispose()
 		{

@@ -5,6 +5,7 @@ using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using Tests.Career;
 using UnityEngine;
 using Xunit;
 
@@ -26,7 +27,7 @@ namespace Tests.Match
 			Settings.Career.RequiresBoostExplanation = false;
 			EventContext.CurrentEvent = (IEventController)typeof(MatchEntryPointBase).GetMethod("GetQuickGameEvent", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 			new GameObject("Match").AddComponent<Match>().StartUp();
-			Run(600);
+			GameLoop.Run(10f);
 		}
 
 		[Fact]
@@ -34,13 +35,13 @@ namespace Tests.Match
 		{
 			// The player drops the serve: the engine reports the ball on the floor, which the stand-in's physics does not.
 			GameObject.Find("Ground").SendMessage("OnTriggerEnter", GameObject.Find("Ball").collider);
-			Run(300);
+			GameLoop.Run(5f);
 			PlayerLoop.SendApplicationPause(true);
 
 			PlayerLoop.UnloadScene();
 			EventContext.CurrentEvent = null;
 			new GameObject("Match").AddComponent<Match>().StartUp();
-			Run(60);
+			GameLoop.Run(1f);
 			var score = Assert.IsType<QuickGameEvent>(EventContext.CurrentEvent).SaveGameState().QuickGame.Match.Umpire.ScoreCard;
 			Assert.Equal((0, 1), (score.P1.Points, score.P2.Points));
 		}
@@ -62,13 +63,6 @@ namespace Tests.Match
 			Assert.DoesNotContain("Exception", log.ToString());
 		}
 
-		private static void Run(int frames)
-		{
-			for (int frame = 0; frame < frames; frame++)
-			{
-				PlayerLoop.RunFrame(1f / 60f);
-			}
-		}
 
 		public void Dispose()
 		{

@@ -9,6 +9,7 @@ using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Translations;
 using Dalvitro.Unity.TTT.UI.Widgets.Model;
+using Tests.Career;
 using UnityEngine;
 using Xunit;
 
@@ -43,7 +44,7 @@ namespace Tests.Start
 			foreach (KeyCode key in new[] { KeyCode.T, KeyCode.O, KeyCode.M, KeyCode.Return })
 			{
 				PlayerLoop.FeedKey(key);
-				Run(0.1f);
+				GameLoop.Run(0.1f);
 			}
 			Assert.Equal("tom", Settings.Profile.Name);
 		}
@@ -86,29 +87,22 @@ namespace Tests.Start
 			IInputReceiver lastEventLock = Resources.FindObjectsOfTypeAll(typeof(InputSubscriber)).Cast<InputSubscriber>()
 				.Single(s => s.name == "0" && s.transform.parent.parent.name == "stemLower_stand_005");
 			lastEventLock.InputEndedInside(Vector3.zero);
-			Run(3);
+			GameLoop.Run(3);
 			Assert.Contains($"Unlock '{CareerEventProvider.GetById(25).Name}' in Career Mode. Get busy!", Labels());
 		}
 
 		private static void StartMenu()
 		{
 			new GameObject("MainMenu", typeof(global::MainMenu));
-			Run(10);
+			GameLoop.Run(10);
 		}
 
 		private static void Tap(float x, float y)
 		{
 			PlayerLoop.FeedTouch(new Vector2(x, y));
-			Run(10);
+			GameLoop.Run(10);
 		}
 
-		private static void Run(float seconds)
-		{
-			for (float time = 0; time < seconds; time += 1f / 60f)
-			{
-				PlayerLoop.RunFrame(1f / 60f);
-			}
-		}
 
 		private static IEnumerable<string> Labels()
 		{
