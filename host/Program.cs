@@ -4,6 +4,7 @@
 // and back as the phone does, any other line names a KeyCode to press.
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using Dalvitro.Unity.TTT;
@@ -73,7 +74,7 @@ internal static class Program
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 3 && words[0] == "tap")
 		{
-			PlayerLoop.FeedTouch(new Vector2(float.Parse(words[1]), float.Parse(words[2])));
+			PlayerLoop.FeedTouch(new Vector2(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture)));
 		}
 		else if (line == "pause" || line == "resume")
 		{

@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalvitro.Unity.Behaviours;
+using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
+using Dalvitro.Unity.TTT.Services.Adverts;
 using Dalvitro.Unity.TTT.Translations;
 using Dalvitro.Unity.TTT.UI.Widgets.Model;
 using Tests.Career;
@@ -23,6 +25,7 @@ namespace Tests.Start
 		private readonly bool viewed = Settings.Tutorial.Viewed, agreed = Settings.History.AgreedToPrivacyPolicy,
 			awarded = Settings.Profile.PlayerCardAwarded;
 		private readonly string name = Settings.Profile.Name, language = Settings.Profile.Language;
+		private readonly bool targetedAds = SL.Get<IAdvertService>().ShowTargetedAds;
 
 		public MenuScreensTests()
 		{
@@ -66,6 +69,22 @@ namespace Tests.Start
 			StartMenu();
 			Assert.Contains("retour", Labels());
 			Assert.DoesNotContain("back", Labels());
+		}
+
+		[Fact]
+		public void TheCreditsShowTheTargetedAdsSettingAndCloseBackToTheOptions()
+		{
+			StartMenu();
+			SL.Get<IAdvertService>().ShowTargetedAds = true;
+			// OPTIONS, then the hanging letters of the credits.
+			Tap(826, 271);
+			Tap(638, 537);
+			Assert.Equal(Color.white, Labels(false).Single(l => l.Text == "targeted ads").Color);
+			// Close, then the options take a tap on the globe.
+			Tap(1075, 664);
+			Assert.DoesNotContain("targeted ads", Labels());
+			Tap(326, 495);
+			Assert.Contains("language", Labels());
 		}
 
 		[Fact]
@@ -125,6 +144,7 @@ namespace Tests.Start
 			Settings.Profile.Name = name;
 			Settings.Profile.Language = language;
 			Text.SetLanguage(language);
+			SL.Get<IAdvertService>().ShowTargetedAds = targetedAds;
 		}
 	}
 }

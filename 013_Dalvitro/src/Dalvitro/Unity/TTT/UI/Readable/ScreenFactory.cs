@@ -269,7 +269,7 @@ namespace Dalvitro.Unity.TTT.UI
 
         public IOptionsCredits CreateOptionsCredits(Action prepareToReturnToParentMenu, Action returnToParentMenu)
         {
-            var presenter = new OptionsCreditsPresenter(prepareToReturnToParentMenu, returnToParentMenu, SL.Get<IAdSettingsToggler>(), this);
+            var presenter = new OptionsCreditsPresenter(prepareToReturnToParentMenu, returnToParentMenu, SL.Get<IAdvertService>(), this);
             return new OptionsCreditsView(presenter, translations.OptionsCredits);
         }
 
