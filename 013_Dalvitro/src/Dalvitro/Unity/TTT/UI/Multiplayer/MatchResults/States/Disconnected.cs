@@ -9,6 +9,11 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.States
         {
         }
 
+        public override void Enter()
+        {
+            view.Disconnected(OnContinue);
+        }
+
         private void OnContinue() 
         {
             c.Presenter.ContinueToMainMenu();

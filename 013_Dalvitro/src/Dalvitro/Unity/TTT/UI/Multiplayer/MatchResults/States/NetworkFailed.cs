@@ -13,6 +13,11 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.States
             this.nextState = nextState;
         }
 
+        public override void Enter()
+        {
+            view.LostConnection(session.ConnectionType, OnContinue);
+        }
+
         private void OnContinue()
         {
             TransitionTo(nextState);

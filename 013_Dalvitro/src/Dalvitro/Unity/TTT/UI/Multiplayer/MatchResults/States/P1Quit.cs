@@ -1,12 +1,18 @@
 namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults.States
 {
     /// <summary>
-    /// Adds no behaviour, so after quitting every further event is ignored.
+    /// Hands the quit to the presenter, which goes back to the main menu; every further event is
+    /// ignored.
     /// </summary>
     public class P1Quit : MatchResultsState
     {
         public P1Quit(MatchResultsContext c) : base(c)
         {
+        }
+
+        public override void Enter()
+        {
+            c.Presenter.P1Quit();
         }
     }
 }
