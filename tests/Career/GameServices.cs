@@ -1,3 +1,4 @@
+using System.Runtime.ExceptionServices;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Android.Play.Commons.UI;
 using Dalvitro.Unity.TTT.Data;
@@ -23,6 +24,9 @@ namespace Tests.Career
 	{
 		public GameServices()
 		{
+			// As the engine and the host do, an exception on another thread is logged and the run goes on: closing a
+			// session's network ends its pending receive with one.
+			ExceptionHandling.SetUnhandledExceptionHandler(e => { UnityEngine.Debug.LogException(e); return true; });
 			SL.Initialise(() => new InMemoryRegistrations());
 			Settings.Initialise();
 			CareerEventProvider.Initialise();

@@ -33,6 +33,27 @@ namespace Tests.Multiplayer
 		[Fact]
 		public void ChosenInTheMenuTheGlassTableCountsDownOnHostAndGuest()
 		{
+			var (host, guest, scene) = Pair();
+			try
+			{
+				host.Start();
+				NetworkTests.Run(12);
+
+				Assert.Equal(2, Resources.FindObjectsOfTypeAll(typeof(GameObject)).Cast<GameObject>()
+					.Count(o => o.name == "Countdown" && o.activeInHierarchy));
+			}
+			finally
+			{
+				host.Dispose();
+				guest.Dispose();
+				UnityEngine.Object.DestroyImmediate(scene);
+			}
+		}
+
+		// Host and guest paired over loopback, each with the glass table chosen, in the Multiplayer scene, which has
+		// started the guest's; the host's waits for its Start.
+		internal static (GlassTableHostEvent, GlassTableGuestEvent, GameObject) Pair()
+		{
 			IPEndPoint a = NetworkingTests.FreeLoopback(), b = NetworkingTests.FreeLoopback();
 			INetwork hostNetwork = new NetworkFactory().Create(a, b), guestNetwork = new NetworkFactory().Create(b, a);
 			// As in NetworkTests, the networks are never disposed, so they must not time out later.
@@ -51,23 +72,10 @@ namespace Tests.Multiplayer
 			PlayerLoop.UnloadScene();
 			var scene = new GameObject("Multiplayer");
 			scene.AddComponent<Scene>().StartUp();
-			try
-			{
-				NetworkTests.Run(0.5f);
-				// One process stands for both phones, so the host's game gets an input dispatcher of its own.
-				((IDisposable)InputDispatcher.Instance).Dispose();
-				host.Start();
-				NetworkTests.Run(12);
-
-				Assert.Equal(2, Resources.FindObjectsOfTypeAll(typeof(GameObject)).Cast<GameObject>()
-					.Count(o => o.name == "Countdown" && o.activeInHierarchy));
-			}
-			finally
-			{
-				host.Dispose();
-				guest.Dispose();
-				UnityEngine.Object.DestroyImmediate(scene);
-			}
+			NetworkTests.Run(0.5f);
+			// One process stands for both phones, so the host's game gets an input dispatcher of its own.
+			((IDisposable)InputDispatcher.Instance).Dispose();
+			return (host, guest, scene);
 		}
 
 		private static GlassTableModel Model(bool isRotated, ISession session)
