@@ -56,7 +56,7 @@ namespace Tests.Multiplayer
 		{
 			IPEndPoint a = NetworkingTests.FreeLoopback(), b = NetworkingTests.FreeLoopback();
 			INetwork hostNetwork = new NetworkFactory().Create(a, b), guestNetwork = new NetworkFactory().Create(b, a);
-			// As in NetworkTests, the networks are never disposed, so they must not time out later.
+			// As in NetworkTests, the networks can outlive the test, so they must not time out later.
 			hostNetwork.DisableConnectionTimeOut();
 			guestNetwork.DisableConnectionTimeOut();
 

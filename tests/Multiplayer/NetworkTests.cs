@@ -29,8 +29,7 @@ namespace Tests.Multiplayer
 			IPEndPoint a = NetworkingTests.FreeLoopback(), b = NetworkingTests.FreeLoopback();
 			host = new NetworkFactory().Create(a, b);
 			guest = new NetworkFactory().Create(b, a);
-			// The networks are not disposed: closing a socket ends its pending receive with an exception
-			// on a pool thread, which a test host does not survive. So they must not time out later.
+			// The networks are not disposed, so they outlive the test and must not time out later.
 			host.DisableConnectionTimeOut();
 			guest.DisableConnectionTimeOut();
 		}
