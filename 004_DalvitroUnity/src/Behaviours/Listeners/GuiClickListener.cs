@@ -77,8 +77,8 @@ namespace Dalvitro.Unity.Behaviours.Listeners
 		public void Dispose()
 		{
 			// Only click is cleared. After Dispose, a release inside the rectangle raises Click on
-			// a null delegate and throws.
-			click = null;
+			// an empty delegate and nothing is notified.
+			click = (a, b) => { };
 		}
 
 		protected override void OnPreUpdate()
