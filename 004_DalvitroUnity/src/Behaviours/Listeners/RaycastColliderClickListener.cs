@@ -38,9 +38,9 @@ namespace Dalvitro.Unity.Behaviours.Listeners
 
 		public override void Dispose()
 		{
-			click = null;
-			down = null;
-			up = null;
+			click = (a, b) => { };
+			down = (a, b) => { };
+			up = (a, b) => { };
 		}
 
 		protected override void OnContactDetected(IInstance instance, Vector3 hitPoint)
@@ -87,12 +87,12 @@ namespace Dalvitro.Unity.Behaviours.Listeners
 				}
 				else
 				{
-					OnUp(focusedInstance, hit.point);
+					if (lastEvent != Events.Up) OnUp(focusedInstance, hit.point);
 				}
 			}
 			else
 			{
-				OnUp(focusedInstance, hit.point);
+				if (lastEvent != Events.Up) OnUp(focusedInstance, hit.point);
 			}
 		}
 
