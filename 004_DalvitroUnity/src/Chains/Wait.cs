@@ -84,11 +84,13 @@ namespace Dalvitro.Unity.Chains
 					waitAnother.Execute();
 				};
 
-				// A zero delay runs the action at once, during the Then call, so the next link has
-				// no WaitFor yet. Any later WaitFor then never fires. Only a nonzero delay leaves
-				// time to finish building the chain.
+				// A zero delay runs the action at once, during the Then call, and starts the next
+				// link on the next update, once the rest of the chain is built.
 				if (time == 0f)
-					onWaitComplete();
+				{
+					action.InvokeIfNotNull();
+					ForNextUpdate(waitAnother.Execute);
+				}
 				else
 					DoWait(onWaitComplete).Asynchronously();
 
