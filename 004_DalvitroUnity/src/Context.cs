@@ -307,8 +307,8 @@ namespace Dalvitro.Unity
           return;
         }
 
-        // Looks up by the runtime type of e, while subscriptions are keyed by their static T.
-        var eventType = e.GetType();
+        // Looks up by the static T, matching how subscriptions are keyed.
+        var eventType = typeof (T);
 
         if (!subscribers.ContainsKey(eventType))
         {
