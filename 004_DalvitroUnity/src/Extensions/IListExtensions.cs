@@ -8,6 +8,8 @@ namespace Dalvitro.Unity.Extensions
 {
     public static class IListExtensions
     {
+        private static readonly Random SharedRandom = new Random();
+
         public static IList<T> AddRange<T>(this IList<T> list, IEnumerable<T> items)
         {
             foreach (var item in items)
@@ -41,9 +43,7 @@ namespace Dalvitro.Unity.Extensions
             // slot is hit, so every slot is filled exactly once.
             var selected = new bool[list.Count];
             var newList = new T[list.Count];
-            // A new System.Random per call is seeded from the clock, so calls made close together
-            // can give the same order.
-            var random = new Random();
+            var random = SharedRandom;
             
             foreach (var item in list)
             {
@@ -64,9 +64,8 @@ namespace Dalvitro.Unity.Extensions
         {
             if (list.Count == 0) return default(T);
 
-            // Also seeded per call from the clock; quick repeated calls may return the same
-            // element.
-            var rand = new Random();
+            // Uses one shared generator, so quick repeated calls still give varied picks.
+            var rand = SharedRandom;
             var v = rand.Next(list.Count);
 
             return list[v];
