@@ -314,15 +314,15 @@ namespace Dalvitro.Unity.Extensions
 
         public static float RoundUpToPowerOfTwo(this float n)
         {
-            // Starting at exponent 1 makes the smallest result 2, even when n is 1 or less. Above
-            // 2^30 the shift overflows, so the loop has no valid stopping point.
+            // Starting at exponent 1 makes the smallest result 2, even when n is 1 or less. The
+            // powers are computed as floats, so large inputs stay within the float range.
             var exp = 1;
-            while (n > (1 << exp))
+            while (n > Mathf.Pow(2, exp))
             {
                 exp++;
             }
 
-            return 1 << exp;
+            return Mathf.Pow(2, exp);
         }
 
         public static int Sign(this decimal n)
