@@ -139,7 +139,7 @@ namespace Dalvitro.Unity.Science
             // displacement.y used below.
             var displacement =
                 targetPosition - ballPosition.SetY(y => y - 0.1f);
-            var horizontalDistance = displacement.magnitude;
+            var horizontalDistance = displacement.SetY(0).magnitude;
             // angle is in degrees.
             var deltaHeight = horizontalDistance * Mathf.Tan(angle * Mathf.Deg2Rad);
 
@@ -184,7 +184,7 @@ namespace Dalvitro.Unity.Science
             // single solution.
             var Vxz = Mathf.Sqrt(a2 * a6 / ((a1 * a5) - (a2 * a4)) - ((a3 * a5) / ((a1 * a5) - (a2 * a4))));
             var Vy = -((a1 * a6) - (a3 * a4)) / (Vxz * a1 * a5 - (Vxz * a2 * a4));
-            var dir = s.normalized;
+            var dir = s.SetY(0).normalized;
 
             return new Vector3(dir.x * Vxz, Vy, dir.z * Vxz);
         }
