@@ -13,6 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private BE overlayBox;
 		private int index;
+		private bool loaded;
 		private int Text;
 
 		public FE(
@@ -40,13 +41,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void JB(int index)
 		{
-			if (this.index == index)
+			if (loaded && this.index == index)
 			{
 				return;
 			}
 
 			this.index = index;
-			// Refills overlayBox from the data source only when the row index actually changes.
+			loaded = true;
+			// Refills overlayBox from the data source on first load and when the row index changes.
 			DataSource.EB(this.index, obliquenessFactory, ref overlayBox);
 			overlayBox.KB(textOverlay);
 		}
@@ -72,7 +74,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// The row to show is the whole part of the scroll position plus the cycle slot, minus
 			// one.
 			int num = GK.PB(pointAlolng) + this.Text - 1;
-			if (num != index)
+			if (!loaded || num != index)
 			{
 				JB(num);
 			}
