@@ -6,6 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	public static class IListExtensions
 	{
+		private static readonly System.Random pickRandom = new System.Random();
 
 		/// <summary>
 		/// Add a range of elements to a list.
@@ -45,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			var check = new bool[ilist.Count];
 			var list = new T[ilist.Count];
-			var rand = new System.Random();
+			var rand = pickRandom;
 
 			foreach (var obj in ilist)
 			{
@@ -67,9 +68,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 			if (ilist.Count == 0)
 				return default(T);
 
-			// A new System.Random is created on each call; an empty list gives the default value
+			// A single shared System.Random is used across calls; an empty list gives the default value
 			// of T.
-			var rand = new System.Random();
+			var rand = pickRandom;
 			var temp = rand.Next(ilist.Count);
 			return ilist[temp];
 		}
