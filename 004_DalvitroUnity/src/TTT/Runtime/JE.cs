@@ -316,7 +316,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 			else if(goodbye > 0.0f)
 			{
-				viewVerticalPositioner.DC(virtualViewY);
+				viewVerticalPositioner.EC(goodbye);
 				scrollingFinishedHandler = moveOnBottomFix;
 			}
 			else
