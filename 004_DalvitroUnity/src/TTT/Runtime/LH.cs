@@ -26,11 +26,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
             } remove {
                 this.clicked -= value;
 
-                // The handler is destroyed on any removal, even while other subscribers remain;
-                // the field keeps its old reference afterwards, so a later add does not create a
-                // new handler.
-                if(this.inputHandler != null)
+                // The handler is destroyed once the last subscriber is removed; the field is
+                // cleared so a later add creates a new handler.
+                if(this.inputHandler != null && this.clicked.GetInvocationList().Length <= 1) {
                     UnityEngine.Object.Destroy(this.inputHandler);
+                    this.inputHandler = null;
+                }
             }
         }
 
@@ -133,12 +134,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     string temp = value;
 
                     // Removes one character per pass and remeasures until text plus ellipsis fits.
-                    // Assumes the text is not empty: Substring throws once it runs out of
-                    // characters.
+                    // Stops once the text runs out of characters.
                     do {
                         this.label.text = temp = temp.Substring(0, temp.Length - 1);
                         this.WR = this.positioner.PL();
-                    } while(this.WR.width + ellipsisWidth > this.maxWidth && ellipsisWidth != null);
+                    } while(temp.Length > 0 && this.WR.width + ellipsisWidth > this.maxWidth && ellipsisWidth != null);
 
                     this.label.text += "...";
                     // Bounds are widened by the cached ellipsis width instead of being remeasured.
