@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public bool IsDisposed
 		{
-			get { return this._Disposable.IsReleased; }
+			get { return this._IsDisposed || this._Disposable.IsReleased; }
 		}
 
 		public bool IsValid
