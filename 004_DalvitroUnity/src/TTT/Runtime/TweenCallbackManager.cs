@@ -34,7 +34,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Reuses an existing manager on the target or adds one, so every callback for an
             // object lives in one table.
-            var callbackManager = target.GetComponent<TweenCallbackManager>() ?? target.AddComponent<TweenCallbackManager>();
+            var callbackManager = target.GetComponent<TweenCallbackManager>();
+            if (callbackManager == null)
+                callbackManager = target.AddComponent<TweenCallbackManager>();
             callbackManager.AddCallback(callbackId, () =>
             {
                 // The entry is removed before the action runs, so each callback fires once and a
@@ -54,7 +56,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             param.Add("onStart", "iTween_Callback");
             param.Add("onStartParams", callbackId);
 
-            var callbackManager = target.GetComponent<TweenCallbackManager>() ?? target.AddComponent<TweenCallbackManager>();
+            var callbackManager = target.GetComponent<TweenCallbackManager>();
+            if (callbackManager == null)
+                callbackManager = target.AddComponent<TweenCallbackManager>();
             callbackManager.AddCallback(callbackId, () =>
             {
                 callbackManager.RemoveCallback(callbackId);
