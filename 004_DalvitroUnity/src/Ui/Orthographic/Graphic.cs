@@ -221,10 +221,11 @@ namespace Dalvitro.Unity.Ui.Orthographic
 			get { return scale; }
 			set
 			{
+				var ratio = value / scale;
 				scale = value;
-				// Multiplies the current scale instead of replacing it, so setting Scale twice
-				// compounds; Z is forced to 1.
-				LocalScale = LocalScale.SetXYZ((x, y, z) => new Vector3(x * value, y * value, 1.0f));
+				// Rescales by the ratio to the previous scale, so setting Scale replaces it rather
+				// than compounding; Z is forced to 1.
+				LocalScale = LocalScale.SetXYZ((x, y, z) => new Vector3(x * ratio, y * ratio, 1.0f));
 			}
 		}
 
@@ -241,7 +242,7 @@ namespace Dalvitro.Unity.Ui.Orthographic
 
 				// Size is reset from the sprite before rotation swaps width and height, so a
 				// rotated 30x10 sprite ends up 10x30.
-				LocalScale = new Vector3(value.Size.Width, value.Size.Height, LocalScale.z);
+				LocalScale = new Vector3(value.Size.Width * scale, value.Size.Height * scale, LocalScale.z);
 
 				if (value.RotateVerticesCcw)
 				{
