@@ -27,8 +27,8 @@ namespace Dalvitro.Unity.Ui.Orthographic
         {
             camera = gameObject.GetComponent<Camera>();
             // Reuses an existing events component, if there is one, rather than adding a second.
-            eventsBehaviour = gameObject.GetComponent<CameraEventsBehaviour>() ??
-                              gameObject.AddComponent<CameraEventsBehaviour>();
+            eventsBehaviour = gameObject.GetComponent<CameraEventsBehaviour>();
+            if (eventsBehaviour == null) eventsBehaviour = gameObject.AddComponent<CameraEventsBehaviour>();
         }
 
         public GuiCamera(
