@@ -244,7 +244,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 			}
 			else if (overBottom > 0)
 			{
-				view.StretchDown(position);
+				view.StretchUp(overBottom);
 				onEnd = m => SpringDown();
 			}
 			else
