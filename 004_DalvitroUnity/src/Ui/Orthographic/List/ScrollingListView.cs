@@ -145,8 +145,8 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 				(i, v) =>
 				{
 					onPositionUpdate(v);
-					// Reaches rows 0 through 9 directly, so at least ten rows must exist.
-					for (int j = 0; j <= 9; j++)
+					// Reaches every row directly.
+					for (int j = 0; j < rows.Count; j++)
 					{
 						rows[j].Scroll(v);
 					}
@@ -158,8 +158,8 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 
 		public void Select(int dataIndex)
 		{
-			// Only the first nine rows are refreshed.
-			for (int i = 0; i < 9; i++)
+			// Every row is refreshed.
+			for (int i = 0; i < rows.Count; i++)
 			{
 				rows[i].Display(dataIndex + i);
 			}
