@@ -65,8 +65,8 @@ namespace Dalvitro.Unity.Ui.Orthographic
                 if(i > 0) xverts += sprites[i-1].Size.Width;
                 var sprite = sprites[i];
                 var vert = new Rect(xverts, 0, sprite.Size.Width, sprite.size.Height);
-                // The rotate flag is always passed as false here, whatever RotateVerticesCcw says.
-                verts[i] = new PixVert2(vert, new Rect(sprite.Rect), false);
+                // The rotate flag is passed through from RotateVerticesCcw.
+                verts[i] = new PixVert2(vert, new Rect(sprite.Rect), sprite.RotateVerticesCcw);
             }
             return verts;
         }
