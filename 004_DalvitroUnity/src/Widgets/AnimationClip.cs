@@ -74,9 +74,9 @@ namespace Dalvitro.Unity.Widgets
             Action playPart = () =>
             {
                 WatchForCompletion();
-                // Negating the speed flips the current direction rather than forcing it to -1. Two
-                // calls in a row therefore play forwards again.
-                animation[name].speed *= -1;
+                // The speed is forced to -1 so the clip always plays backwards from its end,
+                // whatever speed an earlier call left behind.
+                animation[name].speed = -1;
                 animation[name].time = animation[name].length;
                 animation.Play(name);
             };
