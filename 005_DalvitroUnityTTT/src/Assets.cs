@@ -1480,6 +1480,9 @@ namespace Dalvitro.Unity.TTT
 
 				renderTexture.DiscardContents();
 
+				RenderTexture.active = null;
+				RenderTexture.ReleaseTemporary(renderTexture);
+
 				return ret;
 			}
 
