@@ -87,12 +87,21 @@ namespace Dalvitro.Unity.TTT.Atlases
         /// <summary>
         /// Returns the four UVs of a country's flag cell. The cases must stay in step with
         /// GetFlagSpriteForCountry, or a flag's sprite and its UVs point at different cells.
-        /// Country 0 has no case here, so it gets the default.
+        /// Country 0 uses the fixed Malta rectangle at double scale, matching its sprite.
         /// </summary>
         public static Vector2[] GetFlagUVsForCountry(int country)
         {
             switch (country)
             {
+                // Doubled from the Malta sprite (0, 0, 62, 38): x 0..124, y 0..76.
+                case 0: // MT - Malta
+                    return new[]
+                    {
+                        new Vector2(0f, (512 - 76) * (1.0f / 512)),
+                        new Vector2(124 * (1.0f / 1024), (512 - 76) * (1.0f / 512)),
+                        new Vector2(0f, 1f),
+                        new Vector2(124 * (1.0f / 1024), 1f)
+                    };
                 case 11: // AT - Austria
                     return GetUVsForFlagPosition(0, 0);
                 case 14: // BE - Belgium
