@@ -75,7 +75,10 @@ namespace Dalvitro.Unity.TTT.Audio
 		{
 			set
 			{
-				source.loop = value;
+				if (source != null)
+				{
+					source.loop = value;
+				}
 			}
 		}
 
@@ -130,6 +133,7 @@ namespace Dalvitro.Unity.TTT.Audio
 
 			if (delay > 0)
 			{
+				stopped = false;
 				// Rechecks stopped after the wait, so a Stop called during the delay cancels the
 				// deferred start.
 				Chains.Wait.For(delay).Then(() => {
