@@ -16,10 +16,13 @@ namespace Dalvitro.Unity.TTT.Behaviours
                 {
                     foreach (Transform child in this.transform)
                     {
-                        // Only direct children are visited, and each must have a renderer with a
-                        // material. Setting sharedMaterial changes every object using that
+                        // Only direct children are visited, and those without a renderer with a
+                        // material are skipped. Setting sharedMaterial changes every object using that
                         // material.
-                        child.renderer.sharedMaterial.renderQueue = queue;
+                        if (child.renderer != null && child.renderer.sharedMaterial != null)
+                        {
+                            child.renderer.sharedMaterial.renderQueue = queue;
+                        }
                     }
                 }
                 else
