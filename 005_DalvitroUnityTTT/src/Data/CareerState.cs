@@ -194,6 +194,7 @@ namespace Dalvitro.Unity.TTT.Data
             private readonly HashedStore store;
             private readonly CareerState state;
             private readonly ReusableTimer timer;
+            private bool loaded;
 
             public LocalInterface(IDataStore store, IDatumSaltProvider saltProvider, CareerState state)
             {
@@ -214,6 +215,11 @@ namespace Dalvitro.Unity.TTT.Data
             public void Publish()
             {
                 // Restarting the timer debounces bursts of changes into one write.
+                if (!loaded)
+                {
+                    timer.Start(1, () => { Deserialise(); SaveToDisk(); });
+                    return;
+                }
                 timer.Start(1, SaveToDisk);
             }
 
@@ -224,6 +230,7 @@ namespace Dalvitro.Unity.TTT.Data
             /// </summary>
             void Deserialise()
             {
+                loaded = true;
                 state.reputationManager.SuspendEvents();
 
                 try
