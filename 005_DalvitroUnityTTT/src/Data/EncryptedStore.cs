@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Data
 
         public void DeleteKey(string key)
         {
-            deleteKey(key);
+            deleteKey(GetKeyUsedForStorage(key));
         }
 
         public string GetKeyUsedForStorage(string key)
@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.Data
 
         public bool HasKey(string key)
         {
-            return hasValue(key);
+            return hasValue(GetKeyUsedForStorage(key));
         }
 
         public bool LoadBool(string key, bool defaultValue)
@@ -118,9 +118,9 @@ namespace Dalvitro.Unity.TTT.Data
         {
             var data = string.Join("`", value.Select(v => v.ToString(CultureInfo.InvariantCulture)).ToArray());
 
-            // An empty sequence is never written, so a previously saved list is left in place
-            // rather than cleared.
-            if (data.IsNullOrEmpty()) return;
+            // An empty sequence is never written; a previously saved list is removed instead,
+            // so loading returns an empty list.
+            if (data.IsNullOrEmpty()) { DeleteKey(key); return; }
             Save(key, data);
         }
 
@@ -132,7 +132,7 @@ namespace Dalvitro.Unity.TTT.Data
         string Load(string key, string defaultValue)
         {
             var storageKey = GetKeyUsedForStorage(key);
-            // HasKey passes the raw key, but Load and Save work on the hashed key. The hashed key
+            // HasKey, Load and Save all work on the hashed key. The hashed key
             // is what decides whether a stored value exists.
             if (!hasValue(storageKey)) return defaultValue;
             var json = load(storageKey);
