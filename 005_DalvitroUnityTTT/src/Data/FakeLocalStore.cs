@@ -62,9 +62,11 @@ namespace Dalvitro.Unity.TTT.Data
 
 			try
 			{
-				// This split uses '|', while SaveIntEnumerable stores the sequence object itself,
-				// so the string form may not match what was saved.
-				return dictionary[key].ToString().Split('|').Select(int.Parse);
+				// SaveIntEnumerable stores the sequence object itself, so it is returned directly;
+				// any other stored value is split on '|' and parsed here.
+				var stored = dictionary[key] as IEnumerable<int>;
+				if (stored != null) return stored.ToArray();
+				return dictionary[key].ToString().Split('|').Select(int.Parse).ToArray();
 			}
 			catch (Exception)
 			{
