@@ -81,8 +81,8 @@ namespace Dalvitro.Unity.TTT.Data
         public void WriteString(string name, string value)
         {
             GuardAgainstCompletion();
-            // The value goes in unescaped, so a quote or backslash in it gives malformed JSON.
-            WriteField(name, "\"{0}\"".Fill(value));
+            // Quotes, backslashes and control characters in the value are escaped.
+            WriteField(name, "\"{0}\"".Fill(Escape(value)));
         }
 
         private void Complete()
@@ -105,6 +105,20 @@ namespace Dalvitro.Unity.TTT.Data
         {
             builder.AppendFormat("{0}\"{1}\":{2}", needsComma ? "," : "", name, value);
             needsComma = true;
+        }
+
+        private static string Escape(string value)
+        {
+            if (value == null) return value;
+            var escaped = new StringBuilder(value.Length);
+            foreach (var c in value)
+            {
+                if (c == '"') escaped.Append("\\\"");
+                else if (c == '\\') escaped.Append("\\\\");
+                else if (c < ' ') escaped.AppendFormat("\\u{0:x4}", (int)c);
+                else escaped.Append(c);
+            }
+            return escaped.ToString();
         }
     }
 }
