@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Firebase;
 using Firebase.Analytics;
+using Firebase.Extensions;
 using Firebase.RemoteConfig;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Interfaces;
@@ -53,8 +54,8 @@ namespace Dalvitro.Unity.TTT
             logger.Debug("Initializing...");
 
             // The continuation reads task.Result, so it runs only after the check finishes, and
-            // callbacks then run on whichever thread the continuation uses.
-            FirebaseApp.CheckAndFixDependenciesAsync().ContinueWith(task => {
+            // callbacks then run on the main thread.
+            FirebaseApp.CheckAndFixDependenciesAsync().ContinueWithOnMainThread(task => {
                 HandleDependencyResult(task.Result);
             });
         }
