@@ -160,8 +160,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (!_isActive)
                 return;
 
-            // The suspended flag is left as is, so a later resume does nothing while inactive.
+            // The suspended flag is cleared too, so the next show starts unpaused.
             _isActive = false;
+            _isSuspended = false;
             _view.KM();
             _witnessCamera.KM();
         }
