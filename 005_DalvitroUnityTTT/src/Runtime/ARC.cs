@@ -43,8 +43,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         /// <summary>
-        /// The result has one slot per id, filled in catalogue order. An id missing from the
-        /// catalogue leaves a trailing null, and an id listed twice gives two entries.
+        /// The result has at most one slot per id, filled in catalogue order. An id missing from the
+        /// catalogue gives no entry, and an id listed twice gives two entries.
         /// </summary>
         private static IEnumerable<TZB> FindAchievements(ICollection<Int32> ids) {
             var result = new TZB[ids.Count];
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     }
                 }
             }
-            return result;
+            return result.Where(a => a != null);
         }
 
         /// <summary>
