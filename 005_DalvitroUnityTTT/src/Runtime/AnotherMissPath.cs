@@ -61,6 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             ZJ.ZB(this._path, 1f, 0f, (c, v) => { this._material.VB.color = XJ.AB(color, v); }, () =>
             {
                 foreach (AnotherMissSubPath p in this._subPaths) p.Reset();
+                _completedCount = 0;
                 HG.BB(onComplete);
             }, null, 0.15f, null, global::iTween.EaseType.linear, null);
         }
@@ -75,6 +76,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void Reset()
         {
+            _completedCount = 0;
             BK.AB(_subPaths, reset);
         }
 
@@ -104,8 +106,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         /// <summary>
         /// Runs once per fallen piece. _onStart fires for every piece, and _onComplete fires only
-        /// when the count equals the number of sub-paths. The count is never reset here, so a
-        /// reused path never reaches that equality a second time.
+        /// when the count equals the number of sub-paths. The count is cleared by Reset and Fade,
+        /// so a reused path reaches that equality again.
         /// </summary>
         private void onCompletePartiallyExecuted()
         {

@@ -55,8 +55,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         /// <summary>
         /// Advances to the next level. Past the last level it wraps to the start level and rebuilds
-        /// everything, since the paths' fall counters are not reset. The new index is returned at
-        /// once, but the drop happens only after the fade.
+        /// everything. The new index is returned at once, but the drop happens only after the fade.
         /// </summary>
         public int NextLevel()
         {
