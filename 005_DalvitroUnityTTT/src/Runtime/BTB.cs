@@ -23,6 +23,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             // -1 lets the first ball with id 0 or more start a rally.
             startedId = -1;
 
+            finishedId = -1;
+
             tutorialView.TB += OnStarted;
 
             tutorialView.WB += OnFinished;
