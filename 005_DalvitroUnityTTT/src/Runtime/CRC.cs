@@ -100,9 +100,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void Dispose()
 		{
-			// The mesh is static and shared, so disposing any one row destroys it for every row
-			// until PB builds it again.
-			UnityEngine.Object.Destroy(sharedMesh);
+			// The static mesh is shared by every row, so only this row's own mesh instance (made
+			// when QB reads MeshFilter.mesh) is destroyed here.
+			Mesh ownMesh = this.background.LL.GetComponent<MeshFilter>().sharedMesh;
+			if (ownMesh != sharedMesh)
+			{
+				UnityEngine.Object.Destroy(ownMesh);
+			}
 			UJ.AB(this.background);
 			UJ.AB(this.mainLabel);
 			UJ.AB(this.subLabel);
