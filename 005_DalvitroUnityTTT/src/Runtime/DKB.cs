@@ -59,10 +59,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             // Longer swings get a shorter tween time, from 0.1 down to 0.05.
             var zAccuracy = GK.WB(length, 0.1f, 0.05f);
 
-            // A zero horizontal length divides by zero; it returns here without calling the
-            // callback.
-            if (float.IsNaN(stickX)) return;
-            if (float.IsNaN(stickZ)) return;
+            // A zero horizontal length divides by zero; it calls the callback and returns here.
+            if (float.IsNaN(stickX)) { callback(); return; }
+            if (float.IsNaN(stickZ)) { callback(); return; }
 
             var z = back.z;
             var x = back.x;
