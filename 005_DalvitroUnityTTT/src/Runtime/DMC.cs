@@ -170,8 +170,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 			BAD teamColour = GetPlacingColour(num);
 			LHB.IHB.YGB.BB(teamColour);
 			LHB.IHB.YGB.AB(num);
+			int prize = DD(GetPrizeFraction());
 			UJ.AB(knockout);
-			LD(DMC.GetRoundTitle(num), teamColour, DD(GetPrizeFraction()));
+			LD(DMC.GetRoundTitle(num), teamColour, prize);
 		}
 
 		private void AdvanceRound()
