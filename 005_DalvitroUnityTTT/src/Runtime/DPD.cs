@@ -36,6 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       IJ.AB((IDisposable) DPD.overlay);
       DPD.overlay = (LL) null;
       IJ.AB((IDisposable) DPD.loadingLabel);
+      DPD.loadingLabel = (YHC) null;
     }
 
     private static void CreateOverlay(float alpha)
@@ -61,6 +62,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         NJ.EB((OD) DPD.overlay, new float?(0.0f), new float?(), global::iTween.EaseType.linear, new float?(), true, global::iTween.LoopType.none, (string) null, new float?(0.6f), (Action) null, new Action(DPD.DisposeOverlayAfterFadeOut));
       }
       IJ.AB((IDisposable) DPD.loadingLabel);
+      DPD.loadingLabel = (YHC) null;
     }
 
     public static void JB()
