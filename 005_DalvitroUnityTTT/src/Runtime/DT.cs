@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public bool TB(string key)
         {
-            return hasStoredKey(key);
+            return hasStoredKey(SB(key));
         }
 
         public bool UB(string key, bool defaultValue)
@@ -126,8 +126,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             var enumerable = values.Select(n => n.ToString()).ToArray();
             var text = string.Join("`", enumerable);
-            // An empty list is never written, so any older stored list stays in place.
-            if (text.CB()) return;
+            // An empty list is stored as an empty value, which reads back as an empty list.
+            if (text.CB())
+            {
+                writeValue(SB(key), String.Empty);
+                return;
+            }
             FC(key, text);
         }
 
