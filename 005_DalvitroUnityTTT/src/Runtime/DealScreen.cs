@@ -254,9 +254,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		private readonly TIC currencyBar;
 		/// <summary>
 		/// Static hand-off slot. Each factory must set it before calling the private constructor,
-		/// which passes it to the panel. A later factory call replaces it for every instance.
+		/// which passes it to the panel. A later factory call replaces it, so each instance keeps its own.
 		/// </summary>
 		private static VLC pendingModel;
+		private readonly VLC model;
 		private readonly Action<UY> onOpen;
 		private readonly Action onAction;
 		private readonly Action onClose;
@@ -269,7 +270,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			onClose = b;
 			onOpen = d;
 			onAction = e;
-			panel = new TLC(pendingModel, OnClose, OnOpen, OnAction, RefreshCurrency);
+			model = pendingModel;
+			panel = new TLC(model, OnClose, OnOpen, OnAction, RefreshCurrency);
 			Action<Action> show = panel.FC;
 			Action<Action> hide = panel.IC;
 			Action<int> store = StoreCurrency;
@@ -333,12 +335,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		/// <summary>
-		/// Writes into the shared pending model, so any other screen built from the same model sees
-		/// these values.
+		/// Writes into the model this screen's panel was built with.
 		/// </summary>
 		public void YN(QYC a, Action b) {
-			pendingModel.XB = a.CB.UB;
-			pendingModel.YB = a.DB.UB;
+			model.XB = a.CB.UB;
+			model.YB = a.DB.UB;
 			panel.GC();
 			NJ.AB(0.1f).BB(b);
 		}
