@@ -315,7 +315,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         /// <summary>
         /// Input is locked before anything else and stays locked until HideAnimationComplete
-        /// unlocks it. The back handler is removed right away so back cannot fire ClosePressed a
+        /// unlocks it, or until a pending window is aborted. The back handler is removed right away so back cannot fire ClosePressed a
         /// second time during the hide.
         /// </summary>
         void IWindow.Hide()
@@ -327,6 +327,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             // aborted instead of animated out.
             if (State == WindowState.Pending)
             {
+                // Neither animation will run, so release the locks taken by Show and by this call.
+                InputLock.Instance.Unlock();
+                InputLock.Instance.Unlock();
                 Abort();
                 return;
             }
