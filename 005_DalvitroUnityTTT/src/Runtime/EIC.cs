@@ -121,9 +121,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // The red and blue channels go from 1 to 0 while green stays 1, fading the material
             // from white to green.
             this.zone.ZB( 1.0f, 0.2f,
-                ( tile, value ) => { this.material.VB.color = new Color( value, 1, value ); },
+                ( tile, value ) => { if ( !this.GB ) this.material.VB.color = new Color( value, 1, value ); },
                 () => {
-                    this.HideTiles();
+                    if ( !this.GB ) this.HideTiles();
                     a();
                 },
                 delay: 0.13f,
