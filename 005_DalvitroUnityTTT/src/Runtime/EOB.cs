@@ -90,8 +90,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
     public void IB(string a, string b) {
       EnsureNotCompleted();
-      // The string is wrapped in quotes without escaping.
-      AppendValue(a, JK.BB("\"{0}\"", b));
+      // The string is escaped and wrapped in quotes.
+      AppendValue(a, JK.BB("\"{0}\"", EscapeString(b)));
     }
 
     private void Complete() {
@@ -112,6 +112,32 @@ namespace Dalvitro.Unity.TTT.Runtime {
     private void AppendValue(string name, string data) {
       builder.AppendFormat("{0}\"{1}\":{2}", hasValues ? "," : "", name, data);
       hasValues = true;
+    }
+
+    private static string EscapeString(string value) {
+      if (value == null) {
+        return null;
+      }
+
+      var escaped = new StringBuilder(value.Length);
+      foreach (var c in value) {
+        switch (c) {
+          case '"': escaped.Append("\\\""); break;
+          case '\\': escaped.Append("\\\\"); break;
+          case '\n': escaped.Append("\\n"); break;
+          case '\r': escaped.Append("\\r"); break;
+          case '\t': escaped.Append("\\t"); break;
+          default:
+            if (c < ' ') {
+              escaped.AppendFormat("\\u{0:x4}", (int)c);
+            } else {
+              escaped.Append(c);
+            }
+            break;
+        }
+      }
+
+      return escaped.ToString();
     }
   }
 }
