@@ -59,6 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
 
             _running = false;
+            _paused = false;
 
             _timer.EB();
         }
