@@ -275,7 +275,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			game.VG();
 			menu.QB();
-			scoreBoard.JB(firstPlayer.RB, secondPlayer.PB, firstPlayer.NB, secondPlayer.NB);
+			scoreBoard.JB(firstPlayer.RB, secondPlayer.RB, firstPlayer.NB, secondPlayer.NB);
 			recordButton.SJ();
 
 			ZKD.FB = true;
