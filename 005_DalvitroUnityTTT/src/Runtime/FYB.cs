@@ -82,6 +82,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			// Skips steering entirely when the bounce speed factor is close to 1 within GK.MB's
 			// tolerance of 5.
+			_BounceSpeed = GK.WB(GK.FB(_Period, 0f), 1f, 2f);
 			if(GK.MB(_BounceSpeed, 1f, 5)) {
 				return;
 			}
