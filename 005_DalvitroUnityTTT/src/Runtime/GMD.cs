@@ -39,6 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       UJ.AB(overlay);
       overlay = (YL) null;
       UJ.AB(loadingLabel);
+      loadingLabel = (RND) null;
     }
 
     private static void CreateOverlay(float openness)
@@ -60,6 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         ZJ.EB((QD) overlay, new float?(0.0f), new float?(), iTween.EaseType.linear, new float?(), true, iTween.LoopType.none, (string) null, new float?(0.6f), (Action) null, (Action) (() => UJ.AB(overlay)));
       }
       UJ.AB(loadingLabel);
+      loadingLabel = (RND) null;
     }
 
     public static void JB()
