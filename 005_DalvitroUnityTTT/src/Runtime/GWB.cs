@@ -885,7 +885,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			_returnCount = UnityEngine.Random.Range(minReturns, maxReturns + 1);
 		}
 
-		public bool LB { get { return this._returnsMade < this._returnCount; } }
+		public bool LB { get { return this._returnsMade >= this._returnCount; } }
 
 		public UnityEngine.Vector3 MB(UnityEngine.Vector3 position) { return position; }
 
