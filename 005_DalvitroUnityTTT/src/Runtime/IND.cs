@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             trigger.transform.parent = parent.transform;
             trigger.name = name;
             trigger.layer = WJ.EB(BNC.IB);
-            trigger.renderer.enabled = false;
+            trigger.GetComponent<Renderer>().enabled = false;
             trigger.GetComponent<BoxCollider>().isTrigger = true;
             return trigger;
         }
