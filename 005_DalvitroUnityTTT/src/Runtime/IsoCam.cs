@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     OrthographicSize = cameraSize,
                     Order = depth,
                     localPosition = offset ?? Vector3.zero,
-                    localRotation = rotation ?? new Quaternion(),
+                    localRotation = rotation ?? Quaternion.identity,
                     UnityParent = gm
                 };
 
