@@ -86,6 +86,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             // Runs even when no curtain exists, so the caption never outlives this call.
             SJ.AB(_loadingText);
+            _loadingText = null;
         }
 
         public static void JB()
