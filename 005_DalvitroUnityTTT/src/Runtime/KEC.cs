@@ -64,7 +64,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// them with ones built from the new layout.
 			UJ.AB(_session);
 			BK.AB<PGC>(_highlights, highlight => UJ.AB(highlight));
+			_highlights.Clear();
 			BK.AB<NCC>(_markers, marker => UJ.AB(marker));
+			_markers.Clear();
 			UJ.AB(_view);
 			_overlay.FB = layout.AD;
 			// Passes restored as false; YD passes true for the same layout path.
