@@ -363,7 +363,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             Dalvitro.Unity.TTT.Runtime.YED  b = this.setup.get_GC ();
             match.VG ();
             this.pauseMenu.QB ();
-            scorePanel.JB (a.get_RB (), b.get_PB (), a.get_NB (), b.get_NB ());
+            scorePanel.JB (a.get_RB (), b.get_RB (), a.get_NB (), b.get_NB ());
             Dalvitro.Unity.TTT.Runtime.FKD .set_FB ((true));
             Dalvitro.Unity.TTT.Runtime.FKD.EB ();
             focus = (Dalvitro.Unity.TTT.Runtime.RKD .NKD .get_EB ().QW (tableCamera, this.setup.get_XB ()));
