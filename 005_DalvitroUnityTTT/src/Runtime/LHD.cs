@@ -152,6 +152,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			JPB.UB.WB -= AudioFeedbackEnabledChanged;
 			JPB.UB.XB -= InputMethodChanged;
 			
+			_cameraControl.HE -= BallNeedsOffsetAtStartPosition;
+			_cameraControl.IE -= ServeStart;
+			_cameraControl.KD -= StartKeyframe;
+			_cameraControl.JE -= TacticalStart;
+			_cameraControl.RD -= TacticalEnd;
+			_cameraControl.KE -= ActionEnd;
+			_cameraControl.LE -= ReplayStart;
+			_cameraControl.ME -= NetStart;
+			_cameraControl.OE -= ScoreStart;
+			
 			UJ.AB( SF );
 			
 			UJ.AB( _playerMotor );
