@@ -105,6 +105,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void ME (Action onCompleted)
 		{
+			UninstallPointsListener ();
 			MC.EB (snippet.ZB)
 				.GB (unlockedNavigationController.RB)
 				.HB (0.1f)
