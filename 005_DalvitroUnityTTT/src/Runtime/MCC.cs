@@ -61,11 +61,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public NGC FB()
         {
-            // Past the last entry the index wraps to 18, not to 0, so only entries 18 to 21 are
-            // reached again after that. This needs at least 19 entries.
+            // Past the last entry the index wraps to 0, so all entries are
+            // reached again after that.
             if (++index >= languages.Length)
             {
-                index = 18;
+                index = 0;
             }
             
             EB = languages[index];
