@@ -229,6 +229,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private void ApplyHandleMaterial()
         {
             handleMaterial.DC(XQ.WQ.NP.AB(HO));
+            handleMaterial.AC = this.renderQueue;
         }
 
         private void ApplyMaterials()
