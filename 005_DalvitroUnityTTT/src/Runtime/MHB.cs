@@ -134,14 +134,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// An empty list is never written, so the previously stored list stays in place. Reading it
-        /// back returns the old values rather than an empty list.
+        /// An empty list removes the stored key, so reading it back returns an empty list.
         /// </summary>
         public void CC(string a, IEnumerable<int> b)
         {
             string text = string.Join(@"`", b.Select(x => x.ToString()).ToArray());
             if (JK.CB(text))
             {
+                BB(a);
                 return;
             }
             FC(a, text);
