@@ -50,8 +50,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void OB(Action callback)
         {
-            // The error callback given to PNC is empty, so errors from it do not reach onError.
-            pnc = new PNC(settings.EB, onInitialized, QB, error => { });
+            // The error callback given to PNC is HandleError, so errors from it reach onError.
+            pnc = new PNC(settings.EB, onInitialized, QB, HandleError);
             dispatch = pnc.WM;
             pnc.PN(callback);
         }
