@@ -50,12 +50,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
       // Consumed so the event is not handled again elsewhere.
       net.consume();
+      var wasGood = bounceTracker.Result == true;
       bounceTracker.registerHit();
       
       var hitResult = bounceTracker.Result;
-      // Success is counted each time registerHit leaves Result true, once per attempt since a
-      // second hit after true returns early.
-      if (hitResult.HasValue && bounceTracker.Result.Value)
+      // Success is counted only when registerHit turns Result true, so once per attempt.
+      if (!wasGood && hitResult.HasValue && bounceTracker.Result.Value)
       {
         playSuccess();
         if (positiveCount < positiveStrings.Length) showDialogue(positiveStrings[positiveCount]);
