@@ -97,6 +97,7 @@ this.disposed = true;
 this.input.BB(this.Continue);
 UJ.AB(this.sequence);
 UJ.AB(this.winnerTitle);
+UJ.AB(this.subtitle);
 UJ.AB(this.continueButton);
 }
 /// <summary>
