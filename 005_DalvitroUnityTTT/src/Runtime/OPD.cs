@@ -114,8 +114,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             RenderCamera.LB();
             CameraAnchor.XB();
-            // A default-constructed Quaternion is all zeros, not the identity.
-            CameraAnchor.EM = new Quaternion();
+            CameraAnchor.EM = Quaternion.identity;
         }
 
         private void CreateBackdropMaterial()
