@@ -67,6 +67,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		}
 
 		private void VD() {
+			if( UB == null ) {
+				return;
+			}
 			UB.SB( 0f );
 			// WB makes the first call clear the shown name only once; later calls only reset UB.
 			if( WB ) {
