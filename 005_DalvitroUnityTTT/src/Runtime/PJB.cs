@@ -228,9 +228,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void MC()
 		{
-			// Resume subscribes to game flow changes again; pairing it with Dispose, which removes
-			// one subscription, keeps the handler from firing twice only if HC or another path
-			// unsubscribed in between.
+			// Resume subscribes to game flow changes again; any earlier subscription is removed
+			// first so Dispose, which removes one subscription, leaves no handler behind.
+			this.gameFlow.KB(new System.Action(this.HandleGameFlowChanged));
 			this.gameFlow.NB(new System.Action(this.HandleGameFlowChanged));
 			this.EC.PC(1f);
 			PJB.PlayMusic(this.level.DB);
