@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             RenderCamera.LB();
             CameraAnchor.XB();
-            CameraAnchor.EM = new Quaternion();
+            CameraAnchor.EM = Quaternion.identity;
         }
 
         private void CreateBat()
