@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			ZJ.JB(this.m_view, 0.0f,
 				easetype: iTween.EaseType.easeOutQuad,
 				time: 0.5f,
-				y: WNF.OB - (float)VG.BB(VG.BB(12f)),
+				x: WNF.OB - (float)VG.BB(VG.BB(12f)),
 				oncomplete: null);
 
 			ZJ.EB(this.m_label, 1.0f,
