@@ -15,6 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private DateTime m_DateTime;
         private AutoCoroutine m_CoroutineHandler;
+        private bool m_Counting;
 
         public PopupReceiptInformation()
         {
@@ -44,6 +45,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private void Create()
         {
             m_DateTime = DateTime.UtcNow;
+            m_Counting = true;
             m_CoroutineHandler = new AutoCoroutine(120.0f, CoroutineCallback).Play();
         }
 
@@ -59,6 +61,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void Commit()
         {
+            if (!m_Counting)
+            {
+                return;
+            }
+            m_Counting = false;
             // Clamped at zero, so a backwards clock change never subtracts played time.
             int elapsedSeconds = (int)MathUtility.Clamp(DateTime.UtcNow.Subtract(m_DateTime).TotalSeconds, 0.00);
             PlayerData playerData = PlayerData.Current;
