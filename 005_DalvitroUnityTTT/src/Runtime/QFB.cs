@@ -17,6 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private static int counter;
         private System.DateTime startTime;
         private AH timer;
+        private bool running;
 
         /// <summary>
         /// 새 누적 시간 객체를 만든다.
@@ -62,12 +63,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         private void StartCounting()
         {
             startTime = System.DateTime.UtcNow;
+            running = true;
             // 120 seconds gives the two-minute cycle.
             timer = new AH(120f, OnTimer).MB();
         }
 
         private void Commit()
         {
+            // Only time from a running count is added, and only once.
+            if (!running)
+            {
+                return;
+            }
+            running = false;
             // Clamped so a clock step back never takes time away, then truncated to whole seconds.
             var seconds = (int)GK.FB((System.DateTime.UtcNow - startTime).TotalSeconds, 0d);
             YOB data = JPB.RB;
