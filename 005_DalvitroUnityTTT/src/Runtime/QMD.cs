@@ -133,7 +133,7 @@ namespace Dalvitro.Unity.TTT.Runtime
       ZJ.XB(cameraTarget);
       // Resets rotation after stopping the tween so the next sway starts from the default pose,
       // not mid-swing.
-      cameraTarget.XL = default(Quaternion);
+      cameraTarget.XL = Quaternion.identity;
     }
 
     private void CreateBackdropMaterial()
