@@ -11,10 +11,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private readonly KV backKey;
 		private readonly NJC pager;
 		/// <summary>
-		/// This is static, so creating another QNC replaces the data of any instance still alive.
-		/// AO writes into whatever was stored last.
+		/// This is static and only carries the data from a factory to the constructor.
+		/// Each instance keeps its own reference, which AO writes into.
 		/// </summary>
 		private static PMC pendingData;
+		private readonly PMC data;
 		private readonly Action<IZ> onFinalSceneDismissed;
 		private readonly Action onGoToBinderClicked;
 		private readonly Action onCompleted;
@@ -28,7 +29,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 			onCompleted = _onCompleted;
 			onFinalSceneDismissed = _onFinalSceneDismissed;
 			onGoToBinderClicked = _onGoToBinderClicked;
-			view = new NMC (pendingData, OnHomeButtonTapped, OnAuxiliaryButtonTapped, OnGoToBinderButtonTapped, OnRefreshPager);
+			data = pendingData;
+			view = new NMC (data, OnHomeButtonTapped, OnAuxiliaryButtonTapped, OnGoToBinderButtonTapped, OnRefreshPager);
 			pager = new NJC (view.FC, view.IC, i => ((NHB)JPB.QB).SB = i);
 			backKey = OD.DB<KV> ();
 		}
@@ -102,8 +104,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void AO (KZC _stamps, Action onCompleted)
 		{
-			pendingData.XB = _stamps.CB.UB;
-			pendingData.YB = _stamps.DB.UB;
+			data.XB = _stamps.CB.UB;
+			data.YB = _stamps.DB.UB;
 			view.GC ();
 			NJ.AB (0.1f).BB (onCompleted);
 		}
