@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.currentAngle = Mathf.SmoothDamp(this.currentAngle, this.LP * 1.4f, ref this.angularVelocity, 0.7f);
 			// Only the Y angle is driven here; the X and Z values are taken from the current
 			// rotation each frame.
-			this.transform.localRotation = Quaternion.Euler(base.transform.localRotation.x, this.currentAngle, base.transform.localRotation.z);
+			this.transform.localRotation = Quaternion.Euler(base.transform.localEulerAngles.x, this.currentAngle, base.transform.localEulerAngles.z);
 		}
 		private static float factor;
 		public QTC(){}
