@@ -122,9 +122,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			string data = string.Join("`", items);
 
-			// An empty set is never written, so the previously stored value remains in place.
+			// An empty set is written as an empty value, replacing any previously stored items.
 			if (JK.CB(data))
 			{
+				WriteWithHash(aKey, string.Empty);
 				return;
 			}
 		
