@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 
 		public RenderCamera (YK aSizeRec, WJ aLayer, 
-		                                int aNearClip = 10, int aFarClip = 1, 
+		                                int aNearClip = 1, int aFarClip = 10, 
 		                                int aDepth = 3, int aFieldOfView = 35, string aName = "RenderCamera")
 		{
 			// The sizes are truncated to whole pixels.
