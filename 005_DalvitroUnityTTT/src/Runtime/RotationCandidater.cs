@@ -22,9 +22,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.round = state.DB;
             this.players = database.EB(state.GB);
             this.OB = state.EB;
-            this.KB = ((IEnumerable<NVD>) state.FB).Select(pairing => new KZC(database, pairing)).ToArray<KZC>();
+            this.KB = state.FB != null ? ((IEnumerable<NVD>) state.FB).Select(pairing => new KZC(database, pairing)).ToArray<KZC>() : null;
             // The saved pairing index picks the current pairing from the restored list.
-            this.LB = KB[state.CB];
+            this.LB = state.CB >= 0 ? KB[state.CB] : null;
         }
 
         protected IZC(IList<OLC> players, int roundCount)
@@ -65,8 +65,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             ovd.DB = this.round;
             ovd.EB = this.OB;
             // Stored as an index into KB so a restore can find the same pairing.
-            ovd.CB = Array.IndexOf<KZC>(this.KB, this.LB);
-            ovd.FB = KB.Select(pairing => pairing.EB()).ToArray<NVD>();
+            ovd.CB = this.KB != null ? Array.IndexOf<KZC>(this.KB, this.LB) : -1;
+            ovd.FB = this.KB != null ? KB.Select(pairing => pairing.EB()).ToArray<NVD>() : null;
             ovd.GB = players.Select(player => player.PB).ToArray<int>();
             return ovd;
         }
