@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         public void Configure() {
             // Only an RJD event leaves the ready state cleanly. Any other event is treated as a
             // bad service.
-            Configure( WeAreReadyForService ).Notify( readyForServiceHandlers ).When<RJD>( TheBallIsServedAndInMotion ).Otherwise( ItsABadService, ServiceContextProvider );
+            Configure( WeAreReadyForService ).Notify( p => readyForServiceHandlers( p ) ).When<RJD>( TheBallIsServedAndInMotion ).Otherwise( ItsABadService, ServiceContextProvider );
             Configure( TheBallIsServedAndInMotion ).When<NJD>( TheBallIsServedAndHasBouncedOnce ).Or<OJD>( ItsABadService, ServiceContextProvider ).Or<PJD>( ItsABadService, ServiceContextProvider ).Otherwise( ItsABadService, ServiceContextProvider );
             // After one bounce, an OJD makes it a good service, while a PJD leads to the net
             // state, where a following OJD makes it a let.
@@ -70,22 +70,22 @@ namespace Dalvitro.Unity.TTT.Runtime {
             Configure( TheBallIsServedHasBouncedOnceAndThenHitTheNet ).When<OJD>( ItsALetService ).Or<QJD>( ItsAFoul, StrikeContextProvider ).Otherwise( ItsABadService, ServiceContextProvider );
             // A bad service always ends as a foul. Always re-posts an SJD on entry, so
             // badServiceHandlers run first and foulHandlers run straight after.
-            Configure( ItsABadService ).Notify( badServiceHandlers ).Always( ItsAFoul, ServiceContextProvider );
+            Configure( ItsABadService ).Notify( p => badServiceHandlers( p ) ).Always( ItsAFoul, ServiceContextProvider );
             // No Otherwise is set here, so an event not listed leaves a good service where it is
             // until its 8-second-free 5-second timer runs out.
-            Configure( ItsAGoodService ).Notify( goodServiceHandlers ).When<OJD>( ItsAWinningShot, ServiceContextProvider ).Or<MJD>( ItsAWinningShot, ServiceContextProvider ).Or<QJD>( TheBallIsBeingReturned, StrikeContextProvider );
+            Configure( ItsAGoodService ).Notify( p => goodServiceHandlers( p ) ).When<OJD>( ItsAWinningShot, ServiceContextProvider ).Or<MJD>( ItsAWinningShot, ServiceContextProvider ).Or<QJD>( TheBallIsBeingReturned, StrikeContextProvider );
             // Let, winning shot and foul are terminal: they only notify and have no outgoing
             // transitions, so play resumes only through Reinitialize.
-            Configure( ItsALetService ).Notify( letServiceHandlers );
-            Configure( ItsAWinningShot ).Notify( winningShotHandlers );
-            Configure( ItsAFoul ).Notify( foulHandlers );
+            Configure( ItsALetService ).Notify( p => letServiceHandlers( p ) );
+            Configure( ItsAWinningShot ).Notify( p => winningShotHandlers( p ) );
+            Configure( ItsAFoul ).Notify( p => foulHandlers( p ) );
             // A return may clip the net (PJD) and still be good, but every other listed event
             // makes it a foul.
-            Configure( TheBallIsBeingReturned ).Notify( ballReturnedHandlers ).When<OJD>( ItsAGoodReturn, ReturnContextProvider ).Or<NJD>( ItsAFoul, ReturnContextProvider ).Or<MJD>( ItsAFoul, ReturnContextProvider ).Or<PJD>( TheBallIsBeingReturnedAndHasHitTheNet ).Or<PID>( ItsAFoul, ReturnContextProvider ).Or<QJD>( ItsAFoul, StrikeContextProvider );
+            Configure( TheBallIsBeingReturned ).Notify( p => ballReturnedHandlers( p ) ).When<OJD>( ItsAGoodReturn, ReturnContextProvider ).Or<NJD>( ItsAFoul, ReturnContextProvider ).Or<MJD>( ItsAFoul, ReturnContextProvider ).Or<PJD>( TheBallIsBeingReturnedAndHasHitTheNet ).Or<PID>( ItsAFoul, ReturnContextProvider ).Or<QJD>( ItsAFoul, StrikeContextProvider );
             Configure( TheBallIsBeingReturnedAndHasHitTheNet ).When<OJD>( ItsAGoodReturn, ReturnContextProvider ).Or<NJD>( ItsAFoul, ReturnContextProvider ).Or<MJD>( ItsAFoul, ReturnContextProvider ).Or<QJD>( ItsAFoul, StrikeContextProvider ).Otherwise( ItsAFoul, ReturnContextProvider );
             // A strike (QJD) after a good return loops back to TheBallIsBeingReturned, which is
             // how a rally keeps going.
-            Configure( ItsAGoodReturn ).Notify( goodReturnHandlers ).When<QJD>( TheBallIsBeingReturned, StrikeContextProvider ).Or<OJD>( ItsAWinningShot, ReturnContextProvider ).Or<MJD>( ItsAWinningShot, ReturnContextProvider );
+            Configure( ItsAGoodReturn ).Notify( p => goodReturnHandlers( p ) ).When<QJD>( TheBallIsBeingReturned, StrikeContextProvider ).Or<OJD>( ItsAWinningShot, ReturnContextProvider ).Or<MJD>( ItsAWinningShot, ReturnContextProvider );
             // The machine starts in WeAreReadyForService.
             RamMachine = new QL( (KL)WeAreReadyForService );
         }
