@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		/// Builds the slice and routes state updates to it; pbOnClosed goes to the slice.
 		/// </summary>
 		public void OB(Action pbOnClosed) {
-			this.envSlice = new VMC(infra.EB, onFirstStateReceive, QB, DefaultOnMapLoadComplete);
+			this.envSlice = new VMC(infra.EB, onFirstStateReceive, QB, OnMapLoadComplete);
 			this.onServerStateUpdated = envSlice.UM;
 			envSlice.NN(pbOnClosed);
 		}
