@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -12,6 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly TransportType transportType;
         private bool isOnline;
         private ITransport transport;
+        private readonly List<ITransport> transports = new List<ITransport>();
 
         public SessionFactory(TransportType transportType, string serverAddress)
         {
@@ -26,7 +28,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void Dispose()
         {
-            Disposer.TryDispose((IDisposable)transport);
+            foreach (var created in transports)
+                Disposer.TryDispose((IDisposable)created);
+            transports.Clear();
         }
 
         public IMatchSession CreateSession(string matchId, MatchRules rules, PlayerProfile opponent, IReplaySource replay)
@@ -40,9 +44,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (!isOnline)
                 return new LocalSession(matchId, rules, opponent);
 
-            // Each online session replaces the stored transport, and Dispose only releases the
-            // most recent one.
+            // Each online session gets its own transport; every one is kept so Dispose releases
+            // them all.
             transport = CreateTransport();
+            transports.Add(transport);
             return new RemoteSession(matchId, serverAddress, rules, opponent, transport);
         }
 
