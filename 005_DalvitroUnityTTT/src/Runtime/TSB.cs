@@ -20,11 +20,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     public sealed class SMC : QMC
     {
+        private readonly float mMinDistance;
+
         /// <summary>
         /// 3D clip. Doppler is turned off so moving sources don't bend the pitch.
         /// </summary>
         public SMC(AudioClip aClip, string aName, QD aHost, Func<float> aVolumeSource, float aVolumeScale = 1f, bool aDisposeWhenDone = true, float aMinDistance = 1f, float aMaxDistance = 30f, AudioRolloffMode aRolloff = AudioRolloffMode.Logarithmic) : base(aName, aClip, aHost, aVolumeSource, aVolumeScale, aDisposeWhenDone)
         {
+            mMinDistance = aMinDistance;
             NB.minDistance = aMinDistance;
             NB.maxDistance = aMaxDistance;
             NB.rolloffMode = aRolloff;
@@ -32,11 +35,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// Runs on every WB, so it overrides aMinDistance from the constructor with 5.
+        /// Runs on every WB and applies aMinDistance from the constructor.
         /// </summary>
         protected override void YB(AudioSource aSource)
         {
-            aSource.minDistance = 5f;
+            aSource.minDistance = mMinDistance;
         }
     }
 }
