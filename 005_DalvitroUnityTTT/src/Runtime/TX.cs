@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
         public void EB(byte leftPosX, byte rightPosX, byte posY, byte radius) {
             player.IB(leftPosX, rightPosX, posY, radius);
-            opponent.IB(rightPosX, leftPosX, radius, posY);
+            opponent.IB(rightPosX, leftPosX, posY, radius);
         }
     }
 }
