@@ -24,7 +24,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         public VQC BZ(EMD trophy, float zoomSpeed)
         {
             // Reuses an existing VQC so repeated zooms do not stack components.
-            VQC zs = TL.GetComponent<VQC>() ?? TL.AddComponent<VQC>();
+            VQC zs = TL.GetComponent<VQC>();
+            if (zs == null) zs = TL.AddComponent<VQC>();
             zs.QJ(trophy, zoomSpeed);
             return zs;
         }
