@@ -76,6 +76,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			if (!this.hasMoved)
 			{
 				ZJ.SB(this.target, null, iTween.EaseType.easeOutQuad, new bool?(true), iTween.LoopType.none, new float?(0.3f), null, null, new float?(this.startAngle), null, null);
+				this.touchActive = false;
 				return;
 			}
 			Vector3 velocity = this.velocitySampler.HB();
