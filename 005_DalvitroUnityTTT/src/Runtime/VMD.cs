@@ -31,8 +31,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     public PJC MX(FJD config, float duration)
     {
       // Reuses an existing PJC so repeated calls never stack components on the camera.
-      PJC calcWrap = this.LL.GetComponent<PJC>()
-                   ?? this.LL.AddComponent<PJC>();
+      PJC calcWrap = this.LL.GetComponent<PJC>();
+      if (calcWrap == null)
+        calcWrap = this.LL.AddComponent<PJC>();
       calcWrap.WJ(config, duration);
       return calcWrap;
     }
