@@ -85,6 +85,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             else
             {
+                if ( !CanAppend( string.Empty, key, maxLength, allowed ) )
+                {
+                    started = false;
+                    return;
+                }
+
                 value = char.ConvertFromUtf32( key );
                 keyboard.FB = false;
             }
