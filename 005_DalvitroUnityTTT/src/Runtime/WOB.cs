@@ -22,9 +22,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			this.AB = cloudData;
 			// Filters for values read from the cloud; the default accepts everything.
-			this.BB = written ?? ( it => true );
+			this.BB = read ?? ( it => true );
 			// Filters for values set locally; the default accepts everything.
-			this.CB = read ?? ( it => true );
+			this.CB = written ?? ( it => true );
 
 			this.DB = new VOB( key, defaultValue, cloudData.HB );
 
