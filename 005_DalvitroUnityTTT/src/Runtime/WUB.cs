@@ -30,6 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.table = a;
 			// Starts at -1 so the first turn with number 0 is accepted.
 			this.startedTurn = -1;
+			this.finishedTurn = -1;
 			a.TB += new Action<FJD>(this.OnTurnStarted);
 			a.WB += new Action<FJD>(this.OnTurnEnded);
 			global::Dalvitro.Unity.TTT.Runtime.VFD player = new global::Dalvitro.Unity.TTT.Runtime.VFD("Player1", 0)
@@ -112,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				return;
 			}
 			// An end event must match the started turn and be newer than the last finished one;
-			// finishedTurn starts at 0, so a turn numbered 0 never finishes here.
+			// finishedTurn starts at -1, so a turn numbered 0 can finish here.
 			if (piece.EP != this.startedTurn)
 			{
 				return;
