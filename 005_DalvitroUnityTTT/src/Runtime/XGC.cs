@@ -58,7 +58,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void SB() {
             CreateNodeBuilder(_readyState)
-            .MakeChild(_readyForService)
+            .MakeChild(() => _readyForService())
             .MakeChild<YCC>(_inMotionState)
             .SetFinalState(_foulState);
 
@@ -85,10 +85,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             .SetFinalState(_foulState);
 
             CreateNodeBuilder(_foulState)
-            .MakeChild(_foul);
+            .MakeChild(() => _foul());
 
             CreateNodeBuilder(_inTheHouseState)
-            .MakeChild(_ballInTheHouse);
+            .MakeChild(() => _ballInTheHouse());
 
             // The machine starts in the ready state.
             _machine = new QL((KL)_readyState);
