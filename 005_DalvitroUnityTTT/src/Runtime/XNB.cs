@@ -59,8 +59,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         var v = values[name].ToString();
         var parts = v.Split('|');
 
-        // Parsing is deferred by Select, so bad numbers throw when enumerated, outside this catch.
-        return parts.Select(int.Parse);
+        // Parsing is done here, so bad numbers throw inside this catch.
+        return parts.Select(int.Parse).ToArray();
       }
       catch (Exception e) {
         LHB.CB(e);
@@ -90,10 +90,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
     }
 
     /// <summary>
-    /// Stores the enumerable itself; XB then reads it through ToString, not as "|" text.
+    /// Stores the numbers as "|" text, as XB reads them.
     /// </summary>
     public void CC(string a, IEnumerable<int> b) {
-      values[a] = b;
+      values[a] = string.Join("|", b);
     }
 
     public void DC(string a, string b) {
