@@ -1738,6 +1738,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // initial contents on the GPU.
                 result.Apply ();
                 target.DiscardContents ();
+                RenderTexture.active = null;
+                RenderTexture.ReleaseTemporary (target);
                 return result;
             }
 
