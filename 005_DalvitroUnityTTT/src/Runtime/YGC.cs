@@ -71,6 +71,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             _watching = false;
+            _paused = false;
             BD.AD.JC -= OnUpdateSkip;
         }
 
