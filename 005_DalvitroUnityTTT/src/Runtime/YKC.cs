@@ -59,8 +59,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                     }
                     else
                     {
-                        // 30 and above resets to 25, which stays in the 20-29 tier.
-                        this.level = 25;
+                        // 30 and above resets to the start of its tier.
+                        this.level = 30;
                     }
                 }
             }
