@@ -153,7 +153,11 @@ namespace Dalvitro.Unity.TTT.Runtime
       {
         // This is 2 + the lower score, passed to GK.CB with 16. For example, 12 to 11 gives 12 + 2
         // - 1 = 13.
-        targetPoints = (byte)GK.CB(maxq + 2 - (maxq - minq), 16);
+        byte corrected = (byte)GK.CB(maxq + 2 - (maxq - minq), 16);
+        if (corrected > targetPoints)
+        {
+          targetPoints = corrected;
+        }
       }
 
       return targetPoints;
