@@ -467,6 +467,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.Career
                                                       specialEvent.TryAnimateIn();
                                                       view.TryAnimateInTitle();
                                                       view.ShowGameCenter(0f);
+                                                      view.ShowBoostRibbon();
                                                       FlashFirstStickerIfAppropriate();
                                                       UpdateTicker();
                                                       reputationController.Display();
