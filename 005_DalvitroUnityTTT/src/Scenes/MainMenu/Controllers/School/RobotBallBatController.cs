@@ -59,6 +59,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
         public RobotBallBatController() {
             // -1 lets the first ball, id 0, count as crossing the net.
             lastBallToCrossTheNet = -1;
+            lastBallToHitNearSide = -1;
         }
 
         public void ConfigureCollidersForSchool() {
@@ -193,11 +194,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
         }
 
         /// <summary>
-        /// Every table contact is raised first, whichever side it hits; the side-specific handlers
-        /// then apply their own checks.
+        /// Every table contact is raised once: far-side contacts by their own handler, the rest here
+        /// first; the side-specific handlers then apply their own checks.
         /// </summary>
         private void OnBallHitTable(IBall ball, CollidableObjects collidedwith) {
-            ballHitTable(ball);
+            if (collidedwith != CollidableObjects.FarSide) {
+                ballHitTable(ball);
+            }
 
             if (collidedwith == CollidableObjects.FarSide) {
                 OnBallHitFarSideOfTable(ball);
