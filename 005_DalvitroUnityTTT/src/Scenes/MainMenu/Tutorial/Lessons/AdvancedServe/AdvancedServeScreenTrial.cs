@@ -176,7 +176,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.AdvancedServe
 			{
 				return;
 			}
-			DisplayNotification(negativeMessages[failCount]);
+			DisplayNotification(negativeMessages[failCount - 1]);
 		}
 
 		/// <summary>
