@@ -81,11 +81,12 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial.Lessons.Serve
         protected override void OnBallHitFarSide(IBall ball)
         {
             ball.OnHitTable();
+            bool alreadyValid = tracker.Valid == true;
             tracker.BallHitFarSide();
 
             // Valid is null until the bounce sequence has decided, so only a definite true counts
             // as a success.
-            if (tracker.Valid != null && tracker.Valid.Value == true)
+            if (!alreadyValid && tracker.Valid != null && tracker.Valid.Value == true)
             {
                 PlayPositiveSound();
 
