@@ -72,11 +72,14 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
         }
 
         /// <summary>
-        /// Runs twice in a row from a skip tap and a keyboard completion would reach keyboard after
-        /// it was set to null here.
+        /// A second call, from a skip tap after a keyboard completion, returns at once because
+        /// keyboard was already set to null here.
         /// </summary>
         private void OnNameEntered(string name)
         {
+            if (keyboard == null) {
+                return;
+            }
             // Collapses each run of two or more whitespace characters to one space, e.g. "Ann
             // Lee" becomes "Ann Lee".
             name = Regex.Replace(name, @"\s{2,}", " ");
