@@ -377,6 +377,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 			// Starts at -1 so the first ball with Id 0 or higher is accepted when it crosses the
 			// net.
 			lastBallToCrossTheNet = -1;
+			lastBallToHitNearSide = -1;
 			inputs.BallCrossedTheNet += OnBallCrossingNet;
 			inputs.BallHitNearSide += OnBallHitNearSideOfTable;
 
@@ -426,8 +427,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
 			{
 				return;
 			}
-			// lastBallToHitNearSide starts at 0, so a ball with Id 0 never raises the near-side
-			// event; from Id 1 on, each ball raises it at most once.
+			// lastBallToHitNearSide starts at -1, so each ball, Id 0 included, raises the near-side
+			// event at most once.
 			if (ball.Id <= lastBallToHitNearSide)
 			{
 				return;
