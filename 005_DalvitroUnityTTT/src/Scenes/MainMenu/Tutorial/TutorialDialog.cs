@@ -78,7 +78,9 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Tutorial
             if (model.HasTitle) {
                 title = CreateTitle(Content, model.Title);
             }
-            CreateTextLabels(Content, model.Description);
+            if (model.Description != null) {
+                CreateTextLabels(Content, model.Description);
+            }
             if (model.Button != null) {
                 ConfigureButton(Content, model.Button);
             }
