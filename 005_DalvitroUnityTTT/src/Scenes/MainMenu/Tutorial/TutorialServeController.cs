@@ -29,10 +29,10 @@ using Dalvitro.Unity.Extensions;
             this.inputs = inputs;
             this.advancedServeUsed = () => { };
             this.ballHit = () => { };
-            // Starts below any real id so the first ball with an id of zero or more passes the
-            // crossing check; lastBallToHitNearSide stays at zero, so a ball with id zero never
-            // reports a near-side hit.
+            // Both start below any real id so the first ball with an id of zero or more passes the
+            // crossing and near-side checks.
             this.lastBallToCrossTheNet = -1;
+            this.lastBallToHitNearSide = -1;
             // These subscriptions are removed in Dispose; without that the view would keep calling
             // into a disposed controller.
             inputs.BallCrossedTheNet += this.OnBallCrossingNet;
