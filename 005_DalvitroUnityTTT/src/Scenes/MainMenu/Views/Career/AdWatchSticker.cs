@@ -124,11 +124,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
             dots.RemoveClickListener();
             reputationLabel.DisposeIfNotNull();
             ((IMaterialis)dotsMaterial).ReleaseIfNotNull();
-            dotsMaterial = null;
             ((IMaterialis)pictureMaterial).ReleaseIfNotNull();
-            pictureMaterial = null;
             ((IMaterialis)tapeMaterial).ReleaseIfNotNull();
-            tapeMaterial = null;
             flasher.DisposeIfNotNull();
         }
 
