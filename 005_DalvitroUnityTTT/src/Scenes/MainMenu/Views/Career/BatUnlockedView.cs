@@ -116,12 +116,10 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
 			camera.DisposeIfNotNull();
 			instance.DisposeIfNotNull();
 
-			// The render texture is released only when some render texture is active. Otherwise
-			// this returns early and renderTexture is not destroyed here.
-			if (RenderTexture.active == null)
-				return;
-
-			RenderTexture.active = null;
+			// Any active render texture is cleared first, then renderTexture is released and
+			// destroyed here.
+			if (RenderTexture.active != null)
+				RenderTexture.active = null;
 			renderTexture.DiscardContents();
 			renderTexture.Release();
 
