@@ -114,8 +114,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
       silver  = content.FindChild("MEDALS_SILVER/" + name.Fill("medal_silver"));
       gold    = content.FindChild("MEDALS_GOLD/" + name.Fill("medal_gold"));
 
-      // Each construction retains a shared material once; Dispose releases them and nulls the
-      // statics, so the materials are cleared after the first sticker is disposed.
+      // Each construction retains a shared material once; Dispose releases them.
       dotsMaterial.Retain();
       dots.AddMaterial(dotsMaterial);
       dots.Enable();
@@ -178,19 +177,14 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career
       reputationLabel.DisposeIfNotNull();
 
       dotsMaterial.ReleaseIfNotNull();
-      dotsMaterial = null;
 
       iconMaterial.ReleaseIfNotNull();
-      iconMaterial = null;
 
       outlineMaterial.ReleaseIfNotNull();
-      outlineMaterial = null;
 
       pictureMaterial.ReleaseIfNotNull();
-      pictureMaterial = null;
 
       tapeMaterial.ReleaseIfNotNull();
-      tapeMaterial = null;
 
       flasher.DisposeIfNotNull();
     }
