@@ -32,7 +32,8 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career.TrophiesList
 
         private static Graphic CreateBackgroundGraphic(IInstance parent, Layer layer)
         {
-            return Graphic.Create(backgroundGraphicMaterial, backgroundGraphicMesh, size,
+            // Each row gets its own copy of the mesh, which the graphic destroys when disposed.
+            return Graphic.Create(backgroundGraphicMaterial, Object.Instantiate(backgroundGraphicMesh), size,
                                      layer, "Background", new SPoint(0, 0), 4, parent);
         }
 
@@ -118,8 +119,6 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Career.TrophiesList
 
         public void Dispose()
         {
-            // This destroys the static mesh shared by all rows, not a per-row copy.
-            Object.Destroy(backgroundGraphicMesh);
             graphic.DisposeIfNotNull();
             mainLabel.DisposeIfNotNull();
             subLabel.DisposeIfNotNull();
