@@ -21,6 +21,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     private readonly Sprite         sprite;
     private readonly ITexturino     texture;
     private          Content        content;
+    private          bool           textureReleased;
 
     public ForumMessage(Shader shader, ITexturino texture, Sprite sprite)
     {
@@ -37,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
     {
       if (!WillDisplay)
       {
-        texture.ReleaseIfNotNull();
+        ReleaseTexture();
         return;
       }
 
@@ -50,9 +51,18 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views
 
     public void Dispose()
     {
-       // Texture released by this call: the constructor's Retain on the texture is balanced only
-       // in Display when WillDisplay is false.
+       // The constructor's Retain on the texture is balanced here, or earlier in Display when
+       // WillDisplay is false.
        content.DisposeIfNotNull();
+       ReleaseTexture();
+    }
+
+    private void ReleaseTexture()
+    {
+      if (textureReleased)
+        return;
+      textureReleased = true;
+      texture.ReleaseIfNotNull();
     }
 
     public void Hide()
