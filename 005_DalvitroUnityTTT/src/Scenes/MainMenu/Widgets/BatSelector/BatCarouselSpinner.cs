@@ -76,6 +76,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Widgets.BatSelector
       {
         // A touch that never passed the start threshold eases back to its starting angle.
         target.RotateTo(null, iTween.EaseType.easeOutQuad, true, iTween.LoopType.none, 0.3f, null, null, Yrot0);
+        spinning = false;
         return;
       }
       var oldestPosition = positionTracker.GetOldestPosition();
