@@ -17,7 +17,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Behaviours
 
 		public void Reset()
 		{
-			transform.rotation = Quaternion.Euler( transform.rotation.x, 0, transform.rotation.z );
+			var euler = transform.eulerAngles;
+			transform.rotation = Quaternion.Euler( euler.x, 0, euler.z );
+			y = 0;
+			velocity = 0;
 		}
 
 		private const float boundsMax = 6f;
@@ -59,7 +62,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Behaviours
 			// Eases the angle toward the target over about 0.3 seconds; velocity carries over
 			// between frames.
 			y = Mathf.SmoothDamp( y, targetY, ref velocity, smoothTime );
-			transform.rotation = Quaternion.Euler( transform.rotation.x, y, transform.rotation.z );
+			var angles = transform.eulerAngles;
+			transform.rotation = Quaternion.Euler( angles.x, y, angles.z );
 		}
 	}
 }
