@@ -192,7 +192,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
             // Polar form from the centre; H takes dy's sign so dH shrinks toward the centre on
             // either side.
             var theta = Mathf.Atan( dy / dx );
-            var H = dy / Mathf.Sin( theta );
+            var H = dy == 0f ? dx : dy / Mathf.Sin( theta );
 
             var dH = H - ed * H.Sign();
 
