@@ -61,6 +61,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                 return;
             animated = true;
             timer.Stop();
+            Context.Eventing.Update -= OnUpdate;
             if (current == 0)
             {
                 AnimateForNoBonus();
@@ -98,7 +99,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                 return;
             paused = false;
             timer.Resume();
-            Context.Eventing.Update += OnUpdate;
+            if (!animated)
+                Context.Eventing.Update += OnUpdate;
         }
 
         public void StartCountdown()
