@@ -52,6 +52,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
         private HumanPlayerController       playerController;
         private LittleHouseRules            rules;
         private ILittleHouseStrategy        strategy;
+        private readonly List<Component>    detectors = new List<Component>();
 
         /// <summary>
         /// The callbacks are invoked without null checks, so each must be non-null. CreatePlayer
@@ -116,8 +117,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
         }
 
         /// <summary>
-        /// Colliders are added here rather than in the constructor, so each call to OnBegin adds
-        /// another detector component to the shared table colliders.
+        /// Colliders are added here rather than in the constructor, so each call to OnBegin replaces
+        /// the detector components on the shared table colliders.
         /// </summary>
         protected override void OnBegin()
         {
@@ -136,6 +137,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             witnessBall.DisposeIfNotNull();
             house.DisposeIfNotNull();
             witnessCam.DisposeIfNotNull();
+            strategy.DisposeIfNotNull();
+            RemoveDetectors();
             soundEffect.DisposeIfNotNull();
             timers.DisposeIfNotNull();
             ball.DisposeIfNotNull();
@@ -206,14 +209,27 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
             currentWalls.ForEach(d => d.ResumeVisual());
         }
 
+        private void RemoveDetectors()
+        {
+            foreach (var d in detectors)
+            {
+                if (d != null) UnityEngine.Object.Destroy(d);
+            }
+            detectors.Clear();
+        }
+
         private void ConfigureColliders()
         {
-            Instances.Match.Colliders.NearSide.AddComponent<NearSideCollisionDetector>()
-                .Configure((b, cw) => OnBallHitNearSide(), true);
-            Instances.Match.Colliders.FarSide.AddComponent<FarSideCollisionDetector>()
-                .Configure((b, cw) => OnBallHitFarSide(), true);
-            Instances.Match.Colliders.NetDivide.AddComponent<NetDivideBehaviour>()
-                .Configure(b => OnBallCrossedNet());
+            RemoveDetectors();
+            var nearSide = Instances.Match.Colliders.NearSide.AddComponent<NearSideCollisionDetector>();
+            nearSide.Configure((b, cw) => OnBallHitNearSide(), true);
+            detectors.Add(nearSide);
+            var farSide = Instances.Match.Colliders.FarSide.AddComponent<FarSideCollisionDetector>();
+            farSide.Configure((b, cw) => OnBallHitFarSide(), true);
+            detectors.Add(farSide);
+            var netDivide = Instances.Match.Colliders.NetDivide.AddComponent<NetDivideBehaviour>();
+            netDivide.Configure(b => OnBallCrossedNet());
+            detectors.Add(netDivide);
             // Every environment surface reports out of bounds; the final false flag differs from
             // the table sides, which pass true.
             new[]
@@ -223,8 +239,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                     Instances.Match.Colliders.BoundsS,
                     Instances.Match.Colliders.BoundsE,
                     Instances.Match.Colliders.BoundsW,
-                }.ForEach(i => i.AddComponent<OutOfBoundsCollisionDetector>()
-                    .Configure((b, cw) => OnBallOutOfBounds(), false));
+                }.ForEach(i =>
+                {
+                    var detector = i.AddComponent<OutOfBoundsCollisionDetector>();
+                    detector.Configure((b, cw) => OnBallOutOfBounds(), false);
+                    detectors.Add(detector);
+                });
         }
 
         private void ConfigureRules()
