@@ -68,6 +68,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
                 return;
             }
             started = false;
+            paused = false;
             Context.Eventing.Update -= OnUpdate;
         }
 
