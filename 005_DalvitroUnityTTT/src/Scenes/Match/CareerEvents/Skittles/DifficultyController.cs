@@ -9,22 +9,22 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Skittles {
         public Difficulty SetLevel(int level) {
             if (level < 11) {
                 Difficulty = Difficulty.VeryEasy;
-                return Difficulty.VeryEasy;
+                return difficulty;
             }
         
             if (level < 13) {
                 Difficulty = Difficulty.Easy;
-                return Difficulty.Easy;
+                return difficulty;
             }
 
             if (level < 16) {
                 Difficulty = Difficulty.Medium;
-                return Difficulty.Medium;
+                return difficulty;
             }
 
             if (level < 19) {
                 Difficulty = Difficulty.Hard;
-                return Difficulty.Hard;
+                return difficulty;
             }
 
             Difficulty = Difficulty.SuperHard;
