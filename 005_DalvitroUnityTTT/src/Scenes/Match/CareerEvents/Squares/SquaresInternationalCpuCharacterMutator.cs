@@ -67,14 +67,14 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
             else if (count >= 4 && count < 12)
             {
                 count = 4;
-                // 0.84 is 0.6 plus four steps of 0.02, the power reached on the way into this
+                // 0.68 is 0.6 plus four steps of 0.02, the power reached on the way into this
                 // tier.
-                power = 0.84f;
+                power = 0.68f;
             }
             else if (count >= 12 && count < 20)
             {
                 count = 12;
-                power = 1f;
+                power = 0.84f;
             }
             else if (count >= 20 && count < 30)
             {
