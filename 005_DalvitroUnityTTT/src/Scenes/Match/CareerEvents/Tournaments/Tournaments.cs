@@ -144,7 +144,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
         {
             // The match state and the league controller state are saved together. The state
             // constructor needs both to decide how to resume.
-            var state = new LeagueEventGameState {Match = matchEventController.SaveGameState(), Controller = controller.SaveGameState()};
+            var state = new LeagueEventGameState {Match = matchEventController.SaveGameState(), Controller = controller?.SaveGameState()};
 
 			SaveGameState(state);
 
