@@ -13,9 +13,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts.BatPositionStra
             var endMultiplier = p.EndMultiplier;
             var ballVelZ = p.BallVelocity.z;
 
-            // Unlike the other strategies, this checks the raw z velocity without the end
+            // Like the other strategies, this checks the z velocity with the end
             // multiplier.
-            if (ballVelZ <= 0) return p.BatPos;
+            if (ballVelZ * endMultiplier <= 0) return p.BatPos;
 
             var tan = Mathf.Atan(p.BallVelocity.x / ballVelZ);
             var h = p.BallVelocity.SetY(0).magnitude * 0.4f;
