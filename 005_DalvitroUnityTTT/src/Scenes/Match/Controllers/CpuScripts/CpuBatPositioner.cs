@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.CpuScripts
 			// Z=0 gives 0.1.
 			var maxZ = 4.5f;
 			var accelerationCoefficient = 
-				(bat.Z.Collar(0f, maxZ) / maxZ).Pow(2f)
+				((bat.Z * endMultiplier).Collar(0f, maxZ) / maxZ).Pow(2f)
 				.Collar(0.1f, 1f);
 
 			// Each axis gets its own calculator, with the step sized by its share of the move
