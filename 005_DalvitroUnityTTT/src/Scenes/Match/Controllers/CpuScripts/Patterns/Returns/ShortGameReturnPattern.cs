@@ -35,8 +35,8 @@ using Dalvitro.Unity.Extensions;
 
         public ShortGameReturnPattern(float minRange, float maxRange, int minShots, int maxShots, float power, float? topSpinPower = null)
         {
-            this.minRange = maxRange.UnitScaleToRange(1, 1);
-            this.maxRange = minRange.UnitScaleToRange(1, 0);
+            this.minRange = minRange;
+            this.maxRange = maxRange;
             this.power = power;
             this.topSpinPower = topSpinPower;
             // The int Random.Range excludes the max, so maxShots itself is never drawn.
