@@ -170,7 +170,7 @@ using Dalvitro.Unity.Services;
 
             // The arena can already be gone at teardown. In that case the ball and bats are not
             // unregistered.
-            if (Environment.Arena != null)
+            if (Environment.Arena != null && playerControllers != null)
             {
                 Environment.Arena.UnregisterBall(ball);
                 Environment.Arena.UnregisterBats(playerControllers[1].Bat, playerControllers[2].Bat);
