@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Controllers.Human
 
             // |x| below 3 gives 0°, and 3 to 4 gives -15°. On the far side, where z > 0, the angle
             // is mirrored.
-            var angle = (x - 2f).Floor() * -15;
+            var angle = (Mathf.Max(x, 2f) - 2f).Floor() * -15;
 
             if (bat.Z > 0)
             {
