@@ -235,6 +235,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models
             // player's end.
             var bounce = bouncePos ?? new Vector3(0, 2.498f, 2.248f * endMultiplier);
             var strike = strikePos ?? new Vector3(0, 2.498f, 2.248f * endMultiplier);
+            var pressure = attributes.Pressure;
 
             return new Scenario(ball, bounce, strike, endMultiplier, serviceType)
             {
@@ -251,9 +252,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models
                 Right = bounce.x > 1.5f * endMultiplier,
 
                 Frustrated = attributes.Frustration >= 1,
-                UnderPressure = attributes.UnderPressure,
-                UnderPressureX = attributes.UnderPressure && attributes.Pressure.InX,
-                UnderPressureZ = attributes.UnderPressure && attributes.Pressure.InZ
+                UnderPressure = pressure.UnderPressure,
+                UnderPressureX = pressure.UnderPressure && pressure.InX,
+                UnderPressureZ = pressure.UnderPressure && pressure.InZ
             }.With((s) =>
             {
                 // NearNetLow needs Low, which is set in the initialiser, so it is filled in after
