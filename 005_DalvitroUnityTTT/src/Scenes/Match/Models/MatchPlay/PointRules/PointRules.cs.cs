@@ -267,7 +267,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules
         public void Load()
         {
 			When(WeAreReadyForService)
-				.Announce(serveWhenReady)
+				.Announce(player => serveWhenReady(player))
 				.AndIfThe<ServerHitsTheBall>(TheBallIsServedAndInMotion)
 				.Otherwise(ItsABadService, theServer);
 
@@ -295,13 +295,13 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules
 			// A bad service is announced and then passes straight on as a foul by the server, so
 			// foul listeners also fire for it.
 			When(ItsABadService)
-				.Announce(badService)
+				.Announce(player => badService(player))
 				.AndThen(ItsAFoul, theServer);
 
 			// No Otherwise is set here, so only the three listed events leave a good service.
 			// Anything else stays in this state until the timer runs out.
 			When(ItsAGoodService)
-				.Announce(goodService)
+				.Announce(player => goodService(player))
 				.AndIfThe<BallHitsTheReceiversSideOfTheTable>(ItsAWinningShot, theServer)
 				.OrIfThe<BallGoesOutOfBounds>(ItsAWinningShot, theServer)
 				.OrIfThe<ReceiverHitsTheBall>(TheBallIsBeingReturned, theReceiver);
@@ -309,18 +309,18 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules
 			// Lets, winners and fouls end the point and have no outgoing transitions. Only Reset
 			// brings the machine back to WeAreReadyForService.
 			When(ItsALetService)
-				.Announce(letService);
+				.Announce(player => letService(player));
 
 			When(ItsAWinningShot)
-				.Announce(winner);
+				.Announce(player => winner(player));
 
 			When(ItsAFoul)
-				.Announce(foul);
+				.Announce(player => foul(player));
 
 			// A second touch by the hitter or any touch by the receiver before the bounce is a
 			// foul, whoever is named.
 			When(TheBallIsBeingReturned)
-				.Announce(ballHit)
+				.Announce(player => ballHit(player))
 				.AndIfThe<BallHitsTheReceiversSideOfTheTable>(ItsAGoodReturn, theHitter)
 				.OrIfThe<BallHitsTheHittersSideOfTheTable>(ItsAFoul, theHitter)
 				.OrIfThe<BallGoesOutOfBounds>(ItsAFoul, theHitter)
@@ -340,7 +340,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay.PointRules
 			// From here the receiver's hit starts the next return leg, so a rally loops between
 			// TheBallIsBeingReturned and ItsAGoodReturn.
 			When(ItsAGoodReturn)
-				.Announce(goodReturn)
+				.Announce(player => goodReturn(player))
 				.AndIfThe<ReceiverHitsTheBall>(TheBallIsBeingReturned, theReceiver)
 				.OrIfThe<BallHitsTheReceiversSideOfTheTable>(ItsAWinningShot, theHitter)
 				.OrIfThe<BallGoesOutOfBounds>(ItsAWinningShot, theHitter);
