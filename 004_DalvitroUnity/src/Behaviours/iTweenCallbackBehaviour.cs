@@ -32,8 +32,9 @@ namespace Dalvitro.Unity.Behaviours
 			args.Add("onComplete", "iTween_Callback");
 			args.Add("onCompleteParams", callbackKey);
 
-			var script = go.GetComponent<iTweenCallbackBehaviour>()
-				?? go.AddComponent<iTweenCallbackBehaviour>();
+			var script = go.GetComponent<iTweenCallbackBehaviour>();
+			if (script == null)
+				script = go.AddComponent<iTweenCallbackBehaviour>();
 
 			script.AddCallback(callbackKey, () =>
 			{
@@ -54,8 +55,9 @@ namespace Dalvitro.Unity.Behaviours
 			args.Add("onStart", "iTween_Callback");
 			args.Add("onStartParams", callbackKey);
 
-			var script = go.GetComponent<iTweenCallbackBehaviour>()
-				?? go.AddComponent<iTweenCallbackBehaviour>();
+			var script = go.GetComponent<iTweenCallbackBehaviour>();
+			if (script == null)
+				script = go.AddComponent<iTweenCallbackBehaviour>();
 
 			script.AddCallback(callbackKey, () =>
 			{
