@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.Widgets
             : this(shader, name)
         { SetMainTexture(texturino); }
 
-        public bool IsUnloaded { get { return referenceCounter.IsUnloaded; } }
+        public bool IsUnloaded { get { return disposed || referenceCounter.IsUnloaded; } }
         public bool StillLoaded { get { return !IsUnloaded; } }
         public Vector2 MainTextureOffset { get { return Material.mainTextureOffset; } set { Material.mainTextureOffset = value; } }
         public Material Material { get; private set; }
