@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 
 		private IScrollingRowViewContent content;
 		private int currentIndex;
-		private int dataIndex;
+		private int dataIndex = -1;
 
 		public ScrollingRowView(int startingIndex, IInstance parent, float rowHeight,
 			IScrollingRowViewContentProvider contentProvider, IListRenderer listRenderer)
@@ -48,8 +48,8 @@ namespace Dalvitro.Unity.Ui.Orthographic.List
 		}
 
 		/// <summary>
-		/// Skips the content update when the index is unchanged; a new row starts at index 0, so
-		/// Display(0) on it does nothing.
+		/// Skips the content update when the index is unchanged; a new row shows no index yet, so
+		/// its first Display always fills it.
 		/// </summary>
 		public void Display(int i)
 		{
