@@ -48,9 +48,9 @@ namespace Dalvitro.Unity.Behaviours.Listeners
 
 		public override void Dispose()
 		{
-			endSlide = null;
-			sliding = null;
-			startSlide = null;
+			endSlide = (a, b) => { };
+			sliding = (a, b) => { };
+			startSlide = (a, b) => { };
 		}
 
 		protected override void ContactReleased()
