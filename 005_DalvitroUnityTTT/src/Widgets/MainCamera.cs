@@ -43,7 +43,8 @@ namespace Dalvitro.Unity.TTT.Widgets
 		{
 			// Reuses an existing retreat behaviour so that repeat calls only configure it again
 			// instead of adding another component.
-			var retval = GameObject.GetComponent<CameraBallRetreatBehaviour>() ?? GameObject.AddComponent<CameraBallRetreatBehaviour>();
+			var retval = GameObject.GetComponent<CameraBallRetreatBehaviour>();
+			if (retval == null) retval = GameObject.AddComponent<CameraBallRetreatBehaviour>();
 			retval.Configure(ball, sensitivity);
 			return retval;
 		}
