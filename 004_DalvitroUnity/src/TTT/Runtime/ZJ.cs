@@ -176,7 +176,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 get
                 {
-                    var animation = node.LL.GetComponent<UnityEngine.Animation>() ?? node.LL.AddComponent<UnityEngine.Animation>();
+                    var animation = node.LL.GetComponent<UnityEngine.Animation>();
+                    if (animation == null) animation = node.LL.AddComponent<UnityEngine.Animation>();
                     return new Dalvitro.Unity.Widgets.Animation(animation);
                 }
             }
