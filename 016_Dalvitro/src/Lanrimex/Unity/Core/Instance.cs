@@ -28,7 +28,8 @@ namespace Lanrimex.Unity.Core
             {
                 // Reuses an existing component of the type, so calling Create twice on one
                 // GameObject gives back the same instance.
-                T behaviour = gameObject.GetComponent<T>() ?? gameObject.AddComponent<T>();
+                T behaviour = gameObject.GetComponent<T>();
+                if (behaviour == null) behaviour = gameObject.AddComponent<T>();
 
                 // When children are included, every descendant, inactive ones too, gets the
                 // component if it lacks one; only the root's component is returned.
