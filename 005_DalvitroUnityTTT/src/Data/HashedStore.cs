@@ -126,9 +126,8 @@ namespace Dalvitro.Unity.TTT.Data
 		{
 			var arr = value.Select(v => v.ToString(CultureInfo.InvariantCulture)).ToArray();
 			var str = string.Join("`", arr);
-			// An empty sequence is never written, so the stored value keeps whatever it held
-			// before.
-			if (str.IsNullOrEmpty()) return;
+			// An empty sequence is never written; a previously saved list is removed instead.
+			if (str.IsNullOrEmpty()) { DeleteKey(key); return; }
 			Save(key, str);
 		}
 
