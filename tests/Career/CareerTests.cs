@@ -1,8 +1,12 @@
 using System.Linq;
+using Dalvitro.Unity;
+using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.Career
@@ -27,6 +31,29 @@ namespace Tests.Career
 
 			career.AddReputation(-1000);
 			Assert.Equal(46000, career.Reputation);
+		}
+
+		[Fact]
+		public void ASavedCareerIsMergedInWhenReputationChangesBeforeItLoads()
+		{
+			var salts = SL.Get<IDatumSaltProvider>();
+			var config = SL.Get<IRemoteConfigAdapter>();
+			var saved = new FakeLocalStore();
+			var before = new CareerState(saved, salts, config);
+			before.Events.LastUnlockedId = 2;
+			before.Dispose();
+
+			// A snapshot alone, as from another device; the scene's entry point runs the timers.
+			var store = new FakeLocalStore();
+			store.SaveString("CareerStatus", saved.LoadString("CareerStatus", null));
+			var scene = new GameObject("EntryPoint");
+			scene.AddComponent<EntryPoint>();
+			var career = new CareerState(store, salts, config);
+			career.AddReputation(10);
+			GameLoop.Run(1.5f);
+			Assert.Equal(2, career.Events.LastUnlockedId);
+			career.Dispose();
+			Object.DestroyImmediate(scene);
 		}
 
 		[Fact]
