@@ -32,6 +32,18 @@ namespace Tests.Saving
 		}
 
 		[Fact]
+		public void ADeletedSettingIsGoneAndReadsAsTheDefault()
+		{
+			var store = LocalStore.CreateEncrypted(new Salts());
+			store.SaveInt("Tests.Trophies.Count", 1);
+			Assert.True(store.HasKey("Tests.Trophies.Count"));
+
+			store.DeleteKey("Tests.Trophies.Count");
+			Assert.False(store.HasKey("Tests.Trophies.Count"));
+			Assert.Equal(0, store.LoadInt("Tests.Trophies.Count", 0));
+		}
+
+		[Fact]
 		public void AStoredValueThatDoesNotDecryptReadsAsTheDefault()
 		{
 			var store = LocalStore.CreateEncrypted(new Salts());
