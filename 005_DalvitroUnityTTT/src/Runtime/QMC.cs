@@ -30,8 +30,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             volumeSource = aVolumeSource;
             volumeScale = aVolumeScale;
             disposeWhenDone = aDisposeWhenDone;
-            // A host failing CM gets no AudioSource or fader. NB then stays null, and any use of
-            // UB or of subclass setup would throw.
+            // A host failing CM gets no AudioSource or fader. NB then stays null, and UB skips it,
+            // but subclass setup would throw.
             if (!aHost.CM)
             {
                 return;
@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public bool UB
         {
-            set { NB.loop = value; }
+            set { if (NB != null) NB.loop = value; }
         }
 
         #region Audio implementation
@@ -110,6 +110,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // cancels it. playing stays false until then, so a second WB can queue another delay.
             if (aDelay > 0f)
             {
+                stopped = false;
                 NJ.AB(aDelay).BB(() => PlayUnlessStopped());
                 return;
             }
