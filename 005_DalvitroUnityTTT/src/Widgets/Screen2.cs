@@ -46,6 +46,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			Screen2.graphic.DisposeIfNotNull();
 			Screen2.graphic = null;
 			Screen2.loading.DisposeIfNotNull();
+			Screen2.loading = null;
 		}
 
 		private static void CreateGraphic(float alpha)
@@ -72,6 +73,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 				});
 			}
 			Screen2.loading.DisposeIfNotNull();
+			Screen2.loading = null;
 		}
 
 		public static void FadeIn()
