@@ -184,7 +184,7 @@ namespace Dalvitro.Unity.TTT.Widgets.Miletix
 			filmingCamera.Stop();
 			cameraHolder.StopAllTweens ();
 			// Resets the sway so the next StartFilming begins from a level camera.
-			cameraHolder.Rotation = new UnityEngine.Quaternion ();
+			cameraHolder.Rotation = UnityEngine.Quaternion.identity;
 		}
 
 	}
