@@ -122,7 +122,7 @@ namespace Dalvitro.Unity.TTT.Widgets.Miletix
 		{
 			filmingCamera.Stop();
 			cameraHolder.StopAllTweens ();
-			cameraHolder.Rotation = new Quaternion ();
+			cameraHolder.Rotation = Quaternion.identity;
 		}
 
 	}
