@@ -13,6 +13,7 @@ namespace Dalvitro.Unity.TTT.Scenes
 
     private DateTime start;
     private Timer timer;
+    private bool running;
 
     public RunningTimer()
     {
@@ -47,11 +48,14 @@ namespace Dalvitro.Unity.TTT.Scenes
     private void StartTimer()
     {
       start = DateTime.UtcNow;
+      running = true;
       timer = new Timer(period, OnTimerFired).Start();
     }
 
     private void UpdateRunningTime()
     {
+      if (!running) return;
+      running = false;
       // Fractional seconds are dropped on every flush, so they never reach the total.
       var elapsed = (int)(DateTime.UtcNow - start).TotalSeconds.Floor();
       History.RunningTime += elapsed;
