@@ -42,8 +42,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Behaviours
         public void Update()
         {
             y = Mathf.SmoothDamp(y, RobotRotation * 1.4f, ref velocity, smoothTime);
-            // The x and z arguments are raw quaternion components, not angles.
-            transform.localRotation = Quaternion.Euler(transform.localRotation.x, y, transform.localRotation.z);
+            transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, y, transform.localEulerAngles.z);
         }
     }
 }
