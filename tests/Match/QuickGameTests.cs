@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using Dalvitro.Unity.TTT.UI.Widgets.Model;
 using Tests.Career;
 using UnityEngine;
 using Xunit;
@@ -44,6 +46,14 @@ namespace Tests.Match
 			GameLoop.Run(1f);
 			var score = Assert.IsType<QuickGameEvent>(EventContext.CurrentEvent).SaveGameState().QuickGame.Match.Umpire.ScoreCard;
 			Assert.Equal((0, 1), (score.P1.Points, score.P2.Points));
+		}
+
+		[Fact]
+		public void TheNextStartAfterAMatchShowsTheLoadingCaption()
+		{
+			PlayerLoop.UnloadScene();
+			new GameObject("Match").AddComponent<Match>().StartUp();
+			Assert.Contains(Resources.FindObjectsOfTypeAll(typeof(TextLabel)).Cast<TextLabel>(), label => label.name == "Loading");
 		}
 
 		[Fact]
