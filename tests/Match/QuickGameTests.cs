@@ -49,6 +49,16 @@ namespace Tests.Match
 		}
 
 		[Fact]
+		public void AMatchClosedInTheBackgroundAddsItsPlayedTimeOnce()
+		{
+			System.Threading.Thread.Sleep(1000);
+			PlayerLoop.SendApplicationPause(true);
+			int played = Settings.History.RunningTime;
+			PlayerLoop.UnloadScene();
+			Assert.Equal(played, Settings.History.RunningTime);
+		}
+
+		[Fact]
 		public void TheNextStartAfterAMatchShowsTheLoadingCaption()
 		{
 			PlayerLoop.UnloadScene();
