@@ -29,9 +29,6 @@ namespace Dalvitro.Unity.TTT.Audio
 
 		protected override void OnPlay(AudioSource source)
 		{
-			// Each play overrides the constructor's minimum distance with 5, so the minDistance
-			// argument only matters until the first play.
-			source.minDistance = 5;
 		}
 	}
 }
