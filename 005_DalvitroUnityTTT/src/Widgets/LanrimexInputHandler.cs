@@ -135,7 +135,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 
     /// <summary>
     /// The first key tap replaces the initial text instead of editing it: backspace clears it and a
-    /// character becomes the whole text, and this path skips the mask and length checks.
+    /// character becomes the whole text.
     /// </summary>
     void HandleFirstTap(int code)
     {
@@ -149,6 +149,12 @@ namespace Dalvitro.Unity.TTT.Widgets
       }
       else
       {
+        if (!ValidateCharacter(string.Empty, code, maxLength, regex))
+        {
+          tapped = false;
+          return;
+        }
+
         s = char.ConvertFromUtf32(code);
         keyboard.Shifted = false;
       }
