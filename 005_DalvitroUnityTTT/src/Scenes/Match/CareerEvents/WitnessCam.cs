@@ -139,6 +139,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents
         if (!enabled)
           return;
         enabled = false;
+        paused = false;
         instance.Disable();
         camera.Disable();
       }
