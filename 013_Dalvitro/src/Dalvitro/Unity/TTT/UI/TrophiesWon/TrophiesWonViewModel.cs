@@ -36,10 +36,9 @@ public class TrophiesWonViewModel
 	}
 
 	/// <summary>
-	/// Keeps the order of Trophies.GetAll, not of ids. An id with no match leaves a null entry at
-	/// the end, and a duplicate id that matches writes a second entry; the array has exactly
-	/// ids.Count slots, so unmatched ids leave room for duplicates and more matches than slots
-	/// would overflow.
+	/// Keeps the order of Trophies.GetAll, not of ids. An id with no match gives no entry, and a
+	/// duplicate id that matches writes a second entry; the array has exactly ids.Count slots, so
+	/// unmatched ids leave room for duplicates and more matches than slots would overflow.
 	/// </summary>
 	private static IEnumerable<Trophy> FilterTrophies(ICollection<int> ids)
 	{
@@ -57,7 +56,7 @@ public class TrophiesWonViewModel
 			}
 		}
 
-		return filtered;
+		return filtered.Where(t => t != null);
 	}
 
 	/// <summary>
