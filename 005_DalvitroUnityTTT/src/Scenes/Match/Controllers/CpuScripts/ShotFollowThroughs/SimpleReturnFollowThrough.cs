@@ -50,10 +50,10 @@ using Dalvitro.Unity.Extensions;
 			// Faster shots get a shorter delay: speed 0 gives 0.1 s, speed 1 gives 0.05 s.
 			var moveTime = speed.UnitScaleToRange(0.1f, 0.05f);
 
-			// A NaN offset would corrupt the tween, so the animation is skipped; onComplete is not
-			// called on this path.
-			if (float.IsNaN(valueX)) { return; }
-			if (float.IsNaN(valueZ)) { return; }
+			// A NaN offset would corrupt the tween, so the animation is skipped and the caller is
+			// released at once.
+			if (float.IsNaN(valueX)) { onComplete(); return; }
+			if (float.IsNaN(valueZ)) { onComplete(); return; }
 
 			var x = targetVelocity.z;
 			// Yaw in degrees from the horizontal direction; 57.29578 converts radians to degrees.
