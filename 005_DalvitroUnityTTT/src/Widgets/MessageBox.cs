@@ -174,7 +174,7 @@ namespace Dalvitro.Unity.TTT.Widgets
         /// <summary>
         /// Input is disabled and the back handler popped before the state is checked, so even a
         /// close from DelayedOpening or Closing leaves no back handler on the stack. Input is
-        /// enabled again only in the slide-out completion below.
+        /// enabled again in the slide-out completion below, or at once when the open is cancelled.
         /// </summary>
         void IManagedScreen.Close()
         {
@@ -185,6 +185,7 @@ namespace Dalvitro.Unity.TTT.Widgets
             if (this.State == ManagedScreenStates.DelayedOpening)
             {
                 this.CancelDelayedOpening();
+                Context.Input.Enable();
                 return;
             }
 
