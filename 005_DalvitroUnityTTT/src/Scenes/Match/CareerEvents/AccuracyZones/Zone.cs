@@ -95,9 +95,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.AccuracyZones
             // Stops any earlier flash so its completion cannot hide a zone that has just been
             // shown again.
             instance.StopAllTweens();
-            instance.ValueTo(1f, 0.2f, (i, alpha) => material.Material.color = new Color(alpha, 1f, alpha), () =>
+            instance.ValueTo(1f, 0.2f, (i, alpha) => { if (!IsVisible) material.Material.color = new Color(alpha, 1f, alpha); }, () =>
             {
-                Disable();
+                if (!IsVisible) Disable();
                 onComplete();
             }, null, 0.13f);
         }
