@@ -60,6 +60,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse {
                 return;
             }
             started = false;
+            paused = false;
             timer.Stop();
         }
     }
