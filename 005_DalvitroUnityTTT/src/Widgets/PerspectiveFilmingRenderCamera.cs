@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 				NearClipPlane = nearClipPlane,
 				FieldOfView = fieldOfView,
 				Position = position ?? new Vector3(),
-				Rotation = rotation ?? new Quaternion(),
+				Rotation = rotation ?? Quaternion.identity,
 				Parent = parent
 			};
 			this.cullingMask = new LayerMask(layer ?? Layers.Default);
