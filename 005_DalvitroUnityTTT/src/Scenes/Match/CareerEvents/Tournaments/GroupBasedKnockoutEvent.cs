@@ -166,9 +166,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments
             var tournament = new GroupBasedKnockoutEventGameState
             {
                 Match = matchEventController.SaveGameState(),
-                Players = players.Select(p => p.SaveGameState()).ToArray(),
-                GroupStage = groupStage.SaveGameState(),
-                Knockout = knockout.SaveGameState(),
+                Players = players?.Select(p => p.SaveGameState()).ToArray(),
+                GroupStage = groupStage?.SaveGameState(),
+                Knockout = knockout?.SaveGameState(),
                 IsGroupStage = childController == groupStage
             };
             
