@@ -21,6 +21,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.HalfTable
         public void Reset()
         {
             SetDefaults();
+            x = 0;
+            Xvelocity = 0;
             camera = Instances.Common.Camera;
             camera.Position = new Vector3(0, camera.Position.y, camera.Z);
         }
