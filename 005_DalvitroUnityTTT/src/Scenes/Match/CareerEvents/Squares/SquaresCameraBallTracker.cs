@@ -27,6 +27,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares {
 
         public void Reset() {
             Stop();
+            _cachedX = 0;
+            _velX = 0;
             _camera = Instances.Common.Camera;
             _camera.Position = new Vector3(0, _camera.Position.y, _camera.Z);
         }
