@@ -6,6 +6,7 @@ using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Skittles;
 using UnityEngine;
 using Xunit;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
@@ -41,6 +42,15 @@ namespace Tests.Career
 			var pins = GameObject.Find("SkittleSequence(Clone)").GetComponentsInChildren<Rigidbody>();
 			Assert.Equal(new[] { "level_00" }, pins.Select(pin => pin.transform.parent.name).Distinct());
 			Assert.All(pins, pin => Assert.True(pin.velocity.y < 0f));
+		}
+
+		[Fact]
+		public void TheRobotKeepsItsDifficultyWhenTheRacksStartAgain()
+		{
+			// An event that starts at rack 14 goes back to it after the last rack, 19.
+			var difficulty = new DifficultyController();
+			difficulty.SetLevel(19);
+			Assert.Equal(Difficulty.SuperHard, difficulty.SetLevel(14));
 		}
 
 
