@@ -104,8 +104,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Squares
 
 		/// <summary>
 		/// Snaps the target relative to the square centred at (-1.3, 3.573). Inside a half-width of
-		/// 0.7 or half-depth of 0.923 it goes to the centre. Just outside that, it is pulled in by
-		/// a fixed amount. Further out, the offset becomes a small fixed overshoot.
+		/// 0.7 or half-depth of 0.923 it is kept. Just outside that, it goes to a fixed point inside
+		/// the square. Further out, it is pulled toward the centre by a small fixed amount.
 		/// </summary>
 		public static Vector3 ConstrainTargetPosition(Vector3 targetPosition, Vector3 ballPos)
 		{
