@@ -105,6 +105,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.ModeSelect
 		{
 			instance.DisposeIfNotNull();
 			lobbyItemMaterialis.ReleaseIfNotNull();
+			forumMessage.DisposeIfNotNull();
 		}
 
 		protected override void OnPrepare()
