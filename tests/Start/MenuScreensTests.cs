@@ -53,6 +53,27 @@ namespace Tests.Start
 		}
 
 		[Fact]
+		public void ASkipTappedAsTheTypedNameIsTakenKeepsTheName()
+		{
+			Settings.Tutorial.Viewed = false;
+			Settings.History.AgreedToPrivacyPolicy = false;
+			StartMenu();
+			Tap(872, 188);
+			Tap(767, 477);
+			foreach (KeyCode key in new[] { KeyCode.T, KeyCode.O, KeyCode.M, KeyCode.Return })
+			{
+				PlayerLoop.FeedKey(key);
+				GameLoop.Run(0.1f);
+			}
+			// SKIP, tapped as it slides away: the end of the touch as the input dispatcher hands it on.
+			IInputReceiver skip = Resources.FindObjectsOfTypeAll(typeof(InputSubscriber)).Cast<InputSubscriber>()
+				.Single(s => s.name == "SkipButton");
+			skip.InputEndedInside(Vector3.zero);
+			GameLoop.Run(1);
+			Assert.Equal("tom", Settings.Profile.Name);
+		}
+
+		[Fact]
 		public void TheLanguageChosenInTheOptionsRestartsTheMenuInIt()
 		{
 			StartMenu();
