@@ -19,8 +19,8 @@ namespace Dalvitro.Unity.Widgets
 
         public void FadeTo(float delay, float time, float alpha)
         {
-            fadeBehaviour = camera.GameObject.GetComponent<CameraFadeBehaviour>()
-                         ?? camera.GameObject.AddComponent<CameraFadeBehaviour>();
+            fadeBehaviour = camera.GameObject.GetComponent<CameraFadeBehaviour>();
+            if (fadeBehaviour == null) fadeBehaviour = camera.GameObject.AddComponent<CameraFadeBehaviour>();
             EmptyInstance go = new EmptyInstance("FadeTo: " + DateTime.Now.Ticks);
             go.ValueTo(fadeBehaviour.Alpha, alpha,
                 (i, v) => fadeBehaviour.Alpha = v,
