@@ -21,10 +21,8 @@ namespace Dalvitro.Unity.Widgets
         {
             camera = gameObject.GetComponent<UCamera>();
             if(camera == null) camera = gameObject.AddComponent<UCamera>();
-            // This ?? tests plain null. A destroyed component that Unity reports as == null would
-            // not fall through to AddComponent here.
-            eventsBehaviour = gameObject.GetComponent<CameraEventsBehaviour>()
-                           ?? gameObject.AddComponent<CameraEventsBehaviour>();
+            eventsBehaviour = gameObject.GetComponent<CameraEventsBehaviour>();
+            if(eventsBehaviour == null) eventsBehaviour = gameObject.AddComponent<CameraEventsBehaviour>();
         }
 
         /// <summary>
