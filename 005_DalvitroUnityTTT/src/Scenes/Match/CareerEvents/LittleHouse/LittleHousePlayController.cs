@@ -117,8 +117,8 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
         }
 
         /// <summary>
-        /// Colliders are added here rather than in the constructor, so each call to OnBegin replaces
-        /// the detector components on the shared table colliders.
+        /// Colliders are added here rather than in the constructor; OnDispose removes the detector
+        /// components from the shared table colliders again.
         /// </summary>
         protected override void OnBegin()
         {
@@ -220,7 +220,6 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.LittleHouse
 
         private void ConfigureColliders()
         {
-            RemoveDetectors();
             var nearSide = Instances.Match.Colliders.NearSide.AddComponent<NearSideCollisionDetector>();
             nearSide.Configure((b, cw) => OnBallHitNearSide(), true);
             detectors.Add(nearSide);
