@@ -10,7 +10,7 @@ namespace Firebase.Extensions
 	{
 		public static Task ContinueWithOnMainThread<T>(this Task<T> task, Action<Task<T>> continuation)
 		{
-			MainThreadDispatcher.Start();
+			MainThreadDispatcher.EnsureCreated();
 			return task.ContinueWith(t => MainThreadDispatcher.Queue.Enqueue(() => continuation(t)));
 		}
 	}
@@ -20,7 +20,7 @@ namespace Firebase.Extensions
 		internal static readonly ConcurrentQueue<Action> Queue = new ConcurrentQueue<Action>();
 		private static MainThreadDispatcher instance;
 
-		internal static void Start()
+		internal static void EnsureCreated()
 		{
 			if (instance != null) return;
 			var go = new GameObject("FirebaseMainThreadDispatcher");
