@@ -261,6 +261,8 @@ using Dalvitro.Unity.Extensions;
         {
 			public PointCompleteState(Umpire umpire) : base(umpire, "PointComplete") {}
 
+			StateContext lastContext;
+
 			/// <summary>
 			/// The tracker moves on first, then the announcements go out in display order: score,
 			/// notification, tidy-up, replay offer, next point.
@@ -272,6 +274,7 @@ using Dalvitro.Unity.Extensions;
 				umpire.OnPointComplete();
 				umpire.OnUpdateScorers();
 				umpire.OnDisplayScoreFor((Player) context.Subject);
+				lastContext = context;
 				umpire.OnDisplayNotification((Player) context.Subject);
                 umpire.OnTidyUpAfterPoint();
 				umpire.OnOfferReplay();
@@ -283,7 +286,7 @@ using Dalvitro.Unity.Extensions;
                 // A ChangeEnds event still moves to the end-change state even after the point is
                 // finished.
                 if (e is ChangeEnds)
-					OnTransitionRequest(umpire.midGameEndChangeState);
+					OnTransitionRequest(umpire.midGameEndChangeState, lastContext);
 				else if (e is ReadyToContinue)
 					OnTransitionRequest(umpire.pointInProgressState);
 				else if (e is ChangeServer)
