@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Models.MatchPlay
                 PlayerTracker = playerTracker.SaveGameState(),
                 ScoreCard    = scoreCard.SaveGameState(),
                 CurrentState = currentState.Name,
-                IsMatchWon   = currentState == matchWonState
+                IsMatchWon   = currentState == matchWonState || currentState == matchWonAfterRecoveryState
             };
         }
 
