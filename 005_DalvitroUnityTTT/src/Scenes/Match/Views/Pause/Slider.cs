@@ -100,9 +100,9 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Views.Pause
             var d = l;
             var r = rightCapSprite.Size.Width;
             var m = width - r;
-            // The middle fills the space between the caps: width minus left cap width minus (width
-            // minus right cap width).
-            var w = width - d - m;
+            // The middle fills the space between the caps: width minus left cap width minus right
+            // cap width.
+            var w = width - d - r;
             var s = new Size(width, (SY) 28f);
 
             var mesh = PlaneFromVertsAndUvsBuilder2.Build(s, material.Material.TextureSize(), GuiPivotPoints.BottomLeft, new[]
