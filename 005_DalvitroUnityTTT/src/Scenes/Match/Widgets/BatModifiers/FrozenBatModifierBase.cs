@@ -63,6 +63,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers
         {
             frozenFaceMaterialis.ReleaseIfNotNull();
             frozenHandleMaterialis.ReleaseIfNotNull();
+            base.OnDispose();
         }
 
         void AdjustMainTexColor(IInstance i, float v)
