@@ -37,6 +37,10 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers
 
     public void Unrender(Action onComplete = null)
     {
+      if (onComplete != null)
+      {
+        onComplete();
+      }
     }
   }
 }
