@@ -36,11 +36,11 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
 
         /// <summary>
         /// dispMag is unused. Returns the amount actually taken, e.g. level 2.6 drops to
-        /// floor(1.6)=1 and returns 1.6; a level below 1 floors to a negative value.
+        /// floor(1.6)=1 and returns 1.6; a level below 1 drops to 0 and returns what was left.
         /// </summary>
         public float DecrementForShot (float dispMag)
         {
-            var l = (Level - PerShot).Floor ();
+            var l = Math.Max (0f, (Level - PerShot).Floor ());
             var s = Level - l;
 
             Level = l;
