@@ -180,8 +180,7 @@ using Dalvitro.Unity.Extensions;
             ball.Position = ServePos.SetX(ballX);
             ball.Enable();
 
-            // Resume enables the gesture without this check, so it can turn tosses on even when
-            // they are not allowed.
+            // Tosses are only possible when the match allows them; Resume applies the same check.
             if (allowTossedServes)
             {
                 doubleTapGesture.Enable();
@@ -195,6 +194,8 @@ using Dalvitro.Unity.Extensions;
 
         public void Resume()
         {
+            if (!allowTossedServes) { return; }
+
             doubleTapGesture.Enable();
         }
 
