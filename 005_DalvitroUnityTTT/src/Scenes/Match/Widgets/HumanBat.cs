@@ -76,12 +76,12 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
                 var baseBatSpeed = batData.Speed;
                 var batBoostMultiplier = batData.BoostMultiplier;
                 var boostLevel = boostProvider.GetBoostForShot();
-                // Speed is multiplied directly by the floored boost, so the result is 0 whenever
-                // boost times multiplier is below 1. For example, speed 5, boost 0.5 and
+                // Speed is multiplied directly by the floored boost, held at no less than 1 so the
+                // result is never below the base speed. For example, speed 5, boost 0.5 and
                 // multiplier 3 give floor(1.5) = 1, so the result is 5.
                 var boostForShot = boostLevel*batBoostMultiplier;
                 boostForShot = boostForShot.Floor(); // rounding off to make sure that it's the same in sim as real game
-                var speedApplied = baseBatSpeed*boostForShot;
+                var speedApplied = baseBatSpeed*Mathf.Max(1f, boostForShot);
                 return speedApplied;
             }
         }
