@@ -84,7 +84,19 @@ namespace Dalvitro.Unity.TTT.Services.Adjust
     private static IDictionary<string, DateTime> LoadHistory()
     {
       // Anything that doesn't decode to a string-to-date map starts an empty history.
-      return Json.decode(PlayerPrefs.GetString(HistoryKey)) as IDictionary<string, DateTime> ?? new Dictionary<string, DateTime>();
+      var result = new Dictionary<string, DateTime>();
+      var decoded = Json.decode(PlayerPrefs.GetString(HistoryKey)) as System.Collections.IDictionary;
+      if (decoded == null)
+        return result;
+      foreach (System.Collections.DictionaryEntry entry in decoded)
+      {
+        DateTime when;
+        if (entry.Value is DateTime)
+          result[entry.Key.ToString()] = (DateTime)entry.Value;
+        else if (entry.Value != null && DateTime.TryParse(entry.Value.ToString(), out when))
+          result[entry.Key.ToString()] = when;
+      }
+      return result;
     }
   }
 }
