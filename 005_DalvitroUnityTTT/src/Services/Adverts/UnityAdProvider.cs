@@ -54,10 +54,10 @@ namespace Dalvitro.Unity.TTT.Services.Adverts
       var placementId = placementMap.GetOrFallback(placement, DefaultPlacementId);
       unityAdService.ShowAd(
         placementId,
-        () => { limiter.AdvertWatched(); if (applyReward != null) applyReward(); if (onComplete != null) onComplete(); },
-        () => { limiter.AdvertWatched(); if (onComplete != null) onComplete(); },
-        () => OnAdError(placementId, onComplete),
-        () => OnAdUnavailable(placementId, onComplete)
+        () => { Context.Input.Enable(); limiter.AdvertWatched(); if (applyReward != null) applyReward(); if (onComplete != null) onComplete(); },
+        () => { Context.Input.Enable(); limiter.AdvertWatched(); if (onComplete != null) onComplete(); },
+        () => { Context.Input.Enable(); OnAdError(placementId, onComplete); },
+        () => { Context.Input.Enable(); OnAdUnavailable(placementId, onComplete); }
         );
     }
 
