@@ -38,7 +38,8 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
     }
 
     public void Dispose() {
-      currOverlay.StopAllTweens();
+      if(currOverlay != null)
+        currOverlay.StopAllTweens();
       currOverlay.DisposeIfNotNull();
       graphic.DisposeIfNotNull();
       instance.DisposeIfNotNull();
@@ -56,6 +57,7 @@ namespace Dalvitro.Unity.TTT.UI.Widgets {
       graphic.Sprite = GetSprite(3);
       graphic.SetAlpha(1f);
       graphic.Enable();
+      currOverlay = graphic;
       sfx.Play();
       // Fires 3 at once; Display then handles 2 down to 0.
       Display(3 - 1);
