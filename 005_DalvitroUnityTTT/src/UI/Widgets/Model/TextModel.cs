@@ -304,6 +304,10 @@ namespace Dalvitro.Unity.TTT.UI.Widgets.Model
                 {
                     cur = null;
                 }
+                else if (cur != null)
+                {
+                    cur = cur.Previous;
+                }
                 while (node != null)
                 {
                     LinkedListNode<ICharacter> nextNode = node.Next;
