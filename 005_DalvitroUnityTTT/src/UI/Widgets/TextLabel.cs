@@ -1216,9 +1216,9 @@ namespace Dalvitro.Unity.TTT.UI.Widgets
         {
             foreach (var line in lines)
             {
-                // Lines flagged as not justifiable, and empty lines, keep their left-aligned
-                // layout.
-                if (!line.CanJustify || line.ChunkCount == 0)
+                // Lines flagged as not justifiable, and lines with fewer than two chunks, keep
+                // their left-aligned layout.
+                if (!line.CanJustify || line.ChunkCount < 2)
                 {
                     continue;
                 }
@@ -1466,7 +1466,11 @@ namespace Dalvitro.Unity.TTT.UI.Widgets
                 {
                     // Mid-word, the layout rolls back to the word's first glyph and the whole word
                     // moves to the next line.
-                    nav.RollbackToLineStart();
+                    while (!nav.FirstInWord)
+                    {
+                        nav.MovePrevious();
+                    }
+
                     if (nav.FirstInLine)
                     {
                         // A word that already starts its line is left overflowing, because moving
