@@ -52,7 +52,8 @@ namespace Dalvitro.Unity.TTT.Widgets
 			Context.Eventing.SubscribeToEvent<MatchBroadcastEvents.MatchComplete>(OnMatchComplete);
 			Context.Eventing.SubscribeToEvent<MatchBroadcastEvents.MatchStarting>(OnMatchStarting);
 
-			ambienceSoundEffect.Play(0);
+			if (ambienceSoundEffect != null)
+				ambienceSoundEffect.Play(0);
 		}
 		//____________________________________________________________________
 		public void Dispose()
