@@ -53,17 +53,19 @@ namespace Dalvitro.Unity.TTT.Widgets
 
 			var textLabel = new[] { textLabelLeft, textLabelRight };
 
-			// Sizes the strip from both measured labels plus the outer offsets. The divider width
-			// is added later in Offsets and is not counted here, so CalculateWidth can hand the
-			// labels less than their natural width.
-			float panelWidth = panelMaxWidth ?? ((float)textLabelRight.Size.Width + (float)textLabelLeft.Size.Width + rightOffset + leftOffset);
+			var materialis = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.ResultsAtlas, name: null).Retain();
+			var glowStick = Graphic.Create (materialis.Material, Atlases.ResultsAtlas.Glowstick, name: "Glowstick", zOrder: zOrder + 0.1f);
+
+			// Sizes the strip from both measured labels plus the outer offsets, the glowstick and
+			// the gap on each side of it, so the labels keep their natural width.
+			float panelWidth = panelMaxWidth ?? ((float)textLabelRight.Size.Width + (float)textLabelLeft.Size.Width + rightOffset + leftOffset + (float)(glowStick.Size.Width + 20 * 2));
 			// Widens the strip by the left safe-area inset so the text stays inside the usable
 			// area while the background reaches the screen edge.
 			panelWidth += (float)YScreen.Usable.Left; // Lobby portraits (in game window netsed into a big black picture with a safe area sizes)
 
 			var panel = new LeftClearPanel(name: "Dual Left Clear Panel", width: panelWidth, yFromBottom: yFromBottom ?? 64.0f, parent: parent, zOrder: zOrder, textLabels: textLabel);
-			var materialis = new Materialis(Assets.Shaders.AlphaSelfIllumAlphaCombine, Assets.Textures.Atlases.ResultsAtlas, name: null).Retain();
-			panel.GlowStick = Graphic.Create (materialis.Material, Atlases.ResultsAtlas.Glowstick, name: "Glowstick", parent: panel, zOrder: zOrder + 0.1f);
+			panel.GlowStick = glowStick;
+			glowStick.Parent = panel;
 			textLabelRight.MakeClickable (onClickRight);
 			textLabelLeft.MakeClickable (onClickLeft);
 			panel.GraphicOffset = 20;
@@ -71,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			// GraphicOffset on each side of it. CalculateWidth relies on this, so GraphicOffset
 			// and GlowStick must be set before this line.
 			panel.Offsets = rightOffset + leftOffset + (float)(panel.GlowStick.Size.Width + panel.GraphicOffset * 2);
-			var widths = CalculateWidth(textLabel, panelWidth, panel.Offsets);
+			var widths = CalculateWidth(textLabel, panelWidth - (float)YScreen.Usable.Left, panel.Offsets);
 			for(int i = 0; i < textLabel.Length; i++)
 			{
 				textLabel[i].Parent = panel;
