@@ -135,7 +135,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 			eastMaterial.Material.shader = Assets.Shaders.SelfIllum;
 			floorMaterial.Material.shader = Assets.Shaders.SelfIllum;
 			floorFarMaterial.Material.shader = Assets.Shaders.SelfIllum;
-			westMaterial.Material.shader = Assets.Shaders.SelfIllum;
+			westMaterial.Material.shader = Assets.Shaders.AlphaSelfIllumAlphaCombineWithDepth;
 			nettingMaterial.Material.shader = Assets.Shaders.SelfIllum;
 			glassMaterial.Material.shader = Assets.Shaders.AlphaSelfIllum;
 			SetRenderQueues();
