@@ -57,6 +57,10 @@ namespace Dalvitro.Unity.TTT.Widgets
 		/// </summary>
 		public override void UpdateText(string text)
 		{
+			if (this.textLabel == null)
+			{
+				return;
+			}
 			this.textLabel.Text = text;
 			this.StopAllTweens();
 			this.LocalX = -(this.textLabel.Size.Width + this.Offsets) + YScreen.width;
