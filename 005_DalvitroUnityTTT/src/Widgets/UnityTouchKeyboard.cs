@@ -158,6 +158,7 @@ namespace Dalvitro.Unity.TTT.Widgets
       {
         // Cancel reports the text shown at open as both the final value and the completion,
         // discarding edits.
+        lastFilteredText = lastShown;
         valueChanged.InvokeIfNotNull(lastShown);
         completed.InvokeIfNotNull(lastShown);
         Dispose();
