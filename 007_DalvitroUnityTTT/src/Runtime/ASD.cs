@@ -228,9 +228,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 			catch (Exception ex)
 			{
-				// A single malformed entry discards the whole batch, and neither pricesRetrieved
-				// nor priceRetrievalFailed is raised.
+				// A single malformed entry discards the whole batch, and priceRetrievalFailed is
+				// raised instead of pricesRetrieved.
 				TL.KB("PointOfSaleAdapter.OnPricesRetrieved: " + ex);
+				priceRetrievalFailed();
 				return;
 			}
 			pricesRetrieved(list);
