@@ -439,7 +439,7 @@
          /// </summary>
          public override void Start()
          {
-             if(Application.internetReachability == NetworkReachability.NotReachable)
+             if(Application.internetReachability != NetworkReachability.NotReachable)
              {
                  this.Context.StateManager.QuickMatch();
                  return;
@@ -753,12 +753,12 @@
 
          public override void GameCancel()
          {
-             this.Context.SetState(new HandleMatchFoundState(this.Context));
+             this.Context.SetState(new HandleNoMatchesState(this.Context));
          }
 
          public override void JoinQuickMatch()
          {
-             this.ChangeState(new HandleNoMatchesState(this.Context));
+             this.ChangeState(new HandleMatchFoundState(this.Context));
          }
 
          /// <summary>
