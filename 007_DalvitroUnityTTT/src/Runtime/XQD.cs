@@ -276,9 +276,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             if (!this.isAvailable)
             {
-                // onFailure is called directly, so it must already be set by an earlier request.
-                // When it is null, this call throws.
-                this.onFailure();
+                // Any pending failure callback from an earlier request is run and cleared.
+                this.InvokeAndClear(ref this.onFailure);
                 return;
             }
             LHB.KHB.IB();
