@@ -82,6 +82,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public override void Dispose()
         {
             base.Dispose();
+            this.isSearching = false;
             ((QD)this.joypadButton).Dispose();
             this.highlightAnimator.Dispose();
             Dalvitro.Unity.TTT.Runtime.IJ.AB((IDisposable)this.playerCard);
