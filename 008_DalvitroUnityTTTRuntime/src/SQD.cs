@@ -125,7 +125,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // The dimmed background is created only once the dialogue has finished showing. DB
             // fades it out over 0.4 seconds and then drops the reference.
-            this.overlay = XID.BB(0f, 0.4f, 0.9f, 14f, (Action) null, (Action) null);
+            if ((object)this.overlay == null)
+            {
+                this.overlay = XID.BB(0f, 0.4f, 0.9f, 14f, (Action) null, (Action) null);
+            }
             this.dialog.JBB((Action) null);
             TR.MB.FD().WB(0f);
         }
