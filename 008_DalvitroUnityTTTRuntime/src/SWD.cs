@@ -46,6 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
 		private Boolean isSearching = false;
 		private Boolean isPulsing = false;
+		private Boolean isDisposed = false;
 
 		private SWD(
 			IG? position,
@@ -238,6 +239,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		/// Materials are released last, after the objects that render with them are torn down.
 		/// </summary>
 		public override void Dispose() {
+			isDisposed = true;
+			isSearching = false;
 			base.Dispose();
 			joypad.Dispose();
 			buttonPulse.Dispose();
@@ -393,6 +396,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				);
 
 				yield return new WaitForSeconds( 0.6f );
+
+				if (
+					isDisposed
+				) {
+					yield break;
+				}
 			}
 
 			if (
@@ -422,6 +431,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				);
 
 				yield return new WaitForSeconds( 0.6f );
+
+				if (
+					isDisposed
+				) {
+					yield break;
+				}
 			}
 
 			if (
