@@ -232,7 +232,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // opponent is shown.
             dialog.DB(dialog.Dispose);
             playerCard.ZN.JB();
-            Slide(opponentCard, center.BB + (float)OG.BB(OG.BB(220f)), 5f, OnOpponentCardShown);
+            Slide(opponentCard, center.BB + (float)NG.BB(NG.BB(220f)), 5f, OnOpponentCardShown);
             Dalvitro.Unity.TTT.Runtime.QR.MB.GE().WB(0.1f);
             NJ.EB(infoPanel, 0.3f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, 0.4f, null, onComplete);
 		}
