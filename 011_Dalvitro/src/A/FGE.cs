@@ -102,6 +102,8 @@ namespace A {
 		}
 
 		public void WB(Func<Vector3> velocity, Func<Vector3> position, Vector3 targetPoint, Action<Vector3> applyVelocity, Action finished) {
+			multiplier = GK.WB(GK.FB(strength, 0f), 1f, 2f);
+
 			// A multiplier of about 1 would change nothing, so the throw is left alone.
 			if (GK.MB(multiplier, 1f, 5)) {
 				return;
