@@ -21,14 +21,14 @@ namespace A {
         private void HandleClaimResult () {
             // A failed claim sends the machine back to KFE, the same state a system call to UL
             // enters.
-            if (!get_WP ().CC) {
+            if (!WP.CC) {
                 HD.RO (new KFE (HD));
                 return;
             }
 
             // Only a successful claim reaches this check, so MFE and JFE are never entered after a
             // failure.
-            if (get_VP ().get_NN ()) {
+            if (VP.NN) {
                 HD.RO (new MFE (HD));
                 return;
             }
@@ -39,7 +39,7 @@ namespace A {
         // Methods (Protected)
 
         protected override void JM () {
-            get_XP ().GK (get_VP ().get_MN (), get_VP ().get_ON (), new Action (HandleClaimResult));
+            XP.GK (VP.MN, VP.ON, new Action (HandleClaimResult));
         }
 
         protected override void KM () {
