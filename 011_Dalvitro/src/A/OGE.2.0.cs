@@ -91,6 +91,7 @@ namespace A
     public void SM()
     {
       this.view.KM(0.0f);
+      this.placed = false;
       this.view.VL = this.restPosition;
       base.ZN();
     }
@@ -181,6 +182,7 @@ namespace A
       ZJ.UB(target, new float?(), scale, duration, iTween.EaseType.linear, (System.Action) (() =>
       {
         this.view.KM(0.0f);
+        this.placed = false;
         onDone();
       }));
     }
@@ -209,6 +211,7 @@ namespace A
     {
       this.view.VL = this.restPosition;
       this.view.KM(0.0f);
+      this.placed = false;
       this.UpdateCell();
       this.onReset();
     }
