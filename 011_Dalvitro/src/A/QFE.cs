@@ -6,9 +6,9 @@ namespace A
     public sealed class QFE : GY, IDisposable
     {
         /// <summary>
-        /// Static, so every new QFE replaces the table top that earlier instances refer to.
+        /// Per instance, so each QFE keeps and releases its own table top.
         /// </summary>
-        private static QD tableTop;
+        private readonly QD tableTop;
         private readonly SM glassMaterial;
         private readonly SM frameMaterial;
         private readonly QD frozenFront;
@@ -76,7 +76,7 @@ namespace A
         }
 
         /// <summary>
-        /// Materials created in the constructor are released here, as is the static table top.
+        /// Materials created in the constructor are released here, as is this instance's table top.
         /// </summary>
         public void Dispose()
         {
