@@ -11,10 +11,9 @@ namespace A {
 		}
 
 		/// <summary>
-		/// Static, so building a second overlay replaces the material the first one will release on
-		/// dispose.
+		/// Owned by this overlay and shared by both score views; released on dispose.
 		/// </summary>
-		static Dalvitro.Unity.TTT.Runtime.SM digitMaterial;
+		readonly Dalvitro.Unity.TTT.Runtime.SM digitMaterial;
 
 		readonly TFE leftScore;
 		readonly UFE rightScore;
