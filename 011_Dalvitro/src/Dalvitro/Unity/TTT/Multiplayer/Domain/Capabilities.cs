@@ -64,9 +64,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Domain
 				case "2.0.1102.1":
 					Create_2_0_1102_1();
 					break;
-				case "2.1.0104.1":
-				case "2.1.0123.1":
-				case "2.1.0125.3":
+				case "2.1.104.1":
+				case "2.1.123.1":
+				case "2.1.125.3":
 					Create_2_1_0125_3();
 					break;
 				default:
