@@ -78,6 +78,12 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
                 new GlassTableP1Controller(this, network, view, player1.BatId, player1.SkinId,
                     TargetsController.TargetsProvider, OnP1WillHitGlass,
                     OnP1HitGlass, OnP1Fault);
+            freezeController = new FreezeController(
+                this,
+                view.Table,
+                p1Controller,
+                p2Controller,
+                () => eventTimer.TimeRemaining);
             view.DisplayExtraTime(extraTimeDuration, oc);
         }
 
