@@ -131,15 +131,15 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
             Vector3 bouncePosition;
 
-            // StrikePosition is mirrored in place, so every glass hit flips it again and the
-            // calculator receives it on the opposite side each time.
-            ball.StrikePosition = ball.StrikePosition.Value.MirrorHorizontally();
+            // StrikePosition is mirrored into a local copy, so the stored value stays on this side
+            // for every later glass hit.
+            Vector3 strikePosition = ball.StrikePosition.Value.MirrorHorizontally();
 
             // The calculator works on the opponent's side, so its inputs are mirrored in and its
             // results are mirrored back out.
             newLaunchVelocity = HalfTableBounceVelocityCalculator.Calculate(out bouncePosition,
                                                                             tableSize,
-                                                                            ball.StrikePosition.Value,
+                                                                            strikePosition,
                                                                             ball.Position.MirrorHorizontally(),
                                                                             ball.Rigidbody.Velocity.MirrorHorizontally(),
                                                                             ball.LaunchVelocity.Value.MirrorHorizontally());
