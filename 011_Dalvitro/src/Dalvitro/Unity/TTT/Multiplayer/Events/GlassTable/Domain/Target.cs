@@ -116,9 +116,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
 
             Point nextPos = NextPosition.Value;
             Vector3 currPos = widget.Position;
-            // The move is skipped if either axis roughly matches the pending position, not only
-            // when both do.
-            if (currPos.x.RoughlyEquals(nextPos.x) || currPos.y.RoughlyEquals(nextPos.y))
+            // The move is skipped only when both axes roughly match the pending position.
+            if (currPos.x.RoughlyEquals(nextPos.x) && currPos.y.RoughlyEquals(nextPos.y))
             {
                 return; // Already in position - no need to move
             }
