@@ -66,8 +66,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.States.Common
                        // cancel in case the timeout happens first
                        Network.UnsubscribeFrom<P2MatchResultsCommand>(OnUpdateMatchResultsCommandReceived);
                        // After 1 second, the results are shown with whatever P2 data has arrived
-                       // so far. A later acknowledgement could still trigger the joiner and show
-                       // them a second time.
+                       // so far; the timeout also ends the wait for the acknowledgement.
                        DisplayMatchResults();
                    })
                    .Run();
