@@ -94,6 +94,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             instance.Disable();
             instance.Position = defaultPosition;
             UnsubscribeFromUpdate();
+            displayed = false;
         }
 
         public ITargetBounds GetBoundsFor(float x, float y) => boundsProvider.Get(x, y);
@@ -106,14 +107,13 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
         public void UpdatePosition(Point p)
         {
-            // Ignores new positions while shown; only the fade-out in OnUpdate clears the visible
-            // state.
+            // Ignores new positions while shown; the fade-out in OnUpdate, a hit or extra time
+            // clears the visible state.
             if (displayed)
                 return;
 
-            // Skips the move when either axis is already within 5 units of the target, not only
-            // when both are.
-            if (instance.X.RoughlyEquals(p.x, 5) || instance.Y.RoughlyEquals(p.y, 5))
+            // Skips the move only when both axes are already within 0.00001 of the target.
+            if (instance.X.RoughlyEquals(p.x, 5) && instance.Y.RoughlyEquals(p.y, 5))
                 return;
 
             Audio.Sfx.Effects.GTFreezeGlisten().Play();
@@ -152,6 +152,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
                 instance.Position = defaultPosition;
                 instance.Disable();
                 UpdateBounds();
+                displayed = false;
                 onMoved();
             });
         }
@@ -173,6 +174,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
                              onComplete: () =>
                              {
                                  instance.Disable();
+                                 displayed = false;
                                  oc();
                              });
         }
