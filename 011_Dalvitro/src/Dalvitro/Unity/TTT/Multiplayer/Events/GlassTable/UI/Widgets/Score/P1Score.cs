@@ -26,10 +26,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
         {
             // Five digit slots, so scores above 99999 would index past the array.
             scoreDigits[0] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 0", true);
-            scoreDigits[1] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 1");
-            scoreDigits[2] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 2");
-            scoreDigits[3] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 3");
-            scoreDigits[4] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 4");
+            scoreDigits[1] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 1", false);
+            scoreDigits[2] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 2", false);
+            scoreDigits[3] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 3", false);
+            scoreDigits[4] = new ScoreDigit(initialPosX, container, GuiPivotPoints.MiddleLeft, GlassTableAtlas.GetGreenDigit(0), "Digit 4", false);
         }
 
         public override void SetPoints(uint points)
