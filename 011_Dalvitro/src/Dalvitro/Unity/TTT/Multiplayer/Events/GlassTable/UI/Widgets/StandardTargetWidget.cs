@@ -182,8 +182,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
         public void UpdatePosition(Point p)
         {
-            // Either axis within 5 units counts as the same spot, so the target is not reset.
-            if (instance.X.RoughlyEquals(p.x, 5) || instance.Y.RoughlyEquals(p.y, 5))
+            // Both axes within 0.00001 count as the same spot, so the target is not reset.
+            if (instance.X.RoughlyEquals(p.x, 5) && instance.Y.RoughlyEquals(p.y, 5))
                 return;
 
             instance.StopAllTweens();
