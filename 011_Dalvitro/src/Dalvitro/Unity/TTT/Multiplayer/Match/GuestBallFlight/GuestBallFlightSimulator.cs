@@ -221,7 +221,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.GuestBallFlight
             ev = new Vector3(hostVel.x, hostVel.y + gravity * lag, hostVel.z);
             ep = new Vector3(
                 hostPos.x + hostVel.x * lag,
-                hostPos.y + ev.y      * lag,
+                hostPos.y + hostVel.y * lag + 0.5f * gravity * lag * lag,
                 hostPos.z + hostVel.z * lag);
         }
 
