@@ -17,6 +17,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.ConnectionStates {
 
         public override void P2Terminated() {}
 
+        public override void AdapterDisconnected() {}
+
         protected override void OnEnter() {
             c.ConnectionFailed();
             Eventing.BroadcastEvent(new ConnectionFailedEvent());
