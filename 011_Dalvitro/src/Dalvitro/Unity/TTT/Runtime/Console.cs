@@ -81,6 +81,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             view.RM(0f);
             view.CM = parkedPosition;
+            placed = false;
 
             WO();
         }
@@ -183,6 +184,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             NJ.UB(view, null, new Vector3(1.4f, 1.4f, 1.4f), 0.7f, easeType: global::iTween.EaseType.linear, onComplete: () =>
                 {
                     view.RM(0f);
+                    placed = false;
                     currentAction();
                 });
         }
@@ -215,6 +217,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             view.CM = parkedPosition;
             view.RM(0f);
+            placed = false;
 
             UpdateTarget();
 
