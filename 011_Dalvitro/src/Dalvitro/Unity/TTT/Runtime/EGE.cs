@@ -178,9 +178,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void JO( IG position )
 		{
-			// A move within 5 units on either axis is ignored, so small jitter does not restart
-			// the target. One matching axis is enough to skip.
-			if( UJ.OB(this.target.LM, position.BB, 5) || UJ.OB(this.target.MM, position.CB, 5) )
+			// A move within 5 units on both axes is ignored, so small jitter does not restart
+			// the target. Both axes must match to skip.
+			if( UJ.OB(this.target.LM, position.BB, 5) && UJ.OB(this.target.MM, position.CB, 5) )
 			{
 				return;
 			}
