@@ -10,6 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly NetworkClient client;
         private int commandIndex;
         private bool isActive;
+        private bool isLooping;
         private float averageY;
 
         public FoulAlertEntity(
@@ -40,6 +41,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             isActive = true;
+            if (this.isLooping)
+            {
+                return;
+            }
+
+            this.isLooping = true;
             ProcessSummary();
         }
 
@@ -51,7 +58,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         private void ProcessSummary()
         {
             if (!this.isActive)
+            {
+                this.isLooping = false;
                 return;
+            }
             
             client.Ping(OnRetrieved, OnTimedOut, null);
         }
@@ -66,7 +76,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             Log.Debug("Retrieved: " + result.RoundTripMs);
 
             if (!this.isActive)
+            {
+                this.isLooping = false;
                 return;
+            }
             // Each sample moves the average 10% of the way toward it. From 0, a steady 100 ms
             // reads 10, then 19, then 27.
             this.averageY = this.averageY + (result.RoundTripMs - this.averageY) * 0.1f;
@@ -79,7 +92,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             Log.Debug("Timed out");
 
             if (!this.isActive)
+            {
+                this.isLooping = false;
                 return;
+            }
 
             RetrieveNext();
         }
