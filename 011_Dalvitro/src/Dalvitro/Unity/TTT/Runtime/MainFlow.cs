@@ -642,7 +642,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
             ((KZ)NR).WK();
             EY power = GE.LR.WN.MB;
             JKE msg = new JKE(power.NB, power.PB, power.SB, power.QB, power.UB, power.WB);
-            MR.QC<JKE>(OnPlayerInfo, this);
+            MR.IC<JKE>(OnPlayerInfo)
+                .DB(1f, OnPlayerInfoTimeout)
+                .HB();
             // If no peer profile arrives within 1 second, the result is shown anyway, with
             // whatever remote data was already stored.
             MR.JC(msg).DB(budContext.MarkSent).EB(1f, OnPlayerInfoTimeout).LB();
@@ -653,6 +655,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// not interrupted.
         /// </summary>
         private void ShowResult() {
+            if (InActive)
+                return;
             InActive = true;
             PN();
         }
