@@ -78,8 +78,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public P2RunAwayCommand(byte[] bytes)
 		{
-			// Cause is the first byte; ToBytes writes it as a single byte.
-			Cause = (RunAwayCause) bytes[0];
+			// Cause is read as a single byte; ToBytes writes it as a single byte.
+			var reader = new P2PayloadReader(bytes, 0);
+			Cause = (RunAwayCause) reader.ReadByte();
 		}
 
 		public override byte CommandId { get { return 18; } }
