@@ -42,11 +42,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void EN()
         {
-            // Freezes the game side and hands ReleaseGame to the countdown, so only the side
-            // frozen here is released later.
+            // Freezes the game side and adds ReleaseGame to the pending release, so a side frozen
+            // earlier by FN is released too.
             _gameTimer.NB();
             _hostClient.YU();
-            _onThresholdReached = ReleaseGame;
+            _onThresholdReached -= ReleaseGame;
+            _onThresholdReached += ReleaseGame;
             StartCountdown();
         }
         /// <summary>
@@ -55,10 +56,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void FN()
         {
             // Freezes the players' side and pairs it with ReleasePlayers; calling this after EN
-            // replaces the pending release.
+            // adds to the pending release.
             _gameTimer.MB();
             _deviceClient.YU();
-            _onThresholdReached = ReleasePlayers;
+            _onThresholdReached -= ReleasePlayers;
+            _onThresholdReached += ReleasePlayers;
             StartCountdown();
         }
         /// <inheritdoc />
@@ -72,7 +74,9 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
             WO();
-            _onThresholdReached();
+            var release = _onThresholdReached;
+            _onThresholdReached = null;
+            release();
         }
         private void StartCountdown()
         {
