@@ -96,7 +96,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // Begin runs only once per throw. A second Begin returns while the assist is still
             // active.
-            if (MathEx.Approximately(factor, 1f, 5))
+            if (MathEx.Approximately(MathEx.Lerp(MathEx.Max(strength, 0f), 1f, 2f), 1f, 5))
             {
                 return;
             }
@@ -115,8 +115,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             // The assist fades in with depth. It is zero up to 2 units of |z| and reaches full
             // strength at about 4.5. For example, z = 3.248 gives half of (factor - 1).
             float distanceFactor = MathEx.Max(MathEx.Abs(target.z) - 2f, 0f) / 2.4959998f;
-            // This rewrites factor itself, so a later Begin starts from the already reduced value.
-            factor = 1f + (factor - 1f) * distanceFactor;
+            // This rewrites factor from the strength, so each Begin starts from the full value.
+            factor = 1f + (MathEx.Lerp(MathEx.Max(strength, 0f), 1f, 2f) - 1f) * distanceFactor;
             if (MathEx.Approximately(factor, 1f, 5))
             {
                 return;
