@@ -111,6 +111,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 OnDeviceState,
                 OnDeviceTap,
                 OnDeviceReset);
+            _timeLimit = new QGE(this, _dataStore.JL, _deviceClient, _hostClient, GetTimeLeft);
             _dataStore.KL(RestartTime, onStarted);
         }
         /// <inheritdoc />
