@@ -53,6 +53,9 @@ namespace A {
         }
         private void OnServe(SAE serveEvent) {
             BD.AD.XC<SAE>(OnServe);
+            if (timer != null) {
+                timer.CB();
+            }
             // A serve unsubscribes this view and immediately starts hiding the countdown and
             // disposing the view.
             CS();
