@@ -132,7 +132,7 @@ namespace A
 
         private void Tick()
         {
-            _content.RB();
+            _content?.RB();
         }
 
         private void OnHidden(Action onDone)
