@@ -10,13 +10,13 @@ namespace A
 		public
 			KWE(QAB skinTable, ushort selectedSkinId, string templateText, int templateOrder, RCF assets)
 		{
+			QB = assets;
 			KB = new System.Collections.Generic.List<MAF>();
 			// Always 32 skins, ids 0 to 31.
 			for (ushort id = 0; id < 32; id++) AddSkin(skinTable[id]);
 			JB = templateOrder;
 			MB = templateText;
 			var selected = skinTable[selectedSkinId];
-			QB = assets;
 			// LB columns by NB rows gives 24 slots per page.
 			LB = 6;
 			NB = 4;
