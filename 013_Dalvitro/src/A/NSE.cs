@@ -137,11 +137,12 @@ namespace A
         }
 
         /// <summary>
-        /// A fresh fade is made on every show, and the earlier one is never disposed here.
+        /// A fresh fade is made on every show, and the earlier one is disposed first.
         /// </summary>
         private void OnContentSet()
         {
             // Fade depth 14 sits just under the dialogue's depth of 15.
+            VIF.AB(_fade);
             _fade = EMD.BB(0, 0.4f, 0.9f, 14f);
             _dialogue.UZ();
         }
