@@ -95,6 +95,7 @@ namespace A
         private void OnTimedOut()
         {
             Dalvitro.Unity.TTT.Runtime.UJ.AB(this.timer);
+            this.request.Dispose();
             this.AB.RB.YJ(this.message, this.Abort);
         }
         /// <summary>
