@@ -9,7 +9,7 @@ namespace A
     public sealed class ProgressBarFiller : AAD
     {
         private readonly bool canFill;
-        private readonly XR clockTask;
+        private XR clockTask;
         private float fillFrom;
 
         /// <summary>
@@ -62,6 +62,8 @@ namespace A
             // reusing the stopped clockTask.
             var newClockTask = ES.MB.EE();
             newClockTask.TB = fillFrom;
+            UJ.AB(clockTask);
+            clockTask = newClockTask;
             newClockTask.WB();
         }
 
