@@ -78,12 +78,13 @@ namespace A
         }
 
         /// <summary>
-        /// Base disposal runs first, then the card, spinner, texts and both materials this screen
+        /// Base disposal runs first, then the buttons, card, spinner, texts and both materials this screen
         /// built.
         /// </summary>
         public override void Dispose()
         {
             base.Dispose();
+            BK.AB(buttons, DisposeButton);
             UJ.AB(card);
             UJ.AB(this.get_LAB());
             UJ.AB(textGroup);
