@@ -594,6 +594,11 @@ namespace A {
             
         }
 
+        public override void KB()
+        {
+            ExitSession();
+        }
+
         private void ExitSession()
         {
             AB.CB.IF();
