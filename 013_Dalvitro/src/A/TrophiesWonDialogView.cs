@@ -95,7 +95,7 @@ namespace A
         private static IEnumerable<TZB> FindTrophies(ICollection<int> ids)
         {
             // The array is sized to the id count; ids with no catalogue match leave null entries
-            // at the end, and those nulls are passed to sorting and reward totals as they are.
+            // at the end, and only the filled entries are returned.
             TZB[] found = new TZB[ids.Count];
             int count = 0;
 
@@ -112,7 +112,7 @@ namespace A
                 }
             }
 
-            return found;
+            return found.Take(count);
         }
 
         /// <summary>
@@ -245,11 +245,11 @@ namespace A
         private static QEF[] CreateTrophies(int[] ids, int shown, ref int trophies, ref int reputation)
         {
             VFB rewards = new VFB();
-            // Sized to the capped count, while the loop runs over every sorted trophy; only the
-            // first six get a row.
-            QEF[] result = new QEF[shown];
             IEnumerable<TZB> found = FindTrophies(ids);
             TZB[] sorted = SortTrophies(found);
+            // Sized to the capped count of found trophies, while the loop runs over every sorted
+            // trophy; only the first six get a row.
+            QEF[] result = new QEF[Math.Min(shown, sorted.Length)];
 
             for (int i = 0; i < sorted.Length; i++)
             {
