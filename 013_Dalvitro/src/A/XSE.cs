@@ -402,6 +402,8 @@ namespace A {
 
     /// <inheritdoc />
     public override void KB() {
+      UJ.AB(timeout);
+      roomConnection.GC();
       Leave();
     }
 
