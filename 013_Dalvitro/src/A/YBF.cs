@@ -349,22 +349,22 @@ namespace A
 		}
 
 		/// <summary>
-		/// These handlers invoke their events directly, so a click with no subscriber throws
-		/// NullReferenceException.
+		/// These handlers invoke their events only when a subscriber is present; otherwise a click
+		/// does nothing.
 		/// </summary>
 		private void OnNameClicked()
 		{
-			nameChanged();
+			nameChanged?.Invoke();
 		}
 
 		private void OnPrestigeClicked()
 		{
-			prestigeRequested();
+			prestigeRequested?.Invoke();
 		}
 
 		private void OnReputationClicked()
 		{
-			reputationRequested();
+			reputationRequested?.Invoke();
 		}
 
 		/// <summary>
