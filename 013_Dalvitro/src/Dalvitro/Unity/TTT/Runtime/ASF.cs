@@ -125,6 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             EM.AB<HM>(mFrameAtlas);
             EM.AB<HM>(mStarsAtlas);
             EM.AB<HM>(mArenaContentModel);
+            EM.AB<HM>(mPlayIconAtlas);
         }
 
         /// <summary>
