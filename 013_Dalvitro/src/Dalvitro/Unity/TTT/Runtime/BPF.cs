@@ -16,9 +16,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             var button = new AI(name, null, localPosition, parent, color, zIndex);
             var s = size ?? default(MK);
-            // Width and height come from the size, and depth stays 1 so the plane keeps its scale
-            // on Z.
-            button.FM = new Vector3(s.DB, s.CB, 1f);
+            // When a size is given, width and height come from it, and depth stays 1 so the plane
+            // keeps its scale on Z.
+            if (size.HasValue)
+                button.FM = new Vector3(s.DB, s.CB, 1f);
             ZH.JB(button, onClick);
             return button;
         }
