@@ -284,6 +284,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 }
 
                 disposed = true;
+                Disposables.Dispose(levelUpTitle);
+                levelUpTitle = null;
                 Disposables.Dispose(background);
                 Disposables.Dispose(medal);
                 Disposables.Dispose(firstValue);
@@ -479,8 +481,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             /// <summary>
-            /// This loops forever by starting itself again. It stops only when levelUpTitle is
-            /// null, and the field is never cleared in the code shown.
+            /// This loops by starting itself again. It stops only when levelUpTitle is
+            /// null, which Dispose sets.
             /// </summary>
             private IEnumerator Breathe()
             {
