@@ -4,8 +4,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     /// <summary>
     /// Time's-up screen variant driven by a ZCF result: title, score text, a medal picture or
-    /// personal-best badge, action buttons and a leaderboard. Unlike GDF, it releases no picture
-    /// material in FR and OP always returns null.
+    /// personal-best badge, action buttons and a leaderboard. It releases the picture material in
+    /// FR and OP always returns null.
     /// </summary>
     public sealed class DDF : KVE<NTF>, KDB, QCB, IDisposable, DDB
     {
@@ -125,6 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             EM.AB<HM>(this.buttonMaterial);
             EM.AB<HM>(this.medalMaterial);
             EM.AB<HM>(this.leaderboardMaterial);
+            EM.AB<HM>(this.pictureMaterial);
             // Materials are released before their game objects; leaderboard, closeButton and
             // actionButtons are released here even though they are built last in NS.
             IJ.AB(this.root);
@@ -140,8 +141,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.leaderboardMaterial = new IM(LQ.LO.AB, LQ.KQ.OO.SD, null).LB();
             this.root = new AI("TimesUpView", new MK?(), new IG?(EG.CB(new EG(0f, 0f))), null, null, 0f);
             this.panel = CreatePanel(this.root);
-            // This picture material is created per result and, in this class, is not released in
-            // FR.
+            // This picture material is created per result and is released in FR.
             this.pictureMaterial = new IM(LQ.LO.DB, WE.QB(this.result.get_JB()), null).LB();
             this.pictureMaterial.RB("_Multiplier", 0.3f);
             JVF.FB(this.panel, this.pictureMaterial.OB, null, MG.CB(new MG(8f, 12f)), null, UnityEngine.Vector3.zero, 2f, 1f, "Picture", 0);
