@@ -201,6 +201,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             LD<GSE>(new GSE());
             CloseScreen();
+            _startup.Cancel();
             EB.ZC();
         }
 
@@ -225,6 +226,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             JD();
+            _startup.Cancel();
             BB.SB.SB();
             // Proceed waits until QRE has been delivered.
             LD<QRE>(new QRE(), new System.Action(Proceed));
