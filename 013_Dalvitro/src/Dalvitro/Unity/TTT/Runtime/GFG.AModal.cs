@@ -161,6 +161,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             public override void OnLocalRequest()
             {
+                if (request != null)
+                {
+                    return;
+                }
+
                 owner.onLocalRequest();
                 owner.HB.RB();
                 request = new FSE();
