@@ -180,7 +180,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				null
 			);
 		}
-		public static TextButton YesButton (this IHierarchy hierarchy, string text, Action onClick, ScreenPoint margin = default, float depth = 2f, string name = "YesButton", HorizontalAlignment? alignmentHorizontal = HorizontalAlignment.Left, TextPivot? pivot = TextPivot.Left, TextAnchoring? anchoring = TextAnchoring.MiddleRight, float? width = null) {
+		public static TextButton YesButton (this IHierarchy hierarchy, string text, Action onClick, ScreenPoint margin = default, float depth = 2f, string name = "YesButton", HorizontalAlignment? alignmentHorizontal = HorizontalAlignment.Left, TextPivot? pivot = TextPivot.Left, TextAnchoring? anchoring = TextAnchoring.MiddleLeft, float? width = null) {
 			var fontSize = HorizontalResolution.Scale (HorizontalResolution.Scale (72f));
 			var lineHeight = HorizontalResolution.Scale (HorizontalResolution.Scale (4.32f));
 			var buttonWidth = width ?? HorizontalResolution.Scale (HorizontalResolution.Scale (230f));
