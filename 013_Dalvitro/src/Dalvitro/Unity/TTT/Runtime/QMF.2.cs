@@ -44,6 +44,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected override void JS(Action onTransitionComplete)
         {
             IsExecutionAllowed = false;
+            onTransitionComplete?.Invoke();
         }
 
         /// <summary>
