@@ -148,6 +148,7 @@ namespace Dalvitro.Unity.TTT.Runtime
          PJ.AB(
              RBB: this.buttons,
              RFB: DisposeButton);
+         this.buttons.Clear();
 
          this.selectLabel.DU = this.model.get_KB();
          foreach (var entry in this.model.get_IB())
