@@ -46,6 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			Analytics.Events.RateUs.Later();
 			Telemetry.Shared.RateUs.Later();
+			base.Complete();
 		}
 
 		private void OnEmail(string i)
@@ -54,6 +55,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			Telemetry.Shared.RateUs.Email();
 			// The mail composer opens only after the popup is gone.
 			base.View.ComposeEmail(DeviceInfoProvider.Current);
+			base.Complete();
 		}
 
 		private void OnRate(string i)
@@ -61,13 +63,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 			Analytics.Events.RateUs.Rate(i);
 			Telemetry.Shared.RateUs.Rate();
 			base.View.MarkRated();
+			base.Complete();
 		}
 
 		private void OnClosed(string i)
 		{
 			Analytics.Events.RateUs.Closed(i);
 			Telemetry.Shared.Log(AppConstants.RateUsClosedEvent);
-			// Only the close path calls Complete; Rate, Email and Later never do.
+			// Close, Rate, Email and Later each call Complete after the slide-out.
 			base.Complete();
 		}
 	}
