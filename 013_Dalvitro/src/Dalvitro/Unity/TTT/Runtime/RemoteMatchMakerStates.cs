@@ -38,6 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		void OnTimeout() {
 			// Either timeout path can call this; the connection is disposed and the failure popup
 			// leads back to searching.
+			Disposables.Dispose(_timeout);
 			_connection.Dispose();
 			MatchMaker.Lobby.ShowConnectionFailed(_opponentName, Restart);
 		}
