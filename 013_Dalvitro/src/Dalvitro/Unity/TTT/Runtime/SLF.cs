@@ -152,8 +152,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// Releases the root container, both bat views and the play button, then the three pictures
-        /// made in KS; vsPicture is not among them.
+        /// Releases the root container, both bat views and the play button, then the four pictures
+        /// made in KS, vsPicture among them.
         /// </summary>
         protected override void DR()
         {
@@ -164,6 +164,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             Dalvitro.Unity.TTT.Runtime.EM.AB<HM>(this.controlsImage);
             Dalvitro.Unity.TTT.Runtime.EM.AB<HM>(this.starImage);
             Dalvitro.Unity.TTT.Runtime.EM.AB<HM>(this.arenaPicture);
+            Dalvitro.Unity.TTT.Runtime.EM.AB<HM>(this.vsPicture);
         }
 
         /// <summary>
