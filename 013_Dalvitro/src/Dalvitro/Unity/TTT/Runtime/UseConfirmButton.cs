@@ -259,10 +259,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// This overload ignores ud, and it leaves Entries unset, so ToData throws for this object.
+        /// This overload ignores ud, and it sets Entries to an empty array.
         /// </summary>
         public AbilityUseButtonInfo(YVB ud, ODD cost, int[] buttonStateData, bool mouseOver, BEF color) : base(buttonStateData, cost, mouseOver, 0, color)
         {
+            Entries = new UOC[0];
         }
     }
 }
