@@ -27,7 +27,7 @@ public sealed class VFF : NEF
   /// </summary>
   private void FadeBat(float alpha)
   {
-    NJ.EB(bat, alpha, default, global::iTween.EaseType.easeInOutQuad, default, true, global::iTween.LoopType.none, default, 1f, default, delegate{ FadeBat(alpha >= fadeRange.CB ? fadeRange.DB : fadeRange.CB); });
+    NJ.EB(bat, alpha, default, global::iTween.EaseType.easeInOutQuad, default, true, global::iTween.LoopType.none, default, 1f, default, delegate{ FadeBat(alpha <= fadeRange.CB ? fadeRange.DB : fadeRange.CB); });
   }
   
   protected override void ZM()
