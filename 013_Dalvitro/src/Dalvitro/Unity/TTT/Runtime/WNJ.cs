@@ -142,6 +142,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             IJ.AB(this.menuLayer);
             IJ.AB(this.disconnectConfirm);
             IJ.AB(this.opponentQuitDialog);
+            IJ.AB(this.currentPanel);
         }
 
         protected override void NS()
