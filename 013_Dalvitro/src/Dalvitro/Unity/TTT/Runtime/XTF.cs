@@ -214,15 +214,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 			HL.ST = LQ.JN.DB;
 
 			HL.DU = i;
-			// With an explicit colour the method returns early, before HU and before the collider
-			// is resized.
+			// An explicit colour is used in place of the length-based colour.
 			if ( n.HasValue )
 			{
 				HL.QT = n.Value;
-				return;
 			}
 			// Names shorter than SXB.XB.BB get the first colour and all other names the second.
-			HL.QT = ( ( i.Length < SXB.XB.BB ) ? ( LJ.FB( 182f, 18f, 0f, 255f ) ) : ( LJ.FB( 4f, 181f, 255f, 255f ) ) );
+			else
+			{
+				HL.QT = ( ( i.Length < SXB.XB.BB ) ? ( LJ.FB( 182f, 18f, 0f, 255f ) ) : ( LJ.FB( 4f, 181f, 255f, 255f ) ) );
+			}
 
 			HL.HU();
 						
