@@ -147,7 +147,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // Rows are spaced 78 units apart going down from the table's origin: the first
                 // team sits at y 0, the second at -78, the tenth at -702. Each row is cloned from
                 // the template and keeps the order of the teams array.
-                result[i] = new LeagueTableRow(template, rows, teams[i], i * -78);
+                result[i] = new LeagueTableRow((ND)template, rows, teams[i], i * -78);
                 // Only a team whose flag is set gets the highlighter. If more than one team has it
                 // set, each row takes the same highlighter object in turn and the last such row
                 // keeps it. If none has it set, the highlighter stays where it was found.
@@ -291,6 +291,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             _panelImage = CreateBackground(_panel, _data.XB, _data.BC);
             _table = CreateTable(_panel, _panelFont, _data.ZB);
             _backButton = CreateBackButton(Exit);
+            _pageButton = CreateNextButton(GoToNextTable);
             // The two layouts differ in where the headers sit (90 or 87), in the title's size and
             // placement, and in whether the table edging is adjusted.
             if (_data.TB)
