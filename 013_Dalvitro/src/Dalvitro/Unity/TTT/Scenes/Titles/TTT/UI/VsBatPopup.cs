@@ -136,6 +136,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Titles.TTT.UI
             ResourceUtil.SafeRelease<SpriteManager>(_uiAtlas);
             ResourceUtil.SafeRelease<SpriteManager>(_starAtlas);
             ResourceUtil.SafeRelease<SpriteManager>(_arenaSprite);
+            ResourceUtil.SafeRelease<SpriteManager>(_pictureSprite);
         }
 
         protected override void BuildViews()
