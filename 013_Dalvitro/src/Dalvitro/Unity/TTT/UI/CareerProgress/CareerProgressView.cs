@@ -378,6 +378,9 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 				totalReputation.DisposeIfNotNull();
 
 				rView.DisposeIfNotNull();
+
+				newEvent.DisposeIfNotNull();
+				newEvent = null;
 			}
 
 			/// <summary>
@@ -545,8 +548,10 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 				newEvent.LocalScale = new UnityEngine.Vector3(1, 1.2f, 1);
 				newEvent.ScaleTo(null, new UnityEngine.Vector3(1.1f, 1.32f, 1), .2f);
 				yield return new WaitForSeconds(.2f);
+				if (newEvent == null) yield break;
 				newEvent.ScaleTo(null, new UnityEngine.Vector3(1, 1.2f, 1), .5f);
 				yield return new WaitForSeconds(.7f);
+				if (newEvent == null) yield break;
 				ScaleInOut().Asynchronously();
 			}
 
