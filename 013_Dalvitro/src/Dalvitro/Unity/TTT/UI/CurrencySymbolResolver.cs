@@ -21,6 +21,7 @@ namespace Dalvitro.Unity.TTT.UI
 				case "JPY":
 					return "¥";
 				case "KPW":
+				case "KRW":
 					return "₩";
 				case "MXN":
 					return "Mex$";
