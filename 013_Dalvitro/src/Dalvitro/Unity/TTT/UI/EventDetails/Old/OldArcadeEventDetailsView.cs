@@ -208,6 +208,7 @@ namespace Dalvitro.Unity.TTT.UI.EventDetails.Old
 				break;
 
 			default:
+				pictureApi.GameObject.SetActive (false);
 				return;
 			}
 
