@@ -186,9 +186,12 @@ namespace Dalvitro.Unity.TTT.UI.Knockout
             var state = new KnockoutEventGameState()
             {
                 Match = matchEventController.SaveGameState(),
-                Controller = controller.SaveGameState(),
                 Players = players.Select(s => s.SaveGameState()).ToArray(),
             };
+            if (controller != null)
+            {
+                state.Controller = controller.SaveGameState();
+            }
 
             // Lets the base class add its shared fields to the knockout state before it is
             // wrapped.
