@@ -119,7 +119,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 			// @formatter:off
 			Start.Call           ( AnimateIn )
 				 .Then           ( DisplayTrophiesWonIfNeeded )
-				 .Then           ( DisplayTrophiesWonIfNeeded )
+				 .Then           ( DisplayRandomBoostGiveaway )
 				 .Then           ( EnableInput )
 				 .Then           ( oc )
 				 .Run            ();
@@ -289,8 +289,7 @@ namespace Dalvitro.Unity.TTT.UI.MatchResults
 				return;
 			}
 
-			// The screen is kept in a field so OnDispose can dispose it. A second call replaces
-			// the reference, so only the most recent screen is disposed from here.
+			// The screen is kept in a field so OnDispose can dispose it.
 			trophyScreen = screenFactory.CreateTrophiesWon ( trophies, onComplete );
 			trophyScreen.PrepareAndDisplay ();
 		}
