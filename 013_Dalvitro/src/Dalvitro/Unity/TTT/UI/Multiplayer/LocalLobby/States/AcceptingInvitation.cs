@@ -9,6 +9,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby.States
         private readonly INetwork network;
         private readonly string p2Name;
         private readonly Dalvitro.Unity.Timer timer;
+        private bool timedOut;
 
         /// <summary>
         /// The timer is created here but only started in Enter.
@@ -54,6 +55,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby.States
         /// </summary>
         private void OnTimeOut()
         {
+            if (timedOut)
+                return;
+            timedOut = true;
             network.Dispose();
             c.View.TimedOutAccepting(p2Name, OnContinue);
         }
