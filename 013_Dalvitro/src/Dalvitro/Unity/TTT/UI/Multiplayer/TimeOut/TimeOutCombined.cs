@@ -17,6 +17,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 		private ITimeOut                         screen;
 		private TimeOutSplash                    splash;
 		private PipelineToken                    token;
+		private bool                             splashHidden;
 
 		public TimeOutCombined(IMatchPlayer1 player1,
 							IMatchPlayer2 player2,
@@ -41,6 +42,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 							.Then(screen.Prepare)
 							.Wait(1)
 							.Then(splash.Hide)
+							.Then(() => splashHidden = true)
 							.Wait(0.2F)
 							.Then(screen.Display)
 							.Then(oc)
@@ -50,7 +52,10 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 		public void Dispose()
 		{
 			token.DisposeIfNotNull();
-			splash.DisposeIfNotNull();
+			if(!splashHidden)
+			{
+				splash.DisposeIfNotNull();
+			}
 			screen.DisposeIfNotNull();
 		}
 
@@ -68,6 +73,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 			// hiding begins.
 			token.Cancel();
 			Start.With(splash.Hide)
+				.Then(() => splashHidden = true)
 				.Then(screen.AnimateOut)
 				.Then(oc)
 				.Run();
@@ -76,6 +82,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 		public void Prepare()
 		{
 			splash = new TimeOutSplash();
+			splashHidden = false;
 			// The same resume action is passed for both screen callbacks, so either choice resumes
 			// the match.
 			screen = screenFactory.CreateTimeOut(network, player1, player2, onResume, onResume);
