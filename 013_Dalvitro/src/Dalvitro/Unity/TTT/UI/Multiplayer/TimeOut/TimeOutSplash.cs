@@ -90,6 +90,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.TimeOut
 		{
 			// Hide before Display does nothing, so no fade-out or Dispose runs.
 			if (!visible) return;
+			visible = false;
 
 			// Stops any unfinished Display tweens so the hide tweens are not fought.
 			instance.StopAllTweens(true);
