@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 		/// </summary>
 		public override void HideAndDispose()
 		{
-			token.Cancel();
+			token?.Cancel();
 			overlayMessages.Hide();
 			instance.StopAllTweens();
 		}
