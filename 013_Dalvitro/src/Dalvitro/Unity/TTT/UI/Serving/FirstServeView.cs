@@ -28,7 +28,10 @@ namespace Dalvitro.Unity.TTT.UI.Serving
 		/// </summary>
 		public override void HideAndDispose()
 		{
-			token.Cancel();
+			if (token != null)
+			{
+				token.Cancel();
+			}
 			overlayMessages.Hide();
 			instance.StopAllTweens();
 			if (timerHide != null)
