@@ -71,7 +71,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
             // "N0" adds group separators for the current culture, e.g. 12345 as "12,345" under
             // en-US.
             PlayerCurrentScore = player.CurrentScore.ToString("N0");
-            IsPersonalBest = player.BestScore > player.CurrentScore;
+            IsPersonalBest = player.CurrentScore > player.BestScore;
 
             Player = player;
             Friends = friends;
