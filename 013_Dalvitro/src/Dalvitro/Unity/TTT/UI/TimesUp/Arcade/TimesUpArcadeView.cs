@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Arcade
         /// </summary>
         private static ClearPanel CreateContinuePanel(Action onClick)
         {
-            return ClearPanel.CreateContinue(onClick, (float)(PY)50f, null, null, 2f);
+            return ClearPanel.CreateContinue(onClick, (float?)(PY)50f, null, null, 2f);
         }
 
         private ClearPanel CreateContinuePanel(Action onClick, float fontSize)
