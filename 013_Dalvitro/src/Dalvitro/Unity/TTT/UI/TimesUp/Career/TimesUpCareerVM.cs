@@ -27,6 +27,8 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             GoldThreshold = medalThresholds[2];
 
             DisplayQuitButton = displayQuit;
+            _translations = translations;
+            _medal = medal;
 
             if (medal == Medal.None)
             {
@@ -112,7 +114,25 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
 
         public int GoldThreshold { get; private set; }
 
-        public bool IsPersonalBest { get; protected set; }
+        private ITimesUpTranslations _translations;
+
+        private Medal _medal;
+
+        private bool _isPersonalBest;
+
+        public bool IsPersonalBest
+        {
+            get { return _isPersonalBest; }
+            protected set
+            {
+                _isPersonalBest = value;
+                if (_translations != null && _medal == Medal.None)
+                {
+                    Message = value ? _translations.PersonalBestNoMedal.Text : _translations.NoMedal.Text;
+                    MessageX = value ? 500 : 490;
+                }
+            }
+        }
 
         public Sprite? MedalSprite { get; private set; }
 
