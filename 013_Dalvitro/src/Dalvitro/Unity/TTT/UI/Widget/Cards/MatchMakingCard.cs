@@ -75,6 +75,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
             // The base group is disposed first, then the objects this card created and the
             // materials it retained.
             base.Dispose();
+            peerButtons.ForEach(tr => tr.DisposeIfNotNull());
             geometry.DisposeIfNotNull();
             Spinner.DisposeIfNotNull();
             textGroup.DisposeIfNotNull();
@@ -93,6 +94,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Cards
         public void Update()
         {
             peerButtons.ForEach(tr => tr.DisposeIfNotNull());
+            peerButtons.Clear();
             selectText.Text = vm.SelectText;
 
             // vm.Rows holds at most three rows, so at most three buttons are added per call.
