@@ -14,6 +14,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         private readonly bool         playSound;
         private readonly ISoundEffect tickSfx;
         private float                 timesUpVolume;
+        private int                   startToken;
 
         public MultiplayerTimer(string name, int targetTime, IInstance parent = null, Action ended = null, float alpha = 0f,
                                 Vector3 position = new Vector3(), Vector3? localScale = null, bool playSound = true,
@@ -55,9 +56,13 @@ namespace Dalvitro.Unity.TTT.UI.Widget
         public void Start(float delay = 0f)
         {
             // Both the base start and the tick sound run only after the delay, so a Stop during
-            // the delay does not cancel the later start.
+            // the delay cancels the later start.
+            var token = ++startToken;
             Wait.For(delay).Then(() =>
             {
+                if (token != startToken)
+                    return;
+
                 base.Start();
 
                 if (!playSound)
@@ -69,6 +74,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
 
         public override void Stop()
         {
+            startToken++;
             base.Stop();
 
             if (!playSound)
