@@ -41,10 +41,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             // later inherit this scale.
             var plane = new OverlayGroup(name, position: position, parent: parent, layer: layer, zOrder: zOrder);
 
-            // A null size falls back to a default Size for both axes, so the plane's scale is
-            // whatever that default holds rather than being skipped.
-            plane.LocalScale = new UnityEngine.Vector3(
-                (size ?? new Dalvitro.Unity.Size()).Width, (size ?? new Dalvitro.Unity.Size()).Height, 1);
+            // A null size leaves the plane's scale as constructed, so the scale is only set when
+            // a size is given.
+            if (size.HasValue)
+                plane.LocalScale = new UnityEngine.Vector3(
+                    (size ?? new Dalvitro.Unity.Size()).Width, (size ?? new Dalvitro.Unity.Size()).Height, 1);
 
             plane.MakeClickable(onClick);
 
