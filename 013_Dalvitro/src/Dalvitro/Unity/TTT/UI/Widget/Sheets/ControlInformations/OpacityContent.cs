@@ -19,6 +19,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
     readonly IMaterialis materialis;
     Range2 limit;
     readonly Graphic bat;
+    bool disposed;
 
 
     public OpacityContent (IHaveGameObject dialog) : base (dialog)
@@ -41,6 +42,8 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 
     void FadeBat (float alpha)
     {
+      if (disposed)
+        return;
       // On completion the target flips between the limits, giving an endless fade in and out with
       // one second per leg.
       bat.FadeTo (alpha: alpha, easeType: EaseType.easeInOutQuad, loopType: LoopType.none, includeChildren: true, time: 1f, onComplete: () => FadeBat (alpha >= limit.Max ? limit.Min : limit.Max));
@@ -49,6 +52,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget.Sheets.ControlInformations
 
     protected override void OnDispose ()
     {
+      disposed = true;
       base.OnDispose ();
 
       materialis.ReleaseIfNotNull ();
