@@ -117,6 +117,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
       private class P1ReadyFirst : State
       {
          private readonly ReadyToContinueCommand command;
+         private bool bothReady;
 
          public P1ReadyFirst(TimedClearPanelPresenter presenter) : base(presenter)
          {
@@ -147,12 +148,18 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          /// </summary>
          public override void P2Ready()
          {
+            bothReady = true;
             p.View.StopTimer();
             p.onBothReady();
          }
 
          private void OnCommandAcked(ICommand cmd)
          {
+            if (p.state != this || bothReady)
+            {
+               return;
+            }
+
             p.View.StartTimer();
          }
       }
@@ -191,6 +198,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget
 
          private void OnCommandAcked(ICommand cmd)
          {
+            if (p.state != this)
+            {
+               return;
+            }
+
             p.onBothReady();
          }
       }
