@@ -58,8 +58,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (pendingPacket.HasValue)
             {
                 SentPacket packet = pendingPacket.GetValueOrDefault();
-                roundTripTime = Smooth(now, packet.SentAt, roundTripTime, 0.1f);
-                GLF.MB = roundTripTime;
+                int? smoothed = Smooth(now, packet.SentAt, roundTripTime, 0.1f);
+                if (!roundTripTime.HasValue || smoothed > roundTripTime)
+                {
+                    roundTripTime = smoothed;
+                    GLF.MB = roundTripTime;
+                }
             }
 
             return roundTripTime;
