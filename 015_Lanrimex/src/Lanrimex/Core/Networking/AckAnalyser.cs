@@ -61,7 +61,7 @@ namespace Lanrimex.Core.Networking
 
         private AckReport AnalyseBitField(uint ackId, uint ackBf, ulong perfect, uint startId)
         {
-            if (ackBf == perfect) return ReturnAllAcks(ackId, lastAckId);
+            if (ackBf == perfect) return ReturnAllAcks(ackId, Math.Max(lastAckId, startId - 1));
 
             var mask = (uint) ((perfect + 1) >> 1);
             var acks = new uint[BitLength + 1];
