@@ -9,8 +9,8 @@ namespace Lanrimex.Core.Networking
 
     /// <summary>
     /// Batches queued messages into one UDP send and tracks the commands in it until each is acked,
-    /// nacked or timed out. Not locked: enqueue, dispatch, poll and purge run on one thread, with
-    /// ack/nack lists filled by adapter events.
+    /// nacked or timed out. Enqueue, dispatch, poll and purge run on one thread; the ack/nack lists
+    /// are filled by adapter events and locked.
     /// </summary>
     public class Dispatcher : IDisposable
     {
@@ -122,13 +122,21 @@ namespace Lanrimex.Core.Networking
             purging = false;
 
             // Some events are generated from network thread, copythem here.
-            var acks = pendingAcks.ToArray();
-            var nacks = pendingNacks.ToArray();
+            uint[] acks;
+            uint[] nacks;
+            lock (pendingAcks)
+            {
+                acks = pendingAcks.ToArray();
+                pendingAcks.Clear();
+            }
+            lock (pendingNacks)
+            {
+                nacks = pendingNacks.ToArray();
+                pendingNacks.Clear();
+            }
 
             // Tick over all uncompleted commands
             var pending = pendingCommands;
-            pendingAcks.Clear();
-            pendingNacks.Clear();
             // A fresh list, so requeue callbacks can add to pendingCommands while the old list is
             // walked.
             pendingCommands = new List<PendingCommand>(pending.Count);
@@ -186,8 +194,14 @@ namespace Lanrimex.Core.Networking
 
             commandQueue.Clear();
             dispatchQueue.Clear();
-            pendingAcks.Clear();
-            pendingNacks.Clear();
+            lock (pendingAcks)
+            {
+                pendingAcks.Clear();
+            }
+            lock (pendingNacks)
+            {
+                pendingNacks.Clear();
+            }
             pendingCommands.Clear();
             requeuedCommands.Clear();
         }
@@ -215,12 +229,18 @@ namespace Lanrimex.Core.Networking
 
         private void OnPacketsAcked(uint[] newAcks)
         {
-            pendingAcks.AddRange(newAcks);
+            lock (pendingAcks)
+            {
+                pendingAcks.AddRange(newAcks);
+            }
         }
 
         private void OnPacketsNacked(uint[] newNacks)
         {
-            pendingNacks.AddRange(newNacks);
+            lock (pendingNacks)
+            {
+                pendingNacks.AddRange(newNacks);
+            }
         }
 
         /// <summary>
