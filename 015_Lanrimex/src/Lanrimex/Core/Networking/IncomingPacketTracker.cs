@@ -37,7 +37,7 @@ namespace Lanrimex.Core.Networking
             }
 
             var shift = (int) difference;
-            BitField <<= shift;
+            BitField = shift >= BitfieldLimit ? 0 : BitField << shift;
             RecordIdInBitField(shift);
         }
     }
