@@ -159,6 +159,11 @@ namespace Lanrimex.Core.Networking
                 discovered(broadcastData);
             }
 
+            if (!enabled)
+            {
+                return;
+            }
+
             udpClient.BeginReceive(RequestCallback, null);
         }
 
