@@ -39,6 +39,7 @@ namespace Lanrimex.Core.Networking
 
         public void Dispose()
         {
+            enabled = false;
             try
             {
                 udpClient.Close();
@@ -100,7 +101,7 @@ namespace Lanrimex.Core.Networking
                 return;
             }
 
-            udpClient.BeginReceive(DoReceiveCallback, null);
+            udpClient.BeginReceive(DoReceiveCallback, udpClient);
         }
 
         /// <summary>
@@ -108,13 +109,14 @@ namespace Lanrimex.Core.Networking
         /// </summary>
         private void DoReceiveCallback(IAsyncResult ar)
         {
-            if (!enabled)
+            var client = (UdpClient)ar.AsyncState;
+            if (!enabled || client != udpClient)
             {
                 return;
             }
 
             var remoteEndPoint = new IPEndPoint(IPAddress.Any, 0);
-            var recd = udpClient.EndReceive(ar, ref remoteEndPoint);
+            var recd = client.EndReceive(ar, ref remoteEndPoint);
             received(new ConnectionMessage(remoteEndPoint, recd));
 
             DoReceive();
