@@ -115,11 +115,26 @@ namespace Lanrimex.Core.Networking
         }
 
         /// <summary>
-        /// After Disconnect, EndReceive throws here on the socket thread.
+        /// After Disconnect, EndReceive throws here and the receive loop ends. A socket error on
+        /// the open socket, such as a refused port, only skips that receive.
         /// </summary>
         private void DoReceiveCallback(IAsyncResult ar)
         {
-            var payload = udp.EndReceive(ar, ref dummyEndPoint);
+            byte[] payload;
+            try
+            {
+                payload = udp.EndReceive(ar, ref dummyEndPoint);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (SocketException e)
+            {
+                Y.Log4(this).Debug(() => "Receive failed: " + e.Message);
+                DoReceive();
+                return;
+            }
             if (enabled)
             {
                 try
