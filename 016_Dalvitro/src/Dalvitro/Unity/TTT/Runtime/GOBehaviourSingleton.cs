@@ -30,9 +30,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		protected static A Instance<A>(GameObject _go, bool state = true) where A : GOBehaviour, IGOBehaviourSingleton, new()
 		{
 			A a = _go.GetComponent<A>();
-			// The cast to object bypasses Unity's overloaded null check, so only a truly null
-			// reference counts as missing.
-			if ((object)a == null)
+			// Unity's overloaded null check also treats the editor's placeholder for a
+			// missing component as missing.
+			if (a == null)
 			{
 				a = _go.AddComponent<A>();
 			}
