@@ -113,15 +113,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// True when this rect encloses b, with bottom compared downward and top upward; equal
-        /// edges count as inside.
+        /// True when this rect lies inside b; equal edges count as inside.
         /// </summary>
         public Boolean QB(MBG b)
         {
             return JB >= b.JB &&
                    LB <= b.LB &&
-                   NB <= b.NB &&
-                   GB >= b.GB;
+                   NB >= b.NB &&
+                   GB <= b.GB;
         }
 
         public override string ToString()
