@@ -111,15 +111,16 @@ namespace Lanrimex.Unity.Core
 
         private static void CalculateUsableSize(int screenWidth, int screenHeight, ISafeAreaRetriever safeAreaRetriever)
         {
-            // Padding is in device pixels but is subtracted from the design size with no scaling.
+            // Padding is in device pixels and is scaled into design units before being subtracted.
             YRect padding = safeAreaRetriever.GetPadding(screenWidth, screenHeight);
+            float scale = (float) width/screenWidth;
             // Right and Bottom here are edge positions, while in the padding they are insets; e.g.
             // padding 16 on a 1386-wide design gives Right 1370.
             Usable = new YRect(
-                padding.Left,
-                padding.Top,
-                width - padding.Right,
-                height - padding.Bottom
+                padding.Left*scale,
+                padding.Top*scale,
+                width - padding.Right*scale,
+                height - padding.Bottom*scale
                 );
         }
 
