@@ -114,6 +114,7 @@ namespace Dalvitro.Unity.TTT.Widgets
 		{
 			if (Screen2.graphic != null && Screen2.graphic.StillExists)
 			{
+				Screen2.graphic.StopAllTweens(true);
 				Screen2.graphic.SetAlpha(0f, false);
 			}
 			else
