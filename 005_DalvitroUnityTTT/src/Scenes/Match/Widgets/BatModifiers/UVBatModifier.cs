@@ -44,6 +44,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets.BatModifiers
     {
       uvRubberMaterialis.ReleaseIfNotNull();
       uvHandleMaterialis.ReleaseIfNotNull();
+      base.OnDispose();
     }
 
     public override void Render()
