@@ -120,7 +120,7 @@ namespace Dalvitro.Unity.TTT.Widgets
             eastMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             floorMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             floorFarMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
-            westMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
+            westMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllumAlphaCombineWithDepth;
             centralReflMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             eastReflMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             nettingMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
