@@ -189,6 +189,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // changed and done.
             if (this._keyboard.wasCanceled)
             {
+                this._text = this._originalText;
                 ZF.BB(this._onChanged, this._originalText);
                 ZF.BB(this._onDone, this._originalText);
                 this.Dispose();
