@@ -143,10 +143,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 			save.CB = _players.XB();
 			save.DB = _matchRules.EB();
 			save.AB = currentState.RB;
-			// Records whether the match finished, by reference to the one MatchWonState instance;
-			// the after-recovery state does not count, so a save taken after restoring a won match
-			// stores false here.
-			save.EB = ReferenceEquals(currentState, _matchWonState);
+			// Records whether the match finished, in the live or the after-recovery won state, so a
+			// save taken after restoring a won match still stores true here.
+			save.EB = ReferenceEquals(currentState, _matchWonState) || ReferenceEquals(currentState, _matchWonAfterRecoveryState);
 			return save;
 		}
 		
