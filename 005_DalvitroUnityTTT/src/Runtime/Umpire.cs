@@ -431,8 +431,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			public PointCompleteState (Umpire aUmpire) : base(aUmpire, "PointComplete") { }
 			
+			NL _lastData;
+			
 			protected override void OnEnter (NL a)
 			{
+				_lastData = a;
 				_umpire._players.VB();
 				_umpire.OnPointComplete();
 				_umpire.OnUpdateScorers();
@@ -447,7 +450,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				// A separate mid-game end change event may still switch ends here before the next
 				// point starts.
-				if (a is MID) { ChangeState(_umpire._midGameEndChangeState); }
+				if (a is MID) { ChangeState(_umpire._midGameEndChangeState, _lastData); }
 				else if (a is CJD) { ChangeState(_umpire._pointInProgressState); }
 				else if (a is XFD) { _umpire.OnDisplayServiceOver(); }
 				else { return false; }
