@@ -6,6 +6,7 @@ using Dalvitro.Unity.TTT.Interfaces;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
 using Xunit;
 
@@ -31,6 +32,16 @@ namespace Tests.Career
 
 			career.AddReputation(-1000);
 			Assert.Equal(46000, career.Reputation);
+		}
+
+		[Fact]
+		public void AShotPlayedWithNoBoostLeftLeavesTheBoostEmpty()
+		{
+			Settings.Career.BoostLevel = 0f;
+			var boost = BoostProvider.Create();
+			boost.DecrementForShot(1f);
+			Assert.Equal(0f, Settings.Career.BoostLevel);
+			Assert.Equal(0f, boost.GetBoostForShot());
 		}
 
 		[Fact]

@@ -46,6 +46,23 @@ namespace Tests.Match
 			Assert.Equal(new[] { "home game point", "home game point", "home game" }, calls);
 		}
 
+		[Fact]
+		public void AWonMatchRestoredFromItsSaveIsSavedAgainAsWon()
+		{
+			IPlayer one = new Side(), two = new Side();
+			var live = new Umpire(11, 3);
+			live.MeetThePlayers(one, two);
+			live.SetServer(one);
+			live.StartTheMatch();
+			var saved = live.SaveGameState();
+			saved.CurrentState = "MatchWonState";
+
+			var restored = new Umpire(11, 3);
+			restored.MeetThePlayers(one, two);
+			restored.Recover(saved);
+			Assert.True(restored.SaveGameState().IsMatchWon);
+		}
+
 		private void Points(IPlayer player, int count)
 		{
 			for (int i = 0; i < count; i++)
@@ -57,6 +74,11 @@ namespace Tests.Match
 		private string Who(IPlayer player)
 		{
 			return player == home ? "home" : "away";
+		}
+
+		private sealed class Side : Player
+		{
+			public Side() : base(null, null, null, 0, default) { }
 		}
 
 		private sealed class Contestant : IPlayer
