@@ -153,6 +153,7 @@ namespace Dalvitro.Unity.TTT.Android.Play.Store
 			catch (Exception e)
 			{
 				M.LogError("PointOfSaleAdapter.OnPricesRetrieved: " + e);
+				priceRetrievalFailed.Invoke();
 				return;
 			}
 
