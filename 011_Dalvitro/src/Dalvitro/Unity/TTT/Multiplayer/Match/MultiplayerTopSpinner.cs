@@ -82,6 +82,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 		public void Start(Func<Vector3> getVelocity, Func<Vector3> getPosition, Vector3 target,
 			Action<Vector3> updateVelocity, Action onComplete)
 		{
+			power = initialPower.Floor(0).UnitScaleToRange(1f, 2f);
+
 			if (power.RoughlyEquals(1f, 5))
 				return;
 
