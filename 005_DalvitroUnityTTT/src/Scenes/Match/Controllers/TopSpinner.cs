@@ -91,6 +91,8 @@ using Dalvitro.Unity.Extensions;
             Action<Vector3> updateVelocity, 
             Action onComplete)
         {
+            power = initialPower.Floor().UnitScaleToRange(1f, 2f);
+
             // A power of 1 adds no spin, so no delegates are stored and nothing subscribes. Both
             // HitTable and OnUpdate then stay idle.
             if (power.RoughlyEquals(1f))
