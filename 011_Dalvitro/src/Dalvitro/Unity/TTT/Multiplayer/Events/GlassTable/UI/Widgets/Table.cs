@@ -34,10 +34,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
         private readonly Scorer scorer;
         private readonly TimeDisplay timeDisplay;
         /// <summary>
-        /// Static, so a second Table overwrites the shared instance and disposing either one
-        /// disposes whichever model was created last.
+        /// Per table, so each Table keeps and disposes its own model.
         /// </summary>
-        private static IInstance table;
+        private readonly IInstance table;
         private readonly IInstance frozenFront;
 
         public static Table Create(ArenaData arena)
