@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
 {
     public class Scorer : IDisposable
     {
-        static IMaterialis scoreMaterialis;
+        readonly IMaterialis scoreMaterialis;
         readonly P1Score p1Score;
         readonly P2Score p2Score;
         readonly PercentageBar percentageBar;
@@ -14,8 +14,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
 
         public Scorer(IInstance table)
         {
-            // Both materials are retained here and released in Dispose. The score material is
-            // static, so a second Scorer replaces the reference held by the first.
+            // Both materials are retained here and released in Dispose.
             scoreMaterialis = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.Atlases.GlassTableAtlas).Retain();
             percentageMaterialis = new Materialis(Assets.Shaders.AlphaSelfIllum, Assets.Textures.GlassTable.Percentage).Retain();
             // Raising the bar's render queue draws it after the other materials using the same
