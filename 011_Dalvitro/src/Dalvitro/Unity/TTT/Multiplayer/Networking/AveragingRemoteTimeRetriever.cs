@@ -20,6 +20,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
         private readonly INetwork network;
         private int average;
         private int count;
+        private int loop;
         private bool running;
 
         public AveragingRemoteTimeRetriever(IDisposer disposer, INetwork network, ushort batch, float interval)
@@ -47,6 +48,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
                 return;
 
             running = true;
+            // A new loop; one left from before a Stop sees the change and ends.
+            loop++;
             MakeRequest();
         }
 
@@ -75,7 +78,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
             if(!running)
                 return;
 
-            network.RequestRemoteTime(OnRetrieved, OnTimeOut);
+            var current = loop;
+            network.RequestRemoteTime(rt => { if(current == loop) OnRetrieved(rt); },
+                                      () => { if(current == loop) OnTimeOut(); });
         }
 
         protected override void OnDispose()
@@ -114,7 +119,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
             if(++count%batch == 0)
                 wait = interval;
 
-            Wait.For(wait).Then(MakeRequest);
+            var current = loop;
+            Wait.For(wait).Then(() => { if(current == loop) MakeRequest(); });
         }
     }
 }
