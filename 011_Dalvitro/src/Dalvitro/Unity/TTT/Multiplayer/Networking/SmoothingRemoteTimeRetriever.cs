@@ -13,6 +13,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
         private readonly float interval;
         private readonly INetwork network;
         private int count;
+        private int loop;
         private bool running;
         private float total;
 
@@ -41,6 +42,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
                 return;
 
             running = true;
+            // A new loop; one left from before a Stop sees the change and ends.
+            loop++;
             MakeRequest();
         }
 
@@ -52,7 +55,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
             if(!running)
                 return;
 
-            network.RequestRemoteTime(OnRetrieved, OnTimeOut);
+            var current = loop;
+            network.RequestRemoteTime(rt => { if(current == loop) OnRetrieved(rt); },
+                                      () => { if(current == loop) OnTimeOut(); });
         }
 
         protected override void OnDispose()
@@ -89,7 +94,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
             if(++count%batch == 0)
                 wait = interval;
 
-            Wait.For(wait).Then(MakeRequest);
+            var current = loop;
+            Wait.For(wait).Then(() => { if(current == loop) MakeRequest(); });
         }
     }
 }
