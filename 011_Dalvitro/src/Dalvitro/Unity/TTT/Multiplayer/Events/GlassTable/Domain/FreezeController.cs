@@ -40,9 +40,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         {
             table.FreezeP2();
             p2Controller.Freeze();
-            unFreeze = ThawP2;
-            // A new hit replaces the pending thaw and target time, so a freeze that overlaps an
-            // earlier one is not thawed by the older timer.
+            unFreeze -= ThawP2;
+            unFreeze += ThawP2;
+            // A new hit adds to the pending thaw and restarts the target time, so a freeze that
+            // overlaps an earlier one is not thawed by the older timer, and both sides thaw.
             Start();
         }
 
@@ -50,7 +51,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         {
             table.FreezeP1();
             p1Controller.Freeze();
-            unFreeze = ThawP1;
+            unFreeze -= ThawP1;
+            unFreeze += ThawP1;
             Start();
         }
 
@@ -60,7 +62,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             // the round ends or Duration changes.
             if (getTimeRemaining() > targetTime) return;
             UnsubscribeFromUpdate();
-            unFreeze();
+            var thaw = unFreeze;
+            unFreeze = null;
+            thaw();
         }
 
         private void Start()
