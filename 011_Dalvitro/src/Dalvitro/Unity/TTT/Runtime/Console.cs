@@ -108,8 +108,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// Ignores a placement while one is already shown, or when the new point is within 5 of the
-        /// current x or y.
+        /// Ignores a placement while one is already shown, or when the new point is within 5 of both
+        /// the current x and y.
         /// </summary>
         public void JO(IG i)
         {
@@ -117,7 +117,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 return;
             }
-            if (UJ.OB(view.LM, i.BB, 5) || UJ.OB(view.MM, i.CB, 5))
+            if (UJ.OB(view.LM, i.BB, 5) && UJ.OB(view.MM, i.CB, 5))
             {
                 return;
             }
