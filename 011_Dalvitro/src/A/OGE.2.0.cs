@@ -117,12 +117,12 @@ namespace A
     }
 
     /// <summary>
-    /// Ignored while already placed, or when GK.MB rejects the position against the view's current
-    /// coordinates with a tolerance of 5.
+    /// Ignored while already placed, or when GK.MB finds the position within 5 of both of the
+    /// view's current coordinates.
     /// </summary>
     public void WM(QG position)
     {
-      if (this.placed || GK.MB(this.view.EM, position.BB, 5) || GK.MB(this.view.FM, position.CB, 5))
+      if (this.placed || (GK.MB(this.view.EM, position.BB, 5) && GK.MB(this.view.FM, position.CB, 5)))
         return;
       ES.MB.BC().WB(0.0f);
       this.placed = true;
