@@ -785,6 +785,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // A new LFE replaces the earlier one built in TL. The earlier one is not disposed
             // here.
             throwInput = new LFE(this, connection, view, localPlayer.GB, localPlayer.NB, OE.RQ, e => ClaimTarget(e), v => OnLanded(v), () => OnRelease());
+            controller = new IAE(this, view.JL, throwInput, opponent, () => GetRemainingTime());
 
             view.KL(20000, action);
         }
