@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using Dalvitro.Unity;
 using Dalvitro.Unity.TTT.Models;
@@ -12,6 +13,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos;
 using UnityEngine;
 using Tests.Lanrimex;
 using Xunit;
+using RemoteTime = Lanrimex.Core.Networking.RemoteTime;
 
 namespace Tests.Multiplayer
 {
@@ -72,6 +74,40 @@ namespace Tests.Multiplayer
 			Assert.Equal("timed out", log[log.Count - 1]);
 			Assert.DoesNotContain("acknowledged", log);
 			Assert.True(log.FindAll(e => e == "received").Count >= 2, string.Join(", ", log));
+		}
+
+		[Fact]
+		public void TheTimeSyncStartedAgainForTheNextMatchRunsOneRequestLoop()
+		{
+			// Between two matches of a session the time sync stops while a request is out, then starts again.
+			var network = DispatchProxy.Create<INetwork, HeldTimeRequests>();
+			var held = (HeldTimeRequests)(object)network;
+			var retriever = new AveragingRemoteTimeRetriever(new ActionsToken(), network, 30, 3f);
+			retriever.Start();
+			retriever.Stop();
+			retriever.Start();
+
+			for (int reply = 0; reply < 3; reply++)
+			{
+				var answering = new List<Action<RemoteTime>>(held.Requests);
+				held.Requests.Clear();
+				answering.ForEach(onRetrieved => onRetrieved(new RemoteTime(20)));
+				Run(0.2f);
+			}
+			Assert.Single(held.Requests);
+		}
+
+		// Stands in for the network: keeps each remote time request unanswered until the test replies.
+		public class HeldTimeRequests : DispatchProxy
+		{
+			public readonly List<Action<RemoteTime>> Requests = new List<Action<RemoteTime>>();
+
+			protected override object Invoke(MethodInfo method, object[] args)
+			{
+				Assert.Equal(nameof(INetwork.RequestRemoteTime), method.Name);
+				Requests.Add((Action<RemoteTime>)args[0]);
+				return null;
+			}
 		}
 
 		internal static void Run(float seconds)
