@@ -171,9 +171,10 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.LocalLobby
 		private void UpdateDialog(Content content)
 		{
 			// A new fade and open animation start only inside the Update callback. Each call
-			// replaces fadeToken without releasing the previous one.
+			// releases the previous fadeToken before replacing it.
 			dialog.Update(content, () =>
 			                       {
+				                       fadeToken.DisposeIfNotNull();
 				                       fadeToken = GoModalWithGraphic(0f, .4f, .9f, zOrder: 14);
 				                       dialog.OpenDown();
 			                       });
