@@ -152,15 +152,15 @@ public class TrophiesWonViewModel
 	}
 
 	/// <summary>
-	/// rows has rowLength slots, so if fewer trophies matched than ids were given, the trailing
-	/// slots stay null.
+	/// rows has at most rowLength slots, and no more than the trophies that matched, so no slot
+	/// stays null.
 	/// </summary>
 	private static Row[] ProcessRows(int[] ids, int rowLength, out int reputation)
 	{
 		reputation = 0;
-		var rows = new Row[rowLength];
 
 		Trophy[] sorted = SortTrophies(FilterTrophies(ids));
+		var rows = new Row[sorted.Length.Cap(rowLength)];
 
 		for (int i = 0; i < sorted.Length; i++)
 		{
