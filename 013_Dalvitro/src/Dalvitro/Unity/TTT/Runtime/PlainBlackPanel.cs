@@ -19,14 +19,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			return CharacterLabel.CreatePlain (panelPosition, horizontalSize, verticalSize, parent, panelName, panelDepth);
 		}
 		/// <summary>
-		/// With no size given the plane scale comes from a default ScreenSize, so it is zero-sized
-		/// and cannot be hit until resized.
+		/// With no size given the plane keeps the scale it was created with; a given size sets the
+		/// plane scale.
 		/// </summary>
 		public static ClickablePlane ClickablePlane (this IHierarchy hierarchy, Action onClick, ScreenPoint position = default, ScreenSize? size = null, SurfaceMaterial material = null, float depth = 2f, string name = "ClickablePlane") {
 			var planeName = name;
 			var planeHierarchy = new ClickablePlane (planeName, null, position, hierarchy, material, depth);
 			var defaultSize = size ?? default (ScreenSize);
-			planeHierarchy.Scale = new Vector3 (defaultSize.Width, defaultSize.Height, 1f);
+			if (size.HasValue) {
+				planeHierarchy.Scale = new Vector3 (defaultSize.Width, defaultSize.Height, 1f);
+			}
 			planeHierarchy.OnPress (onClick);
 			return planeHierarchy;
 		}
