@@ -189,6 +189,11 @@ namespace Dalvitro.Unity.TTT.UI.Widget
          /// </summary>
          public override void P1Ready()
          {
+            if (command != null)
+            {
+               return;
+            }
+
             p.onP1Ready();
             p.View.P1ReadySecond();
             command = new ReadyToContinueCommand();
