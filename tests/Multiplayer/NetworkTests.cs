@@ -10,6 +10,7 @@ using Dalvitro.Unity.TTT.Multiplayer.Interfaces;
 using Dalvitro.Unity.TTT.Multiplayer.Networking;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Commands;
 using Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos;
+using Dalvitro.Unity.TTT.UI.Widget;
 using UnityEngine;
 using Tests.Lanrimex;
 using Xunit;
@@ -108,6 +109,31 @@ namespace Tests.Multiplayer
 				Requests.Add((Action<RemoteTime>)args[0]);
 				return null;
 			}
+		}
+
+		[Fact]
+		public void ReadyTwiceAfterTheOpponentWasReadyReportsBothReadyOnce()
+		{
+			var presenter = new TimedClearPanelPresenter(guest, () => log.Add("ready"), () => log.Add("both ready"), () => log.Add("timed out"));
+			presenter.View = new ReadyPanel();
+			host.Send(new ReadyToContinueCommand());
+			Run(0.5f);
+
+			// The player taps ready, then presses back, which forces ready again.
+			presenter.Ready();
+			presenter.Ready();
+			Run(1);
+			Assert.Equal(new[] { "ready", "both ready" }, log);
+		}
+
+		private class ReadyPanel : ITimedClearPanelPresentable
+		{
+			public void P1ReadyFirst() { }
+			public void P1ReadySecond() { }
+			public void P2ReadyFirst() { }
+			public void StartTimer() { }
+			public void StopTimer() { }
+			public void StopAllActions() { }
 		}
 
 		internal static void Run(float seconds)
