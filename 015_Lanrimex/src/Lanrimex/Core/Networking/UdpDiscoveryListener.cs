@@ -132,11 +132,19 @@ namespace Lanrimex.Core.Networking
 
         /// <summary>
         /// On a socket thread. Stop closes the socket while a receive is pending, and EndReceive
-        /// then throws here.
+        /// then throws here, which ends the receive loop.
         /// </summary>
         private void RequestCallback(IAsyncResult ar)
         {
-            var recd = udpClient.EndReceive(ar, ref endPoint);
+            byte[] recd;
+            try
+            {
+                recd = udpClient.EndReceive(ar, ref endPoint);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
             if (!enabled)
             {
                 return;
