@@ -62,13 +62,14 @@ namespace Lanrimex.Core.Networking
 		{
 			var now = UtcClock.Now;
 			// referencePair is the earliest send not yet covered by an ack. While it is set, the
-			// estimate is pulled toward its growing age.
+			// estimate is pulled up toward its growing age, never down.
 			if (this.referencePair == null) return this.aggRtt;
 
 			var pair = this.referencePair.Value;
 			// This pull is gentler than on a real ack. For example, an estimate of 50 with 150 ms
 			// elapsed gives 50 + 100 × 0.1 = 60.
-			this.aggRtt = AggregateTime(now, pair.SentTime, this.aggRtt, 0.1f);
+			var pulled = AggregateTime(now, pair.SentTime, this.aggRtt, 0.1f);
+			if (this.aggRtt == null || pulled > this.aggRtt) this.aggRtt = pulled;
 
 			TempRttLogger.Time = this.aggRtt;
 
