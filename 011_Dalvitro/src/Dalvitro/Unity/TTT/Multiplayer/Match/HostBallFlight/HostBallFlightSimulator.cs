@@ -214,11 +214,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.HostBallFlight
             // Only y changes under gravity; x and z keep constant velocity. Example: vy 2, gravity
             // -9.81, lag 0.1 gives vy 1.019.
             velocity = new Vector3(hostVel.x, hostVel.y + gravity * lag, hostVel.z);
-            // y moves by the updated velocity rather than the average of start and end velocity,
-            // so it drops slightly more than a true arc would.
             pos = new Vector3(
                 hostPos.x + hostVel.x * lag,
-                hostPos.y + velocity.y * lag,
+                hostPos.y + hostVel.y * lag + 0.5f * gravity * lag * lag,
                 hostPos.z + hostVel.z * lag);
         }
 
