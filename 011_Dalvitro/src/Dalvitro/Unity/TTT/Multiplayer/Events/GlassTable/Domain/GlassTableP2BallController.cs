@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             // Horizontal axes move at constant speed; with vx = 2 and 0.12 s elapsed, x advances
             // 0.24.
             Vector3 launchedBallPos = new Vector3(launchPos.x + launchVelocity.x * realTimeSinceHit,
-                                                  launchPos.y + launchVerticalVelocity.y * realTimeSinceHit,
+                                                  launchPos.y + launchVelocity.y * realTimeSinceHit + 0.5f * g * realTimeSinceHit * realTimeSinceHit,
                                                   launchPos.z + launchVelocity.z * realTimeSinceHit);
 
 
