@@ -13,8 +13,6 @@ namespace Tests.Lanrimex
 		public void TwoAdaptersOverLoopbackDeliverPayloadsAndAckThem()
 		{
 			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
-			// The interfaces stay open: closing one ends its pending receive with an exception on a
-			// pool thread, which the engine logs but a test host does not survive.
 			{
 				var sender = new NetworkAdapter(new UdpNetworkInterface(a, b), 77);
 				var receiver = new NetworkAdapter(new UdpNetworkInterface(b, a), 77);
@@ -47,6 +45,34 @@ namespace Tests.Lanrimex
 				Thread.Sleep(300);
 				Assert.Equal(0, count);
 			}
+		}
+
+		[Fact]
+		public void AnInterfaceClosedWhileReceivingEndsItsReceiveQuietly()
+		{
+			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			var first = new UdpNetworkInterface(a, b);
+			var second = new UdpNetworkInterface(b, a);
+			first.Dispose();
+			second.Dispose();
+			Thread.Sleep(300);
+		}
+
+		[Fact]
+		public void AnInterfaceStillReceivesAfterSendingBeforeItsPeerListens()
+		{
+			IPEndPoint a = FreeLoopback(), b = FreeLoopback();
+			var first = new UdpNetworkInterface(a, b);
+			var received = new BlockingCollection<byte[]>();
+			first.Received += received.Add;
+			first.Send(new byte[] { 1 });
+			Thread.Sleep(300);
+			var second = new UdpNetworkInterface(b, a);
+			second.Send(new byte[] { 2 });
+			Assert.True(received.TryTake(out byte[] payload, 5000));
+			Assert.Equal(new byte[] { 2 }, payload);
+			first.Dispose();
+			second.Dispose();
 		}
 
 		[Fact]
