@@ -193,7 +193,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
 
         private static ClearPanel CreateContinuePanel(Action onClick)
         {
-            return ClearPanel.CreateContinue(onClick, (PY) 50f);
+            return ClearPanel.CreateContinue(onClick, (float?)(PY) 50f);
         }
         
         private ClearPanel CreateContinuePanel(Action onClick, float fontSize)
