@@ -123,6 +123,9 @@ namespace Dalvitro.Unity.TTT.Runtime
       public override void Dispose()
       {
          base.Dispose();
+         PJ.AB(
+             RBB: this.buttons,
+             RFB: DisposeButton);
          IJ.AB(
              jFB: this.card);
          IJ.AB(
