@@ -43,6 +43,7 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
         private void NeverShowAgain(string source)
         {
             RateUsScheduler.Instance.Record.NeverAskToRate();
+            AutoDisposeIfRequired();
         }
 
         private void OpenEmailApp(string source)
@@ -50,18 +51,19 @@ namespace Dalvitro.Unity.TTT.UI.RateUs
             // The outcome is recorded before the e-mail app opens.
             RateUsScheduler.Instance.Record.EmailAppOpened();
             View.LaunchEmail(Device.Current);
+            AutoDisposeIfRequired();
         }
 
         private void OpenStore(string source)
         {
             RateUsScheduler.Instance.Record.StoreOpened();
             View.LaunchStore();
+            AutoDisposeIfRequired();
         }
 
         private void ScheduleForLater(string source)
         {
             RateUsScheduler.Instance.ScheduleForLater(Config.RateUsLaterInterval);
-            // Only this path calls AutoDisposeIfRequired.
             AutoDisposeIfRequired();
         }
     }
