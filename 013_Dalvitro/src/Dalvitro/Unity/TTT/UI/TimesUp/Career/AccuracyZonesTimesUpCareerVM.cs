@@ -41,12 +41,13 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
         }
 
         /// <summary>
-        /// This overload only sets the base values, with event index 0; it leaves Rows and
-        /// RowXOffset unset.
+        /// This overload only sets the base values, with event index 0; it leaves RowXOffset unset
+        /// and sets Rows to an empty array.
         /// </summary>
         public AccuracyZonesTimesUpCareerVM(EventMetricsStore metricsStore, Medal medal, int[] medalThresholds, bool displayQuit, ITimesUpTranslations translations) 
             : base(medalThresholds, medal, displayQuit, 0, translations)
         {
+            Rows = new RowData[0];
         }
     }
 }
