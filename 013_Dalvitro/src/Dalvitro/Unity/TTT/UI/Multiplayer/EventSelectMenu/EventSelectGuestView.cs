@@ -193,6 +193,7 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.EventSelectMenu
 			disconnectConfirm.DisposeIfNotNull();
 			opponentQuit.DisposeIfNotNull();
 			lostConnection.DisposeIfNotNull();
+			screen.DisposeIfNotNull();
 		}
 
 
