@@ -142,9 +142,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         private static void CalculateSafeArea(int width, int height, XAG provider)
         {
             var rect = provider.CB(width, height);
-            // The provider's rect holds insets; right and top are subtracted from the reference
-            // size to give edges in reference units.
-            RB = new MBG(rect.JB, rect.NB, SB - rect.LB, PB - rect.GB);
+            // The provider's rect holds insets in device pixels; they are scaled to reference
+            // units, and right and top are subtracted from the reference size to give edges.
+            var s = (float) SB / width;
+            RB = new MBG(rect.JB * s, rect.NB * s, SB - rect.LB * s, PB - rect.GB * s);
         }
 
         public static float LB
