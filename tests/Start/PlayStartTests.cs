@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Android.Play.Licensing;
 using Dalvitro.Unity.TTT.Data;
@@ -13,6 +14,7 @@ using Dalvitro.Unity.TTT.Models.Repositories;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.UI.Widgets.Model;
+using Tests.Career;
 using UnityEngine;
 using Xunit;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
@@ -124,6 +126,26 @@ namespace Tests.Start
 			{
 				Assert.Contains(Labels(GameObject.Find("RateUs")), text => text.StartsWith("We hope you're enjoying Table Tennis Touch!")
 					&& text.Contains("rating our game on the Play Store"));
+			}
+			finally
+			{
+				rateUs.Dispose();
+			}
+		}
+
+		[Fact]
+		public void RatingTheGameClosesTheRateUsScreenAndReleasesIt()
+		{
+			var rateUs = SL.Get<IScreenFactory>().CreateRateUs(false);
+			rateUs.PrepareAndDisplay();
+			try
+			{
+				GameLoop.Run(1);
+				var rateButton = GameObject.Find("RateButton");
+				var screen = rateButton.transform.root.gameObject;
+				((IInputReceiver)rateButton.GetComponent<InputSubscriber>()).InputEndedInside(Vector3.zero);
+				GameLoop.Run(1);
+				Assert.True(screen == null);
 			}
 			finally
 			{
