@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	public abstract class KYE : IDisposable
 	{
 		/// <summary>
-		/// Each slot starts with only the unlit base shown; the lit and yellow bases are hidden.
+		/// Each slot starts with only the lit base shown; the unlit and yellow bases are hidden.
 		/// </summary>
 		protected KYE(OD root, HM spritePrefab, HM arrowPrefab)
 		{
