@@ -333,8 +333,8 @@ namespace A
             // The controller needs its panel before any state change. ClosedState, NotifiedState
             // and OpenState all call HB as soon as they are built.
             controller.HB = this;
-            // The panel starts slideDistance to the right of x, so the entry tween in KB has room
-            // to slide in.
+            // The panel is slideDistance wider than x: the entry tween in KB slides x of it in,
+            // and a later slide by slideDistance shows the rest.
             panel = new LND("TimedClearPanel", x + slideDistance, y, parent, depth);
             title = RND.LR("Title", titleText, XQ.AO.WN.HD, UG.CB(new UG(25f, 2f)), panel, 1f);
             title.KB(controller.JB);
