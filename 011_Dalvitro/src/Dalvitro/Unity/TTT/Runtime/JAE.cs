@@ -65,6 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             timer.QT = 20000;
             PE.EN();
             localController = new GCE(this, network, view, localPlayer.GB, localPlayer.NB, PE.SQ, OnLocalHover, OnInputReleased, OnInputCancelled);
+            session = new DXD(this, view.KL, localController, remoteController, GetRemainingTime);
             view.LL(20000, onReady);
         }        
         /// <summary>
