@@ -65,9 +65,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Common
             // Clock skew can make elapsed negative, which moves the ball backwards along its path.
             float elapsed = (float)(now - sentAt).TotalMilliseconds / 1000f;
             Vector3 currentVelocity = new Vector3(velocity.x, velocity.y + _gravity * elapsed, velocity.z);
-            // Horizontal axes use constant velocity; vertical uses the updated velocity, not the
-            // exact parabola midpoint.
-            Vector3 currentPosition = new Vector3(position.x + velocity.x * elapsed, position.y + currentVelocity.y * elapsed, position.z + velocity.z * elapsed);
+            // Horizontal axes use constant velocity; vertical follows the parabola under gravity.
+            Vector3 currentPosition = new Vector3(position.x + velocity.x * elapsed, position.y + velocity.y * elapsed + 0.5f * _gravity * elapsed * elapsed, position.z + velocity.z * elapsed);
             _ball.WL.CB = false;
             _ball.WL.DB = true;
             _ball.VL = currentPosition;
