@@ -199,11 +199,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             // projects backwards.
             float elapsed = (float)(now - sentTime).TotalMilliseconds / 1000f;
             velocity = new Vector3(sentVelocity.x, sentVelocity.y + gravity * elapsed, sentVelocity.z);
-            // X and Z use the sent velocity, while Y uses the gravity-adjusted velocity; this is
-            // not the exact constant-acceleration formula.
+            // X and Z use the sent velocity, and Y falls under gravity from the sent velocity.
             position = new Vector3(
                 sentPosition.x + sentVelocity.x * elapsed,
-                sentPosition.y + velocity.y * elapsed,
+                sentPosition.y + sentVelocity.y * elapsed + 0.5f * gravity * elapsed * elapsed,
                 sentPosition.z + sentVelocity.z * elapsed);
         }
 
