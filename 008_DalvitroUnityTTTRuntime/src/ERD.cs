@@ -215,7 +215,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// Closes the dialog, then disposes it once closing completes.
 			_dialogs.DB(_dialogs.Dispose);
 			_playerCard.AO.JB();
-			SlideTo(_opponentCard, _center.BB + (float)OG.BB(OG.BB(220f)), 5f, OnOpponentShown);
+			SlideTo(_opponentCard, _center.BB + (float)NG.BB(NG.BB(220f)), 5f, OnOpponentShown);
 			TR.MB.GE().WB(0.1f);
 			NJ.EB((OD)_menu, 0.3f, null, iTween.EaseType.linear, null, true, iTween.LoopType.none, null, 0.4f, null, callback);
 		}
