@@ -212,7 +212,7 @@ private void ShowOpponent(System.Action onComplete) {
 dialogues.DB(() => this.dialogues.Dispose());
 
 playerCard.AO.JB();
-Transition(opponentCard, center.BB + (float)WG.BB(WG.BB(220f)), 5f, new System.Action(this.OnOpponentShown));
+Transition(opponentCard, center.BB + (float)VG.BB(VG.BB(220f)), 5f, new System.Action(this.OnOpponentShown));
 ES.MB.HE().WB(0.1f);
 // The options fade runs after a 0.4 delay, which matches the opponent card's slide.
 XJ.EB((QD)options, new System.Nullable<float>(0.3f), default(System.Nullable<float>), global::iTween.EaseType.linear, default(System.Nullable<float>), true, global::iTween.LoopType.none, null, new System.Nullable<float>(0.4f), null, onComplete);
