@@ -180,9 +180,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void OnDialogueSet ()
         {
-            // Replaces the stored dimmer handle; a dimmer from a dialogue shown earlier without
-            // Hide is no longer tracked.
-            overlay = ScreenDimmer.Show (0f, 0.4f, 0.9f, 14f, null, null);
+            // A dimmer still up from a dialogue shown earlier is kept rather than replaced.
+            overlay = overlay ?? ScreenDimmer.Show (0f, 0.4f, 0.9f, 14f, null, null);
             dialogueWindow.Open (null);
             Sounds.FrontEnd.DialogueOpened().Play(0f);
         }
