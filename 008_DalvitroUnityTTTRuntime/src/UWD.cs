@@ -205,7 +205,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 		/// </summary>
 		private void OnShown() {
 
-			overlay = BPD.BB(
+			overlay = overlay ?? BPD.BB(
 				0f,
 				0.4f,
 				0.9f,
