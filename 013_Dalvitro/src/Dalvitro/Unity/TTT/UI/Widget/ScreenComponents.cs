@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.UI.Widget
             // a size is given.
             if (size.HasValue)
                 plane.LocalScale = new UnityEngine.Vector3(
-                    (size ?? new Dalvitro.Unity.Size()).Width, (size ?? new Dalvitro.Unity.Size()).Height, 1);
+                    size.Value.Width, size.Value.Height, 1);
 
             plane.MakeClickable(onClick);
 
