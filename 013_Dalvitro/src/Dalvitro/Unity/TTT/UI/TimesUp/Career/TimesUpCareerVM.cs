@@ -32,16 +32,8 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
 
             if (medal == Medal.None)
             {
-                if (IsPersonalBest)
-                {
-                    Message = translations.PersonalBestNoMedal.Text;
-                    MessageX = 500;
-                }
-                else
-                {
-                    Message = translations.NoMedal.Text;
-                    MessageX = 490;
-                }
+                // The setter picks the no-medal message; derived constructors set it again.
+                IsPersonalBest = false;
             }
             else
             {
