@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             ready = false;
 
             sound.RB = pitch;
-            sound.SB.VL = position;
+            sound.SB.Position = position;
             sound.TB = volume;
             sound.WB(0);
 

@@ -2,7 +2,7 @@ using System;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     public interface CWB : IDisposable {
-        QD IB { get; set; }
+        ISceneNode IB { get; set; }
 
         /// <summary>
         /// Each JB argument is invoked with an Action of its own. Both parameters share one type,

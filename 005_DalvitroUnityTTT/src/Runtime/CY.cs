@@ -3,8 +3,8 @@ using System;
 namespace Dalvitro.Unity.TTT.Runtime {
     public interface CY : IDisposable {
         /// <summary>
-        /// Extends IDisposable, so Dispose ends its use. GB takes its target as a QD.
+        /// Extends IDisposable, so Dispose ends its use. GB takes its target as an ISceneNode.
         /// </summary>
-        void GB(QD target);
+        void GB(ISceneNode target);
     }
 }

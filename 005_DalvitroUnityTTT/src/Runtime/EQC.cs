@@ -6,6 +6,6 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// The Material is passed by reference, so changes to it reach every other holder of that
         /// same Material.
         /// </summary>
-        void BB(QD target, Material material);
+        void BB(ISceneNode target, Material material);
     }
 }

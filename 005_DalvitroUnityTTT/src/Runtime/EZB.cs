@@ -28,19 +28,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Edge tiles take one column and one row each, so the grid must be at least 2 by 2.
         /// </summary>
-        protected EZB(string name, IG position, int width, int height, UnityEngine.Material material, QD parent,
+        protected EZB(string name, IG position, int width, int height, UnityEngine.Material material, ISceneNode parent,
             float zOrder, UnityEngine.Material opacityMaterial = null)
             : base(name, null, position, parent, null, zOrder)
         {
             textureSize = new YK(material.mainTexture.width, material.mainTexture.height);
             UM = new YK(w.width + c.width * (width - 2) + e.width, n.height + c.height * (height - 2) + s.height);
-            tiles = new MN(new GameObject("Tiles"), "Tiles", PL);
-            tiles.UL = this;
-            tiles.QL = Vector3.zero;
+            tiles = new MN(new GameObject("Tiles"), "Tiles", Layer);
+            tiles.Parent = this;
+            tiles.LocalPosition = Vector3.zero;
             CreateMesh(width, height);
-            tiles.LL.AddComponent<MeshRenderer>();
+            tiles.GameObject.AddComponent<MeshRenderer>();
             MR = material;
-            tiles.YL = new Vector3(UM.DB, UM.CB, 1f);
+            tiles.LocalScale = new Vector3(UM.DB, UM.CB, 1f);
             if (opacityMaterial != null)
             {
                 Runtime.YL.LR(opacityMaterial, new YK(UM.DB - VG.BB(VG.BB(22f)), UM.CB - WG.BB(WG.BB(29f))), Runtime.BM.FB,
@@ -51,34 +51,34 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public UnityEngine.Material MR
         {
-            get { return tiles.LL.GetComponent<Renderer>().sharedMaterial; }
-            set { tiles.LL.GetComponent<Renderer>().sharedMaterial = value; }
+            get { return tiles.GameObject.GetComponent<Renderer>().sharedMaterial; }
+            set { tiles.GameObject.GetComponent<Renderer>().sharedMaterial = value; }
         }
 
         public static EZB LR(IG position, int width, int height, UnityEngine.Material material, string name = null,
-            QD parent = null, float zOrder = 0f, UnityEngine.Material opacityMaterial = null)
+            ISceneNode parent = null, float zOrder = 0f, UnityEngine.Material opacityMaterial = null)
         {
             return new EZB(name, position, width, height, material, parent, zOrder, opacityMaterial);
         }
 
-        public static EZB ZS(IG position, int width, int height, QD parent, string name = null, float zOrder = 1f)
+        public static EZB ZS(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref black, "BlackAtlas"), parent, zOrder);
         }
 
-        public static EZB AT(IG position, int width, int height, QD parent, string name = null, float zOrder = 1f)
+        public static EZB AT(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref grey, "GreyAtlas"), parent, zOrder);
         }
 
-        public static EZB BT(IG position, int width, int height, QD parent, string name = null, float zOrder = 1f)
+        public static EZB BT(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref red, "RedAtlas"), parent, zOrder);
         }
 
-        protected override void RM()
+        protected override void OnDispose()
         {
-            base.RM();
+            base.OnDispose();
             MR = null;
             UJ.AB(tiles);
         }
@@ -107,7 +107,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private void CreateMesh(int width, int height)
         {
-            var mesh = tiles.LL.AddComponent<MeshFilter>().mesh;
+            var mesh = tiles.GameObject.AddComponent<MeshFilter>().mesh;
             var vw = width * 2;
             var vh = height * 2;
             mesh.vertices = CreateVertices(vw, vh);

@@ -3,9 +3,9 @@ using System;
 namespace Dalvitro.Unity.TTT.Runtime {
     public interface GCC : IDisposable {
         /// <summary>
-        /// IB takes a QD, while JB and KB take nothing. The type is disposable.
+        /// IB takes an ISceneNode, while JB and KB take nothing. The type is disposable.
         /// </summary>
-        void IB(QD target);
+        void IB(ISceneNode target);
         void JB();
         void KB();
     }

@@ -16,10 +16,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
     public sealed class GS : GB
     {
-        private readonly QD _Position;
+        private readonly ISceneNode _Position;
         private bool _Enabled;
 
-        public GS(QD position, bool enabled = true)
+        public GS(ISceneNode position, bool enabled = true)
         {
             _Position = position;
             // Disabled sources still report their position through MB. Only NB reflects the
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             JB = true;
         }
 
-        public QD MB(Vector3 requestedPos, IEnumerable<NB> bats, out NB[] usedBats, out Vector3 effectivePlayerPos)
+        public ISceneNode MB(Vector3 requestedPos, IEnumerable<NB> bats, out NB[] usedBats, out Vector3 effectivePlayerPos)
         {
             // The effective player position is passed through unchanged.
             effectivePlayerPos = requestedPos;
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return _Position;
         }
 
-        public bool NB(Vector3 _, QD _1, out Vector3 effectivePos)
+        public bool NB(Vector3 _, ISceneNode _1, out Vector3 effectivePos)
         {
             // The out position is always zero, so callers must rely on the returned flag, not on
             // this value.

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
         }
 
-        public void IB(QD target)
+        public void IB(ISceneNode target)
         {
         }
 

@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime {
     public interface HEB {
         /// <summary>
-        /// BB takes a QD target, and CB takes none. There is no Dispose here, unlike HKC.
+        /// BB takes an ISceneNode target, and CB takes none. There is no Dispose here, unlike HKC.
         /// </summary>
-        void BB(QD target);
+        void BB(ISceneNode target);
         void CB();
     }
 }

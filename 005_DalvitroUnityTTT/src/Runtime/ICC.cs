@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             _space = space;
         }
 
-        public void IB(QD target)
+        public void IB(ISceneNode target)
         {
             // With spin set, the target gets a ping-pong rotation tween.
             if (_spin is not null)
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void Dispose()
         {
             // If IB never ran or the target is gone, there is nothing to stop.
-            if (_target is null || !_target.CM)
+            if (_target is null || !_target.StillExists)
                 return;
 
             ZJ.YB(_target, "HouseAnimationA");
@@ -47,6 +47,6 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly UnityEngine.Space _space;
         private readonly float? _amountX;
         private readonly float? _amountY;
-        private QD _target;
+        private ISceneNode _target;
     }
 }

@@ -29,13 +29,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static TD CB(TD overlay)
         {
-            var parent = overlay.UL as TD;
+            var parent = overlay.Parent as TD;
             if (parent == null)
             {
                 return overlay;
             }
             var x = (parent.UM.DB - overlay.UM.DB) / 2;
-            overlay.QL = new Vector3(x, overlay.QL.y, overlay.QL.z);
+            overlay.LocalPosition = new Vector3(x, overlay.LocalPosition.y, overlay.LocalPosition.z);
             return overlay;
         }
 
@@ -52,11 +52,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static TD GB(TD overlay, float? duration = null)
         {
-            if (!overlay.CM)
+            if (!overlay.StillExists)
             {
                 return overlay;
             }
-            foreach (var collider in overlay.LL.GetComponentsInChildren<BoxCollider>(true))
+            foreach (var collider in overlay.GameObject.GetComponentsInChildren<BoxCollider>(true))
             {
                 collider.enabled = false;
             }
@@ -72,11 +72,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             Wait.For(delay ?? 0f).Then(() =>
             {
-                if (!overlay.CM)
+                if (!overlay.StillExists)
                 {
                     return;
                 }
-                foreach (var collider in overlay.LL.GetComponentsInChildren<BoxCollider>(true))
+                foreach (var collider in overlay.GameObject.GetComponentsInChildren<BoxCollider>(true))
                 {
                     collider.enabled = true;
                 }
@@ -101,11 +101,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static TD JB(TD overlay, Action<Vector3> onClick)
         {
-            if (overlay.LL.GetComponent<BoxCollider>() == null)
+            if (overlay.GameObject.GetComponent<BoxCollider>() == null)
             {
-                overlay.IM<BoxCollider>();
+                overlay.AddComponent<BoxCollider>();
             }
-            overlay.IM<InputSubscriber>().InputEndedInside += onClick;
+            overlay.AddComponent<InputSubscriber>().InputEndedInside += onClick;
             return overlay;
         }
 
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             Vector2? position = null, float? time = null, float? x = null, float? y = null, string name = null,
             LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
         {
-            if (!overlay.CM)
+            if (!overlay.StillExists)
             {
                 return overlay;
             }
@@ -157,15 +157,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 if (position != null)
                 {
-                    overlay.VL = new Vector3(position.Value.x, position.Value.y);
+                    overlay.Position = new Vector3(position.Value.x, position.Value.y);
                 }
                 if (x != null)
                 {
-                    overlay.VL = new Vector3(x.Value, overlay.VL.y, overlay.VL.z);
+                    overlay.Position = new Vector3(x.Value, overlay.Position.y, overlay.Position.z);
                 }
                 if (y != null)
                 {
-                    overlay.VL = new Vector3(overlay.VL.x, y.Value, overlay.VL.z);
+                    overlay.Position = new Vector3(overlay.Position.x, y.Value, overlay.Position.z);
                 }
                 return overlay;
             }
@@ -200,9 +200,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 args.Add("y", y.Value);
             }
-            iTweenCallbackBehaviour.AddOnStartCallBack(onStart, overlay.LL, args);
-            iTweenCallbackBehaviour.AddOnCompleteCallBack(onComplete, overlay.LL, args);
-            iTween.MoveTo(overlay.LL, args);
+            iTweenCallbackBehaviour.AddOnStartCallBack(onStart, overlay.GameObject, args);
+            iTweenCallbackBehaviour.AddOnCompleteCallBack(onComplete, overlay.GameObject, args);
+            iTween.MoveTo(overlay.GameObject, args);
             return overlay;
         }
 
@@ -216,7 +216,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static TD SB(TD overlay)
         {
-            if (!overlay.CM)
+            if (!overlay.StillExists)
             {
                 return overlay;
             }

@@ -8,118 +8,118 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class KK
     {
-        public static QD AB(QD node, float x)
+        public static ISceneNode AB(ISceneNode node, float x)
         {
-            var p = node.QL;
-            node.QL = new Vector3(x, p.y, p.z);
+            var p = node.LocalPosition;
+            node.LocalPosition = new Vector3(x, p.y, p.z);
             return node;
         }
 
-        public static QD BB(QD node, float y)
+        public static ISceneNode BB(ISceneNode node, float y)
         {
-            var p = node.QL;
-            node.QL = new Vector3(p.x, y, p.z);
+            var p = node.LocalPosition;
+            node.LocalPosition = new Vector3(p.x, y, p.z);
             return node;
         }
 
-        public static QD CB(QD node, float z)
+        public static ISceneNode CB(ISceneNode node, float z)
         {
-            var p = node.QL;
-            node.QL = new Vector3(p.x, p.y, z);
+            var p = node.LocalPosition;
+            node.LocalPosition = new Vector3(p.x, p.y, z);
             return node;
         }
 
-        public static QD DB(QD node, float x, float y, float z)
+        public static ISceneNode DB(ISceneNode node, float x, float y, float z)
         {
-            node.VL = new Vector3(x, y, z);
+            node.Position = new Vector3(x, y, z);
             return node;
         }
 
-        public static QD EB(QD node, float x)
+        public static ISceneNode EB(ISceneNode node, float x)
         {
-            var p = node.VL;
-            node.VL = new Vector3(x, p.y, p.z);
+            var p = node.Position;
+            node.Position = new Vector3(x, p.y, p.z);
             return node;
         }
 
-        public static QD FB(QD node, float y)
+        public static ISceneNode FB(ISceneNode node, float y)
         {
-            var p = node.VL;
-            node.VL = new Vector3(p.x, y, p.z);
+            var p = node.Position;
+            node.Position = new Vector3(p.x, y, p.z);
             return node;
         }
 
-        public static QD HB(QD node, float x, float y, float z)
+        public static ISceneNode HB(ISceneNode node, float x, float y, float z)
         {
-            node.RL = Quaternion.Euler(x, y, z);
+            node.LocalRotation = Quaternion.Euler(x, y, z);
             return node;
         }
 
-        public static QD IB(QD node, float x)
+        public static ISceneNode IB(ISceneNode node, float x)
         {
-            var p = node.RL.eulerAngles;
-            node.RL = Quaternion.Euler(x, p.y, p.z);
+            var p = node.LocalRotation.eulerAngles;
+            node.LocalRotation = Quaternion.Euler(x, p.y, p.z);
             return node;
         }
 
-        public static QD JB(QD node, float y)
+        public static ISceneNode JB(ISceneNode node, float y)
         {
-            var p = node.RL.eulerAngles;
-            node.RL = Quaternion.Euler(p.x, y, p.z);
+            var p = node.LocalRotation.eulerAngles;
+            node.LocalRotation = Quaternion.Euler(p.x, y, p.z);
             return node;
         }
 
-        public static QD KB(QD node, float z)
+        public static ISceneNode KB(ISceneNode node, float z)
         {
-            var p = node.RL.eulerAngles;
-            node.RL = Quaternion.Euler(p.x, p.y, z);
+            var p = node.LocalRotation.eulerAngles;
+            node.LocalRotation = Quaternion.Euler(p.x, p.y, z);
             return node;
         }
 
-        public static QD LB(QD node, float x, float y, float z)
+        public static ISceneNode LB(ISceneNode node, float x, float y, float z)
         {
-            node.YL = new Vector3(x, y, z);
+            node.LocalScale = new Vector3(x, y, z);
             return node;
         }
 
-        public static QD MB(QD node, float x)
+        public static ISceneNode MB(ISceneNode node, float x)
         {
-            var s = node.YL;
-            node.YL = new Vector3(x, s.y, s.z);
+            var s = node.LocalScale;
+            node.LocalScale = new Vector3(x, s.y, s.z);
             return node;
         }
 
-        public static QD NB(QD node, float y)
+        public static ISceneNode NB(ISceneNode node, float y)
         {
-            var s = node.YL;
-            node.YL = new Vector3(s.x, y, s.z);
+            var s = node.LocalScale;
+            node.LocalScale = new Vector3(s.x, y, s.z);
             return node;
         }
 
-        public static QD PB(QD node, float x, float y, float z)
+        public static ISceneNode PB(ISceneNode node, float x, float y, float z)
         {
-            node.XL = Quaternion.Euler(x, y, z);
+            node.Rotation = Quaternion.Euler(x, y, z);
             return node;
         }
 
-        public static QD QB(QD node, float x)
+        public static ISceneNode QB(ISceneNode node, float x)
         {
-            var p = node.XL.eulerAngles;
-            node.XL = Quaternion.Euler(x, p.y, p.z);
+            var p = node.Rotation.eulerAngles;
+            node.Rotation = Quaternion.Euler(x, p.y, p.z);
             return node;
         }
 
-        public static QD RB(QD node, float y)
+        public static ISceneNode RB(ISceneNode node, float y)
         {
-            var p = node.XL.eulerAngles;
-            node.XL = Quaternion.Euler(p.x, y, p.z);
+            var p = node.Rotation.eulerAngles;
+            node.Rotation = Quaternion.Euler(p.x, y, p.z);
             return node;
         }
 
-        public static QD SB(QD node, float z)
+        public static ISceneNode SB(ISceneNode node, float z)
         {
-            var p = node.XL.eulerAngles;
-            node.XL = Quaternion.Euler(p.x, p.y, z);
+            var p = node.Rotation.eulerAngles;
+            node.Rotation = Quaternion.Euler(p.x, p.y, z);
             return node;
         }
     }

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime {
-    public interface KZ : QD {
+    public interface KZ : ISceneNode {
         GW TN { get; }
         uint UN { get; set; }
         uint VN { get; set; }

@@ -7,17 +7,17 @@ namespace Dalvitro.Unity.TTT.Runtime {
 /// </summary>
 public sealed class LMB : IDisposable {
 private readonly float range;
-private readonly QD shadow;
-private readonly QD ball;
+private readonly ISceneNode shadow;
+private readonly ISceneNode ball;
 private readonly float start;
 private Vector3 baseScale;
-public LMB(QD shadow,QD ball){
+public LMB(ISceneNode shadow,ISceneNode ball){
 this.shadow = shadow;
 this.ball = ball;
-this.start = ball.FM;
-this.baseScale = shadow.YL;
+this.start = ball.Y;
+this.baseScale = shadow.LocalScale;
 // Zero if ball and shadow start at the same height, which makes progress divide by zero.
-this.range = this.start - shadow.FM;
+this.range = this.start - shadow.Y;
 ZJ.VB(shadow,0f,false);
 }
 /// <summary>
@@ -34,12 +34,12 @@ BD.AD.JC -= new Action(this.Follow);
 }
 private void Follow(){
 // 0 at the start height, 1 at the shadow height; e.g. start 4, shadow 0, ball 1 gives 0.75.
-float progress = (this.start - this.ball.FM) / this.range;
+float progress = (this.start - this.ball.Y) / this.range;
 float alpha = GK.IB(progress,10f);
 // Shadow is twice as wide at the start and normal size when progress reaches 1.
 float stretch = 1f + (1f - progress);
 ZJ.VB(this.shadow,alpha,false);
-this.shadow.YL = new Vector3(stretch * this.baseScale.x,1f * this.baseScale.y,stretch * this.baseScale.z);
+this.shadow.LocalScale = new Vector3(stretch * this.baseScale.x,1f * this.baseScale.y,stretch * this.baseScale.z);
 }
 }
 }

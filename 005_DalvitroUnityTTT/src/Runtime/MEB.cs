@@ -2,7 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public sealed class MEB : KEB
     {
-        public void CB(QD parent, SM style)
+        public void CB(ISceneNode parent, SM style)
         {
             // Static "Infinity" label with no counter, so DB has nothing to update.
             YL.LR(style.VB, ZQ.AB, null, "Infinity", UG.CB(new UG(493f, 102f)), null, 30f, parent, 1f, default(YM), 1f);

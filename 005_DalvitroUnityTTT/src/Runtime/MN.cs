@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A node over a GameObject that already stands in the scene, such as a child of a loaded
     /// model.
     /// </summary>
-    public sealed class MN : SD
+    public sealed class MN : SceneNode
     {
         public MN(GameObject gameObject)
             : base(gameObject)

@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected AudioSource NB;
         private bool stopped;
 
-        protected QMC(string aName, AudioClip aClip, QD aHost, Func<float> aVolumeSource, float aVolumeScale, bool aDisposeWhenDone = true)
+        protected QMC(string aName, AudioClip aClip, ISceneNode aHost, Func<float> aVolumeSource, float aVolumeScale, bool aDisposeWhenDone = true)
         {
             // A no-op default handler lets finished(this) run without a null check.
             finished = Ignore;
@@ -30,14 +30,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             volumeSource = aVolumeSource;
             volumeScale = aVolumeScale;
             disposeWhenDone = aDisposeWhenDone;
-            // A host failing CM gets no AudioSource or fader. NB then stays null, and UB skips it,
+            // A host failing StillExists gets no AudioSource or fader. NB then stays null, and UB skips it,
             // but subclass setup would throw.
-            if (!aHost.CM)
+            if (!aHost.StillExists)
             {
                 return;
             }
 
-            NB = aHost.IM<AudioSource>();
+            NB = aHost.AddComponent<AudioSource>();
             NB.clip = aClip;
             NB.playOnAwake = false;
             fader = new FS();
@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public string PB { get; private set; }
 
-        public QD SB { get; private set; }
+        public ISceneNode SB { get; private set; }
 
         public float RB { private get; set; }
 

@@ -10,13 +10,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class RK
     {
-        public static QD DB(QD node, UnityEngine.Material material)
+        public static ISceneNode DB(ISceneNode node, UnityEngine.Material material)
         {
-            node.LL.GetComponent<MeshRenderer>().material = material;
+            node.GameObject.GetComponent<MeshRenderer>().material = material;
             return node;
         }
 
-        public static QD DB(QD node, SM material)
+        public static ISceneNode DB(ISceneNode node, SM material)
         {
             return DB(node, material.VB);
         }
@@ -24,47 +24,47 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// A missing child is only reported, and the node is returned unchanged.
         /// </summary>
-        public static QD DB(QD node, UnityEngine.Material material, string path)
+        public static ISceneNode DB(ISceneNode node, UnityEngine.Material material, string path)
         {
-            Transform child = node.LL.transform.Find(path);
+            Transform child = node.GameObject.transform.Find(path);
             if (child == null)
             {
-                UnityEngine.Debug.LogWarning(string.Format("Could not find child object of [{0}] at path [{1}]", node.TL, path));
+                UnityEngine.Debug.LogWarning(string.Format("Could not find child object of [{0}] at path [{1}]", node.Name, path));
                 return node;
             }
             child.gameObject.GetComponent<MeshRenderer>().material = material;
             return node;
         }
 
-        public static QD DB(QD node, SM material, string path)
+        public static ISceneNode DB(ISceneNode node, SM material, string path)
         {
             return DB(node, material.VB, path);
         }
 
-        public static bool GB(QD node)
+        public static bool GB(ISceneNode node)
         {
-            return node != null && node.CM;
+            return node != null && node.StillExists;
         }
 
         /// <summary>
         /// Throws when nothing stands at the path; KB checks first without throwing.
         /// </summary>
-        public static QD HB(QD node, string path)
+        public static ISceneNode HB(ISceneNode node, string path)
         {
-            Transform child = node.LL.transform.Find(path);
+            Transform child = node.GameObject.transform.Find(path);
             if (child == null)
             {
-                throw new InvalidOperationException(string.Format("Could not find child object of [{0}] at path [{1}]", node.TL, path));
+                throw new InvalidOperationException(string.Format("Could not find child object of [{0}] at path [{1}]", node.Name, path));
             }
             return new MN(child.gameObject);
         }
 
-        public static bool KB(QD node, string path)
+        public static bool KB(ISceneNode node, string path)
         {
-            return node.LL.transform.Find(path) != null;
+            return node.GameObject.transform.Find(path) != null;
         }
 
-        public static QD LB(QD node, bool includeChildren = true)
+        public static ISceneNode LB(ISceneNode node, bool includeChildren = true)
         {
             if (!GB(node))
             {
@@ -72,12 +72,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             if (includeChildren)
             {
-                foreach (QD child in node.NL)
+                foreach (ISceneNode child in node.Children)
                 {
                     LB(child);
                 }
             }
-            InputSubscriber subscriber = node.LL.GetComponent<InputSubscriber>();
+            InputSubscriber subscriber = node.GameObject.GetComponent<InputSubscriber>();
             if (subscriber != null)
             {
                 subscriber.Pause();
@@ -85,13 +85,13 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static QD NB<T>(QD node) where T : Component
+        public static ISceneNode NB<T>(ISceneNode node) where T : Component
         {
             if (!GB(node))
             {
                 return node;
             }
-            T component = node.LL.GetComponent<T>();
+            T component = node.GameObject.GetComponent<T>();
             if (component != null)
             {
                 Object.Destroy(component);
@@ -99,12 +99,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static QD OB(QD node)
+        public static ISceneNode OB(ISceneNode node)
         {
             return NB<InputSubscriber>(node);
         }
 
-        public static QD PB(QD node, bool includeChildren = true)
+        public static ISceneNode PB(ISceneNode node, bool includeChildren = true)
         {
             if (!GB(node))
             {
@@ -112,12 +112,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             if (includeChildren)
             {
-                foreach (QD child in node.NL)
+                foreach (ISceneNode child in node.Children)
                 {
                     PB(child);
                 }
             }
-            InputSubscriber subscriber = node.LL.GetComponent<InputSubscriber>();
+            InputSubscriber subscriber = node.GameObject.GetComponent<InputSubscriber>();
             if (subscriber != null)
             {
                 subscriber.Resume();
@@ -125,7 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static QD QB(QD node, WJ layer, bool includeChildren = true)
+        public static ISceneNode QB(ISceneNode node, WJ layer, bool includeChildren = true)
         {
             if (!GB(node))
             {
@@ -133,14 +133,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             if (includeChildren)
             {
-                foreach (Transform t in node.LL.GetComponentsInChildren<Transform>(true))
+                foreach (Transform t in node.GameObject.GetComponentsInChildren<Transform>(true))
                 {
                     t.gameObject.layer = WJ.EB(layer);
                 }
             }
             else
             {
-                node.PL = layer;
+                node.Layer = layer;
             }
             return node;
         }

@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Plain clip with scale fixed at 1 and no setup before playing.
         /// </summary>
-        public RMC(AudioClip aClip, string aName, QD aHost, Func<float> aVolumeSource, bool aDisposeWhenDone = true)
+        public RMC(AudioClip aClip, string aName, ISceneNode aHost, Func<float> aVolumeSource, bool aDisposeWhenDone = true)
             : base(aName, aClip, aHost, aVolumeSource, 1f, aDisposeWhenDone)
         {
         }
@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// 3D clip. Doppler is turned off so moving sources don't bend the pitch.
         /// </summary>
-        public SMC(AudioClip aClip, string aName, QD aHost, Func<float> aVolumeSource, float aVolumeScale = 1f, bool aDisposeWhenDone = true, float aMinDistance = 1f, float aMaxDistance = 30f, AudioRolloffMode aRolloff = AudioRolloffMode.Logarithmic) : base(aName, aClip, aHost, aVolumeSource, aVolumeScale, aDisposeWhenDone)
+        public SMC(AudioClip aClip, string aName, ISceneNode aHost, Func<float> aVolumeSource, float aVolumeScale = 1f, bool aDisposeWhenDone = true, float aMinDistance = 1f, float aMaxDistance = 30f, AudioRolloffMode aRolloff = AudioRolloffMode.Logarithmic) : base(aName, aClip, aHost, aVolumeSource, aVolumeScale, aDisposeWhenDone)
         {
             mMinDistance = aMinDistance;
             NB.minDistance = aMinDistance;

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         Action DB { get; }
 
         void EB();
-        void FB(QD parent);
+        void FB(ISceneNode parent);
         void GB();
         void HB();
         void IB();

@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         float RB { set; }
 
-        QD SB { get; }
+        ISceneNode SB { get; }
 
         float TB { set; }
 

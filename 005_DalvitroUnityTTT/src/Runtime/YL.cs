@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A textured quad whose mesh is scaled to its size in pixels, with its UVs cut from a sprite
     /// region of the material's main texture.
     /// </summary>
-    public class YL : SD, TD
+    public class YL : SceneNode, TD
     {
         private readonly Mesh mesh;
         private readonly YK textureSize;
@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Without a sprite region the whole quad is taken from the texture origin.
         /// </summary>
         protected YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, IG? spritePosition,
-            YK? spriteSize, bool rotateVerticesLeft, float zOrder, QD parent, float alpha, YM pivot, float scale = 1f)
+            YK? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, YM pivot, float scale = 1f)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
             this.spritePosition = spritePosition ?? IG.HB;
@@ -35,10 +35,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The mesh is used as given, with its own vertices and UVs.
         /// </summary>
         protected YL(UnityEngine.Material material, Mesh mesh, YK size, WJ layer, string name, IG? position,
-            float zOrder, QD parent, float alpha, float scale)
+            float zOrder, ISceneNode parent, float alpha, float scale)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
-            this.mesh = LL.AddComponent<MeshFilter>().mesh = mesh;
+            this.mesh = GameObject.AddComponent<MeshFilter>().mesh = mesh;
         }
 
         /// <summary>
@@ -46,21 +46,21 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// to UVs.
         /// </summary>
         private YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, float zOrder,
-            QD parent, float alpha, float scale)
+            ISceneNode parent, float alpha, float scale)
         {
             textureSize = new YK(material.mainTexture.width, material.mainTexture.height);
             var location = position ?? IG.HB;
-            LL = new GameObject(name);
+            GameObject = new GameObject(name);
             UM = size;
-            PL = layer ?? Runtime.BM.FB;
-            UL = parent;
-            QL = new Vector3(location.BB, location.CB, zOrder);
-            YL = new Vector3(size.DB * scale, size.CB * scale, 0);
-            LL.AddComponent<MeshRenderer>();
-            LL.GetComponent<Renderer>().material = material;
+            Layer = layer ?? Runtime.BM.FB;
+            Parent = parent;
+            LocalPosition = new Vector3(location.BB, location.CB, zOrder);
+            LocalScale = new Vector3(size.DB * scale, size.CB * scale, 0);
+            GameObject.AddComponent<MeshRenderer>();
+            GameObject.GetComponent<Renderer>().material = material;
             if (alpha != 1f)
             {
-                var instanceMaterial = LL.GetComponent<Renderer>().material;
+                var instanceMaterial = GameObject.GetComponent<Renderer>().material;
                 if (instanceMaterial.HasProperty("_Color"))
                 {
                     var colour = instanceMaterial.color;
@@ -71,14 +71,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         public static YL LR(UnityEngine.Material material, Mesh mesh, YK size, WJ layer = null, string name = "Graphic?",
-            IG? position = null, float zOrder = 0f, QD parent = null, float alpha = 1f, float scale = 1f)
+            IG? position = null, float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, float scale = 1f)
         {
             return new YL(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
         }
 
         public static YL LR(UnityEngine.Material material, YK size, WJ layer = null, string name = "Graphic?",
             IG? position = null, IG? spritePosition = null, YK? spriteSize = null, bool rotateVerticesLeft = false,
-            float zOrder = 0f, QD parent = null, float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+            float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
             return new YL(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
                 parent, alpha, pivot, scale);
@@ -89,7 +89,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// back to the sprite's own flag.
         /// </summary>
         public static YL LR(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
-            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, QD parent = null,
+            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
             return new YL(material, sprite.HB, layer, name, position, sprite.FB, sprite.HB,
@@ -97,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         public static YL RQ(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
-            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, QD parent = null,
+            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
             return LR(material, sprite, layer, name, position, rotateVerticesLeft, zOrder, parent, alpha, pivot, scale);
@@ -110,15 +110,15 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public UnityEngine.Material MR
         {
-            get { return LL.GetComponent<Renderer>().sharedMaterial; }
+            get { return GameObject.GetComponent<Renderer>().sharedMaterial; }
         }
 
         public YK UM { get; private set; }
 
         public float VM
         {
-            get { return GM; }
-            set { GM = value; }
+            get { return Z; }
+            set { Z = value; }
         }
 
         /// <summary>
@@ -131,10 +131,10 @@ namespace Dalvitro.Unity.TTT.Runtime
                 spritePosition = value.FB;
                 spriteSize = value.HB;
                 UM = value.HB;
-                YL = new Vector3(value.HB.DB, value.HB.CB, YL.z);
+                LocalScale = new Vector3(value.HB.DB, value.HB.CB, LocalScale.z);
                 if (value.GB)
                 {
-                    YL = new Vector3(YL.y, YL.x, YL.z);
+                    LocalScale = new Vector3(LocalScale.y, LocalScale.x, LocalScale.z);
                 }
                 mesh.uv = CreateUvs();
             }
@@ -149,9 +149,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        protected override void RM()
+        protected override void OnDispose()
         {
-            base.RM();
+            base.OnDispose();
             Object.Destroy(mesh);
         }
 
@@ -161,7 +161,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private Mesh CreateMesh(YM pivot)
         {
-            var newMesh = LL.AddComponent<MeshFilter>().mesh;
+            var newMesh = GameObject.AddComponent<MeshFilter>().mesh;
             var offset = PivotOffset(pivot);
             newMesh.vertices = new[]
             {
@@ -208,7 +208,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             var vertices = mesh.vertices;
             mesh.vertices = new[] { vertices[2], vertices[0], vertices[3], vertices[1] };
             mesh.RecalculateNormals();
-            YL = new Vector3(YL.y, YL.x, YL.z);
+            LocalScale = new Vector3(LocalScale.y, LocalScale.x, LocalScale.z);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private Action<XR> _Handler;
         private string _Name;
         private float _Volume;
-        private QD _VolumeMultiplier;
+        private ISceneNode _VolumeMultiplier;
         private float _Pan;
         private bool _Muted;
 
@@ -97,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public QD SB
+        public ISceneNode SB
         {
             get
             {

@@ -7,9 +7,9 @@ namespace A;
 /// </summary>
 public interface FWE
 {
-    void XB(QD parent, SM atlas);
+    void XB(ISceneNode parent, SM atlas);
 
-    void YB(QD parent, SM atlas, QG position);
+    void YB(ISceneNode parent, SM atlas, QG position);
 
     void ZB();
 

@@ -9,10 +9,10 @@ namespace A;
 /// </summary>
 public sealed class LFF : IDisposable
 {
-    private readonly QD _node;
+    private readonly ISceneNode _node;
     private bool _spinning;
 
-    public LFF(QD ccbInstance)
+    public LFF(ISceneNode ccbInstance)
     {
         _node = ccbInstance;
     }
@@ -25,9 +25,9 @@ public sealed class LFF : IDisposable
 
     public void CB()
     {
-        if (_node != null && _node.CM)
+        if (_node != null && _node.StillExists)
         {
-            _node.KM(0f);
+            _node.Disable(0f);
         }
     }
 
@@ -35,17 +35,17 @@ public sealed class LFF : IDisposable
     {
         // The flag check stops a second DB from starting a second timer chain that would double
         // the speed.
-        if (!_spinning && _node != null && _node.CM)
+        if (!_spinning && _node != null && _node.StillExists)
         {
             _spinning = true;
-            _node.LM(0f);
+            _node.Enable(0f);
             Spin();
         }
     }
 
     public void EB()
     {
-        if (_spinning && _node != null && _node.CM)
+        if (_spinning && _node != null && _node.StillExists)
         {
             // The flag only changes while the node is valid, so stopping a spin on an invalid node
             // leaves it set.
@@ -56,11 +56,11 @@ public sealed class LFF : IDisposable
     private void Spin()
     {
         // Each tick checks the flag again, so clearing it ends the chain on the next tick.
-        if (!_spinning || _node == null || !_node.CM)
+        if (!_spinning || _node == null || !_node.StillExists)
         {
             return;
         }
-        float num = _node.RL.eulerAngles.z;
+        float num = _node.LocalRotation.eulerAngles.z;
         // The angle wraps at 360, so 350 becomes 20.
         float num2 = (num + 30f) % 360f;
         KK.KB(_node, num2);

@@ -9,6 +9,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         int JB { get; }
 
-        void KB(QD parent);
+        void KB(ISceneNode parent);
     }
 }

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 
 		/// <inheritdoc />
-		public void DB(QD excluding)
+		public void DB(ISceneNode excluding)
 		{
 
 		}

@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 		
 		/// <inheritdoc />
-		public void KB(QD excluding)
+		public void KB(ISceneNode excluding)
 		{
 			
 		}

@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public FE(
 			int count,
-			QD viewport,
+			ISceneNode viewport,
 			float lineHeight,
 			GE dataSource,
 			AE obliquenessFactory)
@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 
 			// Moves the overlay to the fractional slot, in the same units as lineHeight.
-			textOverlay.AM = number * lineHeight;
+			textOverlay.LocalY = number * lineHeight;
 		}
 
 		public void LB(float pointAlolng)
@@ -96,12 +96,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public void NB(float pointAlolng)
 		{
 			float number = pointAlolng % 10.0f;
-			textOverlay.AM = (this.count * lineHeight) - (number * lineHeight);
+			textOverlay.LocalY = (this.count * lineHeight) - (number * lineHeight);
 		}
 
 		public void OB(float pointAlolng)
 		{
-			textOverlay.AM = ((this.Text - pointAlolng) * lineHeight);
+			textOverlay.LocalY = ((this.Text - pointAlolng) * lineHeight);
 		}
 		#endregion
 	}

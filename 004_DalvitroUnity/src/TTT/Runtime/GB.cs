@@ -15,8 +15,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         void LB();
 
-        QD MB(Vector3 a, IEnumerable<NB> b, out NB[] g, out Vector3 k);
+        ISceneNode MB(Vector3 a, IEnumerable<NB> b, out NB[] g, out Vector3 k);
 
-        bool NB(Vector3 a, QD b, out Vector3 g);
+        bool NB(Vector3 a, ISceneNode b, out Vector3 g);
     }
 }

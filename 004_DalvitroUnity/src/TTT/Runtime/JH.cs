@@ -14,9 +14,9 @@ public static class JH
 	/// </summary>
 	public static SH BB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
 		// Arguments are in world units and are scaled by 1 / DB to mesh units, so a DB of 2 turns
@@ -32,7 +32,7 @@ public static class JH
 			new Vector3((float)k, vertices[2].y),
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			// The left edge moves opposite to progress through GK.AB, while the right-edge UVs
 			// grow with progress, so the texture is revealed and not stretched.
 			var x = GK.AB (1 - progress);
@@ -68,16 +68,16 @@ public static class JH
 	/// </summary>
 	public static TD CB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = 0f, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
 		// With no k the tween starts from the current height of vertex 0, so the motion carries on
 		// from any earlier clip.
 		var start = k == null ? mesh.vertices[0].y : ((1f / a.UM.CB) * k);
 		var end = g == null ? 1f : ((1f / a.UM.CB) * g);
-		ZJ.ZB (a, (float)start, (float)end, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)start, (float)end, delegate(ISceneNode target, float progress) {
 			// Only the top vertices (0 and 1) move; the bottom edge stays where it is.
 			mesh.vertices = new Vector3[]
 			{
@@ -109,15 +109,15 @@ public static class JH
 	/// </summary>
 	public static TD DB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
 		g = g == null ? 1f : ((1f / a.UM.CB) * g);
 		k = k == null ? 0f : ((1f / a.UM.CB) * k);
 		// The tween goes from g to k, so the defaults run from 1 down to 0, the reverse of EB.
-		ZJ.ZB (a, (float)g, (float)k, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vertices[0].x, vertices[0].y),
@@ -146,9 +146,9 @@ public static class JH
 	/// </summary>
 	public static SH EB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
 		g = g == null ? 0f : ((1f / a.UM.CB) * g);
@@ -162,7 +162,7 @@ public static class JH
 			new Vector3(vertices[2].x, (float)g),
 			new Vector3(vertices[3].x, (float)g)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vertices[0].x, vertices[0].y),
@@ -198,16 +198,16 @@ public static class JH
 		var curR = width * padX;
 		var totR = (width + curW) - curX0 - texXofs0;
 		var totR1 = totR + texXofs0;
-		// AM is shifted left by the part of curX not covered by curR; the partial branch below
+		// LocalY is shifted left by the part of curX not covered by curR; the partial branch below
 		// adds back a fraction of one offset.
-		a.AM = curX0 - (width - curR);
+		a.LocalY = curX0 - (width - curR);
 		if (curR < totR)
 			a.HB (0);
 		else if (GK.BB (curR, totR, totR1)) {
 			var rt = GK.HB (curR, totR, totR1);
 			var si = GK.GB (rt);
 			a.HB (rt);
-			a.AM += texXofs0 * si;
+			a.LocalY += texXofs0 * si;
 		}
 		else
 			a.HB (1);
@@ -231,9 +231,9 @@ public static class JH
 	/// </summary>
 	public static SH HB (this SH a, float position)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vs = a.YM();
 		var uvs = a.WM();
 		// The bottom vertices go to position and the UVs follow, so position 1 shows the full
@@ -263,9 +263,9 @@ public static class JH
 	/// </summary>
 	public static SH IB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
 		g = g == null ? 0f : ((1f / a.UM.DB) * g);
@@ -277,7 +277,7 @@ public static class JH
 			new Vector3((float)k, vertices[2].y),
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			var x = GK.AB (1 - progress);
 			mesh.vertices = new Vector3[]
 			{
@@ -315,9 +315,9 @@ public static class JH
 	/// </summary>
 	public static SH KB (this SH a, float position)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vs = a.YM();
 		var uvs = a.WM();
 		// The left edge comes from GK.AB(1 - position) while the right UVs lerp by position,
@@ -347,9 +347,9 @@ public static class JH
 	/// </summary>
 	public static SH LB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
-		if (!a.CM)
+		if (!a.StillExists)
 			return a;
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vs = a.YM();
 		var uvs = a.WM();
 		// k1 is the start and g1 the end of this tween, the reverse of how EB orders them.
@@ -371,7 +371,7 @@ public static class JH
 			new Vector2(uvs[2].x, uvs[2].y + ((uvs[0].y - uvs[2].y) * k1)),
 			new Vector2(uvs[3].x, uvs[3].y + ((uvs[1].y - uvs[3].y) * k1))
 		};
-		ZJ.ZB (a, (float)k1, (float)g1, delegate(QD target, float progress) {
+		ZJ.ZB (a, (float)k1, (float)g1, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vs[0].x, progress),
@@ -399,9 +399,9 @@ public static class JH
 	/// <returns>This objects</returns>
 	public static SH MB (this SH a)
 	{
-		// Negates YL through LK.HB to flip the sprite.
-		a.YL = LK.HB (a.YL, v => -v);
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		// Negates LocalScale through LK.HB to flip the sprite.
+		a.LocalScale = LK.HB (a.LocalScale, v => -v);
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		// Reversing the index order flips the triangle winding, so faces flipped by the negated
 		// scale are not culled.
 		mesh.triangles = mesh.triangles.Reverse ().ToArray ();
@@ -415,11 +415,11 @@ public static class JH
 	/// <returns>This object</returns>
 	public static SH NB (this SH a)
 	{
-		var mesh = a.LL.GetComponent<MeshFilter>().mesh;
+		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		// Bounds must be refreshed after vertices change, or the collider below would copy stale
 		// bounds.
 		mesh.RecalculateBounds();
-		var box = a.LL.GetComponent<BoxCollider>();
+		var box = a.GameObject.GetComponent<BoxCollider>();
 		// A sprite without a BoxCollider only has its mesh bounds refreshed.
 		if (box == null)
 			return a;

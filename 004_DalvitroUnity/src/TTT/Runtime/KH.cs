@@ -16,12 +16,12 @@ public sealed class KH : System.IDisposable
 	private Rect bounds;
 	private WJ prefabs;
 
-	public KH (string path, int size = 10, QD r = null, WJ prefabs = null)
+	public KH (string path, int size = 10, ISceneNode r = null, WJ prefabs = null)
 	{
 		this.path = path;
 		JB = prefabs ?? BM.GB;
-		stage = new WL (path, size, JB, null) { UL = r };
-		renderCamera = stage.LL.camera;
+		stage = new WL (path, size, JB, null) { Parent = r };
+		renderCamera = stage.GameObject.camera;
 		// The camera is disabled so it renders only when KB calls it explicitly.
 		renderCamera.enabled = false;
 		renderCamera.gameObject.active = false;

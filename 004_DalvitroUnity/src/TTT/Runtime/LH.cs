@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// A text label built on a GUIText component that can shorten its text to fit a maximum width,
     /// draw a shadow through a shader swap, and raise a click event.
     /// </summary>
-    public sealed class LH : SD, TD {
+    public sealed class LH : SceneNode, TD {
 
         [RF]
         public event Action PQ {
@@ -51,16 +51,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private Rect bounds;
         private YK size;
 
-        public LH(string a, QG b, string g, Font k, QD l = null, WJ m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public LH(string a, QG b, string g, Font k, ISceneNode l = null, WJ m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             maxWidth = r;
-            LL = new GameObject();
-            TL = a;
-            PL = m ?? TTT.Runtime.BM.FB;
-            UL = l;
-            QL = QG.LB(b);
-            positioner = LL.AddComponent<MH>();
+            GameObject = new GameObject();
+            Name = a;
+            Layer = m ?? TTT.Runtime.BM.FB;
+            Parent = l;
+            LocalPosition = QG.LB(b);
+            positioner = GameObject.AddComponent<MH>();
 
-            label = LL.AddComponent<GUIText>();
+            label = GameObject.AddComponent<GUIText>();
             label.alignment = p;
             label.anchor = o;
             label.font = k;
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 VR = t;
         }
 
-        public static LH LR(string a, string b, Font g, QG? k = null, QD l = null, WJ m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public static LH LR(string a, string b, Font g, QG? k = null, ISceneNode l = null, WJ m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             return new LH(a, k ?? new QG(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
         }
 
@@ -151,8 +151,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         public float VM {
-            get { return this.GM;}
-            set { this.GM = value;}
+            get { return this.Z;}
+            set { this.Z = value;}
         }
 
         /// <summary>

@@ -5,6 +5,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface NB
     {
-        QD ZH { get; }
+        ISceneNode ZH { get; }
     }
 }

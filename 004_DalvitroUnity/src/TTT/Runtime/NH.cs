@@ -7,20 +7,20 @@ using Rect = UnityEngine.Rect;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
-    /// Scene-node data with plain fields; most interface methods are empty or return this, and CM
+    /// Scene-node data with plain fields; most interface methods are empty or return this, and StillExists
     /// is always false.
     /// </summary>
-    public class NH :QD, IDisposable, PD {
+    public class NH :ISceneNode, IDisposable, IGameObjectHolder {
         private Action<bool> stateChanged = delegate {};
         private GameObject gameObject;
         private CM manager;
-        private IList<QD> children;
+        private IList<ISceneNode> children;
         private bool flag;
         private WJ space;
         private Vector3 position;
         private Quaternion rotation;
         private string name;
-        private QD parent;
+        private ISceneNode parent;
         private Rect bounds;
         private Vector3 localPosition;
         private KN state;
@@ -43,9 +43,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         public NH() {
-            // Children start as an empty list, so NL is never null.
-            this.ML = new EM();
-            this.NL = new List<QD>();
+            // Children start as an empty list, so Children is never null.
+            this.Animation = new EM();
+            this.Children = new List<ISceneNode>();
         }
 
         /// <summary>
@@ -54,47 +54,47 @@ namespace Dalvitro.Unity.TTT.Runtime {
         public void Dispose() {
         }
 
-        public GameObject LL {
+        public GameObject GameObject {
             get { return this.gameObject;}
             private set { this.gameObject = value;}
         }
 
-        public CM ML {
+        public CM Animation {
             get { return this.manager;}
             private set { this.manager = value;}
         }
 
-        public IList<QD> NL {
+        public IList<ISceneNode> Children {
             get { return this.children;}
             private set { this.children = value;}
         }
 
-        public bool OL {
+        public bool Enabled {
             get { return this.flag;}
             set { this.flag = value;}
         }
 
-        public WJ PL {
+        public WJ Layer {
             get { return this.space;}
             set { this.space = value;}
         }
 
-        public Vector3 QL {
+        public Vector3 LocalPosition {
             get { return this.position;}
             set { this.position = value;}
         }
 
-        public Quaternion RL {
+        public Quaternion LocalRotation {
             get { return this.rotation;}
             set { this.rotation = value;}
         }
 
-        public string TL {
+        public string Name {
             get { return this.name;}
             set { this.name = value;}
         }
 
-        public QD UL {
+        public ISceneNode Parent {
             get { return this.parent;}
             set { this.parent = value;}
         }
@@ -104,61 +104,61 @@ namespace Dalvitro.Unity.TTT.Runtime {
             private set { this.bounds = value;}
         }
 
-        public Vector3 VL {
+        public Vector3 Position {
             get { return this.localPosition;}
             set { this.localPosition = value;}
         }
 
-        public KN WL {
+        public KN Rigidbody {
             get { return this.state;}
             private set { this.state = value;}
         }
 
-        public Quaternion XL {
+        public Quaternion Rotation {
             get { return this.localRotation;}
             set { this.localRotation = value;}
         }
 
-        public Vector3 YL {
+        public Vector3 LocalScale {
             get { return this.scale;}
             set { this.scale = value;}
         }
 
-        public bool DM {
+        public bool Visible {
             get { return this.visible;}
             set { this.visible = value;}
         }
 
-        public float EM {
+        public float X {
             get { return this.firstAmount;}
             set { this.firstAmount = value;}
         }
 
-        public float FM {
+        public float Y {
             get { return this.secondAmount;}
             set { this.secondAmount = value;}
         }
 
-        public float GM {
+        public float Z {
             get { return this.thirdAmount;}
             set { this.thirdAmount = value;}
         }
 
-        public bool CM {
+        public bool StillExists {
             get { return false;}
         }
 
-        public float ZL {
+        public float LocalX {
             get { return this.fourthAmount;}
             set { this.fourthAmount = value;}
         }
 
-        public float AM {
+        public float LocalY {
             get { return this.fifthAmount;}
             set { this.fifthAmount = value;}
         }
 
-        public float BM {
+        public float LocalZ {
             get { return this.sixthAmount;}
             set { this.sixthAmount = value;}
         }
@@ -166,32 +166,32 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// <summary>
         /// Always returns the default value (null for components); there is no component lookup.
         /// </summary>
-        public A IM<A>() where A : Component {
+        public A AddComponent<A>() where A : Component {
             return default(A);
         }
 
-        public void JM(float a = 0f) {
+        public void Destroy(float a = 0f) {
         }
 
-        public QD KM(float a = 0f) {
+        public ISceneNode Disable(float a = 0f) {
             return this;
         }
 
-        public QD LM(float a = 0f) {
+        public ISceneNode Enable(float a = 0f) {
             return this;
         }
 
-        public void MM(Action<QD> a) {
+        public void ForAllChildren(Action<ISceneNode> a) {
         }
 
-        public QD NM() {
+        public ISceneNode Hide() {
             return this;
         }
 
-        public void OM(QD a) {
+        public void RemoveChild(ISceneNode a) {
         }
 
-        public QD PM() {
+        public ISceneNode Show() {
             return this;
         }
     }

@@ -33,9 +33,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             remove { InputEnded -= value; }
         }
 
-        public static PB NK(QD a)
+        public static PB NK(ISceneNode a)
         {
-            return a.IM<PB>();
+            return a.AddComponent<PB>();
         }
     }
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public delegate void SK(QD item, Vector3 point);
+    public delegate void SK(ISceneNode item, Vector3 point);
 }

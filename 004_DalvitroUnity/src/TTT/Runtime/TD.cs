@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface TD : QD
+    public interface TD : ISceneNode
     {
         YK UM { get; }
 

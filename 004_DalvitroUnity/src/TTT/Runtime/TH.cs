@@ -2,31 +2,31 @@ using UnityEngine;
 
 
 namespace Dalvitro.Unity.TTT.Runtime {
-    public sealed class TH : SD, SH {
+    public sealed class TH : SceneNode, SH {
         private readonly Mesh mesh;
         private readonly Vector2[] uvs;
         private readonly Vector3[] vertices;
 
         /// <summary>
-        /// Builds a quad mesh; the mesh is in unit space and the transform scale YL carries the
+        /// Builds a quad mesh; the mesh is in unit space and LocalScale carries the
         /// real size.
         /// </summary>
-        public TH(YK a, WJ b = null, string g = "Placeholder?", QG? k = null, float l = 0f, QD m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
-            LL = new GameObject(g);
+        public TH(YK a, WJ b = null, string g = "Placeholder?", QG? k = null, float l = 0f, ISceneNode m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
+            GameObject = new GameObject(g);
             QG origin;
             QG? requested = k;
             // With no origin given, QG.HB is used.
             origin = requested.HasValue ? requested.GetValueOrDefault() : QG.HB;
             UM = a;
-            PL = b ?? TTT.Runtime.BM.FB;
-            UL = m;
-            QL = new Vector3(origin.BB, origin.CB, l);
-            YL = new Vector3(a.DB, a.CB);
+            Layer = b ?? TTT.Runtime.BM.FB;
+            Parent = m;
+            LocalPosition = new Vector3(origin.BB, origin.CB, l);
+            LocalScale = new Vector3(a.DB, a.CB);
 
             if(o)
-                LL.AddComponent<MeshRenderer>();
+                GameObject.AddComponent<MeshRenderer>();
 
-            LL.AddComponent<MeshFilter>().mesh = this.mesh = BuildMesh(a, n);
+            GameObject.AddComponent<MeshFilter>().mesh = this.mesh = BuildMesh(a, n);
             // The uv and vertex arrays are copied once here; later edits to the mesh are not seen
             // by WM or YM.
             this.uvs = this.mesh.uv;
@@ -48,8 +48,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
         }
 
         public float VM {
-            get { return this.GM;}
-            set { this.GM = value;}
+            get { return this.Z;}
+            set { this.Z = value;}
         }
 
         /// <summary>

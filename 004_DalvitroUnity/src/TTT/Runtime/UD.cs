@@ -2,33 +2,33 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class UD : SD
+    public sealed class UD : SceneNode
     {
         public UD(
 			string id,
 			HN position,
 			SM material,
-			QD above = null,
+			ISceneNode above = null,
 			QG? dimensions = null,
 			WJ worldSpace = null,
 			float zCoord = 0.0f)
         {
             // Reuses the game object of the positioned element rather than creating a new one, so
             // the panel shares its hierarchy.
-            LL = ((PD)position.BB()).LL;
+            GameObject = ((IGameObjectHolder)position.BB()).GameObject;
 			QG dims = dimensions ?? QG.HB;
-            TL = id;
-            PL = worldSpace ?? TTT.Runtime.BM.FB;
-            UL = above;
-            QL = new Vector3(dims.BB, dims.CB, zCoord);
-            YL = new Vector3((float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)));
+            Name = id;
+            Layer = worldSpace ?? TTT.Runtime.BM.FB;
+            Parent = above;
+            LocalPosition = new Vector3(dims.BB, dims.CB, zCoord);
+            LocalScale = new Vector3((float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)));
 
             // Force the new object layer in case we parent to an unrelated game object.
-			foreach (Transform t in LL.GetComponentsInChildren<Transform>())
+			foreach (Transform t in GameObject.GetComponentsInChildren<Transform>())
 			{
-				// Runs after PL is assigned, since the layer is derived from the chosen world
+				// Runs after Layer is assigned, since the layer is derived from the chosen world
 				// space.
-				t.gameObject.layer = WJ.EB(PL);
+				t.gameObject.layer = WJ.EB(Layer);
 			}
 
             MR = material;
@@ -38,13 +38,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 			string id,
 			HN position,
 			SM material,
-			QD above = null,
+			ISceneNode above = null,
 			QG? dimensions = null,
 			WJ worldSpace = null,
 			float zCoord = 0.0f)
 		{
 			string id1 = id;
-			QD dd = above;
+			ISceneNode dd = above;
 			return new UD(id1, position, material, dd, dimensions, worldSpace, zCoord);
 		}
 
@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				// Applies to every mesh renderer under the object, including nested children, not
 				// only the root.
-				foreach (MeshRenderer renderer in LL.GetComponentsInChildren<MeshRenderer>())
+				foreach (MeshRenderer renderer in GameObject.GetComponentsInChildren<MeshRenderer>())
 				{
 					renderer.material = value.VB;
 				}
@@ -66,8 +66,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public float VM
         {
-            get { return GM; }
-            set { GM = value; }
+            get { return Z; }
+            set { Z = value; }
         }
     }
 }

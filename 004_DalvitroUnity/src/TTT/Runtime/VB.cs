@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Holds layout data: a source, a QD, a mutable position and the given NB entries.
+    /// Holds layout data: a source, an ISceneNode, a mutable position and the given NB entries.
     /// </summary>
     public sealed class VB
     {
@@ -12,11 +12,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private GB source;
 
-        private QD data;
+        private ISceneNode data;
 
         private Vector3 position;
 
-        public VB( GB source, QD data, Vector3 position, NB[] entries )
+        public VB( GB source, ISceneNode data, Vector3 position, NB[] entries )
         {
             EB = source;
             FB = data;
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public GB EB { get { return source; } private set { source = value; } }
 
-        public QD FB { get { return data; } private set { data = value; } }
+        public ISceneNode FB { get { return data; } private set { data = value; } }
 
         public Vector3 GB { get { return position; } set { position = value; } }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <inheritdoc />
-    public sealed class VD : SD
+    public sealed class VD : SceneNode
     {
         private readonly TextAlignment alignment;
         private readonly TextAnchor anchor;
@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			QG position,
 			string str,
 			XD font,
-			QD above = null,
+			ISceneNode above = null,
 			float zCoord = 0.0f,
 			WJ worldSpace = null,
 			float lineHeightMultiplier = 1.0f,
@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             font.RB();
 
             // The game object must exist before CreateText, which adds the text component to it.
-            LL = new GameObject();
+            GameObject = new GameObject();
 
             CreateText(str, font, lineHeightMultiplier, anchor, alignment, color, lineWidth, bounding);
 
@@ -53,24 +53,24 @@ namespace Dalvitro.Unity.TTT.Runtime
                 ZJ.VB(this, depth.Value, false);
             }
 
-            TL = id;
-            PL = worldSpace ?? TTT.Runtime.BM.FB;
-            UL = above;
+            Name = id;
+            Layer = worldSpace ?? TTT.Runtime.BM.FB;
+            Parent = above;
 
             // Only these two world spaces get the flipped rotation and font scale; other spaces
             // keep the defaults.
-            if (WJ.CB(PL, TTT.Runtime.BM.FB) || WJ.CB(PL, TTT.Runtime.BM.GB))
+            if (WJ.CB(Layer, TTT.Runtime.BM.FB) || WJ.CB(Layer, TTT.Runtime.BM.GB))
             {
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
-                XL = LK.KB(new Vector3(0f, 180f, 180f));
-                YL = font.UB;
+                Rotation = LK.KB(new Vector3(0f, 180f, 180f));
+                LocalScale = font.UB;
             }
 
             // The 0.1 lift on Y is added to every label position.
-            QL = new Vector3(position.BB, position.CB + 0.1f, zCoord);
+            LocalPosition = new Vector3(position.BB, position.CB + 0.1f, zCoord);
 
-            // Bounds are computed last because they depend on YL, which is set above only for some
+            // Bounds are computed last because they depend on LocalScale, which is set above only for some
             // world spaces.
             UM = TextBoundings();
         }
@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			string str,
 			XD font,
 			Color? color = null,
-			QD above = null,
+			ISceneNode above = null,
 			QG? position = null,
 			float zCoord = 0.0f,
 			WJ worldSpace = null,
@@ -154,13 +154,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <inheritdoc />
         public float VM
         {
-            get { return GM; }
-            set { GM = value; }
+            get { return Z; }
+            set { Z = value; }
         }
         #endregion
 
         /// <inheritdoc />
-        protected override void RM()
+        protected override void OnDispose()
         {
             // Releases the font reference taken in the constructor or the font setter.
             font.SB();
@@ -175,7 +175,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// Returns the axis-aligned extent of the text mesh scaled by YL; an empty or missing mesh
+        /// Returns the axis-aligned extent of the text mesh scaled by LocalScale; an empty or missing mesh
         /// gives zero size.
         /// </summary>
         private YK TextBoundings()
@@ -213,8 +213,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 }
             }
 
-            // For vertices spanning x from -1 to 3 with YL.x of 2, the width is (3 - -1) * 2 = 8.
-            return new YK((num2 - num) * YL.x, (num4 - num3) * YL.y);
+            // For vertices spanning x from -1 to 3 with LocalScale.x of 2, the width is (3 - -1) * 2 = 8.
+            return new YK((num2 - num) * LocalScale.x, (num4 - num3) * LocalScale.y);
         }
 
         private void CreateText(
@@ -237,7 +237,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 Object.Destroy(textMesh);
             }
 
-            textMesh = LL.AddComponent<CCText>();
+            textMesh = GameObject.AddComponent<CCText>();
             if (color.HasValue)
             {
                 textMesh.Color = color.Value;
@@ -262,9 +262,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             // remains on the renderer.
             textMesh.renderer.material = font.VB;
 
-            if (WJ.CB(PL, TTT.Runtime.BM.FB) || WJ.CB(PL, TTT.Runtime.BM.GB))
+            if (WJ.CB(Layer, TTT.Runtime.BM.FB) || WJ.CB(Layer, TTT.Runtime.BM.GB))
             {
-                YL = font.UB;
+                LocalScale = font.UB;
             }
         }
 

@@ -10,11 +10,11 @@ namespace Dalvitro.Unity.TTT.Runtime
     [NF( QF.DB )]
     public sealed class WB : OB
     {
-        private QD target;
+        private ISceneNode target;
 
         private Action onComplete;
         private Action onStart;
-        private Action< QD, float > onUpdate;
+        private Action< ISceneNode, float > onUpdate;
 
         public WB()
         {
@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private bool keepAlive;
         public bool KL { get { return keepAlive; } set { keepAlive = value; } }
 
-        public void WJ( QD target, Action< QD, float > onUpdate, Action onComplete = null, Action onStart = null )
+        public void WJ( ISceneNode target, Action< ISceneNode, float > onUpdate, Action onComplete = null, Action onStart = null )
         {
             this.target = target;
             this.onUpdate = onUpdate;

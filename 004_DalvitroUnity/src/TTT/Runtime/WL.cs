@@ -7,21 +7,21 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// An orthographic camera for one layer, laid out in screen units; a GuiCamera seen as a
     /// scene node.
     /// </summary>
-    public sealed class WL : SD
+    public sealed class WL : SceneNode
     {
         private readonly GuiCamera camera;
 
-        public WL(string name, int depth, WJ layer, QD parent = null)
+        public WL(string name, int depth, WJ layer, ISceneNode parent = null)
         {
             camera = new GuiCamera(name, depth, new Layer(layer));
-            LL = camera.GameObject;
-            UL = parent;
+            GameObject = camera.GameObject;
+            Parent = parent;
         }
 
         public WL(GuiCamera camera)
         {
             this.camera = camera;
-            LL = camera.GameObject;
+            GameObject = camera.GameObject;
         }
 
         public float BN

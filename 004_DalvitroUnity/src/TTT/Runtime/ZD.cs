@@ -7,6 +7,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface ZD : IDisposable
     {
-        void DB(QD parent);
+        void DB(ISceneNode parent);
     }
 }

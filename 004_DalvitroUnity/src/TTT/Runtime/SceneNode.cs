@@ -8,37 +8,37 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Base scene node over one GameObject: transform values, a two-way parent/child link, and
     /// disposal that destroys the GameObject.
     /// </summary>
-    public abstract class SD : QD, IEquatable<SD>
+    public abstract class SceneNode : ISceneNode, IEquatable<SceneNode>
     {
         private CM animation;
-        private List<QD> children;
+        private List<ISceneNode> children;
         private bool disposed;
         private GameObject gameObject;
-        private QD parent;
+        private ISceneNode parent;
 
         protected bool childrenOnSameLayer;
 
-        protected SD()
+        protected SceneNode()
         {
         }
 
-        protected SD(GameObject gameObject)
+        protected SceneNode(GameObject gameObject)
         {
-            LL = gameObject;
+            GameObject = gameObject;
         }
 
-        protected SD(GameObject gameObject, string name = null, WJ layer = null, bool childrenOnSameLayer = false)
+        protected SceneNode(GameObject gameObject, string name = null, WJ layer = null, bool childrenOnSameLayer = false)
         {
             this.childrenOnSameLayer = childrenOnSameLayer;
-            LL = gameObject;
+            GameObject = gameObject;
             if (!string.IsNullOrEmpty(name))
             {
                 gameObject.name = name;
             }
-            PL = layer ?? new WJ();
+            Layer = layer ?? new WJ();
         }
 
-        public CM ML
+        public CM Animation
         {
             get
             {
@@ -56,24 +56,24 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public IList<QD> NL
+        public IList<ISceneNode> Children
         {
             get { return children; }
         }
 
-        public virtual bool OL
+        public virtual bool Enabled
         {
             get { return gameObject.activeInHierarchy; }
             set
             {
-                if (CM)
+                if (StillExists)
                 {
                     gameObject.SetActive(value);
                 }
             }
         }
 
-        public GameObject LL
+        public GameObject GameObject
         {
             get { return gameObject; }
             protected set
@@ -86,7 +86,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public WJ PL
+        public WJ Layer
         {
             get { return new WJ(gameObject.layer); }
             set
@@ -102,49 +102,49 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public virtual Vector3 QL
+        public virtual Vector3 LocalPosition
         {
-            get { return LL.transform.localPosition; }
-            set { LL.transform.localPosition = value; }
+            get { return GameObject.transform.localPosition; }
+            set { GameObject.transform.localPosition = value; }
         }
 
-        public Quaternion RL
+        public Quaternion LocalRotation
         {
-            get { return LL.transform.localRotation; }
-            set { LL.transform.localRotation = value; }
+            get { return GameObject.transform.localRotation; }
+            set { GameObject.transform.localRotation = value; }
         }
 
-        public Vector3 YL
+        public Vector3 LocalScale
         {
-            get { return LL.transform.localScale; }
-            set { LL.transform.localScale = value; }
+            get { return GameObject.transform.localScale; }
+            set { GameObject.transform.localScale = value; }
         }
 
-        public float ZL
+        public float LocalX
         {
-            get { return QL.x; }
-            set { QL = new Vector3(value, QL.y, QL.z); }
+            get { return LocalPosition.x; }
+            set { LocalPosition = new Vector3(value, LocalPosition.y, LocalPosition.z); }
         }
 
-        public float AM
+        public float LocalY
         {
-            get { return QL.y; }
-            set { QL = new Vector3(QL.x, value, QL.z); }
+            get { return LocalPosition.y; }
+            set { LocalPosition = new Vector3(LocalPosition.x, value, LocalPosition.z); }
         }
 
-        public float BM
+        public float LocalZ
         {
-            get { return QL.z; }
-            set { QL = new Vector3(QL.x, QL.y, value); }
+            get { return LocalPosition.z; }
+            set { LocalPosition = new Vector3(LocalPosition.x, LocalPosition.y, value); }
         }
 
-        public string TL
+        public string Name
         {
-            get { return LL.name; }
+            get { return GameObject.name; }
             set { gameObject.name = value; }
         }
 
-        public QD UL
+        public ISceneNode Parent
         {
             get { return parent; }
             set
@@ -154,11 +154,11 @@ namespace Dalvitro.Unity.TTT.Runtime
                     return;
                 }
 
-                QD p = parent;
+                ISceneNode p = parent;
                 parent = null;
                 if (p != null)
                 {
-                    p.OM(this);
+                    p.RemoveChild(this);
                 }
 
                 parent = value;
@@ -169,76 +169,76 @@ namespace Dalvitro.Unity.TTT.Runtime
                 }
                 else
                 {
-                    gameObject.transform.parent = parent.LL.transform;
-                    SD node = parent as SD;
+                    gameObject.transform.parent = parent.GameObject.transform;
+                    SceneNode node = parent as SceneNode;
                     if (node != null)
                     {
-                        node.HM(this);
+                        node.AddChild(this);
                     }
                 }
             }
         }
 
-        public virtual Vector3 VL
+        public virtual Vector3 Position
         {
-            get { return LL.transform.position; }
-            set { LL.transform.position = value; }
+            get { return GameObject.transform.position; }
+            set { GameObject.transform.position = value; }
         }
 
-        public KN WL
+        public KN Rigidbody
         {
             get
             {
-                Rigidbody body = LL.GetComponent<Rigidbody>();
+                Rigidbody body = GameObject.GetComponent<Rigidbody>();
                 if (body != null)
                 {
                     return new KN(body);
                 }
 
-                throw new MissingComponentException<Rigidbody>(TL);
+                throw new MissingComponentException<Rigidbody>(Name);
             }
         }
 
-        public Quaternion XL
+        public Quaternion Rotation
         {
-            get { return LL.transform.rotation; }
-            set { LL.transform.rotation = value; }
+            get { return GameObject.transform.rotation; }
+            set { GameObject.transform.rotation = value; }
         }
 
-        public bool CM
+        public bool StillExists
         {
-            get { return LL != null; }
+            get { return GameObject != null; }
         }
 
-        public bool DM
+        public bool Visible
         {
-            get { return LL.GetComponent<Renderer>().enabled; }
-            set { LL.GetComponent<Renderer>().enabled = value; }
+            get { return GameObject.GetComponent<Renderer>().enabled; }
+            set { GameObject.GetComponent<Renderer>().enabled = value; }
         }
 
-        public float EM
+        public float X
         {
-            get { return VL.x; }
-            set { VL = new Vector3(value, VL.y, VL.z); }
+            get { return Position.x; }
+            set { Position = new Vector3(value, Position.y, Position.z); }
         }
 
-        public float FM
+        public float Y
         {
-            get { return VL.y; }
-            set { VL = new Vector3(VL.x, value, VL.z); }
+            get { return Position.y; }
+            set { Position = new Vector3(Position.x, value, Position.z); }
         }
 
-        public float GM
+        public float Z
         {
-            get { return VL.z; }
-            set { VL = new Vector3(VL.x, VL.y, value); }
+            get { return Position.z; }
+            set { Position = new Vector3(Position.x, Position.y, value); }
         }
 
-        public virtual void HM(QD child)
+        public virtual void AddChild(ISceneNode child)
         {
             if (children == null)
             {
-                children = new List<QD>();
+                children = new List<ISceneNode>();
             }
 
             if (children.Contains(child))
@@ -248,15 +248,15 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             children.Add(child);
 
-            child.UL = this;
+            child.Parent = this;
         }
 
-        public A IM<A>() where A : Component
+        public A AddComponent<A>() where A : Component
         {
-            return LL.AddComponent<A>();
+            return GameObject.AddComponent<A>();
         }
 
-        public virtual void JM(float a = 0f)
+        public virtual void Destroy(float a = 0f)
         {
             if (gameObject != null)
             {
@@ -264,15 +264,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public virtual QD KM(float a = 0f)
+        public virtual ISceneNode Disable(float a = 0f)
         {
             if (a == 0f)
             {
-                OL = false;
+                Enabled = false;
             }
             else
             {
-                NJ.AB(a).BB(delegate { OL = false; });
+                NJ.AB(a).BB(delegate { Enabled = false; });
             }
 
             return this;
@@ -284,47 +284,47 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             disposed = true;
 
-            RM();
+            OnDispose();
 
-            if (LL == null) return;
+            if (GameObject == null) return;
 
-            UnityEngine.Object.Destroy(LL);
+            UnityEngine.Object.Destroy(GameObject);
         }
 
-        public virtual QD LM(float a = 0f)
+        public virtual ISceneNode Enable(float a = 0f)
         {
             if (a == 0f)
             {
-                OL = true;
+                Enabled = true;
             }
             else
             {
-                NJ.AB(a).BB(delegate { OL = true; });
+                NJ.AB(a).BB(delegate { Enabled = true; });
             }
 
             return this;
         }
 
-        public void MM(Action<QD> a)
+        public void ForAllChildren(Action<ISceneNode> a)
         {
             if (children == null || children.Count == 0)
             {
                 return;
             }
 
-            foreach (QD child in children)
+            foreach (ISceneNode child in children)
             {
                 a(child);
             }
         }
 
-        public virtual QD NM()
+        public virtual ISceneNode Hide()
         {
-            DM = false;
+            Visible = false;
             return this;
         }
 
-        public void OM(QD a)
+        public void RemoveChild(ISceneNode a)
         {
             if (children == null || children.Count == 0)
             {
@@ -333,23 +333,23 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             children.Remove(a);
 
-            a.UL = null;
+            a.Parent = null;
         }
 
-        public virtual QD PM()
+        public virtual ISceneNode Show()
         {
-            DM = true;
+            Visible = true;
             return this;
         }
 
-        protected void QM()
+        protected void DisposeOfChildren()
         {
             if (children == null || children.Count == 0)
             {
                 return;
             }
 
-            foreach (QD child in children)
+            foreach (ISceneNode child in children)
             {
                 if (child != null)
                 {
@@ -358,11 +358,11 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        protected virtual void RM()
+        protected virtual void OnDispose()
         {
         }
 
-        public bool Equals(SD other)
+        public bool Equals(SceneNode other)
         {
             if ((object)other == null)
             {
@@ -379,7 +379,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public override bool Equals(object obj)
         {
-            return obj is SD && Equals((SD)obj);
+            return obj is SceneNode && Equals((SceneNode)obj);
         }
 
         public override int GetHashCode()
@@ -387,22 +387,22 @@ namespace Dalvitro.Unity.TTT.Runtime
             return gameObject.GetHashCode();
         }
 
-        public static bool HR(SD a, SD b)
+        public static bool HR(SceneNode a, SceneNode b)
         {
             return object.Equals(a, b);
         }
 
-        public static bool IR(SD a, SD b)
+        public static bool IR(SceneNode a, SceneNode b)
         {
             return !object.Equals(a, b);
         }
 
-        public static bool operator ==(SD a, SD b)
+        public static bool operator ==(SceneNode a, SceneNode b)
         {
             return HR(a, b);
         }
 
-        public static bool operator !=(SD a, SD b)
+        public static bool operator !=(SceneNode a, SceneNode b)
         {
             return IR(a, b);
         }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface IGameObjectHolder
+    {
+        GameObject GameObject { get; }
+    }
+}

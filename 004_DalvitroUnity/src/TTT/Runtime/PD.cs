@@ -1,9 +1,0 @@
-using UnityEngine;
-
-namespace Dalvitro.Unity.TTT.Runtime
-{
-    public interface PD
-    {
-        GameObject LL { get; }
-    }
-}
