@@ -37,16 +37,16 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 				         name: "Title",
 				         text: text,
 				         style: Styles.TitleBlue,
-				         fontSize: (float)(SX)132f,
+				         fontSize: (SX)132f,
 				         zindex: 3f + Label.AddZIndexDebugValue(0.1f),
-				         width: (float)(SX)920f,
+				         width: (SX)920f,
 				         textAnchor: TextAnchor2.MiddleCenter,
 				         alignment: TextAlignment2.Center,
 				         overflowX: TextOverflowX.Visible,
-				         strokeSize: (float)(SX)4f) as Label;
+				         strokeSize: (SX)4f);
 
 			title.X = YScreen.width / 2f;
-			title.Y = (float)(PY)120f;
+			title.Y = (PY)120f;
 
 			return title;
 		}

@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
                 graphic.Sprite = sprite;
                 // Scale is half the sprite's pixel size times 0.02. For example, a 40 by 60 sprite
                 // gives 0.4 by 0.6.
-                graphic.LocalScale = new UnityEngine.Vector3(sprite.Size.Width/(float) (SX) 2f*globalScale, sprite.Size.Height/(float) (SX) 2f*globalScale);
+                graphic.LocalScale = new UnityEngine.Vector3(sprite.Size.Width/(SX) 2f*globalScale, sprite.Size.Height/(SX) 2f*globalScale);
             }
 
             Graphic CreateScore(IInstance container, Sprite sprite, GuiPivotPoints pivot, Point position, string name, bool isVisible)
@@ -95,7 +95,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
                 // A 180 degree turn around z flips the digit, matching the orientation of the
                 // table.
                 score.LocalRotation = new UnityEngine.Vector3(0, 0, 180).ToQuaternion();
-                score.LocalScale = new UnityEngine.Vector3(sprite.Size.Width/(float) (SX) 2f*globalScale, sprite.Size.Height/(float) (SX) 2f*globalScale);
+                score.LocalScale = new UnityEngine.Vector3(sprite.Size.Width/(SX) 2f*globalScale, sprite.Size.Height/(SX) 2f*globalScale);
                 score.Visible = isVisible;
                 return score;
             }
@@ -105,13 +105,13 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets.Score
                 UpdateSprite(sprite);
                 // P1 digits are laid out leftward and P2 digits rightward. The cursor moves by the
                 // width of the digit just placed.
-                posX = posX - sprite.Size.Width/(float) (SX) 2f*globalScale;
+                posX = posX - sprite.Size.Width/(SX) 2f*globalScale;
             }
 
             void UpdateRightSprite(Sprite sprite)
             {
                 UpdateSprite(sprite);
-                posX = posX + sprite.Size.Width/(float) (SX) 2f*globalScale;
+                posX = posX + sprite.Size.Width/(SX) 2f*globalScale;
             }
 
             void UpdateSprite(Sprite sprite)
