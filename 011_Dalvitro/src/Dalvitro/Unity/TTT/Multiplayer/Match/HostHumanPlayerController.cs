@@ -43,8 +43,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       this.ballHitter.Start();
       // The basic serve carries no spin, so the spinner is replaced with one that adds none.
-      this.ballHitter.Spinner = (IBallSpinner) new NullBallSpinner();
-      this.ballHitter.Shot = (IHumanShot) new BasicServiceShot();
+      this.ballHitter.Spinner = new NullBallSpinner();
+      this.ballHitter.Shot = new BasicServiceShot();
     }
 
     protected override void OnHandle(IPlayerEvent @event)

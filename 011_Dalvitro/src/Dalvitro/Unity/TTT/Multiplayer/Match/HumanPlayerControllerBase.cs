@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
   /// </summary>
   public abstract class HumanPlayerControllerBase : IPlayerController, IDisposable
   {
-    private Action<IBall> ballHit = (Action<IBall>) (a => {});
+    private Action<IBall> ballHit = a => {};
     private readonly HumanBallFollower ballFollower;
     protected readonly HumanBallHitter ballHitter;
     private readonly Func<HumanBallSpinnerInputData> ballSpinnerInputDataProvider;
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     private readonly ValueTracker<Vector3> fingerScreenPositionTracker;
     private readonly HumanInnerBatRotator innerBatRotator;
     private readonly HumanBatPositionerInputPlane inputPlane;
-    private Action preBallHit = (Action) (() => {});
+    private Action preBallHit = () => {};
     private readonly HumanShotAndSpinnerProvider shotAndSpinnerProvider;
     protected readonly ActionsToken token;
     private IBall ball;
@@ -53,20 +53,20 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       this.token = new ActionsToken();
       // Spin input pairs the current finger vector with the oldest buffered finger position,
       // giving a short swipe direction.
-      this.ballSpinnerInputDataProvider = (Func<HumanBallSpinnerInputData>) (() => new HumanBallSpinnerInputData(this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition()));
+      this.ballSpinnerInputDataProvider = () => new HumanBallSpinnerInputData(this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition());
       this.Player = player;
-      this.bat = new HumanBat((int) batId, (int) skinId, boostProvider, false, ((global::Dalvitro.Unity.TTT.Scenes.Match.Models.Player) player).LongName);
-      ((PlayerBat) this.bat).CollidedWithBall += new Action<IBall>(this.OnBatCollidedWithBall);
+      this.bat = new HumanBat(batId, skinId, boostProvider, false, player.LongName);
+      this.bat.CollidedWithBall += new Action<IBall>(this.OnBatCollidedWithBall);
       this.fingerInput = InputFactory.Create();
       // The bat position counts as moved only past 0.01 units, while the finger threshold below is
       // 0.03; both keep 3 samples.
       float deltaMovementThreshold = 0.01f;
       int bufferSize = 3;
-      this.batPositionTracker = new ValueTracker<Vector3>(deltaMovementThreshold, bufferSize, (Func<Vector3>) (() => ((Instance) this.bat).Position));
-      this.fingerScreenPositionTracker = new ValueTracker<Vector3>(0.03f, bufferSize, (Func<Vector3>) (() => this.fingerInput.Vector));
-      this.batRotator = new HumanBatRotator((IBat) this.bat);
-      this.innerBatRotator = new HumanInnerBatRotator((IBat) this.bat);
-      this.ballFollower = new HumanBallFollower((IBat) this.bat);
+      this.batPositionTracker = new ValueTracker<Vector3>(deltaMovementThreshold, bufferSize, () => this.bat.Position);
+      this.fingerScreenPositionTracker = new ValueTracker<Vector3>(0.03f, bufferSize, () => this.fingerInput.Vector);
+      this.batRotator = new HumanBatRotator(this.bat);
+      this.innerBatRotator = new HumanInnerBatRotator(this.bat);
+      this.ballFollower = new HumanBallFollower(this.bat);
       this.batColliderTransformer = new HumanBatColliderTransformer(this.bat);
       this.ballHitter = new HumanBallHitter(this.bat) { Shot = this.shotAndSpinnerProvider.ReturnShot() };
         // Wrapped in a lambda so handlers added to PreBallHit after construction are still
@@ -74,18 +74,18 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
         this.ballHitter.PreBatHitBall += new Action(() => this.preBallHit());
       this.ballHitter.BatHitBall   += new Action<IBall, Vector3>(this.OnBallHit);
       // Defaults the serve x position to 0 until a caller supplies a provider.
-      this.BallServiceXProvider     = (Func<float>) (() => 0.0f);
+      this.BallServiceXProvider     = () => 0.0f;
       this.BallServer  = new HumanBallServer(allowTossedServes);
       this.inputPlane  = new HumanBatPositionerInputPlane();
       // World-layer touches are turned off while the bat owns input; Dispose turns them back on.
       InputDispatcher.Instance.DisableWorldLayerDetector();
-      InputDispatcher.Instance.AddHumanBatInputDetector((IInstance) this.inputPlane);
+      InputDispatcher.Instance.AddHumanBatInputDetector(this.inputPlane);
       InputSubscriber component = this.inputPlane.AddComponent<InputSubscriber>();
       component.InputStarted  += new Action<Vector3>(this.InputStarted);
       component.InputInside   += new Action<Vector3>(this.InputSustained);
       component.InputEnded    += new Action<Vector3>(this.InputEnded);
-      Eventing.SubscribeToEvent<InMatchHumanBatChange>(new Action<InMatchHumanBatChange>(this.OnBatChanged), (IDisposer) this.token);
-      Eventing.SubscribeToEvent<P1SkinChangedEvent>(new Action<P1SkinChangedEvent>(this.OnSkinChanged), (IDisposer) this.token);
+      Eventing.SubscribeToEvent<InMatchHumanBatChange>(new Action<InMatchHumanBatChange>(this.OnBatChanged), this.token);
+      Eventing.SubscribeToEvent<P1SkinChangedEvent>(new Action<P1SkinChangedEvent>(this.OnSkinChanged), this.token);
       Preferences.GripChanged     += new Action<BatGrip>(this.OnBatGripChanged);
       Preferences.OffsetChanged   += new Action<float>(this.OnBatOffsetChanged);
       Preferences.OpacityChanged  += new Action<float>(this.OnBatOpacityChanged);
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
     public IBat Bat
     {
-      get { return (IBat) this.bat; }
+      get { return this.bat; }
     }
 
     public IPlayer Player { get; private set; }
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     /// </summary>
     protected void CompleteServiceSteps()
     {
-      ((PlayerBat) this.bat).Moved -= new Action<Vector3>(this.BallServer.BatMoved);
+      this.bat.Moved -= new Action<Vector3>(this.BallServer.BatMoved);
       this.BallServer.Disable();
     }
 
@@ -229,7 +229,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       this.batPositionTracker.Stop();
       this.fingerScreenPositionTracker.Stop();
       // When the bat is enabled the hitter stays on after the finger lifts.
-      if (((Instance) this.bat).Enabled)
+      if (this.bat.Enabled)
         return;
       this.ballHitter.Stop();
     }
@@ -238,7 +238,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       // Starts the hitter here only for a disabled bat; an enabled bat has it started by
       // UseTheReturnShot.
-      if (!((Instance) this.bat).Enabled)
+      if (!this.bat.Enabled)
         this.ballHitter.Start();
       this.batPositioner.Start(hitPoint);
       this.batRotator.Start();
@@ -265,21 +265,21 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       this.ballHitter.Stop();
       this.ballFollower.Stop();
       // The behaviour is told of the hit before listeners of BallHit are called.
-      this.Handle((IPlayerEvent) new BallIsHit());
-      ball.Sfx.HitByBat(((IInstance) ball).Position, ((IInstance) ball).Rigidbody.Velocity);
+      this.Handle(new BallIsHit());
+      ball.Sfx.HitByBat(ball.Position, ball.Rigidbody.Velocity);
       this.ballHit(ball);
     }
 
     private void OnBatChanged(InMatchHumanBatChange e)
     {
-      ((global::Dalvitro.Unity.TTT.Scenes.Match.Widgets.Bat) this.bat).ChangeTo((int) e.Index);
+      this.bat.ChangeTo(e.Index);
     }
 
     private void OnBatCollidedWithBall(IBall ball)
     {
       // Both the bat and the finger use their oldest buffered sample, so the shot follows the
       // recent motion, not one frame.
-      HumanReturnShotInputData _return = new HumanReturnShotInputData(((Instance) this.bat).Position, this.batPositionTracker.GetOldestPosition(), this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition());
+      HumanReturnShotInputData _return = new HumanReturnShotInputData(this.bat.Position, this.batPositionTracker.GetOldestPosition(), this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition());
       this.ballHitter.BallCloseToBat(ball, _return);
     }
 
@@ -287,19 +287,19 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       if (control == BatControl.Relative)
       {
-        this.SwitchBatControl((IHumanBatPositioner) new HumanRelativeBatPositioner((IBat) this.bat, this.inputPlane));
+        this.SwitchBatControl(new HumanRelativeBatPositioner(this.bat, this.inputPlane));
       }
       else
       {
-        ((Instance) this.bat).Disable(0f);
-        this.SwitchBatControl((IHumanBatPositioner) new HumanAbsoluteBatPositioner((IBat) this.bat, this.inputPlane));
+        this.bat.Disable(0f);
+        this.SwitchBatControl(new HumanAbsoluteBatPositioner(this.bat, this.inputPlane));
         this.batPositioner.Offset = Preferences.Offset;
       }
     }
 
     private void OnBatGripChanged(BatGrip grip)
     {
-      ((PlayerBat) this.bat).Grip = grip;
+      this.bat.Grip = grip;
       // The penhold grip lets the follower keep the bat 0.1 lower over the table, at 2.9 instead of
       // 3.
       this.ballFollower.MinimumYOverTable = grip == BatGrip.Penhold ? 2.9f : 3f;
@@ -312,7 +312,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
     private void OnBatOpacityChanged(float opacity)
     {
-        ((PlayerBat)this.bat).Opacity = opacity.Denorm(0.3f, 1f);
+        this.bat.Opacity = opacity.Denorm(0.3f, 1f);
     }
 
     protected virtual void OnPause()
@@ -321,7 +321,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
     private void OnSkinChanged(P1SkinChangedEvent e)
     {
-      ((global::Dalvitro.Unity.TTT.Scenes.Match.Widgets.Bat) this.bat).ChangeSkinTo((int) e.SkinId);
+      this.bat.ChangeSkinTo(e.SkinId);
     }
 
     protected void PrepareToServeTheBall()
@@ -331,13 +331,13 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       this.ballHitter.Pause();
       // The server resumes and pauses the hitter itself; the last callback runs when the ball is
       // tossed.
-      this.BallServer.Enable(this.ball, this.BallServiceXProvider(), new Action(this.ballHitter.Resume), new Action(this.ballHitter.Pause), (Action) (() =>
+      this.BallServer.Enable(this.ball, this.BallServiceXProvider(), new Action(this.ballHitter.Resume), new Action(this.ballHitter.Pause), () =>
       {
         this.serviceBroadcast = true;
         Eventing.BroadcastEvent<PlayerIsAboutToServe>(new PlayerIsAboutToServe());
-        this.Handle((IPlayerEvent) new BallIsTossed());
-      }));
-      ((PlayerBat) this.bat).Moved += new Action<Vector3>(this.BallServer.BatMoved);
+        this.Handle(new BallIsTossed());
+      });
+      this.bat.Moved += new Action<Vector3>(this.BallServer.BatMoved);
     }
 
     protected void ServeTheBall()
@@ -345,7 +345,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       // Ensures PlayerIsAboutToServe is broadcast once, even for a serve hit with no toss.
       if (!this.serviceBroadcast)
         Eventing.BroadcastEvent<PlayerIsAboutToServe>(new PlayerIsAboutToServe());
-      ((PlayerBat) this.bat).Moved -= new Action<Vector3>(this.BallServer.BatMoved);
+      this.bat.Moved -= new Action<Vector3>(this.BallServer.BatMoved);
       this.BallServer.BallHit();
       this.BallServer.Disable();
     }
@@ -366,12 +366,12 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
 
     protected void UseTheReturnShot()
     {
-      if (((Instance) this.bat).Enabled)
+      if (this.bat.Enabled)
         this.ballHitter.Start();
       IHumanBallSpinner ballSpinner = this.shotAndSpinnerProvider.ReturnSideSpinner();
       // Returns use spin with the boost applied, while serves use the bat's plain spin.
-      ballSpinner.Configure(this.bat.SpinWithBoostApplied, (HumanBat) this.bat, this.ballSpinnerInputDataProvider, false);
-      this.ballHitter.Spinner = (IBallSpinner) ballSpinner;
+      ballSpinner.Configure(this.bat.SpinWithBoostApplied, this.bat, this.ballSpinnerInputDataProvider, false);
+      this.ballHitter.Spinner = ballSpinner;
       this.ballHitter.Shot = this.shotAndSpinnerProvider.ReturnShot();
     }
 
@@ -379,8 +379,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       this.ballHitter.Start();
       IHumanBallSpinner ballSpinner = this.shotAndSpinnerProvider.ServiceSideSpinner();
-      ballSpinner.Configure(this.bat.Spin, (HumanBat) this.bat, this.ballSpinnerInputDataProvider, false);
-      this.ballHitter.Spinner = (IBallSpinner) ballSpinner;
+      ballSpinner.Configure(this.bat.Spin, this.bat, this.ballSpinnerInputDataProvider, false);
+      this.ballHitter.Spinner = ballSpinner;
       this.ballHitter.Shot = this.shotAndSpinnerProvider.ServiceShot();
     }
   }

@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.Proxies {
         }
 
         void OnSkinChanged(P2SkinChangedEvent e) {
-            ((Bat)bat).ChangeSkinTo(e.SkinId);
+            bat.ChangeSkinTo(e.SkinId);
         }
 
         void OnUpdate() {

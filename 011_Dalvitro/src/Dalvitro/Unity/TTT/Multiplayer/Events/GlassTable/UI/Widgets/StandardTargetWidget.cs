@@ -74,10 +74,10 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
             // The text rises by one target radius when player 1 scores.
             textYOut = boundsProvider.Radius;
 
-            ((Instance)multiplierLabel.MultiplierX).GameObject.AddComponent<SetRenderQueue>().queue =
+            multiplierLabel.MultiplierX.GameObject.AddComponent<SetRenderQueue>().queue =
                 RenderQueue.CpuBat + 11;
 
-            ((Instance)multiplierLabel.MultiplierValue).GameObject.AddComponent<SetRenderQueue>().queue =
+            multiplierLabel.MultiplierValue.GameObject.AddComponent<SetRenderQueue>().queue =
                 RenderQueue.CpuBat + 11;
 
             multiplierLabel.Disable();
@@ -154,8 +154,8 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI.Widgets
 
             multiplierLabel.MultiplierValue.Text = "{0}".Fill(multiplier);
 
-            ((Instance)multiplierLabel.MultiplierX).LocalZ =
-                ((Instance)multiplierLabel.MultiplierValue).LocalZ = text.LocalZ;
+            multiplierLabel.MultiplierX.LocalZ =
+                multiplierLabel.MultiplierValue.LocalZ = text.LocalZ;
 
             multiplierLabel.Enable();
             multiplierLabel.SetAlpha(1);
