@@ -1,106 +1,39 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.Multiplayer;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+#pragma warning disable 0649
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Setup screen shared by both players; ActiveState must be set before YC runs.
+    /// These are element lookups for one page. All of them are JWF getters except MB.
     /// </summary>
-    public abstract class SetupStateBase : CGF
+    public interface UDF
     {
-        private JPF _screen;
-        private QHF _activeState;
+        JWF AB { get; }
+        JWF BB { get; }
+        JWF CB { get; }
+        JWF DB { get; }
+        JWF EB { get; }
+        JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
+        JWF JB { get; }
 
-        protected SetupStateBase(YHF processor, ZHF data)
-            : base(processor, data)
-        {
-        }
-
-        public QHF ActiveState
-        {
-            protected get { return _activeState; }
-            set { _activeState = value; }
-        }
-
-        public override void YB()
-        {
-            if (_screen != null)
-            {
-                _screen.IB(null);
-            }
-            base.YB();
-        }
-
-        public override void OC()
-        {
-            JD();
-            if (_screen == null)
-            {
-                base.OC();
-                return;
-            }
-            // When a screen exists, base.OC is delayed until the screen's close callback.
-            _screen.IB(new System.Action(base.OC));
-        }
+        JWF KB { get; }
+        JWF LB { get; }
 
         /// <summary>
-        /// Throws if ActiveState is null; ED clears it on exit.
+        /// This is the only lookup keyed by an int. The interface does not state what range of
+        /// values it accepts.
         /// </summary>
-        public override void YC()
-        {
-            DB.HC(null);
-            ID<PFE>(new PFE());
-            ActiveState.GD();
-        }
-
-        protected override void DD()
-        {
-            JD();
-            DB.FC();
-            // KD is passed as the callback for when the screen is ready.
-            _screen = HD.IC(BB.SB, BB.TB, new System.Action(this.KD));
-            ID<LFE>(new LFE());
-        }
-
-        protected override void ED()
-        {
-            DB.HC(null);
-            // Cleared on exit so a later YC cannot reach the state from a previous round.
-            ActiveState = null;
-            IJ.AB(_screen);
-            _screen = null;
-        }
-    }
-
-    public sealed class P1SetupState : SetupStateBase
-    {
-        public P1SetupState(YHF processor, ZHF data)
-            : base(processor, data)
-        {
-        }
-
-        public override void IC()
-        {
-            base.IC();
-            EB.CD();
-        }
-
-        public override void RC()
-        {
-            base.RC();
-            EB.AD();
-        }
-    }
-
-    public sealed class P2SetupState : SetupStateBase
-    {
-        public P2SetupState(YHF processor, ZHF data)
-            : base(processor, data)
-        {
-        }
-
-        public override void YC()
-        {
-            base.YC();
-            // ActiveState is read after base.YC, and base.YC does not change it.
-            EB.OC(ActiveState);
-        }
+        string MB(int p0);
+        JWF NB { get; }
+        JWF OB { get; }
+        JWF PB { get; }
     }
 }
