@@ -3,12 +3,13 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Camera pose: DB is the position, EB the angle, and FB the pose of the second camera object.
+    /// Camera pose: CameraAtTablePosition is the position, FieldOfView the angle, and
+    /// WatchMeAtTablePosition the pose of the second camera object.
     /// </summary>
     public class IGF
     {
-        public Vector3 DB { get; protected set; }
-        public float EB { get; protected set; }
-        public Vector3 FB { get; protected set; }
+        public Vector3 CameraAtTablePosition { get; protected set; }
+        public float FieldOfView { get; protected set; }
+        public Vector3 WatchMeAtTablePosition { get; protected set; }
     }
 }
