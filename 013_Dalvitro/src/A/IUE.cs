@@ -5,16 +5,16 @@ namespace A {
 		private readonly GX range;
 
 		public IUE(GX range, uint target) {
-			CB = target;
+			PrestigeBeforeMatch = target;
 			this.range = range;
 		}
 
-		public uint CB {get; private set;}
+		public uint PrestigeBeforeMatch {get; private set;}
 
 		/// <summary>
 		/// Maps a value to a 0..1 fraction of the range, clamped at both ends.
 		/// </summary>
-		public float DB(uint value) {
+		public float Normalise(uint value) {
 			// With no range the bar reads empty.
 			if (range == null)
 				return 0.0F;
