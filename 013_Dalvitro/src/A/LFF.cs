@@ -5,7 +5,7 @@ namespace A;
 
 /// <summary>
 /// Busy indicator: rotates a node 30 degrees every 0.03 s, which is about 1000 degrees per second,
-/// until EB clears the flag.
+/// until Stop clears the flag.
 /// </summary>
 public sealed class LFF : IDisposable
 {
@@ -20,10 +20,10 @@ public sealed class LFF : IDisposable
     public void Dispose()
     {
         // Disposing only stops the spin; the node itself is not released here.
-        EB();
+        Stop();
     }
 
-    public void CB()
+    public void Hide()
     {
         if (_node != null && _node.StillExists)
         {
@@ -31,9 +31,9 @@ public sealed class LFF : IDisposable
         }
     }
 
-    public void DB()
+    public void Start()
     {
-        // The flag check stops a second DB from starting a second timer chain that would double
+        // The flag check stops a second Start from starting a second timer chain that would double
         // the speed.
         if (!_spinning && _node != null && _node.StillExists)
         {
@@ -43,7 +43,7 @@ public sealed class LFF : IDisposable
         }
     }
 
-    public void EB()
+    public void Stop()
     {
         if (_spinning && _node != null && _node.StillExists)
         {
