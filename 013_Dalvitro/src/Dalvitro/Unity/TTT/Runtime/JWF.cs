@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// One translated text as the obfuscated screens read it: the same text as LocalText, under
-    /// other member names (HB the font size, IB the text, LB fills its placeholders).
+    /// the same member names (FontSize, Text, and FillText, which fills its placeholders).
     /// </summary>
     public sealed class JWF
     {
@@ -25,17 +25,17 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.text = text;
         }
 
-        public int? HB
+        public int? FontSize
         {
             get { return text.FontSize; }
         }
 
-        public string IB
+        public string Text
         {
             get { return text.Text; }
         }
 
-        public JWF LB(params object[] args)
+        public JWF FillText(params object[] args)
         {
             return new JWF(text.FillText(args));
         }
