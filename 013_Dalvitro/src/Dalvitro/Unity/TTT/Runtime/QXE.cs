@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// <summary>
 		/// ラベルテキスト
 		/// </summary>
-		public string CB
+		public string LabelText
 		{
 			get
 			{
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// <summary>
 		/// 高さ
 		/// </summary>
-		public float DB
+		public float Height
 		{
 			get
 			{
@@ -44,8 +44,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public QXE(float height, string labelText)
 		{
 			// Immutable once built: both values are set only here.
-			this.DB = height;
-			this.CB = labelText;
+			this.Height = height;
+			this.LabelText = labelText;
 		}
 	}
 }
