@@ -9,41 +9,41 @@ namespace A {
 		public HUE(YW record) {
 			var source = record;
 			var totals = source.MB;
-			KB = source.KB;
-			LB = totals.SB;
+			TargetPrestige = source.KB;
+			PrestigeBeforeMatch = totals.SB;
 			// Example: SB=10, WB=3, NB=4, OB=2 gives ranges 10–13, 13–17 and 17–19.
-			GB = new GUE(totals.SB, totals.WB);
-			HB = new GUE(GB.EB, totals.NB);
-			IB = new GUE(HB.EB, totals.OB);
+			Row1 = new GUE(totals.SB, totals.WB);
+			Row2 = new GUE(Row1.To, totals.NB);
+			Row3 = new GUE(Row2.To, totals.OB);
 			// This segment alone starts at zero rather than chaining from the others.
-			JB = new GUE(0U, totals.TB);
+			Row4 = new GUE(0U, totals.TB);
 		}
 
-		public GUE GB {get; private set;}
+		public GUE Row1 {get; private set;}
 
-		public GUE HB {get; private set;}
+		public GUE Row2 {get; private set;}
 
-		public GUE IB {get; private set;}
+		public GUE Row3 {get; private set;}
 
-		public GUE JB {get; private set;}
+		public GUE Row4 {get; private set;}
 
-		public uint KB {get; private set;}
+		public uint TargetPrestige {get; private set;}
 
-		public uint LB {get; private set;}
+		public uint PrestigeBeforeMatch {get; private set;}
 
 		public sealed class GUE {
 			public GUE(uint start, uint count) {
-				DB = start;
+				From = start;
 				// End is exclusive and uint, so start plus count wraps on overflow.
-				EB = DB + count;
-				FB = count.ToString();
+				To = From + count;
+				ToText = count.ToString();
 			}
 
-			public uint DB {get; private set;}
+			public uint From {get; private set;}
 
-			public uint EB {get; private set;}
+			public uint To {get; private set;}
 
-			public string FB {get; private set;}
+			public string ToText {get; private set;}
 		}
 	}
 }
