@@ -17,7 +17,7 @@ namespace A
       onCancel = cancel;
     }
 
-    public void LH()
+    public void RequestCancel()
     {
       ((LW)YC).ZI();
 
@@ -26,7 +26,7 @@ namespace A
       MC.EB(new Action<Action>(YC.BJ)).GB(OnHidden).FB(null);
     }
 
-    public void MH()
+    public void RequestDisconnect()
     {
       onConfirm();
     }
