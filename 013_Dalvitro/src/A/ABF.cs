@@ -14,15 +14,15 @@ namespace A
             this.onSelect = onSelect;
         }
 
-        public void EG()
+        public void RequestContinue()
         {
-            this.BF();
+            this.RequestClose();
         }
         /// <summary>
-        /// Closes the view, calls onClose, then lets it animate out over 0.2 seconds. EG takes the
-        /// same path.
+        /// Closes the view, calls onClose, then lets it animate out over 0.2 seconds. RequestContinue
+        /// takes the same path.
         /// </summary>
-        public void BF()
+        public void RequestClose()
         {
             ((LW)base.YC).ZI();
             this.onClose();
@@ -32,7 +32,7 @@ namespace A
         /// Here the view closes with no delay before onSelect runs, so the selection handler works
         /// with the view already dismissed.
         /// </summary>
-        public void AH(XW choice)
+        public void RequestTutorial(XW choice)
         {
             ((LW)base.YC).ZI();
             base.YC.BJ(0f);

@@ -17,7 +17,7 @@ namespace A
             onClose = a;
         }
 
-        public void BF()
+        public void RequestClose()
         {
             // ZI is called before hiding, then onClose runs only after BJ reports the slide-out
             // finished and HD has run.

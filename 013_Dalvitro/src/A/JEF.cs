@@ -21,7 +21,7 @@ namespace A
             _onContinue = onContinue;
         }
         
-        public void EG()
+        public void RequestContinue()
         {
             // ZI is always called first. After that, _onContinue either runs after the window
             // finishes hiding, or runs at once when _hideFirst is false.

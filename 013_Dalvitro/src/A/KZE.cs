@@ -16,7 +16,7 @@ namespace A
             _onClosed = onClosed;
         }
 
-        public void EG()
+        public void RequestContinue()
         {
             ((LW) YC).ZI();
             MC.EB(YC.BJ).GB(OnHidden).FB(null);

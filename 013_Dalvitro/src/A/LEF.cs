@@ -21,14 +21,14 @@ namespace A
             _onClosed = onClosed;
         }
     
-        public void EG()
+        public void RequestContinue()
         {
             base.YC.ZI();
             // Hides through YC.BJ, and _onClosed is invoked once MC chains FG after it.
             MC.EB(base.YC.BJ).GB(FG).FB(null);
         }
         
-        public void OH()
+        public void RequestGameServices()
         {
             base.YC.ZI();
             // Hands YC.AJ to the game service as its callback after ZI.

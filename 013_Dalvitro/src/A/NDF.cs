@@ -21,7 +21,7 @@ namespace A
     /// <summary>
     /// Runs when Continue is pressed.
     /// </summary>
-    public void EG()
+    public void RequestContinue()
     {
       if (hideFirst)
       {

@@ -16,7 +16,7 @@ namespace A
 		/// <summary>
 		/// Calls ZI on the view, then hands the view's BJ to MC.EB with OnHidden as the callback.
 		/// </summary>
-		public void BF()
+		public void RequestClose()
 		{
 			((LW)base.YC).ZI();
 			MC.EB(base.YC.BJ).GB(OnHidden).FB(null);
