@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD BB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: NBG.PB - overlay.UM.CB - margin, name: name,
+            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.UM.CB - margin, name: name,
                 loop: loop, onComplete: onComplete);
         }
 
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD DB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null)
         {
-            var x = (NBG.SB - overlay.UM.DB) / 2;
+            var x = (ScreenMetrics.ReferenceWidth - overlay.UM.DB) / 2;
             return QB(overlay, delay, easeType, time: time, x: x, name: name);
         }
 
@@ -117,7 +117,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD MB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: NBG.PB, name: name, loop: loop,
+            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
@@ -130,7 +130,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD OB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, x: NBG.SB, name: name, loop: loop,
+            return QB(overlay, delay, easeType, time: time, x: ScreenMetrics.ReferenceWidth, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
@@ -210,7 +210,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             float? time = null, float margin = 0, string name = null, LoopType loop = LoopType.none,
             Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, isLocal, time: time, x: NBG.RB.LB - overlay.UM.DB - margin,
+            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.UM.DB - margin,
                 name: name, loop: loop, onComplete: onComplete);
         }
 

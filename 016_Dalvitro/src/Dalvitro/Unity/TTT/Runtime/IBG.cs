@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class IBG
     {
         /// <summary>
-        /// Null only after the parameterless constructor; the HB getter then builds the rect from
+        /// Null only after the parameterless constructor; the Rect getter then builds the rect from
         /// the four edges on first use.
         /// </summary>
-        private MBG? cachedRect;
+        private EdgeRect? cachedRect;
 
         private int top;
         private int left;
@@ -17,24 +17,24 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public IBG(int left, int bottom, int right, int top)
         {
-            GB = left;
-            JB = bottom;
-            IB = right;
-            FB = top;
+            Left = left;
+            Bottom = bottom;
+            Right = right;
+            Top = top;
 
-            cachedRect = new MBG(left, bottom, right, top);
+            cachedRect = new EdgeRect(left, bottom, right, top);
         }
 
         /// <summary>
         /// Edges are truncated toward zero by the int casts, but the cached rect keeps the original
-        /// fractional values, so HB can differ from the int edges.
+        /// fractional values, so Rect can differ from the int edges.
         /// </summary>
-        public IBG(MBG rect)
+        public IBG(EdgeRect rect)
         {
-            GB = (int) rect.JB;
-            JB = (int) rect.NB;
-            IB = (int) rect.LB;
-            FB = (int) rect.GB;
+            Left = (int) rect.Left;
+            Bottom = (int) rect.Bottom;
+            Right = (int) rect.Right;
+            Top = (int) rect.Top;
 
             cachedRect = rect;
         }
@@ -46,14 +46,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         [UsedImplicitly]
-        public int FB
+        public int Top
         {
             get { return top; }
             private set { top = value; }
         }
 
         [UsedImplicitly]
-        public int GB
+        public int Left
         {
             get { return left; }
             private set { left = value; }
@@ -63,28 +63,28 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The result is cached and the edge setters are private, so it never changes after the
         /// first read.
         /// </summary>
-        public MBG HB
+        public EdgeRect Rect
         {
             get
             {
                 if (cachedRect.HasValue)
                     return cachedRect.Value;
 
-                cachedRect = new MBG(GB, JB, IB, FB);
+                cachedRect = new EdgeRect(Left, Bottom, Right, Top);
 
                 return cachedRect.Value;
             }
         }
 
         [UsedImplicitly]
-        public int IB
+        public int Right
         {
             get { return right; }
             private set { right = value; }
         }
 
         [UsedImplicitly]
-        public int JB
+        public int Bottom
         {
             get { return bottom; }
             private set { bottom = value; }

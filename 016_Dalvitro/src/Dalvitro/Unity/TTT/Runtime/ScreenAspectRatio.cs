@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Aspect ratio buckets set by NBG; AB is the fallback when no known ratio matches.
+    /// Aspect ratio buckets set by ScreenMetrics; AB is the fallback when no known ratio matches.
     /// </summary>
-    public enum SZF
+    public enum ScreenAspectRatio
     {
         AB, BB, CB,
         DB, EB, FB,

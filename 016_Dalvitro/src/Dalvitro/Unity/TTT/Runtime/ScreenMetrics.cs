@@ -4,29 +4,29 @@ using Lanrimex.Core.Extensions;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Static screen metrics; every property stays at its default until HB has run.
+    /// Static screen metrics; every property stays at its default until Initialise has run.
     /// </summary>
     [UsedImplicitly]
-    public static class NBG
+    public static class ScreenMetrics
     {
         private static float scale;
-        private static SZF aspectRatio;
+        private static ScreenAspectRatio aspectRatio;
         private static int height;
         private static int width;
         private static int referenceHeight;
-        private static MBG safeArea;
+        private static EdgeRect safeArea;
         private static int referenceWidth;
 
         /// <summary>
-        /// HB must run before reading any property, and again whenever the screen size changes.
+        /// Initialise must run before reading any property, and again whenever the screen size changes.
         /// </summary>
         [UsedImplicitly]
-        public static void HB(int screenWidth, int screenHeight, bool hasNotch, XAG provider)
+        public static void Initialise(int screenWidth, int screenHeight, bool hasNotch, ISafeAreaProvider provider)
         {
-            OB = screenWidth;
-            NB = screenHeight;
+            Width = screenWidth;
+            Height = screenHeight;
 
-            // Order matters: the reference size depends on the detected ratio in MB, and the safe
+            // Order matters: the reference size depends on the detected ratio in AspectRatio, and the safe
             // area depends on the reference size.
             DetectAspectRatio(screenWidth, screenHeight);
             CalculateReferenceSize(hasNotch);
@@ -34,47 +34,47 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Scale from device pixels to the reference width, e.g. a 960 reference width on a
             // 1920 pixel screen gives 0.5.
-            LB = (float) SB / OB;
+            Scale = (float) ReferenceWidth / Width;
         }
 
         private static void CalculateReferenceSize(bool hasNotch)
         {
             // Notched devices and screens at least 1920 pixels wide use the doubled reference
             // sizes.
-            var alt = hasNotch || OB >= 1920;
+            var alt = hasNotch || Width >= 1920;
 
-            switch (MB)
+            switch (AspectRatio)
             {
-                case SZF.BB:
-                    SB = alt ? 1920 : 960;
-                    PB = alt ? 1280 : 640;
+                case ScreenAspectRatio.BB:
+                    ReferenceWidth = alt ? 1920 : 960;
+                    ReferenceHeight = alt ? 1280 : 640;
                     break;
-                case SZF.CB:
-                    SB = alt ? 2048 : 1024;
-                    PB = alt ? 1536 : 768;
+                case ScreenAspectRatio.CB:
+                    ReferenceWidth = alt ? 2048 : 1024;
+                    ReferenceHeight = alt ? 1536 : 768;
                     break;
-                case SZF.DB:
-                    SB = alt ? 2272 : 1136;
-                    PB = alt ? 1278 : 639;
+                case ScreenAspectRatio.DB:
+                    ReferenceWidth = alt ? 2272 : 1136;
+                    ReferenceHeight = alt ? 1278 : 639;
                     break;
                 // Ratios with no fixed size keep one reference side fixed and derive the other
                 // from the screen, e.g. 2400x1080 gives 640 high and (640/1080)*2400 = 1422 wide.
                 default:
-                    var ratio = (float) OB / NB;
+                    var ratio = (float) Width / Height;
 
                     if (ratio > 1.5f)
                     {
-                        PB = alt ? 1280 : 640;
+                        ReferenceHeight = alt ? 1280 : 640;
 
-                        var ar = (float) PB / NB;
-                        SB = (int) (ar * OB);
+                        var ar = (float) ReferenceHeight / Height;
+                        ReferenceWidth = (int) (ar * Width);
                     }
                     else
                     {
-                        SB = alt ? 1920 : 960;
+                        ReferenceWidth = alt ? 1920 : 960;
 
-                        var ar = (float) SB / OB;
-                        PB = (int) (ar * NB);
+                        var ar = (float) ReferenceWidth / Width;
+                        ReferenceHeight = (int) (ar * Height);
                     }
                     break;
             }
@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         /// <summary>
         /// Checks run in order and the first match within two digits wins, so 1.6 is only reached
-        /// when none of the earlier ratios match; any other ratio falls back to SZF.AB.
+        /// when none of the earlier ratios match; any other ratio falls back to ScreenAspectRatio.AB.
         /// </summary>
         private static void DetectAspectRatio(int width, int height)
         {
@@ -90,89 +90,89 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             if (NumberExtensions.RoughlyEquals(ar, 3f / 2f, 2))
             {
-                MB = SZF.BB;
+                AspectRatio = ScreenAspectRatio.BB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 4f / 3f, 2))
             {
-                MB = SZF.CB;
+                AspectRatio = ScreenAspectRatio.CB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 16f / 9f, 2))
             {
-                MB = SZF.DB;
+                AspectRatio = ScreenAspectRatio.DB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 5f / 3f, 2))
             {
-                MB = SZF.EB;
+                AspectRatio = ScreenAspectRatio.EB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 2f, 2))
             {
-                MB = SZF.FB;
+                AspectRatio = ScreenAspectRatio.FB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 37f / 18f, 2))
             {
-                MB = SZF.GB;
+                AspectRatio = ScreenAspectRatio.GB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 13f / 6f, 2))
             {
-                MB = SZF.HB;
+                AspectRatio = ScreenAspectRatio.HB;
                 return;
             }
 
             if (NumberExtensions.RoughlyEquals(ar, 1.6f, 2))
             {
-                MB = SZF.IB;
+                AspectRatio = ScreenAspectRatio.IB;
                 return;
             }
 
-            MB = SZF.AB;
+            AspectRatio = ScreenAspectRatio.AB;
         }
 
-        private static void CalculateSafeArea(int width, int height, XAG provider)
+        private static void CalculateSafeArea(int width, int height, ISafeAreaProvider provider)
         {
-            var rect = provider.CB(width, height);
+            var rect = provider.GetPadding(width, height);
             // The provider's rect holds insets in device pixels; they are scaled to reference
             // units, and right and top are subtracted from the reference size to give edges.
-            var s = (float) SB / width;
-            RB = new MBG(rect.JB * s, rect.NB * s, SB - rect.LB * s, PB - rect.GB * s);
+            var s = (float) ReferenceWidth / width;
+            SafeArea = new EdgeRect(rect.Left * s, rect.Bottom * s, ReferenceWidth - rect.Right * s, ReferenceHeight - rect.Top * s);
         }
 
-        public static float LB
+        public static float Scale
         {
             get { return scale; }
             private set { scale = value; }
         }
 
-        public static SZF MB
+        public static ScreenAspectRatio AspectRatio
         {
             get { return aspectRatio; }
             private set { aspectRatio = value; }
         }
 
-        public static int NB
+        public static int Height
         {
             get { return height; }
             private set { height = value; }
         }
 
-        public static int OB
+        public static int Width
         {
             get { return width; }
             private set { width = value; }
         }
 
-        public static int PB
+        public static int ReferenceHeight
         {
             get { return referenceHeight; }
             private set { referenceHeight = value; }
@@ -182,18 +182,18 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Distance from the safe area's right edge to the reference width.
         /// </summary>
         [UsedImplicitly]
-        public static float QB
+        public static float RightSafeArea
         {
-            get { return SB - RB.LB; }
+            get { return ReferenceWidth - SafeArea.Right; }
         }
 
-        public static MBG RB
+        public static EdgeRect SafeArea
         {
             get { return safeArea; }
             private set { safeArea = value; }
         }
 
-        public static int SB
+        public static int ReferenceWidth
         {
             get { return referenceWidth; }
             private set { referenceWidth = value; }
