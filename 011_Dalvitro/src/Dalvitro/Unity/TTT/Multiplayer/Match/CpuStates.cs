@@ -39,32 +39,31 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
             switch (behaviourName + "_" + stateName)
             {
                 case "Waiting_YouAreWaitingForTheMatchToStart":
-                    // Returns literal numbers that must stay equal to the constants above.
-                    return 1;
+                    return Waiting_YouAreWaitingForTheMatchToStart;
                 case "Serving_YouHaveBeenToldToServe":
-                    return 2;
+                    return Serving_YouHaveBeenToldToServe;
                 case "Serving_YouServe":
-                    return 3;
+                    return Serving_YouServe;
                 case "Serving_ThePointIsOver":
-                    return 4;
+                    return Serving_ThePointIsOver;
                 case "Serving_ItsALetService":
-                    return 5;
+                    return Serving_ItsALetService;
                 case "Receiving_ItsTheOpponentsTurnToServe":
-                    return 6;
+                    return Receiving_ItsTheOpponentsTurnToServe;
                 case "Receiving_YouAreWaitingForTheBallToCrossTheNet":
-                    return 7;
+                    return Receiving_YouAreWaitingForTheBallToCrossTheNet;
                 case "Receiving_TheBallIsInPlay":
-                    return 8;
+                    return Receiving_TheBallIsInPlay;
                 case "Receiving_ItsALetService":
-                    return 9;
+                    return Receiving_ItsALetService;
                 case "Receiving_ThePointIsOver":
-                    return 10;
+                    return Receiving_ThePointIsOver;
                 case "Rallying_YouAreWaitingForTheBallToCrossTheNet":
-                    return 11;
+                    return Rallying_YouAreWaitingForTheBallToCrossTheNet;
                 case "Rallying_TheBallIsInPlay":
-                    return 12;
+                    return Rallying_TheBallIsInPlay;
                 case "Rallying_ThePointIsOver":
-                    return 13;
+                    return Rallying_ThePointIsOver;
                 default:
                     return Unknown;
             }

@@ -25,23 +25,23 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
       switch (behaviourName + "_" + stateName)
       {
         case "Rallying_YouAreWaitingToHitTheBall":
-          return 1;
+          return Rallying_YouAreWaitingToHitTheBall;
         case "Rallying_ThePointIsOver":
-          return 2;
+          return Rallying_ThePointIsOver;
         case "Receiving_YouAreWaitingToHitTheBall":
-          return 3;
+          return Receiving_YouAreWaitingToHitTheBall;
         case "Receiving_ThePointIsOver":
-          return 4;
+          return Receiving_ThePointIsOver;
         case "Serving_YouHaveBeenToldToServe":
-          return 5;
+          return Serving_YouHaveBeenToldToServe;
         case "Serving_TheBallIsTossed":
-          return 6;
+          return Serving_TheBallIsTossed;
         case "Serving_TheBallIsHit":
-          return 7;
+          return Serving_TheBallIsHit;
         case "Serving_ThePointIsOver":
-          return 8;
+          return Serving_ThePointIsOver;
         default:
-          return 0;
+          return Unknown;
       }
     }
 
@@ -53,26 +53,26 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       switch (code)
       {
-        case 0:
+        case Unknown:
           return "Unknown (default)";
-        case 1:
+        case Rallying_YouAreWaitingToHitTheBall:
           return "Rallying_YouAreWaitingToHitTheBall";
-        case 2:
+        case Rallying_ThePointIsOver:
           return "Rallying_ThePointIsOver";
-        case 3:
+        case Receiving_YouAreWaitingToHitTheBall:
           return "Receiving_YouAreWaitingToHitTheBall";
-        case 4:
+        case Receiving_ThePointIsOver:
           return "Receiving_ThePointIsOver";
-        case 5:
+        case Serving_YouHaveBeenToldToServe:
           return "Serving_YouHaveBeenToldToServe";
-        case 6:
+        case Serving_TheBallIsTossed:
           return "Serving_TheBallIsTossed";
-        case 7:
+        case Serving_TheBallIsHit:
           return "Serving_TheBallIsHit";
-        case 8:
+        case Serving_ThePointIsOver:
           return "Serving_ThePointIsOver";
         default:
-          return "Unknown_" + (object) code;
+          return "Unknown_" + code;
       }
     }
   }
