@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Domain
 		/// <summary>
 		/// With no open session, a fresh instance with the current profile's limits is returned.
 		/// </summary>
-		public static ICapabilities Instance { get { return Session.Instance == null ? (ICapabilities)new Capabilities() : Session.Instance.Capabilities; } }
+		public static ICapabilities Instance { get { return Session.Instance == null ? new Capabilities() : Session.Instance.Capabilities; } }
 
 		public Capabilities(System.Version version = null)
 		{

@@ -119,8 +119,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match.GuestBallFlight
         float IGuestBallFlightSimStateMachine.CalculateSmoothingFactorAlpha(DateTime hostTime, DateTime now)
         {
             // Fixed 10% step toward the host state per update; the timestamps are not used.
-            var factor = 0.1f;
-            return factor;
+            return 0.1f;
         }
 
         void IGuestBallFlightSimStateMachine.SendBallFlightSimToHost(ushort hitCount)
