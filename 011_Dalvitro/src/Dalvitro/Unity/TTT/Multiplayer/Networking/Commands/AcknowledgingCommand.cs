@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 32;
+        public const byte IntroducingCode = Codes.AcknowledgingCommand;
         public override byte Code
         {
             get { return 32; }

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 18;
+        public const byte IntroducingCode = Codes.FailedToServeCommand;
         public override byte Code
         {
             get { return 18; }

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     /// </summary>
     public class GamePointCommand : Command
     {
-        public const byte IntroducingCode = 22;
+        public const byte IntroducingCode = Codes.GamePointCommand;
         public override byte Code
         {
             get { return 22; }

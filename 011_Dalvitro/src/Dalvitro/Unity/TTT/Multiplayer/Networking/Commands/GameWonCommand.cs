@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 20;
+        public const byte IntroducingCode = Codes.GameWonCommand;
         public override byte Code
         {
             get { return 20; }

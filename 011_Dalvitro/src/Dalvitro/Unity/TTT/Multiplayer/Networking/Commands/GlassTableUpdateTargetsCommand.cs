@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 46;
+        public const byte IntroducingCode = Codes.GlassTableTargetsMessage;
         public override byte Code
         {
             get { return 46; }

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     {
         #region Overrides of Command
 
-        public const byte IntroducingCode = 29;
+        public const byte IntroducingCode = Codes.GuestPreparingToServeCommand;
         public override byte Code
         {
             get { return 29; }

@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 1;
+        public const byte IntroducingCode = Codes.Handshake;
         public override byte Code
         {
             get { return 1; }

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Message
 
-        public const byte IntroducingCode = 3;
+        public const byte IntroducingCode = Codes.HostReadyToStartMatchCommand;
         public override byte Code
         {
             get { return 3; }

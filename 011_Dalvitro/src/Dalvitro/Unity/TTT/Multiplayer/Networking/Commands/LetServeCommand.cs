@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     {
         #region Overrides of Command
 
-        public const byte IntroducingCode = 24;
+        public const byte IntroducingCode = Codes.LetServeCommand;
         public override byte Code
         {
             get { return 24; }

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
     {
         #region Overrides of Command
 
-        public const byte IntroducingCode = 23;
+        public const byte IntroducingCode = Codes.MatchPointCommand;
         public override byte Code
         {
             get { return 23; }

@@ -57,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 21;
+        public const byte IntroducingCode = Codes.MatchWonCommand;
         public override byte Code
         {
             get { return 21; }

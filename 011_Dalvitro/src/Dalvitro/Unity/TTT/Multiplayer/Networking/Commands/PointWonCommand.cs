@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 19;
+        public const byte IntroducingCode = Codes.PointWonCommand;
         public override byte Code
         {
             get { return 19; }

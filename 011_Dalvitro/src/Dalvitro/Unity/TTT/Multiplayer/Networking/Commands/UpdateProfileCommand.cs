@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Commands
 
         #region Overrides of Command
 
-        public const byte IntroducingCode = 41;
+        public const byte IntroducingCode = Codes.UpdateProfileCommand;
         public override byte Code
         {
             get { return 41; }

@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages
 		public bool BallEnabled { get; private set; }
 		public bool BallUsesGravity { get; private set; }
 		public float Bounciness { get; private set; }
-		public const byte IntroducingCode = 5;
+		public const byte IntroducingCode = Codes.BallFlightSim;
 		public override byte Code { get { return 5; } }
 		public ushort HitCount { get; private set; }
 		public Vector3 LaunchVelocity { get; private set; }

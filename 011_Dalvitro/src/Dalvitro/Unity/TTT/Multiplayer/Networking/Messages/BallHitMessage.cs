@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages
 			Target = SerialisationExtensions.DeserialiseToVector3( bytes, 0 );
 		}
 
-		public const byte IntroducingCode = 7;
+		public const byte IntroducingCode = Codes.BallHit;
 		public override byte Code { get { return 7; } }
 		public Vector3 Target { get; private set; }
 

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages
 		}
 
 		private const float scaler = 1000f;
-		public const byte IntroducingCode = 9;
+		public const byte IntroducingCode = Codes.BallTableContactMarker;
 		public override byte Code { get { return 9; } }
 		public bool Visible { get; private set; }
 		public float X { get; private set; }

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages
 			Enabled = d.GetBool();
 		}
 
-		public const byte IntroducingCode = 6;
+		public const byte IntroducingCode = Codes.BatMoved;
 		public override byte Code
 		{
 			get { return 6; }
