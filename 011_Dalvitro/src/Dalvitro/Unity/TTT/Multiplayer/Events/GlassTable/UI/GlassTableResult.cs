@@ -54,27 +54,27 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.UI
 			             p1.ToString("N0"),
 			             Styles.TitleSilver,
 			             parent: parent,
-			             fontSize: (float) (SX) 48f,
+			             fontSize: (SX) 48f,
 			             position: new SPoint(45, 55),
 			             zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 			             textAnchor: TextAnchor2.MiddleLeft,
 			             minSize: 11.52f,
-			             tracking: (float) (SX) 3.072f);
+			             tracking: (SX) 3.072f);
 
 			Label.Create("P2 Score",
 			             p2.ToString("N0"),
 			             Styles.TitleSilver,
 			             parent: parent,
-			             fontSize: (float) (SX) 48f,
+			             fontSize: (SX) 48f,
 			             position: new SPoint(340, 55),
 			             zindex: 2 + Label.AddZIndexDebugValue(0.1f),
 			             textAnchor: TextAnchor2.MiddleRight,
 			             minSize: 11.52f,
-			             tracking: (float) (SX) 3.072f);
+			             tracking: (SX) 3.072f);
 
 			percentageBarModel.Parent = parent;
 			percentageBarModel.LocalPosition = new SPoint(62, 85);
-			percentageBarModel.LocalScale = new Vector3((float) (SX) 0.5f, (float) (SY) 0.5f);
+			percentageBarModel.LocalScale = new Vector3((SX) 0.5f, (SY) 0.5f);
 			percentageBarModel.LocalZ = 3;
 			percentageBarModel.Enable();
 
