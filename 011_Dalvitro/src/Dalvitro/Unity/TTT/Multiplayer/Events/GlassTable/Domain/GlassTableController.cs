@@ -109,7 +109,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
             eventTimer = new EventTimer(this, OnTimerUpdated);
             // Targets get remaining time as a fraction of 60000 even in extra time, so 20000
             // remaining reads as 0.33.
-            TargetsController = CreateTargetsController(network, () => eventTimer.TimeRemaining/60000f);
+            TargetsController = CreateTargetsController(network, () => eventTimer.TimeRemaining/(float) standardDuration);
             p1Controller = new GlassTableP1Controller(this, network, view, player1.BatId, player1.SkinId,
                 TargetsController.TargetsProvider, OnP1WillHitGlass,
                 OnP1HitGlass, OnP1Fault);
