@@ -279,8 +279,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Match
     {
       // Both the bat and the finger use their oldest buffered sample, so the shot follows the
       // recent motion, not one frame.
-      HumanReturnShotInputData _return = new HumanReturnShotInputData(this.bat.Position, this.batPositionTracker.GetOldestPosition(), this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition());
-      this.ballHitter.BallCloseToBat(ball, _return);
+      this.ballHitter.BallCloseToBat(ball, new HumanReturnShotInputData(this.bat.Position, this.batPositionTracker.GetOldestPosition(), this.fingerInput.Vector, this.fingerScreenPositionTracker.GetOldestPosition()));
     }
 
     private void OnBatControlStyleChanged(BatControl control)
