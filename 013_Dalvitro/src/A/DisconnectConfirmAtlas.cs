@@ -7,16 +7,16 @@ namespace A
     /// Two fixed screen rectangles, the first 119 by 119 at x 307, the second 305 by 457 at the
     /// origin.
     /// </summary>
-    public static class VAF
+    public static class DisconnectConfirmAtlas
     {
-        public static YH AB
+        public static YH Icon
         {
             get
             {
                 return YH.EB(VG.BB(307f), WG.BB(0f), VG.BB(119f), WG.BB(119f), false);
             }
         }
-        public static YH BB
+        public static YH Picture
         {
             get
             {
