@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <value>
         ///     <see langword="true" /> if [auto flush]; otherwise, <see langword="false" />.
         /// </value>
-        bool AK { get; set; }
+        bool AutoFlush { get; set; }
 
         /// <summary>
         ///     Gets a value indicating whether is open.
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <value>
         ///     <see langword="true" /> if is open; otherwise, <see langword="false" />.
         /// </value>
-        bool CK { get; }
+        bool IsOpen { get; }
 
         /// <summary>
         ///     Gets or sets the line delimeter.
@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <value>
         ///     The line delimeter.
         /// </value>
-        string BK { get; set; }
+        string LineDelimiter { get; set; }
 
         #endregion
 

@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public static class LBG
     {
-        public static float AB(float value, float power)
+        public static float Pow(float value, float power)
         {
             return Mathf.Pow(value, power);
         }
@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The parameter is the value whose square root is returned.
         /// </summary>
-        public static float BB(float power)
+        public static float Sqrt(float power)
         {
             return Mathf.Sqrt(power);
         }

@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <returns>
         ///     The <see cref="float" /> value.
         /// </returns>
-        public static float AB(float @base, float power)
+        public static float Pow(float @base, float power)
         {
             // This is a thin wrapper, so Mathf.Pow's handling of negative bases and fractional
             // powers applies unchanged.
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <returns>
         ///     The square root of the <see langword="float" /> value.
         /// </returns>
-        public static float BB(float f)
+        public static float Sqrt(float f)
         {
             // Mathf.Sqrt returns NaN for negative input and does not throw.
             return UnityEngine.Mathf.Sqrt(f);

@@ -12,13 +12,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     ///     Provides resolution utility methods for handling adaptive screen reizing.
     /// </summary>
     [PublicAPI]
-    public static class WNF
+    public static class AdaptiveResolution
     {
         #region Static Fields
 
         private static float scale;
 
-        private static IMF aspectRatio;
+        private static ResolutionAspectRatio aspectRatio;
 
         private static int screenHeight;
 
@@ -32,37 +32,37 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #region Public Properties
 
-        public static float JB
+        public static float Scale
         {
             get { return scale; }
             private set { scale = value; }
         }
 
-        public static IMF KB
+        public static ResolutionAspectRatio AspectRatio
         {
             get { return aspectRatio; }
             private set { aspectRatio = value; }
         }
 
-        public static int LB
+        public static int ScreenHeight
         {
             get { return screenHeight; }
             private set { screenHeight = value; }
         }
 
-        public static int MB
+        public static int ScreenWidth
         {
             get { return screenWidth; }
             private set { screenWidth = value; }
         }
 
-        public static int NB
+        public static int TargetHeight
         {
             get { return targetHeight; }
             private set { targetHeight = value; }
         }
 
-        public static int OB
+        public static int TargetWidth
         {
             get { return targetWidth; }
             private set { targetWidth = value; }
@@ -73,61 +73,61 @@ namespace Dalvitro.Unity.TTT.Runtime
         #region Static Methods
 
         [PublicAPI]
-        public static void GB(int currentWidth, int currentHeight, bool limitResolution)
+        public static void Initialise(int currentWidth, int currentHeight, bool limitResolution)
         {
             // Screen size is stored first because DetectAspectRatio and CalculateTargetResolution
             // both read it.
-            MB = currentWidth;
-            LB = currentHeight;
+            ScreenWidth = currentWidth;
+            ScreenHeight = currentHeight;
             // The aspect ratio must be set before the target resolution, since the target is
-            // picked from KB.
+            // picked from AspectRatio.
             DetectAspectRatio(currentWidth, currentHeight);
             CalculateTargetResolution(limitResolution);
             // Scale is target width over screen width; for example, a 2436-wide screen with target
             // 2771 gives about 1.1375.
-            JB = (float)OB / (float)MB;
+            Scale = (float)TargetWidth / (float)ScreenWidth;
         }
 
         private static void CalculateTargetResolution(bool limitResolution)
         {
             // High resolution is used when limitResolution is true or the screen is at least 1920
             // wide; otherwise every target is half size.
-            var highResolution = limitResolution || !(MB < 1920);
-            switch (KB)
+            var highResolution = limitResolution || !(ScreenWidth < 1920);
+            switch (AspectRatio)
             {
-                case IMF.BB:
-                    OB = highResolution ? 1920 : 960;
-                    NB = highResolution ? 1280 : 640;
+                case ResolutionAspectRatio.BB:
+                    TargetWidth = highResolution ? 1920 : 960;
+                    TargetHeight = highResolution ? 1280 : 640;
                     break;
-                case IMF.CB:
-                    OB = highResolution ? 2048 : 1024;
-                    NB = highResolution ? 1536 : 768;
+                case ResolutionAspectRatio.CB:
+                    TargetWidth = highResolution ? 2048 : 1024;
+                    TargetHeight = highResolution ? 1536 : 768;
                     break;
-                case IMF.DB:
-                    OB = highResolution ? 2272 : 1136;
+                case ResolutionAspectRatio.DB:
+                    TargetWidth = highResolution ? 2272 : 1136;
                     // 1278 and 639 keep the 2272 and 1136 widths at 16:9.
-                    NB = highResolution ? 1278 : 639;
+                    TargetHeight = highResolution ? 1278 : 639;
                     break;
                 default:
                     // Unmatched ratios keep the screen's own shape: one side is pinned and the
                     // other is scaled to match.
-                    var ratio = (float)MB / (float)LB;
+                    var ratio = (float)ScreenWidth / (float)ScreenHeight;
                     float heightScale;
                     // Wider than 3:2 pins the height, so the width grows. For example, 2436x1125
                     // gives 1280 high and about 2771 wide.
                     if (ratio > 1.5f)
                     {
-                        NB = highResolution ? 1280 : 640;
-                        heightScale = (float)NB / (float)LB;
+                        TargetHeight = highResolution ? 1280 : 640;
+                        heightScale = (float)TargetHeight / (float)ScreenHeight;
                         // The cast truncates, so the width can be one pixel under the exact
                         // product.
-                        OB = (int)(heightScale * MB);
+                        TargetWidth = (int)(heightScale * ScreenWidth);
                         break;
                     }
                     // At 3:2 or narrower the width is pinned and the height follows.
-                    OB = highResolution ? 1920 : 960;
-                    var widthScale = (float)OB / (float)MB;
-                    NB = (int)(widthScale * LB);
+                    TargetWidth = highResolution ? 1920 : 960;
+                    var widthScale = (float)TargetWidth / (float)ScreenWidth;
+                    TargetHeight = (int)(widthScale * ScreenHeight);
                     break;
             }
         }
@@ -138,20 +138,20 @@ namespace Dalvitro.Unity.TTT.Runtime
             var ratio = (float)currentWidth / (float)currentHeight;
             if (NumberExtensions.RoughlyEquals(ratio, 1.5f, 2))
             {
-                KB = IMF.BB;
+                AspectRatio = ResolutionAspectRatio.BB;
             }
             else if (NumberExtensions.RoughlyEquals(ratio, 1.3333334f, 2))
             {
-                KB = IMF.CB;
+                AspectRatio = ResolutionAspectRatio.CB;
             }
             else if (NumberExtensions.RoughlyEquals(ratio, 1.7777778f, 2))
             {
-                KB = IMF.DB;
+                AspectRatio = ResolutionAspectRatio.DB;
             }
             else
             {
                 // AB is the fallback used by the default branch of CalculateTargetResolution.
-                KB = IMF.AB;
+                AspectRatio = ResolutionAspectRatio.AB;
             }
         }
         #endregion

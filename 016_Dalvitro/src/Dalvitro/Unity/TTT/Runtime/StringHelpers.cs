@@ -2,14 +2,14 @@ using Lanrimex.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public static class VWF
+	public static class StringHelpers
 	{
-		public static string CB(string format, params object[] args)
+		public static string Format(string format, params object[] args)
 		{
 			return format.Fill(args);
 		}
 
-		public static byte[] FB(string value)
+		public static byte[] ToUtf8Bytes(string value)
 		{
 			return value.ToUtf8Bytes();
 		}

@@ -7,12 +7,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Receives string messages from the native side through its public method and forwards them to
     /// whatever callback was last set.
     /// </summary>
-    public sealed class ISD : MonoBehaviour
+    public sealed class ChangedMessageReceiver : MonoBehaviour
     {
 
         Action<string> callback;
 
-        public void WJ(Action<string> callback)
+        public void Callback(Action<string> callback)
         {
             this.callback = callback;
         }

@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     ///     The console logging command utility.
     /// </summary>
     [PublicAPI]
-    public static class UNG
+    public static class ConsoleLog
     {
         #region Static Methods
 
@@ -25,24 +25,24 @@ namespace Dalvitro.Unity.TTT.Runtime
         ///     The arguments to be formatted into the message.
         /// </param>
         [PublicAPI]
-        public static void AB(string message, params object[] args)
+        public static void Log(string message, params object[] args)
         {
-            // The message is formatted by LJF.CB and then written as a normal console entry.
-            UnityEngine.Debug.Log(LJF.CB(message, args));
+            // The message is formatted by LJF.Format and then written as a normal console entry.
+            UnityEngine.Debug.Log(StringHelpers.Format(message, args));
         }
 
         [PublicAPI]
-        public static void BB(string message, params object[] args)
+        public static void LogError(string message, params object[] args)
         {
-            // Same formatting as AB, but written at error severity.
-            UnityEngine.Debug.LogError(LJF.CB(message, args));
+            // Same formatting as Log, but written at error severity.
+            UnityEngine.Debug.LogError(StringHelpers.Format(message, args));
         }
 
         [PublicAPI]
-        public static void CB(string message, params object[] args)
+        public static void LogWarning(string message, params object[] args)
         {
-            // Same formatting as AB, but written at warning severity.
-            UnityEngine.Debug.LogWarning(LJF.CB(message, args));
+            // Same formatting as Log, but written at warning severity.
+            UnityEngine.Debug.LogWarning(StringHelpers.Format(message, args));
         }
         #endregion
     }

@@ -9,13 +9,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// survive a restart until they are broadcast.
 	/// </summary>
 	[Logger(default(LogLevels), "/logs/cloudData.log", false, "")]
-	public sealed class PPD : BU, System.IDisposable
+	public sealed class CloudDataReceiver : BU, System.IDisposable
 	{
 		readonly LPD database;
 
 		bool isActive;
 
-		public PPD(LPD database)
+		public CloudDataReceiver(LPD database)
 		{
 			this.database = database;
 			this.database.GD += new System.Action<string[]>(OnKeysChanged);
