@@ -223,8 +223,7 @@ namespace Lanrimex.Core.Networking
             dispatchQueue.Clear();
 
             stream.Position = 0;
-            var result = stream.ReadBytes(length);
-            return result;
+            return stream.ReadBytes(length);
         }
 
         private void OnPacketsAcked(uint[] newAcks)

@@ -85,7 +85,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             CalculateTargetResolution(limitResolution);
             // Scale is target width over screen width; for example, a 2436-wide screen with target
             // 2771 gives about 1.1375.
-            Scale = (float)TargetWidth / (float)ScreenWidth;
+            Scale = (float)TargetWidth / ScreenWidth;
         }
 
         private static void CalculateTargetResolution(bool limitResolution)
@@ -111,14 +111,14 @@ namespace Dalvitro.Unity.TTT.Runtime
                 default:
                     // Unmatched ratios keep the screen's own shape: one side is pinned and the
                     // other is scaled to match.
-                    var ratio = (float)ScreenWidth / (float)ScreenHeight;
+                    var ratio = (float)ScreenWidth / ScreenHeight;
                     float heightScale;
                     // Wider than 3:2 pins the height, so the width grows. For example, 2436x1125
                     // gives 1280 high and about 2771 wide.
                     if (ratio > 1.5f)
                     {
                         TargetHeight = highResolution ? 1280 : 640;
-                        heightScale = (float)TargetHeight / (float)ScreenHeight;
+                        heightScale = (float)TargetHeight / ScreenHeight;
                         // The cast truncates, so the width can be one pixel under the exact
                         // product.
                         TargetWidth = (int)(heightScale * ScreenWidth);
@@ -126,7 +126,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     }
                     // At 3:2 or narrower the width is pinned and the height follows.
                     TargetWidth = highResolution ? 1920 : 960;
-                    var widthScale = (float)TargetWidth / (float)ScreenWidth;
+                    var widthScale = (float)TargetWidth / ScreenWidth;
                     TargetHeight = (int)(widthScale * ScreenHeight);
                     break;
             }
@@ -135,7 +135,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private static void DetectAspectRatio(int currentWidth, int currentHeight)
         {
             // Checks run in order 3:2, 4:3, 16:9, and the first match wins.
-            var ratio = (float)currentWidth / (float)currentHeight;
+            var ratio = (float)currentWidth / currentHeight;
             if (NumberExtensions.RoughlyEquals(ratio, 1.5f, 2))
             {
                 AspectRatio = ResolutionAspectRatio.BB;
