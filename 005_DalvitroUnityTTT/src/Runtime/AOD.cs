@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// Frame rectangles on a sprite sheet: x, y, width and height in sheet pixels, scaled through
-    /// VG and WG.
+    /// ScaledX and ScaledY.
     /// </summary>
     public static class AOD
     {
@@ -18,8 +18,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return
                 YH.EB
                 (
-                VG.BB( 120f ), WG.BB( 122f ),
-                VG.BB( 120f ), WG.BB( 122f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 122f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 122f ),
                 false
                 );
             }
@@ -32,8 +32,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return
                 YH.EB
                 (
-                VG.BB( 0f ), WG.BB( 122f ),
-                VG.BB( 120f ), WG.BB( 122f ),
+                ScaledX.BB( 0f ), ScaledY.BB( 122f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 122f ),
                 false
                 );
             }
@@ -46,8 +46,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return
                 YH.EB
                 (
-                VG.BB( 120f ), WG.BB( 0f ),
-                VG.BB( 120f ), WG.BB( 122f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 0f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 122f ),
                 false
                 );
             }
@@ -63,8 +63,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return
                 YH.EB
                 (
-                VG.BB( 240f ), WG.BB( 0f ),
-                VG.BB( 97f ), WG.BB( 98f ),
+                ScaledX.BB( 240f ), ScaledY.BB( 0f ),
+                ScaledX.BB( 97f ), ScaledY.BB( 98f ),
                 false
                 );
             }
@@ -77,8 +77,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return
                 YH.EB
                 (
-                VG.BB( 0f ), WG.BB( 0f ),
-                VG.BB( 120f ), WG.BB( 122f ),
+                ScaledX.BB( 0f ), ScaledY.BB( 0f ),
+                ScaledX.BB( 120f ), ScaledY.BB( 122f ),
                 false
                 );
             }

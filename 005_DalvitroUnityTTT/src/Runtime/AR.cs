@@ -10,19 +10,19 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
         public static YH BB
         {
-            get { return YH.EB(VG.BB(96), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+            get { return YH.EB(ScaledX.BB(96), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
         public static YH CB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(238), WG.BB(82), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(238), ScaledY.BB(82), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(48), WG.BB(86), VG.BB(48), WG.BB(42), false); }
+            get { return YH.EB(ScaledX.BB(48), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
     }
 }

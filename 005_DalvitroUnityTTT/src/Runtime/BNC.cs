@@ -6,22 +6,22 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Layers set by index and layers looked up by name. AB in TMC compares against the FB and
         /// NB entries.
         /// </summary>
-        public static readonly WJ AB = new WJ(0);
-        public static readonly WJ BB = new WJ(1);
-        public static readonly WJ CB = new WJ(2);
-        public static readonly WJ DB = new WJ(4);
-        public static readonly WJ EB = new WJ("Arena");
-        public static readonly WJ FB = new WJ("Ball");
-        public static readonly WJ GB = new WJ("BatSelector");
-        public static readonly WJ HB = new WJ("Buttons");
-        public static readonly WJ IB = new WJ("Colliders");
-        public static readonly WJ JB = new WJ("GameInputs");
-        public static readonly WJ KB = new WJ("HumanBat");
-        public static readonly WJ LB = new WJ("Skittles");
-        public static readonly WJ MB = new WJ("Table");
-        public static readonly WJ NB = new WJ("P1Ball");
-        public static readonly WJ OB = new WJ("P1Colliders");
-        public static readonly WJ PB = new WJ("P2Ball");
-        public static readonly WJ QB = new WJ("P2Colliders");
+        public static readonly NodeLayer AB = new NodeLayer(0);
+        public static readonly NodeLayer BB = new NodeLayer(1);
+        public static readonly NodeLayer CB = new NodeLayer(2);
+        public static readonly NodeLayer DB = new NodeLayer(4);
+        public static readonly NodeLayer EB = new NodeLayer("Arena");
+        public static readonly NodeLayer FB = new NodeLayer("Ball");
+        public static readonly NodeLayer GB = new NodeLayer("BatSelector");
+        public static readonly NodeLayer HB = new NodeLayer("Buttons");
+        public static readonly NodeLayer IB = new NodeLayer("Colliders");
+        public static readonly NodeLayer JB = new NodeLayer("GameInputs");
+        public static readonly NodeLayer KB = new NodeLayer("HumanBat");
+        public static readonly NodeLayer LB = new NodeLayer("Skittles");
+        public static readonly NodeLayer MB = new NodeLayer("Table");
+        public static readonly NodeLayer NB = new NodeLayer("P1Ball");
+        public static readonly NodeLayer OB = new NodeLayer("P1Colliders");
+        public static readonly NodeLayer PB = new NodeLayer("P2Ball");
+        public static readonly NodeLayer QB = new NodeLayer("P2Colliders");
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Frame rectangles in sheet pixels, scaled through VG and WG.
+    /// Frame rectangles in sheet pixels, scaled through ScaledX and ScaledY.
     /// </summary>
     public static class BOD
     {
@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 299f ), WG.BB( 0f ), VG.BB( 140f ), WG.BB( 70f ), false );
+                return YH.EB( ScaledX.BB( 299f ), ScaledY.BB( 0f ), ScaledX.BB( 140f ), ScaledY.BB( 70f ), false );
             }
         }
 
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 0f ), WG.BB( 0f ), VG.BB( 297f ), WG.BB( 92f ), false );
+                return YH.EB( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 297f ), ScaledY.BB( 92f ), false );
             }
         }
 
@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             get
             {
                 // An 8 by 8 frame at (504, 120).
-                return YH.EB( VG.BB( 504f ), WG.BB( 120f ), VG.BB( 8f ), WG.BB( 8f ), false );
+                return YH.EB( ScaledX.BB( 504f ), ScaledY.BB( 120f ), ScaledX.BB( 8f ), ScaledY.BB( 8f ), false );
             }
         }
     }

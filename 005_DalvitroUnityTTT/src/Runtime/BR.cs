@@ -10,19 +10,19 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(210), WG.BB(459), VG.BB(103), WG.BB(103), false); }
+            get { return YH.EB(ScaledX.BB(210), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
         public static YH BB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(412), WG.BB(456), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(412), ScaledY.BB(456), false); }
         }
         public static YH CB
         {
-            get { return YH.EB(VG.BB(105), WG.BB(459), VG.BB(103), WG.BB(103), false); }
+            get { return YH.EB(ScaledX.BB(105), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(459), VG.BB(103), WG.BB(103), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
     }
 }

@@ -8,14 +8,14 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class CND
     {
-        public static YH AB => YH.EB(VG.BB(120f), WG.BB(122f), VG.BB(120f), WG.BB(122f), false);
+        public static YH AB => YH.EB(ScaledX.BB(120f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH BB => YH.EB(VG.BB(0f), WG.BB(122f), VG.BB(120f), WG.BB(122f), false);
+        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH CB => YH.EB(VG.BB(120f), WG.BB(0f), VG.BB(120f), WG.BB(122f), false);
+        public static YH CB => YH.EB(ScaledX.BB(120f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH DB => YH.EB(VG.BB(240f), WG.BB(0f), VG.BB(97f), WG.BB(98f), false);
+        public static YH DB => YH.EB(ScaledX.BB(240f), ScaledY.BB(0f), ScaledX.BB(97f), ScaledY.BB(98f), false);
 
-        public static YH EB => YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(120f), WG.BB(122f), false);
+        public static YH EB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
     }
 }

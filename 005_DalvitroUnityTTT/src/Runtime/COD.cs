@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 374f ), WG.BB( 154f ), VG.BB( 24f ), WG.BB( 78f ), false );
+                return YH.EB( ScaledX.BB( 374f ), ScaledY.BB( 154f ), ScaledX.BB( 24f ), ScaledY.BB( 78f ), false );
             }
         }
 
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 398f ), WG.BB( 172f ), VG.BB( 92f ), WG.BB( 84f ), false );
+                return YH.EB( ScaledX.BB( 398f ), ScaledY.BB( 172f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
             }
         }
 
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 282f ), WG.BB( 154f ), VG.BB( 92f ), WG.BB( 84f ), false );
+                return YH.EB( ScaledX.BB( 282f ), ScaledY.BB( 154f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
             }
         }
 
@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 0f ), WG.BB( 0f ), VG.BB( 422f ), WG.BB( 154f ), false );
+                return YH.EB( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 422f ), ScaledY.BB( 154f ), false );
             }
         }
 
@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 196f ), WG.BB( 154f ), VG.BB( 86f ), WG.BB( 86f ), false );
+                return YH.EB( ScaledX.BB( 196f ), ScaledY.BB( 154f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
 
@@ -54,7 +54,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 422f ), WG.BB( 0f ), VG.BB( 86f ), WG.BB( 86f ), false );
+                return YH.EB( ScaledX.BB( 422f ), ScaledY.BB( 0f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
 
@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return YH.EB( VG.BB( 422f ), WG.BB( 86f ), VG.BB( 86f ), WG.BB( 86f ), false );
+                return YH.EB( ScaledX.BB( 422f ), ScaledY.BB( 86f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(1), WG.BB(1), VG.BB(127), WG.BB(77), false); }
+            get { return YH.EB(ScaledX.BB(1), ScaledY.BB(1), ScaledX.BB(127), ScaledY.BB(77), false); }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(96), WG.BB(104), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(96), ScaledY.BB(104), false); }
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// A size in design units; CB gives it on the screen, scaled through VG and WG.
+    /// A size in design units; CB gives it on the screen, scaled through ScaledX and ScaledY.
     /// </summary>
     public struct EI
     {
@@ -14,9 +14,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.height = height;
         }
 
-        public static YK CB(EI a)
+        public static Dimensions CB(EI a)
         {
-            return new YK(VG.BB(VG.BB(a.width)), WG.BB(WG.BB(a.height)));
+            return new Dimensions(ScaledX.BB(ScaledX.BB(a.width)), ScaledY.BB(ScaledY.BB(a.height)));
         }
     }
 }

@@ -75,94 +75,94 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH CB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(26), WG.BB(0), VG.BB(12), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(26), ScaledY.BB(0), ScaledX.BB(12), ScaledY.BB(22), false); }
         }
         public static YH EB
         {
-            get { return YH.EB(VG.BB(40), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(40), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH FB
         {
-            get { return YH.EB(VG.BB(66), WG.BB(0), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(66), ScaledY.BB(0), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         public static YH GB
         {
-            get { return YH.EB(VG.BB(91), WG.BB(0), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(91), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH HB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(48), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         public static YH IB
         {
-            get { return YH.EB(VG.BB(25), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(25), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH JB
         {
-            get { return YH.EB(VG.BB(51), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(51), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH KB
         {
-            get { return YH.EB(VG.BB(77), WG.BB(48), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(77), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH LB
         {
-            get { return YH.EB(VG.BB(103), WG.BB(48), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(103), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         /// <summary>
         /// MB and XB are 17x17 regions at row 96, and neither digit switch returns them.
         /// </summary>
         public static YH MB
         {
-            get { return YH.EB(VG.BB(19), WG.BB(96), VG.BB(17), WG.BB(17), false); }
+            get { return YH.EB(ScaledX.BB(19), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
         }
         public static YH NB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH OB
         {
-            get { return YH.EB(VG.BB(26), WG.BB(24), VG.BB(12), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(26), ScaledY.BB(24), ScaledX.BB(12), ScaledY.BB(22), false); }
         }
         public static YH PB
         {
-            get { return YH.EB(VG.BB(40), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(40), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH QB
         {
-            get { return YH.EB(VG.BB(66), WG.BB(24), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(66), ScaledY.BB(24), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         public static YH RB
         {
-            get { return YH.EB(VG.BB(91), WG.BB(24), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(91), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH SB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(72), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         public static YH TB
         {
-            get { return YH.EB(VG.BB(25), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(25), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH UB
         {
-            get { return YH.EB(VG.BB(51), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(51), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH VB
         {
-            get { return YH.EB(VG.BB(77), WG.BB(72), VG.BB(24), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(77), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
         public static YH WB
         {
-            get { return YH.EB(VG.BB(103), WG.BB(72), VG.BB(23), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(103), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         public static YH XB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(96), VG.BB(17), WG.BB(17), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private static UnityEngine.Material grey;
         private static UnityEngine.Material red;
 
-        private readonly YK textureSize;
+        private readonly Dimensions textureSize;
         private readonly MN tiles;
         private readonly Rect nw = Tile(74, 58, 32, 32);
         private readonly Rect n = Tile(74, 92, 36, 32);
@@ -32,20 +32,20 @@ namespace Dalvitro.Unity.TTT.Runtime
             float zOrder, UnityEngine.Material opacityMaterial = null)
             : base(name, null, position, parent, null, zOrder)
         {
-            textureSize = new YK(material.mainTexture.width, material.mainTexture.height);
-            UM = new YK(w.width + c.width * (width - 2) + e.width, n.height + c.height * (height - 2) + s.height);
+            textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
+            UM = new Dimensions(w.width + c.width * (width - 2) + e.width, n.height + c.height * (height - 2) + s.height);
             tiles = new MN(new GameObject("Tiles"), "Tiles", Layer);
             tiles.Parent = this;
             tiles.LocalPosition = Vector3.zero;
             CreateMesh(width, height);
             tiles.GameObject.AddComponent<MeshRenderer>();
             MR = material;
-            tiles.LocalScale = new Vector3(UM.DB, UM.CB, 1f);
+            tiles.LocalScale = new Vector3(UM.Width, UM.Height, 1f);
             if (opacityMaterial != null)
             {
-                Runtime.YL.LR(opacityMaterial, new YK(UM.DB - VG.BB(VG.BB(22f)), UM.CB - WG.BB(WG.BB(29f))), Runtime.BM.FB,
-                    "Opacity", new IG(VG.BB(VG.BB(9f)), WG.BB(WG.BB(12f))), IG.HB,
-                    new YK(VG.BB(VG.BB(256f)), WG.BB(WG.BB(56f))), false, 1f, this);
+                Runtime.YL.LR(opacityMaterial, new Dimensions(UM.Width - ScaledX.BB(ScaledX.BB(22f)), UM.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.BM.FB,
+                    "Opacity", new IG(ScaledX.BB(ScaledX.BB(9f)), ScaledY.BB(ScaledY.BB(12f))), IG.HB,
+                    new Dimensions(ScaledX.BB(ScaledX.BB(256f)), ScaledY.BB(ScaledY.BB(56f))), false, 1f, this);
             }
         }
 
@@ -98,7 +98,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private static Rect Tile(float x, float y, float width, float height)
         {
-            return new Rect(VG.BB(VG.BB(x)), WG.BB(WG.BB(y)), VG.BB(VG.BB(width)), WG.BB(WG.BB(height)));
+            return new Rect(ScaledX.BB(ScaledX.BB(x)), ScaledY.BB(ScaledY.BB(y)), ScaledX.BB(ScaledX.BB(width)), ScaledY.BB(ScaledY.BB(height)));
         }
 
         /// <summary>
@@ -147,9 +147,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             var uvs = new Vector2[vw * vh];
             Action<Rect, int> setUv = (r, i) =>
             {
-                var unitX = 1f / textureSize.DB;
-                var unitY = 1f / textureSize.CB;
-                var th = textureSize.CB;
+                var unitX = 1f / textureSize.Width;
+                var unitY = 1f / textureSize.Height;
+                var th = textureSize.Height;
                 uvs[i] = new Vector2(r.x * unitX, (th - r.y) * unitY);
                 uvs[i + 1] = new Vector2(r.xMax * unitX, (th - r.y) * unitY);
                 uvs[i + vw] = new Vector2(r.x * unitX, (th - r.yMax) * unitY);
@@ -189,8 +189,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         private Vector3[] CreateVertices(int vw, int vh)
         {
             var vertices = new Vector3[vw * vh];
-            var unitX = 1f / UM.DB;
-            var unitY = 1f / UM.CB;
+            var unitX = 1f / UM.Width;
+            var unitY = 1f / UM.Height;
             var x = new float[vw];
             var y = new float[vh];
             var i = 0;

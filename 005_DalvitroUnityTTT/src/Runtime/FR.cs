@@ -10,19 +10,19 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(558), WG.BB(0), VG.BB(151), WG.BB(153), false); }
+            get { return YH.EB(ScaledX.BB(558), ScaledY.BB(0), ScaledX.BB(151), ScaledY.BB(153), false); }
         }
         public static YH BB
         {
-            get { return YH.EB(VG.BB(290), WG.BB(268), VG.BB(56), WG.BB(70), true); }
+            get { return YH.EB(ScaledX.BB(290), ScaledY.BB(268), ScaledX.BB(56), ScaledY.BB(70), true); }
         }
         public static YH CB
         {
-            get { return YH.EB(VG.BB(558), WG.BB(155), VG.BB(83), WG.BB(126), false); }
+            get { return YH.EB(ScaledX.BB(558), ScaledY.BB(155), ScaledX.BB(83), ScaledY.BB(126), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(348), WG.BB(268), VG.BB(34), WG.BB(36), false); }
+            get { return YH.EB(ScaledX.BB(348), ScaledY.BB(268), ScaledX.BB(34), ScaledY.BB(36), false); }
         }
         /// <summary>
         /// EB, FB, GB and HB are a 2x2 block of 132x132 regions at 290 and 424 by 0 and 134, each
@@ -30,27 +30,27 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH EB
         {
-            get { return YH.EB(VG.BB(290), WG.BB(134), VG.BB(132), WG.BB(132), false); }
+            get { return YH.EB(ScaledX.BB(290), ScaledY.BB(134), ScaledX.BB(132), ScaledY.BB(132), false); }
         }
         public static YH FB
         {
-            get { return YH.EB(VG.BB(290), WG.BB(0), VG.BB(132), WG.BB(132), false); }
+            get { return YH.EB(ScaledX.BB(290), ScaledY.BB(0), ScaledX.BB(132), ScaledY.BB(132), false); }
         }
         public static YH GB
         {
-            get { return YH.EB(VG.BB(424), WG.BB(134), VG.BB(132), WG.BB(132), false); }
+            get { return YH.EB(ScaledX.BB(424), ScaledY.BB(134), ScaledX.BB(132), ScaledY.BB(132), false); }
         }
         public static YH HB
         {
-            get { return YH.EB(VG.BB(424), WG.BB(0), VG.BB(132), WG.BB(132), false); }
+            get { return YH.EB(ScaledX.BB(424), ScaledY.BB(0), ScaledX.BB(132), ScaledY.BB(132), false); }
         }
         public static YH IB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(288), WG.BB(395), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(288), ScaledY.BB(395), false); }
         }
         public static YH JB
         {
-            get { return YH.EB(VG.BB(290), WG.BB(340), VG.BB(44), WG.BB(32), false); }
+            get { return YH.EB(ScaledX.BB(290), ScaledY.BB(340), ScaledX.BB(44), ScaledY.BB(32), false); }
         }
     }
 }

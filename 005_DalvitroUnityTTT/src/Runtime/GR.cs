@@ -164,7 +164,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 case 111:
                     return GetCellCrop(1, 7);
                 case 0:
-                    return YH.EB(VG.BB(0), WG.BB(0), VG.BB(62), WG.BB(38), false);
+                    return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(62), ScaledY.BB(38), false);
                 case 11:
                     return GetCellCrop(0, 0);
                 case 14:
@@ -201,7 +201,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private static YH GetCellCrop(int row, int column)
         {
-            return YH.EB(VG.BB(62 * column), WG.BB(104 + 38 * row), VG.BB(62), WG.BB(38), false);
+            return YH.EB(ScaledX.BB(62 * column), ScaledY.BB(104 + 38 * row), ScaledX.BB(62), ScaledY.BB(38), false);
         }
         /// <summary>
         /// Converts a grid cell to normalized coordinates for a 1024-wide, 512-tall texture. The v
@@ -233,15 +233,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static Vector2[] JB { get; private set; }
         public static YH KB
         {
-            get { return YH.EB(VG.BB(270), WG.BB(12), VG.BB(38), WG.BB(62), false); }
+            get { return YH.EB(ScaledX.BB(270), ScaledY.BB(12), ScaledX.BB(38), ScaledY.BB(62), false); }
         }
         public static YH LB
         {
-            get { return YH.EB(VG.BB(384), WG.BB(0), VG.BB(44), WG.BB(74), false); }
+            get { return YH.EB(ScaledX.BB(384), ScaledY.BB(0), ScaledX.BB(44), ScaledY.BB(74), false); }
         }
         public static YH MB
         {
-            get { return YH.EB(VG.BB(308), WG.BB(0), VG.BB(76), WG.BB(74), false); }
+            get { return YH.EB(ScaledX.BB(308), ScaledY.BB(0), ScaledX.BB(76), ScaledY.BB(74), false); }
         }
         /// <summary>
         /// NB, OB and PB all share row 38 and a height of 4. OB is a 6-wide strip starting inside
@@ -249,26 +249,26 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH NB
         {
-            get { return YH.EB(VG.BB(428), WG.BB(38), VG.BB(42), WG.BB(4), false); }
+            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
         }
         public static YH OB
         {
-            get { return YH.EB(VG.BB(450), WG.BB(38), VG.BB(6), WG.BB(4), false); }
+            get { return YH.EB(ScaledX.BB(450), ScaledY.BB(38), ScaledX.BB(6), ScaledY.BB(4), false); }
         }
         public static YH PB
         {
-            get { return YH.EB(VG.BB(470), WG.BB(38), VG.BB(42), WG.BB(4), false); }
+            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
         }
         /// <summary>
         /// QB and RB are adjacent 8x62 strips at 496 and 504, which together reach the 512 edge.
         /// </summary>
         public static YH QB
         {
-            get { return YH.EB(VG.BB(496), WG.BB(104), VG.BB(8), WG.BB(62), false); }
+            get { return YH.EB(ScaledX.BB(496), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
         }
         public static YH RB
         {
-            get { return YH.EB(VG.BB(504), WG.BB(104), VG.BB(8), WG.BB(62), false); }
+            get { return YH.EB(ScaledX.BB(504), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
         }
         /// <summary>
         /// TB starts at the same point as UB but is only 8 wide, so it covers the leading part of
@@ -276,35 +276,35 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH SB
         {
-            get { return YH.EB(VG.BB(428), WG.BB(0), VG.BB(42), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
         }
         public static YH TB
         {
-            get { return YH.EB(VG.BB(470), WG.BB(0), VG.BB(8), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(8), ScaledY.BB(44), false); }
         }
         public static YH UB
         {
-            get { return YH.EB(VG.BB(470), WG.BB(0), VG.BB(42), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
         }
         public static YH VB
         {
-            get { return YH.EB(VG.BB(158), WG.BB(34), VG.BB(78), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(158), ScaledY.BB(34), ScaledX.BB(78), ScaledY.BB(30), false); }
         }
         public static YH WB
         {
-            get { return YH.EB(VG.BB(354), WG.BB(74), VG.BB(16), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(354), ScaledY.BB(74), ScaledX.BB(16), ScaledY.BB(30), false); }
         }
         public static YH XB
         {
-            get { return YH.EB(VG.BB(270), WG.BB(74), VG.BB(6), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(270), ScaledY.BB(74), ScaledX.BB(6), ScaledY.BB(30), false); }
         }
         public static YH YB
         {
-            get { return YH.EB(VG.BB(428), WG.BB(44), VG.BB(70), WG.BB(36), false); }
+            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(44), ScaledX.BB(70), ScaledY.BB(36), false); }
         }
         public static YH ZB
         {
-            get { return YH.EB(VG.BB(158), WG.BB(0), VG.BB(112), WG.BB(34), false); }
+            get { return YH.EB(ScaledX.BB(158), ScaledY.BB(0), ScaledX.BB(112), ScaledY.BB(34), false); }
         }
         /// <summary>
         /// AC, CC and BC are equal 26x30 regions at 276, 302 and 328. Their order in the atlas is
@@ -312,19 +312,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH AC
         {
-            get { return YH.EB(VG.BB(276), WG.BB(74), VG.BB(26), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(276), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
         public static YH BC
         {
-            get { return YH.EB(VG.BB(328), WG.BB(74), VG.BB(26), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(328), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
         public static YH CC
         {
-            get { return YH.EB(VG.BB(302), WG.BB(74), VG.BB(26), WG.BB(30), false); }
+            get { return YH.EB(ScaledX.BB(302), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
         public static YH DC
         {
-            get { return YH.EB(VG.BB(0), WG.BB(64), VG.BB(270), WG.BB(40), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(64), ScaledX.BB(270), ScaledY.BB(40), false); }
         }
     }
 }

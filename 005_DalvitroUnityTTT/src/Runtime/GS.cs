@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// requested.
     /// </summary>
     [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
-    public sealed class GS : GB
+    public sealed class GS : INodeInputDetector
     {
         private readonly ISceneNode _Position;
         private bool _Enabled;
@@ -22,12 +22,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         public GS(ISceneNode position, bool enabled = true)
         {
             _Position = position;
-            // Disabled sources still report their position through MB. Only NB reflects the
-            // enabled flag.
-            JB = enabled;
+            // Disabled sources still report their position through TestForHitAt. Only TestIfHitting
+            // reflects the enabled flag.
+            Enabled = enabled;
         }
 
-        public bool JB
+        public bool Enabled
         {
             get
             {
@@ -40,39 +40,39 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public void KB()
+        public void Disable()
         {
-            JB = false;
+            Enabled = false;
         }
 
-        public void LB()
+        public void Enable()
         {
-            JB = true;
+            Enabled = true;
         }
 
-        public ISceneNode MB(Vector3 requestedPos, IEnumerable<NB> bats, out NB[] usedBats, out Vector3 effectivePlayerPos)
+        public ISceneNode TestForHitAt(Vector3 requestedPos, IEnumerable<INodeInputReceiver> bats, out INodeInputReceiver[] usedBats, out Vector3 effectivePlayerPos)
         {
             // The effective player position is passed through unchanged.
             effectivePlayerPos = requestedPos;
-            // The bats are filtered eagerly into an array. Only bats whose ZH equals this fixed
+            // The bats are filtered eagerly into an array. Only bats whose Node equals this fixed
             // position are reported as used, and a null sequence throws.
             usedBats = bats.Where(UsesPosition).ToArray();
             
             return _Position;
         }
 
-        public bool NB(Vector3 _, ISceneNode _1, out Vector3 effectivePos)
+        public bool TestIfHitting(Vector3 _, ISceneNode _1, out Vector3 effectivePos)
         {
             // The out position is always zero, so callers must rely on the returned flag, not on
             // this value.
             effectivePos = default(Vector3);
             
-            return JB;
+            return Enabled;
         }
 
-        private bool UsesPosition(NB other)
+        private bool UsesPosition(INodeInputReceiver other)
         {
-            return other.ZH.Equals(_Position);
+            return other.Node.Equals(_Position);
         }
     }
 }

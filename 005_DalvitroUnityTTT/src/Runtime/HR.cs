@@ -10,19 +10,19 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(888), WG.BB(410), VG.BB(94), WG.BB(32), false); }
+            get { return YH.EB(ScaledX.BB(888), ScaledY.BB(410), ScaledX.BB(94), ScaledY.BB(32), false); }
         }
         public static YH BB
         {
-            get { return YH.EB(VG.BB(856), WG.BB(326), VG.BB(90), WG.BB(82), false); }
+            get { return YH.EB(ScaledX.BB(856), ScaledY.BB(326), ScaledX.BB(90), ScaledY.BB(82), false); }
         }
         public static YH CB
         {
-            get { return YH.EB(VG.BB(860), WG.BB(466), VG.BB(136), WG.BB(40), false); }
+            get { return YH.EB(ScaledX.BB(860), ScaledY.BB(466), ScaledX.BB(136), ScaledY.BB(40), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(460), VG.BB(202), WG.BB(52), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(460), ScaledX.BB(202), ScaledY.BB(52), false); }
         }
         /// <summary>
         /// TB/UB/VB, EB/FB/NB and OB/KB/LB form a 3x3 block of 208x108 regions: columns at 386, 594
@@ -30,78 +30,78 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH EB
         {
-            get { return YH.EB(VG.BB(594), WG.BB(0), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH FB
         {
-            get { return YH.EB(VG.BB(594), WG.BB(108), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH GB
         {
-            get { return YH.EB(VG.BB(718), WG.BB(422), VG.BB(170), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(718), ScaledY.BB(422), ScaledX.BB(170), ScaledY.BB(44), false); }
         }
         public static YH HB
         {
-            get { return YH.EB(VG.BB(568), WG.BB(422), VG.BB(150), WG.BB(42), false); }
+            get { return YH.EB(ScaledX.BB(568), ScaledY.BB(422), ScaledX.BB(150), ScaledY.BB(42), false); }
         }
         public static YH IB
         {
-            get { return YH.EB(VG.BB(233), WG.BB(229), VG.BB(131), WG.BB(231), true); }
+            get { return YH.EB(ScaledX.BB(233), ScaledY.BB(229), ScaledX.BB(131), ScaledY.BB(231), true); }
         }
         public static YH JB
         {
-            get { return YH.EB(VG.BB(698), WG.BB(466), VG.BB(162), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(698), ScaledY.BB(466), ScaledX.BB(162), ScaledY.BB(44), false); }
         }
         public static YH KB
         {
-            get { return YH.EB(VG.BB(802), WG.BB(108), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH LB
         {
-            get { return YH.EB(VG.BB(802), WG.BB(216), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH MB
         {
-            get { return YH.EB(VG.BB(364), WG.BB(326), VG.BB(492), WG.BB(94), false); }
+            get { return YH.EB(ScaledX.BB(364), ScaledY.BB(326), ScaledX.BB(492), ScaledY.BB(94), false); }
         }
         public static YH NB
         {
-            get { return YH.EB(VG.BB(594), WG.BB(216), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH OB
         {
-            get { return YH.EB(VG.BB(802), WG.BB(0), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         /// <summary>
         /// PB is 173 wide and 454 tall.
         /// </summary>
         public static YH PB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(173), WG.BB(454), true); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(173), ScaledY.BB(454), true); }
         }
         public static YH QB
         {
-            get { return YH.EB(VG.BB(446), WG.BB(464), VG.BB(252), WG.BB(48), false); }
+            get { return YH.EB(ScaledX.BB(446), ScaledY.BB(464), ScaledX.BB(252), ScaledY.BB(48), false); }
         }
         public static YH RB
         {
-            get { return YH.EB(VG.BB(364), WG.BB(422), VG.BB(204), WG.BB(36), false); }
+            get { return YH.EB(ScaledX.BB(364), ScaledY.BB(422), ScaledX.BB(204), ScaledY.BB(36), false); }
         }
         public static YH SB
         {
-            get { return YH.EB(VG.BB(202), WG.BB(460), VG.BB(244), WG.BB(52), false); }
+            get { return YH.EB(ScaledX.BB(202), ScaledY.BB(460), ScaledX.BB(244), ScaledY.BB(52), false); }
         }
         public static YH TB
         {
-            get { return YH.EB(VG.BB(386), WG.BB(0), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH UB
         {
-            get { return YH.EB(VG.BB(386), WG.BB(108), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         public static YH VB
         {
-            get { return YH.EB(VG.BB(386), WG.BB(216), VG.BB(208), WG.BB(108), false); }
+            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
     }
 }

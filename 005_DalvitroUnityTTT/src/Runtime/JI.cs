@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD BB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.UM.CB - margin, name: name,
+            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.UM.Height - margin, name: name,
                 loop: loop, onComplete: onComplete);
         }
 
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 return overlay;
             }
-            var x = (parent.UM.DB - overlay.UM.DB) / 2;
+            var x = (parent.UM.Width - overlay.UM.Width) / 2;
             overlay.LocalPosition = new Vector3(x, overlay.LocalPosition.y, overlay.LocalPosition.z);
             return overlay;
         }
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD DB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null)
         {
-            var x = (ScreenMetrics.ReferenceWidth - overlay.UM.DB) / 2;
+            var x = (ScreenMetrics.ReferenceWidth - overlay.UM.Width) / 2;
             return QB(overlay, delay, easeType, time: time, x: x, name: name);
         }
 
@@ -124,7 +124,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD NB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none)
         {
-            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.UM.DB, name: name, loop: loop);
+            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.UM.Width, name: name, loop: loop);
         }
 
         public static TD OB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
@@ -137,7 +137,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static TD PB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.UM.CB, name: name, loop: loop,
+            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.UM.Height, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
@@ -210,7 +210,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             float? time = null, float margin = 0, string name = null, LoopType loop = LoopType.none,
             Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.UM.DB - margin,
+            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.UM.Width - margin,
                 name: name, loop: loop, onComplete: onComplete);
         }
 
@@ -227,9 +227,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Throws when the material has no main texture.
         /// </summary>
-        public static YK UB(UnityEngine.Material material)
+        public static Dimensions UB(UnityEngine.Material material)
         {
-            return new YK(material.mainTexture.width, material.mainTexture.height);
+            return new Dimensions(material.mainTexture.width, material.mainTexture.height);
         }
 
         /// <summary>

@@ -5,8 +5,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Each entry is a separate region, read on every access.
         /// </summary>
-        public static YH AB => YH.EB(VG.BB(161f), WG.BB(117f), VG.BB(93f), WG.BB(137f), false);
-        public static YH BB => YH.EB(VG.BB(96f), WG.BB(0f), VG.BB(160f), WG.BB(113f), false);
-        public static YH CB => YH.EB(VG.BB(0f), WG.BB(137f), VG.BB(150f), WG.BB(119f), false);
+        public static YH AB => YH.EB(ScaledX.BB(161f), ScaledY.BB(117f), ScaledX.BB(93f), ScaledY.BB(137f), false);
+        public static YH BB => YH.EB(ScaledX.BB(96f), ScaledY.BB(0f), ScaledX.BB(160f), ScaledY.BB(113f), false);
+        public static YH CB => YH.EB(ScaledX.BB(0f), ScaledY.BB(137f), ScaledX.BB(150f), ScaledY.BB(119f), false);
     }
 }

@@ -13,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
         }
 
-        public MN(GameObject gameObject, string name, WJ layer)
+        public MN(GameObject gameObject, string name, NodeLayer layer)
             : base(gameObject, name, layer)
         {
         }

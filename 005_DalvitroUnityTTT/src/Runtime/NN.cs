@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface NN : WD<NN>
     {
-        YK FC { get; }
+        Dimensions FC { get; }
 
         UnityEngine.Texture GC { get; }
     }

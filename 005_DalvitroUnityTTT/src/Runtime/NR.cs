@@ -5,6 +5,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class NR
     {
-        public static YH AB => YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(189f), WG.BB(166f), false);
+        public static YH AB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(189f), ScaledY.BB(166f), false);
     }
 }

@@ -22,9 +22,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             barrier = new Barriered<UnityEngine.Texture>(texture, OnRelease);
         }
 
-        public YK FC
+        public Dimensions FC
         {
-            get { return new YK(GC.width, GC.height); }
+            get { return new Dimensions(GC.width, GC.height); }
         }
 
         public UnityEngine.Texture GC { get; private set; }

@@ -6,10 +6,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// AB is the only flagged entry here. The other four are stacked vertically with no gaps: 0
         /// + 114 = 114, then 114 + 122 = 236, then 236 + 112 = 348.
         /// </summary>
-        public static YH AB => YH.EB(VG.BB(360f), WG.BB(0f), VG.BB(108f), WG.BB(228f), true);
-        public static YH BB => YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(360f), WG.BB(114f), false);
-        public static YH CB => YH.EB(VG.BB(0f), WG.BB(348f), VG.BB(332f), WG.BB(128f), false);
-        public static YH DB => YH.EB(VG.BB(0f), WG.BB(114f), VG.BB(350f), WG.BB(122f), false);
-        public static YH EB => YH.EB(VG.BB(0f), WG.BB(236f), VG.BB(336f), WG.BB(112f), false);
+        public static YH AB => YH.EB(ScaledX.BB(360f), ScaledY.BB(0f), ScaledX.BB(108f), ScaledY.BB(228f), true);
+        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(360f), ScaledY.BB(114f), false);
+        public static YH CB => YH.EB(ScaledX.BB(0f), ScaledY.BB(348f), ScaledX.BB(332f), ScaledY.BB(128f), false);
+        public static YH DB => YH.EB(ScaledX.BB(0f), ScaledY.BB(114f), ScaledX.BB(350f), ScaledY.BB(122f), false);
+        public static YH EB => YH.EB(ScaledX.BB(0f), ScaledY.BB(236f), ScaledX.BB(336f), ScaledY.BB(112f), false);
     }
 }

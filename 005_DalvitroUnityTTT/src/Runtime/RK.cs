@@ -125,7 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static ISceneNode QB(ISceneNode node, WJ layer, bool includeChildren = true)
+        public static ISceneNode QB(ISceneNode node, NodeLayer layer, bool includeChildren = true)
         {
             if (!GB(node))
             {
@@ -135,7 +135,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 foreach (Transform t in node.GameObject.GetComponentsInChildren<Transform>(true))
                 {
-                    t.gameObject.layer = WJ.EB(layer);
+                    t.gameObject.layer = NodeLayer.EB(layer);
                 }
             }
             else

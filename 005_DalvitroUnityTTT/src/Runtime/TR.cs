@@ -6,14 +6,14 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class TR
     {
-        public static YH AB => YH.EB(VG.BB(10f), WG.BB(6f), VG.BB(136f), WG.BB(138f), false);
-        public static YH BB => YH.EB(VG.BB(294f), WG.BB(0f), VG.BB(110f), WG.BB(210f), false);
-        public static YH CB => YH.EB(VG.BB(144f), WG.BB(144f), VG.BB(148f), WG.BB(152f), false);
-        public static YH DB => YH.EB(VG.BB(4f), WG.BB(392f), VG.BB(128f), WG.BB(114f), false);
-        public static YH EB => YH.EB(VG.BB(152f), WG.BB(6f), VG.BB(136f), WG.BB(138f), false);
-        public static YH FB => YH.EB(VG.BB(142f), WG.BB(392f), VG.BB(128f), WG.BB(114f), false);
-        public static YH GB => YH.EB(VG.BB(300f), WG.BB(400f), VG.BB(212f), WG.BB(112f), false);
-        public static YH HB => YH.EB(VG.BB(0f), WG.BB(148f), VG.BB(146f), WG.BB(148f), false);
-        public static YH IB => YH.EB(VG.BB(402f), WG.BB(0f), VG.BB(110f), WG.BB(210f), false);
+        public static YH AB => YH.EB(ScaledX.BB(10f), ScaledY.BB(6f), ScaledX.BB(136f), ScaledY.BB(138f), false);
+        public static YH BB => YH.EB(ScaledX.BB(294f), ScaledY.BB(0f), ScaledX.BB(110f), ScaledY.BB(210f), false);
+        public static YH CB => YH.EB(ScaledX.BB(144f), ScaledY.BB(144f), ScaledX.BB(148f), ScaledY.BB(152f), false);
+        public static YH DB => YH.EB(ScaledX.BB(4f), ScaledY.BB(392f), ScaledX.BB(128f), ScaledY.BB(114f), false);
+        public static YH EB => YH.EB(ScaledX.BB(152f), ScaledY.BB(6f), ScaledX.BB(136f), ScaledY.BB(138f), false);
+        public static YH FB => YH.EB(ScaledX.BB(142f), ScaledY.BB(392f), ScaledX.BB(128f), ScaledY.BB(114f), false);
+        public static YH GB => YH.EB(ScaledX.BB(300f), ScaledY.BB(400f), ScaledX.BB(212f), ScaledY.BB(112f), false);
+        public static YH HB => YH.EB(ScaledX.BB(0f), ScaledY.BB(148f), ScaledX.BB(146f), ScaledY.BB(148f), false);
+        public static YH IB => YH.EB(ScaledX.BB(402f), ScaledY.BB(0f), ScaledX.BB(110f), ScaledY.BB(210f), false);
     }
 }

@@ -1,7 +1,7 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// A point in design units; CB gives it on the screen, scaled through VG and WG.
+    /// A point in design units; CB gives it on the screen, scaled through ScaledX and ScaledY.
     /// </summary>
     public struct UG
     {
@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static QG CB(UG a)
         {
-            return new QG(VG.BB(VG.BB(a.x)), WG.BB(WG.BB(a.y)));
+            return new QG(ScaledX.BB(ScaledX.BB(a.x)), ScaledY.BB(ScaledY.BB(a.y)));
         }
 
         public static QG toPoint(UG a)

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class WM : SceneNode
     {
-        public WM(string name, ISceneNode parent = null, WJ layer = null)
+        public WM(string name, ISceneNode parent = null, NodeLayer layer = null)
             : base(new GameObject(), name, layer, false)
         {
             Parent = parent;

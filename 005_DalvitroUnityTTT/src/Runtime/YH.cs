@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             : this()
         {
             FB = new IG(x, y);
-            HB = new MK(width, height);
+            HB = new Dimensions(width, height);
             GB = rotateCcw;
             IB = new Rect(x, y, width, height);
         }
@@ -21,13 +21,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public bool GB { get; private set; }
 
-        public MK HB { get; private set; }
+        public Dimensions HB { get; private set; }
 
         public Rect IB { get; private set; }
 
-        public static YH EB(VG x, WG y, VG width, WG height, bool rotateCcw)
+        public static YH EB(ScaledX x, ScaledY y, ScaledX width, ScaledY height, bool rotateCcw)
         {
-            return new YH(VG.BB(x), WG.BB(y), VG.BB(width), WG.BB(height), rotateCcw);
+            return new YH(ScaledX.BB(x), ScaledY.BB(y), ScaledX.BB(width), ScaledY.BB(height), rotateCcw);
         }
     }
 }

@@ -10,15 +10,15 @@ namespace Dalvitro.Unity.TTT.Runtime
     public class YL : SceneNode, TD
     {
         private readonly Mesh mesh;
-        private readonly YK textureSize;
+        private readonly Dimensions textureSize;
         private IG spritePosition;
-        private YK spriteSize;
+        private Dimensions spriteSize;
 
         /// <summary>
         /// Without a sprite region the whole quad is taken from the texture origin.
         /// </summary>
-        protected YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, IG? spritePosition,
-            YK? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, YM pivot, float scale = 1f)
+        protected YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, IG? position, IG? spritePosition,
+            Dimensions? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, YM pivot, float scale = 1f)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
             this.spritePosition = spritePosition ?? IG.HB;
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The mesh is used as given, with its own vertices and UVs.
         /// </summary>
-        protected YL(UnityEngine.Material material, Mesh mesh, YK size, WJ layer, string name, IG? position,
+        protected YL(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer, string name, IG? position,
             float zOrder, ISceneNode parent, float alpha, float scale)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
@@ -45,17 +45,17 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Shared setup; the material must have a main texture, since its size maps sprite pixels
         /// to UVs.
         /// </summary>
-        private YL(UnityEngine.Material material, YK size, WJ layer, string name, IG? position, float zOrder,
+        private YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, IG? position, float zOrder,
             ISceneNode parent, float alpha, float scale)
         {
-            textureSize = new YK(material.mainTexture.width, material.mainTexture.height);
+            textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
             var location = position ?? IG.HB;
             GameObject = new GameObject(name);
             UM = size;
             Layer = layer ?? Runtime.BM.FB;
             Parent = parent;
             LocalPosition = new Vector3(location.BB, location.CB, zOrder);
-            LocalScale = new Vector3(size.DB * scale, size.CB * scale, 0);
+            LocalScale = new Vector3(size.Width * scale, size.Height * scale, 0);
             GameObject.AddComponent<MeshRenderer>();
             GameObject.GetComponent<Renderer>().material = material;
             if (alpha != 1f)
@@ -70,14 +70,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public static YL LR(UnityEngine.Material material, Mesh mesh, YK size, WJ layer = null, string name = "Graphic?",
+        public static YL LR(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
             IG? position = null, float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, float scale = 1f)
         {
             return new YL(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
         }
 
-        public static YL LR(UnityEngine.Material material, YK size, WJ layer = null, string name = "Graphic?",
-            IG? position = null, IG? spritePosition = null, YK? spriteSize = null, bool rotateVerticesLeft = false,
+        public static YL LR(UnityEngine.Material material, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
+            IG? position = null, IG? spritePosition = null, Dimensions? spriteSize = null, bool rotateVerticesLeft = false,
             float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
             return new YL(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
@@ -88,7 +88,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The sprite gives both the size on screen and the texture region; the rotation falls
         /// back to the sprite's own flag.
         /// </summary>
-        public static YL LR(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
+        public static YL LR(UnityEngine.Material material, YH sprite, NodeLayer layer = null, string name = "Graphic?",
             IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
@@ -96,7 +96,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 rotateVerticesLeft ?? sprite.GB, zOrder, parent, alpha, pivot, scale);
         }
 
-        public static YL RQ(UnityEngine.Material material, YH sprite, WJ layer = null, string name = "Graphic?",
+        public static YL RQ(UnityEngine.Material material, YH sprite, NodeLayer layer = null, string name = "Graphic?",
             IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
@@ -113,7 +113,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             get { return GameObject.GetComponent<Renderer>().sharedMaterial; }
         }
 
-        public YK UM { get; private set; }
+        public Dimensions UM { get; private set; }
 
         public float VM
         {
@@ -131,7 +131,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 spritePosition = value.FB;
                 spriteSize = value.HB;
                 UM = value.HB;
-                LocalScale = new Vector3(value.HB.DB, value.HB.CB, LocalScale.z);
+                LocalScale = new Vector3(value.HB.Width, value.HB.Height, LocalScale.z);
                 if (value.GB)
                 {
                     LocalScale = new Vector3(LocalScale.y, LocalScale.x, LocalScale.z);
@@ -188,12 +188,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         private Vector2[] CreateUvs()
         {
-            float w = textureSize.DB;
-            float h = textureSize.CB;
+            float w = textureSize.Width;
+            float h = textureSize.Height;
             float left = 1.0f / w * spritePosition.BB;
-            float right = left + 1.0f / w * spriteSize.DB;
+            float right = left + 1.0f / w * spriteSize.Width;
             float top = 1.0f / h * (h - spritePosition.CB);
-            float bottom = top - 1.0f / h * spriteSize.CB;
+            float bottom = top - 1.0f / h * spriteSize.Height;
             return new[]
             {
                 new Vector2(left, top),

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(0), WG.BB(0), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(0), ScaledY.BB(0), false); }
         }
         /// <summary>
         /// BB, DB and EB share a row: DB and EB are equal 22x22 regions placed 22 apart (126, then
@@ -18,27 +18,27 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public static YH BB
         {
-            get { return YH.EB(VG.BB(274), WG.BB(0), VG.BB(106), WG.BB(96), false); }
+            get { return YH.EB(ScaledX.BB(274), ScaledY.BB(0), ScaledX.BB(106), ScaledY.BB(96), false); }
         }
         public static YH CB
         {
-            get { return YH.EB(VG.BB(380), WG.BB(0), VG.BB(66), WG.BB(68), false); }
+            get { return YH.EB(ScaledX.BB(380), ScaledY.BB(0), ScaledX.BB(66), ScaledY.BB(68), false); }
         }
         public static YH DB
         {
-            get { return YH.EB(VG.BB(126), WG.BB(100), VG.BB(22), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(126), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
         }
         public static YH EB
         {
-            get { return YH.EB(VG.BB(148), WG.BB(100), VG.BB(22), WG.BB(22), false); }
+            get { return YH.EB(ScaledX.BB(148), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
         }
         public static YH FB
         {
-            get { return YH.EB(VG.BB(0), WG.BB(0), VG.BB(126), WG.BB(126), false); }
+            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(126), ScaledY.BB(126), false); }
         }
         public static YH GB
         {
-            get { return YH.EB(VG.BB(126), WG.BB(0), VG.BB(148), WG.BB(100), false); }
+            get { return YH.EB(ScaledX.BB(126), ScaledY.BB(0), ScaledX.BB(148), ScaledY.BB(100), false); }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static YH AB
         {
-            get { return YH.EB(VG.BB(176), WG.BB(0), VG.BB(87), WG.BB(44), false); }
+            get { return YH.EB(ScaledX.BB(176), ScaledY.BB(0), ScaledX.BB(87), ScaledY.BB(44), false); }
         }
     }
 }

@@ -12,25 +12,25 @@ namespace A
         public static YH Banner4
         {
             get => 
-                YH.EB(VG.BB(22f), WG.BB(415f), VG.BB(860f), WG.BB(97f), false);
+                YH.EB(ScaledX.BB(22f), ScaledY.BB(415f), ScaledX.BB(860f), ScaledY.BB(97f), false);
         }
 
         public static YH Banner1
         {
             get => 
-                YH.EB(VG.BB(22f), WG.BB(28f), VG.BB(860f), WG.BB(129f), false);
+                YH.EB(ScaledX.BB(22f), ScaledY.BB(28f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
 
         public static YH Banner2
         {
             get => 
-                YH.EB(VG.BB(22f), WG.BB(157f), VG.BB(860f), WG.BB(129f), false);
+                YH.EB(ScaledX.BB(22f), ScaledY.BB(157f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
 
         public static YH Banner3
         {
             get => 
-                YH.EB(VG.BB(22f), WG.BB(286f), VG.BB(860f), WG.BB(129f), false);
+                YH.EB(ScaledX.BB(22f), ScaledY.BB(286f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace A
     /// </summary>
     public sealed class BatSkinPlacement
     {
-        public static BatSkinPlacement CreateSmall(WJ layer = null)
+        public static BatSkinPlacement CreateSmall(NodeLayer layer = null)
         {
             var placement = new BatSkinPlacement();
             placement.Position = new Vector3(0.509f, -0.431f, 1.714f);
@@ -21,7 +21,7 @@ namespace A
             return placement;
         }
 
-        public static BatSkinPlacement CreateLarge(WJ layer = null)
+        public static BatSkinPlacement CreateLarge(NodeLayer layer = null)
         {
             var placement = new BatSkinPlacement();
             placement.Position = new Vector3(0.309f, -0.431f, 1.535f);
@@ -34,7 +34,7 @@ namespace A
 
         public Vector3 Position { get; private set; }
         public Quaternion Rotation { get; private set; }
-        public YK Size { get; private set; }
-        public WJ Layer { get; private set; }
+        public Dimensions Size { get; private set; }
+        public NodeLayer Layer { get; private set; }
     }
 }

@@ -10,13 +10,13 @@ namespace A
         public static YH SmallRegion
         {
             get => 
-                YH.EB(VG.BB(184f), WG.BB(0f), VG.BB(72f), WG.BB(74f), false);
+                YH.EB(ScaledX.BB(184f), ScaledY.BB(0f), ScaledX.BB(72f), ScaledY.BB(74f), false);
         }
 
         public static YH LargeRegion
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(182f), WG.BB(117f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(182f), ScaledY.BB(117f), false);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace A
 {
     /// <summary>
     /// Sprite regions for the skin tiles. Each getter builds a new value on every read from x, y,
-    /// width and height passed through VG.BB and WG.BB, followed by a flag.
+    /// width and height passed through ScaledX.BB and ScaledY.BB, followed by a flag.
     /// </summary>
     public static class SkinTileSprites
     {
@@ -14,7 +14,7 @@ namespace A
             {
                 // Badge and Emblem share the column starting at x 133, just right of the 131-wide
                 // tile. Emblem runs from y 0 to 68 and Badge starts at 70.
-                return YH.EB(VG.BB(133f), WG.BB(70f), VG.BB(66f), WG.BB(64f), false);
+                return YH.EB(ScaledX.BB(133f), ScaledY.BB(70f), ScaledX.BB(66f), ScaledY.BB(64f), false);
             }
         }
 
@@ -22,7 +22,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(133f), WG.BB(0f), VG.BB(64f), WG.BB(68f), false);
+                return YH.EB(ScaledX.BB(133f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(68f), false);
             }
         }
 
@@ -30,7 +30,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(131f), WG.BB(85f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(131f), ScaledY.BB(85f), false);
             }
         }
 
@@ -41,7 +41,7 @@ namespace A
                 // The bar is drawn in three parts. The left cap (97–111), the 6-wide middle
                 // (111–117) and the right cap (117–131) meet edge to edge, so moving one part
                 // means moving the others too.
-                return YH.EB(VG.BB(97f), WG.BB(87f), VG.BB(14f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(97f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
 
@@ -49,7 +49,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(111f), WG.BB(87f), VG.BB(6f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(111f), ScaledY.BB(87f), ScaledX.BB(6f), ScaledY.BB(28f), false);
             }
         }
 
@@ -57,7 +57,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(117f), WG.BB(87f), VG.BB(14f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(117f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
     }
@@ -72,7 +72,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(64f), WG.BB(56f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
             }
         }
 
@@ -80,7 +80,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(64f), WG.BB(0f), VG.BB(64f), WG.BB(56f), false);
+                return YH.EB(ScaledX.BB(64f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
             }
         }
     }
@@ -95,7 +95,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(176f), WG.BB(173f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(176f), ScaledY.BB(173f), false);
             }
         }
 
@@ -103,7 +103,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(176f), WG.BB(140f), VG.BB(246f), WG.BB(138f), false);
+                return YH.EB(ScaledX.BB(176f), ScaledY.BB(140f), ScaledX.BB(246f), ScaledY.BB(138f), false);
             }
         }
 
@@ -111,7 +111,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(176f), WG.BB(0f), VG.BB(285f), WG.BB(138f), false);
+                return YH.EB(ScaledX.BB(176f), ScaledY.BB(0f), ScaledX.BB(285f), ScaledY.BB(138f), false);
             }
         }
     }
@@ -126,7 +126,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(40f), WG.BB(0f), VG.BB(34f), WG.BB(52f), false);
+                return YH.EB(ScaledX.BB(40f), ScaledY.BB(0f), ScaledX.BB(34f), ScaledY.BB(52f), false);
             }
         }
 
@@ -134,7 +134,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(10f), VG.BB(40f), WG.BB(41f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
@@ -142,7 +142,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(51f), VG.BB(40f), WG.BB(41f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
@@ -150,7 +150,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(74f), WG.BB(10f), VG.BB(40f), WG.BB(41f), false);
+                return YH.EB(ScaledX.BB(74f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
@@ -158,7 +158,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(74f), WG.BB(51f), VG.BB(40f), WG.BB(41f), false);
+                return YH.EB(ScaledX.BB(74f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
     }
@@ -173,7 +173,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(237f), WG.BB(436f), true);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(237f), ScaledY.BB(436f), true);
             }
         }
 
@@ -183,7 +183,7 @@ namespace A
             {
                 // Both buttons are 66x66 and sit side by side under the grid at y 249. FirstButton
                 // is at x 237 and SecondButton at x 303.
-                return YH.EB(VG.BB(303f), WG.BB(249f), VG.BB(66f), WG.BB(66f), false);
+                return YH.EB(ScaledX.BB(303f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
             }
         }
 
@@ -191,7 +191,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(237f), WG.BB(249f), VG.BB(66f), WG.BB(66f), false);
+                return YH.EB(ScaledX.BB(237f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
             }
         }
 
@@ -204,7 +204,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(319f), WG.BB(0f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(319f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -212,7 +212,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(401f), WG.BB(0f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(401f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -220,7 +220,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(237f), WG.BB(0f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(237f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -228,7 +228,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(319f), WG.BB(83f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(319f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -236,7 +236,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(401f), WG.BB(83f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(401f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -244,7 +244,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(237f), WG.BB(83f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(237f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -252,7 +252,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(319f), WG.BB(166f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(319f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -260,7 +260,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(401f), WG.BB(166f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(401f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -268,7 +268,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(237f), WG.BB(166f), VG.BB(82f), WG.BB(83f), false);
+                return YH.EB(ScaledX.BB(237f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
@@ -278,7 +278,7 @@ namespace A
             {
                 // The markers run in a row of 40-wide steps: first at x 369, second at 409, third
                 // at 449. Note that the properties are declared out of order.
-                return YH.EB(VG.BB(369f), WG.BB(249f), VG.BB(40f), WG.BB(36f), false);
+                return YH.EB(ScaledX.BB(369f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
@@ -286,7 +286,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(449f), WG.BB(249f), VG.BB(40f), WG.BB(36f), false);
+                return YH.EB(ScaledX.BB(449f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
@@ -294,7 +294,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(409f), WG.BB(249f), VG.BB(40f), WG.BB(36f), false);
+                return YH.EB(ScaledX.BB(409f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
@@ -302,7 +302,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(237f), WG.BB(315f), VG.BB(124f), WG.BB(124f), false);
+                return YH.EB(ScaledX.BB(237f), ScaledY.BB(315f), ScaledX.BB(124f), ScaledY.BB(124f), false);
             }
         }
 
@@ -310,7 +310,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(361f), WG.BB(315f), VG.BB(69f), WG.BB(56f), false);
+                return YH.EB(ScaledX.BB(361f), ScaledY.BB(315f), ScaledX.BB(69f), ScaledY.BB(56f), false);
             }
         }
 
@@ -320,7 +320,7 @@ namespace A
             {
                 // This second bar sits between the buttons and the icons at y 285. It uses the
                 // same cap widths (14) and middle width (6) as the tile bar.
-                return YH.EB(VG.BB(369f), WG.BB(285f), VG.BB(14f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(369f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
 
@@ -328,7 +328,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(383f), WG.BB(285f), VG.BB(6f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(383f), ScaledY.BB(285f), ScaledX.BB(6f), ScaledY.BB(28f), false);
             }
         }
 
@@ -336,7 +336,7 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(389f), WG.BB(285f), VG.BB(14f), WG.BB(28f), false);
+                return YH.EB(ScaledX.BB(389f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
     }

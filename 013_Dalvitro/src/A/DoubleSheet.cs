@@ -11,13 +11,13 @@ namespace A
         public static YH LeftHalf
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(355f), WG.BB(353f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
         }
 
         public static YH RightHalf
         {
             get => 
-                YH.EB(VG.BB(355f), WG.BB(0f), VG.BB(355f), WG.BB(353f), false);
+                YH.EB(ScaledX.BB(355f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
         }
     }
 }

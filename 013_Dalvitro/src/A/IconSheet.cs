@@ -57,13 +57,13 @@ namespace A
         public static YH Region1
         {
             get => 
-                YH.EB(VG.BB(350f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+                YH.EB(ScaledX.BB(350f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
         }
 
         public static YH Region2
         {
             get => 
-                YH.EB(VG.BB(432f), WG.BB(433f), VG.BB(80f), WG.BB(79f), false);
+                YH.EB(ScaledX.BB(432f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace A
         public static YH Region3
         {
             get => 
-                YH.EB(VG.BB(439f), WG.BB(368f), VG.BB(73f), WG.BB(63f), false);
+                YH.EB(ScaledX.BB(439f), ScaledY.BB(368f), ScaledX.BB(73f), ScaledY.BB(63f), false);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace A
         public static YH Region4
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(511f), VG.BB(124f), WG.BB(125f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(511f), ScaledX.BB(124f), ScaledY.BB(125f), false);
         }
 
         /// <summary>
@@ -93,31 +93,31 @@ namespace A
         public static YH Region5
         {
             get => 
-                YH.EB(VG.BB(403f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+                YH.EB(ScaledX.BB(403f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
         }
 
         public static YH Region6
         {
             get => 
-                YH.EB(VG.BB(236f), WG.BB(442f), VG.BB(112f), WG.BB(70f), false);
+                YH.EB(ScaledX.BB(236f), ScaledY.BB(442f), ScaledX.BB(112f), ScaledY.BB(70f), false);
         }
 
         public static YH Region7
         {
             get => 
-                YH.EB(VG.BB(126f), WG.BB(511f), VG.BB(89f), WG.BB(56f), false);
+                YH.EB(ScaledX.BB(126f), ScaledY.BB(511f), ScaledX.BB(89f), ScaledY.BB(56f), false);
         }
 
         public static YH Region8
         {
             get => 
-                YH.EB(VG.BB(292f), WG.BB(514f), VG.BB(109f), WG.BB(110f), false);
+                YH.EB(ScaledX.BB(292f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
         }
 
         public static YH Region9
         {
             get => 
-                YH.EB(VG.BB(364f), WG.BB(369f), VG.BB(73f), WG.BB(62f), false);
+                YH.EB(ScaledX.BB(364f), ScaledY.BB(369f), ScaledX.BB(73f), ScaledY.BB(62f), false);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace A
         public static YH GridIcon0
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         /// <summary>
@@ -137,163 +137,163 @@ namespace A
         public static YH GridIcon1
         {
             get => 
-                YH.EB(VG.BB(73f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(73f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon2
         {
             get => 
-                YH.EB(VG.BB(146f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(146f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon3
         {
             get => 
-                YH.EB(VG.BB(219f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(219f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon4
         {
             get => 
-                YH.EB(VG.BB(292f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(292f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon5
         {
             get => 
-                YH.EB(VG.BB(365f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(365f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon6
         {
             get => 
-                YH.EB(VG.BB(438f), WG.BB(0f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(438f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon7
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon8
         {
             get => 
-                YH.EB(VG.BB(73f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(73f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon9
         {
             get => 
-                YH.EB(VG.BB(146f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(146f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon10
         {
             get => 
-                YH.EB(VG.BB(219f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(219f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon11
         {
             get => 
-                YH.EB(VG.BB(292f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(292f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon12
         {
             get => 
-                YH.EB(VG.BB(365f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(365f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon13
         {
             get => 
-                YH.EB(VG.BB(438f), WG.BB(73f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(438f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon14
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon15
         {
             get => 
-                YH.EB(VG.BB(73f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(73f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon16
         {
             get => 
-                YH.EB(VG.BB(146f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(146f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon17
         {
             get => 
-                YH.EB(VG.BB(219f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(219f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon18
         {
             get => 
-                YH.EB(VG.BB(292f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(292f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon19
         {
             get => 
-                YH.EB(VG.BB(365f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(365f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon20
         {
             get => 
-                YH.EB(VG.BB(438f), WG.BB(146f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(438f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon21
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon22
         {
             get => 
-                YH.EB(VG.BB(73f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(73f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon23
         {
             get => 
-                YH.EB(VG.BB(146f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(146f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon24
         {
             get => 
-                YH.EB(VG.BB(219f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(219f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon25
         {
             get => 
-                YH.EB(VG.BB(292f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(292f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon26
         {
             get => 
-                YH.EB(VG.BB(365f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(365f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon27
         {
             get => 
-                YH.EB(VG.BB(438f), WG.BB(219f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(438f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         /// <summary>
@@ -303,25 +303,25 @@ namespace A
         public static YH GridIcon28
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon29
         {
             get => 
-                YH.EB(VG.BB(73f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(73f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon30
         {
             get => 
-                YH.EB(VG.BB(146f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(146f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         public static YH GridIcon31
         {
             get => 
-                YH.EB(VG.BB(219f), WG.BB(292f), VG.BB(71f), WG.BB(71f), false);
+                YH.EB(ScaledX.BB(219f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
     }
 }

@@ -10,13 +10,13 @@ namespace A
         public static YH SquareRegion
         {
             get => 
-                YH.EB(VG.BB(307f), WG.BB(0f), VG.BB(119f), WG.BB(119f), false);
+                YH.EB(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
         }
 
         public static YH TallRegion
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(305f), WG.BB(457f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
         }
     }
 }

@@ -11,13 +11,13 @@ namespace A
         public static YH RightPart
         {
             get => 
-                YH.EB(VG.BB(354f), WG.BB(0f), VG.BB(359f), WG.BB(353f), false);
+                YH.EB(ScaledX.BB(354f), ScaledY.BB(0f), ScaledX.BB(359f), ScaledY.BB(353f), false);
         }
 
         public static YH LeftPart
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(352f), WG.BB(353f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(352f), ScaledY.BB(353f), false);
         }
     }
 }

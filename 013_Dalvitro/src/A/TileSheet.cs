@@ -11,7 +11,7 @@ namespace A
         public static YH LargeTile2
         {
             get => 
-                YH.EB(VG.BB(162f), WG.BB(0f), VG.BB(160f), WG.BB(162f), false);
+                YH.EB(ScaledX.BB(162f), ScaledY.BB(0f), ScaledX.BB(160f), ScaledY.BB(162f), false);
         }
 
         /// <summary>
@@ -21,19 +21,19 @@ namespace A
         public static YH LargeTile4
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(164f), VG.BB(160f), WG.BB(162f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(164f), ScaledX.BB(160f), ScaledY.BB(162f), false);
         }
 
         public static YH LargeTile3
         {
             get => 
-                YH.EB(VG.BB(324f), WG.BB(0f), VG.BB(160f), WG.BB(162f), false);
+                YH.EB(ScaledX.BB(324f), ScaledY.BB(0f), ScaledX.BB(160f), ScaledY.BB(162f), false);
         }
 
         public static YH LargeTile1
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(160f), WG.BB(162f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(160f), ScaledY.BB(162f), false);
         }
 
         /// <summary>
@@ -43,19 +43,19 @@ namespace A
         public static YH SmallTile1
         {
             get => 
-                YH.EB(VG.BB(163f), WG.BB(164f), VG.BB(136f), WG.BB(136f), false);
+                YH.EB(ScaledX.BB(163f), ScaledY.BB(164f), ScaledX.BB(136f), ScaledY.BB(136f), false);
         }
 
         public static YH SmallTile4
         {
             get => 
-                YH.EB(VG.BB(301f), WG.BB(302f), VG.BB(136f), WG.BB(136f), false);
+                YH.EB(ScaledX.BB(301f), ScaledY.BB(302f), ScaledX.BB(136f), ScaledY.BB(136f), false);
         }
 
         public static YH SmallTile3
         {
             get => 
-                YH.EB(VG.BB(163f), WG.BB(302f), VG.BB(136f), WG.BB(136f), false);
+                YH.EB(ScaledX.BB(163f), ScaledY.BB(302f), ScaledX.BB(136f), ScaledY.BB(136f), false);
         }
 
         /// <summary>
@@ -65,13 +65,13 @@ namespace A
         public static YH Marker
         {
             get => 
-                YH.EB(VG.BB(0f), WG.BB(328f), VG.BB(50f), WG.BB(59f), false);
+                YH.EB(ScaledX.BB(0f), ScaledY.BB(328f), ScaledX.BB(50f), ScaledY.BB(59f), false);
         }
 
         public static YH SmallTile2
         {
             get => 
-                YH.EB(VG.BB(301f), WG.BB(164f), VG.BB(136f), WG.BB(136f), false);
+                YH.EB(ScaledX.BB(301f), ScaledY.BB(164f), ScaledX.BB(136f), ScaledY.BB(136f), false);
         }
     }
 }

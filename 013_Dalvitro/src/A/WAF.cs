@@ -13,14 +13,14 @@ namespace A
         {
             get
             {
-                return YH.EB(VG.BB(307f), WG.BB(0f), VG.BB(119f), WG.BB(119f), false);
+                return YH.EB(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
             }
         }
         public static YH Picture
         {
             get
             {
-                return YH.EB(VG.BB(0f), WG.BB(0f), VG.BB(305f), WG.BB(457f), false);
+                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
             }
         }
     }

@@ -10,9 +10,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         private readonly UvQuad quad;
 
-        public BI(YK textureSize, Rect rect)
+        public BI(Dimensions textureSize, Rect rect)
         {
-            quad = new UvQuad(new Size(textureSize.DB, textureSize.CB), rect);
+            quad = new UvQuad(new Size(textureSize.Width, textureSize.Height), rect);
         }
 
         public Vector2 EB { get { return quad.Uv1; } }

@@ -2,20 +2,20 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public static class BM
     {
-        public static readonly WJ AB = new WJ("Custom1");
+        public static readonly NodeLayer AB = new NodeLayer("Custom1");
 
-        public static readonly WJ BB = new WJ("Custom2");
+        public static readonly NodeLayer BB = new NodeLayer("Custom2");
 
-        public static readonly WJ CB = new WJ("Custom3");
+        public static readonly NodeLayer CB = new NodeLayer("Custom3");
 
-        public static readonly WJ DB = new WJ("Custom4");
+        public static readonly NodeLayer DB = new NodeLayer("Custom4");
 
-        public static readonly WJ EB = new WJ("Custom5");
+        public static readonly NodeLayer EB = new NodeLayer("Custom5");
 
-        public static readonly WJ FB = new WJ("OrthoGui");
+        public static readonly NodeLayer FB = new NodeLayer("OrthoGui");
 
-        public static readonly WJ GB = new WJ("OrthoGuiText");
+        public static readonly NodeLayer GB = new NodeLayer("OrthoGuiText");
 
-        public static readonly WJ HB = new WJ("OverlayGui");
+        public static readonly NodeLayer HB = new NodeLayer("OverlayGui");
     }
 }

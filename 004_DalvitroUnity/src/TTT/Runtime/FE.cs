@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	{
 		private readonly GE DataSource;
 		private readonly KI textOverlay;
-		private readonly WJ worldSpace;
+		private readonly NodeLayer worldSpace;
 		private readonly AE obliquenessFactory;
 		private readonly float lineHeight;
 		private readonly int count;

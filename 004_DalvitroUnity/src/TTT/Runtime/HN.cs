@@ -4,6 +4,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface HN
     {
-        ISceneNode BB(Vector3? position = null, Quaternion? rotation = null, float? lifeTime = null, WJ layer = null, string name = null, ISceneNode parent = null, Vector3? scale = null, bool instantiateComponent = false);
+        ISceneNode BB(Vector3? position = null, Quaternion? rotation = null, float? lifeTime = null, NodeLayer layer = null, string name = null, ISceneNode parent = null, Vector3? scale = null, bool instantiateComponent = false);
     }
 }

@@ -6,13 +6,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface ISceneNode : IDisposable, IGameObjectHolder
     {
-        CM Animation { get; }
+        INodeAnimation Animation { get; }
 
         IList<ISceneNode> Children { get; }
 
         bool Enabled { get; set; }
 
-        WJ Layer { get; set; }
+        NodeLayer Layer { get; set; }
 
         Vector3 LocalPosition { get; set; }
 
@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         Vector3 Position { get; set; }
 
-        KN Rigidbody { get; }
+        NodeRigidbody Rigidbody { get; }
 
         Quaternion Rotation { get; set; }
 

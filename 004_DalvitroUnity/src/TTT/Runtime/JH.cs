@@ -21,8 +21,8 @@ public static class JH
 		var uvs = a.WM();
 		// Arguments are in world units and are scaled by 1 / DB to mesh units, so a DB of 2 turns
 		// a g of 1 into 0.5; a null argument is taken as a mesh value as it is.
-		g = g == null ? 1f : ((1f / a.UM.DB) * g);
-		k = k == null ? 0f : ((1f / a.UM.DB) * k);
+		g = g == null ? 1f : ((1f / a.UM.Width) * g);
+		k = k == null ? 0f : ((1f / a.UM.Width) * k);
 		// The left edge is moved to k before the tween starts, so the first frame does not show
 		// the unclipped sprite.
 		mesh.vertices = new Vector3[]
@@ -75,8 +75,8 @@ public static class JH
 		var uvs = a.WM();
 		// With no k the tween starts from the current height of vertex 0, so the motion carries on
 		// from any earlier clip.
-		var start = k == null ? mesh.vertices[0].y : ((1f / a.UM.CB) * k);
-		var end = g == null ? 1f : ((1f / a.UM.CB) * g);
+		var start = k == null ? mesh.vertices[0].y : ((1f / a.UM.Height) * k);
+		var end = g == null ? 1f : ((1f / a.UM.Height) * g);
 		ZJ.ZB (a, (float)start, (float)end, delegate(ISceneNode target, float progress) {
 			// Only the top vertices (0 and 1) move; the bottom edge stays where it is.
 			mesh.vertices = new Vector3[]
@@ -114,8 +114,8 @@ public static class JH
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
-		g = g == null ? 1f : ((1f / a.UM.CB) * g);
-		k = k == null ? 0f : ((1f / a.UM.CB) * k);
+		g = g == null ? 1f : ((1f / a.UM.Height) * g);
+		k = k == null ? 0f : ((1f / a.UM.Height) * k);
 		// The tween goes from g to k, so the defaults run from 1 down to 0, the reverse of EB.
 		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
@@ -151,8 +151,8 @@ public static class JH
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
-		g = g == null ? 0f : ((1f / a.UM.CB) * g);
-		k = k == null ? 1f : ((1f / a.UM.CB) * k);
+		g = g == null ? 0f : ((1f / a.UM.Height) * g);
+		k = k == null ? 1f : ((1f / a.UM.Height) * k);
 		// The bottom edge is set to g before the tween starts, so the first frame matches the
 		// tween start.
 		mesh.vertices = new Vector3[]
@@ -189,7 +189,7 @@ public static class JH
 	/// </summary>
 	public static SH FB (this SH a, float origX, float origW, float curW, float curX)
 	{
-		var texXofs0 = a.UM.CB;
+		var texXofs0 = a.UM.Height;
 		var curX0 = origX;
 		var width = curX;
 		var padX = origW;
@@ -217,11 +217,11 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite vertically by the given value.
 	/// </summary>
-	public static SH GB (this SH a, WG last)
+	public static SH GB (this SH a, ScaledY last)
 	{
 		// Converts the world-space value to a mesh fraction of height CB; for CB = 4 and a value
 		// of 1, s = 0.25.
-		var s = (1f / (a.UM.CB)) * (float)WG.BB (last);
+		var s = (1f / (a.UM.Height)) * (float)ScaledY.BB (last);
 		a.HB (s);
 		return a;
 	}
@@ -268,8 +268,8 @@ public static class JH
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vertices = a.YM();
 		var uvs = a.WM();
-		g = g == null ? 0f : ((1f / a.UM.DB) * g);
-		k = k == null ? 1f : ((1f / a.UM.DB) * k);
+		g = g == null ? 0f : ((1f / a.UM.Width) * g);
+		k = k == null ? 1f : ((1f / a.UM.Width) * k);
 		mesh.vertices = new Vector3[]
 		{
 			new Vector3((float)k, vertices[0].y),
@@ -303,9 +303,9 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite horisontally by the given value.
 	/// </summary>
-	public static SH JB (this SH a, VG last)
+	public static SH JB (this SH a, ScaledX last)
 	{
-		var s = (1f / (a.UM.DB)) * (float)VG.BB (last);
+		var s = (1f / (a.UM.Width)) * (float)ScaledX.BB (last);
 		a.KB (s);
 		return a;
 	}
@@ -353,8 +353,8 @@ public static class JH
 		var vs = a.YM();
 		var uvs = a.WM();
 		// k1 is the start and g1 the end of this tween, the reverse of how EB orders them.
-		var k1 = k == null ? 1f : ((1f / a.UM.CB) * k.Value);
-		var g1 = g == null ? 0f : ((1f / a.UM.CB) * g.Value);
+		var k1 = k == null ? 1f : ((1f / a.UM.Height) * k.Value);
+		var g1 = g == null ? 0f : ((1f / a.UM.Height) * g.Value);
 		// The top edge and its UVs are set to k1 at once, so nothing jumps before the first tween
 		// step.
 		mesh.vertices = new Vector3[]

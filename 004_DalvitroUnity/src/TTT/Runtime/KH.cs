@@ -14,9 +14,9 @@ public sealed class KH : System.IDisposable
 	private readonly WL stage;
 	private readonly string path;
 	private Rect bounds;
-	private WJ prefabs;
+	private NodeLayer prefabs;
 
-	public KH (string path, int size = 10, ISceneNode r = null, WJ prefabs = null)
+	public KH (string path, int size = 10, ISceneNode r = null, NodeLayer prefabs = null)
 	{
 		this.path = path;
 		JB = prefabs ?? BM.GB;
@@ -36,10 +36,10 @@ public sealed class KH : System.IDisposable
 		Graphics.Blit (ClearTexture, renderer);
 	}
 
-	public static RenderTexture HB (YK size, string name = null)
+	public static RenderTexture HB (Dimensions size, string name = null)
 	{
-		var width = (int)size.DB;
-		var height = (int)size.CB;
+		var width = (int)size.Width;
+		var height = (int)size.Height;
 		// No depth buffer is requested; the size values are truncated to whole pixels.
 		var textureRenderer = new RenderTexture (width, height, 0, RenderTextureFormat.ARGB32);
 		textureRenderer.name = name;
@@ -49,14 +49,14 @@ public sealed class KH : System.IDisposable
 
 	public Rect IB { get { return bounds; } private set { bounds = value; } }
 
-	public WJ JB { get { return prefabs; } private set { prefabs = value; } }
+	public NodeLayer JB { get { return prefabs; } private set { prefabs = value; } }
 	
 	public void Dispose ()
 	{
 		UJ.AB (stage);
 	}
 
-	public Texture KB (YK size)
+	public Texture KB (Dimensions size)
 	{
 		// Each call makes a new RenderTexture that this class does not keep, so its release is up
 		// to the caller.

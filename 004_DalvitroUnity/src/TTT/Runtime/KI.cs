@@ -7,17 +7,17 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public class KI : SceneNode, TD
     {
-        public KI(string name, YK? size = null, QG? position = null, ISceneNode parent = null, WJ layer = null, float zOrder = 0f)
+        public KI(string name, Dimensions? size = null, QG? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
         {
             GameObject = new GameObject(name);
             QG at = position ?? QG.HB;
-            UM = size ?? new YK(0f, 0f);
+            UM = size ?? new Dimensions(0f, 0f);
             Layer = layer ?? TTT.Runtime.BM.FB;
             Parent = parent;
             LocalPosition = new Vector3(at.BB, at.CB, zOrder);
         }
 
-        public YK UM { get; set; }
+        public Dimensions UM { get; set; }
 
         public float VM
         {

@@ -49,9 +49,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private PB inputHandler;
         private string text;
         private Rect bounds;
-        private YK size;
+        private Dimensions size;
 
-        public LH(string a, QG b, string g, Font k, ISceneNode l = null, WJ m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public LH(string a, QG b, string g, Font k, ISceneNode l = null, NodeLayer m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             maxWidth = r;
             GameObject = new GameObject();
             Name = a;
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 VR = t;
         }
 
-        public static LH LR(string a, string b, Font g, QG? k = null, ISceneNode l = null, WJ m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public static LH LR(string a, string b, Font g, QG? k = null, ISceneNode l = null, NodeLayer m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             return new LH(a, k ?? new QG(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
         }
 
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             }
         }
 
-        public YK UM {
+        public Dimensions UM {
             get { return this.size;}
             private set { this.size = value;}
         }
@@ -146,7 +146,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     this.WR = new Rect(this.WR.xMin, this.WR.yMin, this.WR.width + (ellipsisWidth ?? 0f), this.WR.height);
                 }
                 
-                this.UM = YK.EB(this.WR);
+                this.UM = Dimensions.EB(this.WR);
             }
         }
 

@@ -13,17 +13,17 @@ namespace Dalvitro.Unity.TTT.Runtime {
     public class NH :ISceneNode, IDisposable, IGameObjectHolder {
         private Action<bool> stateChanged = delegate {};
         private GameObject gameObject;
-        private CM manager;
+        private INodeAnimation manager;
         private IList<ISceneNode> children;
         private bool flag;
-        private WJ space;
+        private NodeLayer space;
         private Vector3 position;
         private Quaternion rotation;
         private string name;
         private ISceneNode parent;
         private Rect bounds;
         private Vector3 localPosition;
-        private KN state;
+        private NodeRigidbody state;
         private Quaternion localRotation;
         private Vector3 scale;
         private bool visible;
@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
         public NH() {
             // Children start as an empty list, so Children is never null.
-            this.Animation = new EM();
+            this.Animation = new NullNodeAnimation();
             this.Children = new List<ISceneNode>();
         }
 
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             private set { this.gameObject = value;}
         }
 
-        public CM Animation {
+        public INodeAnimation Animation {
             get { return this.manager;}
             private set { this.manager = value;}
         }
@@ -74,7 +74,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             set { this.flag = value;}
         }
 
-        public WJ Layer {
+        public NodeLayer Layer {
             get { return this.space;}
             set { this.space = value;}
         }
@@ -109,7 +109,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             set { this.localPosition = value;}
         }
 
-        public KN Rigidbody {
+        public NodeRigidbody Rigidbody {
             get { return this.state;}
             private set { this.state = value;}
         }

@@ -3,13 +3,13 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	/// A node whose size UM is never assigned, so it keeps its default value.
 	/// </summary>
 	public sealed class OH : NH, TD {
-        private YK size;
+        private Dimensions size;
         private float amount;
 
         public OH() {
         }
 
-        public YK UM {
+        public Dimensions UM {
             get { return this.size;}
         }
 

@@ -15,14 +15,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Picks mouse or touch input from the running platform; the choice is made once per call.
         /// </summary>
         [NotNull]
-        public static SB AB()
+        public static IPointerInput AB()
         {
             switch (Application.platform)
             {
                 case RuntimePlatform.IPhonePlayer:
                 case RuntimePlatform.Android:
                 case RuntimePlatform.WP8Player:
-                    return new SI();
+                    return new TouchPointerInput();
                 case RuntimePlatform.MetroPlayerX86:
                 case RuntimePlatform.MetroPlayerX64:
                 case RuntimePlatform.MetroPlayerARM:
@@ -30,10 +30,10 @@ namespace Dalvitro.Unity.TTT.Runtime
                     // touch otherwise.
                     if (Input.mousePresent)
                     {
-                        return new RI();
+                        return new MousePointerInput();
                     }
 
-                    return new SI();
+                    return new TouchPointerInput();
                 case RuntimePlatform.OSXEditor:
                 case RuntimePlatform.OSXPlayer:
                 case RuntimePlatform.WindowsPlayer:
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 case RuntimePlatform.OSXDashboardPlayer:
                 case RuntimePlatform.WindowsWebPlayer:
                 case RuntimePlatform.WindowsEditor:
-                    return new RI();
+                    return new MousePointerInput();
                 default:
                     // Any platform not listed, including Linux, stops here with an exception
                     // instead of a default handler.

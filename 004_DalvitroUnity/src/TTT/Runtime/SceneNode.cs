@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public abstract class SceneNode : ISceneNode, IEquatable<SceneNode>
     {
-        private CM animation;
+        private INodeAnimation animation;
         private List<ISceneNode> children;
         private bool disposed;
         private GameObject gameObject;
@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             GameObject = gameObject;
         }
 
-        protected SceneNode(GameObject gameObject, string name = null, WJ layer = null, bool childrenOnSameLayer = false)
+        protected SceneNode(GameObject gameObject, string name = null, NodeLayer layer = null, bool childrenOnSameLayer = false)
         {
             this.childrenOnSameLayer = childrenOnSameLayer;
             GameObject = gameObject;
@@ -35,10 +35,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 gameObject.name = name;
             }
-            Layer = layer ?? new WJ();
+            Layer = layer ?? new NodeLayer();
         }
 
-        public CM Animation
+        public INodeAnimation Animation
         {
             get
             {
@@ -86,9 +86,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public WJ Layer
+        public NodeLayer Layer
         {
-            get { return new WJ(gameObject.layer); }
+            get { return new NodeLayer(gameObject.layer); }
             set
             {
                 if (childrenOnSameLayer)
@@ -185,14 +185,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             set { GameObject.transform.position = value; }
         }
 
-        public KN Rigidbody
+        public NodeRigidbody Rigidbody
         {
             get
             {
                 Rigidbody body = GameObject.GetComponent<Rigidbody>();
                 if (body != null)
                 {
-                    return new KN(body);
+                    return new NodeRigidbody(body);
                 }
 
                 throw new MissingComponentException<Rigidbody>(Name);
@@ -407,7 +407,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return IR(a, b);
         }
 
-        private sealed class Clips : CM
+        private sealed class Clips : INodeAnimation
         {
             private readonly Dalvitro.Unity.Widgets.Animation animation;
 
@@ -416,15 +416,15 @@ namespace Dalvitro.Unity.TTT.Runtime
                 this.animation = animation;
             }
 
-            public Dalvitro.Unity.Widgets.IAnimationClip AB { get { return animation.DefaultClip; } }
+            public Dalvitro.Unity.Widgets.IAnimationClip DefaultClip { get { return animation.DefaultClip; } }
 
-            public bool BB { get { return animation.HasDefaultClip; } }
+            public bool HasDefaultClip { get { return animation.HasDefaultClip; } }
 
-            public Dalvitro.Unity.Widgets.IAnimationClip get_FB(string name) { return animation[name]; }
+            public Dalvitro.Unity.Widgets.IAnimationClip GetClip(string name) { return animation[name]; }
 
-            public Dalvitro.Unity.Widgets.IAnimationClip GB(UnityEngine.AnimationClip animationClip) { return animation.AddClip(animationClip); }
+            public Dalvitro.Unity.Widgets.IAnimationClip AddClip(UnityEngine.AnimationClip animationClip) { return animation.AddClip(animationClip); }
 
-            public void HB(float delay = 0f) { animation.Stop(delay); }
+            public void Stop(float delay = 0f) { animation.Stop(delay); }
         }
     }
 }

@@ -2,7 +2,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface TD : ISceneNode
     {
-        YK UM { get; }
+        Dimensions UM { get; }
 
         float VM { get; set; }
     }

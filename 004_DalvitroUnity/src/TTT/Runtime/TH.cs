@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Builds a quad mesh; the mesh is in unit space and LocalScale carries the
         /// real size.
         /// </summary>
-        public TH(YK a, WJ b = null, string g = "Placeholder?", QG? k = null, float l = 0f, ISceneNode m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
+        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", QG? k = null, float l = 0f, ISceneNode m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
             GameObject = new GameObject(g);
             QG origin;
             QG? requested = k;
@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             Layer = b ?? TTT.Runtime.BM.FB;
             Parent = m;
             LocalPosition = new Vector3(origin.BB, origin.CB, l);
-            LocalScale = new Vector3(a.DB, a.CB);
+            LocalScale = new Vector3(a.Width, a.Height);
 
             if(o)
                 GameObject.AddComponent<MeshRenderer>();
@@ -33,16 +33,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
             this.vertices = this.mesh.vertices;
         }
 
-        private Mesh BuildMesh(YK source, YM anchor) {
-            YK size = this.UM;
-            YK tileSize = source;
+        private Mesh BuildMesh(Dimensions source, YM anchor) {
+            Dimensions size = this.UM;
+            Dimensions tileSize = source;
             YM originPoint = anchor;
             // A 2x2 corner grid, so the mesh is a single quad.
-            QH[][] corners = new QH[][] {new QH[] {new QH(0f, 0f), new QH(source.DB, 0f)}, new QH[] {new QH(0f, source.CB), new QH(source.DB, source.CB)}};
+            QH[][] corners = new QH[][] {new QH[] {new QH(0f, 0f), new QH(source.Width, 0f)}, new QH[] {new QH(0f, source.Height), new QH(source.Width, source.Height)}};
             return UH.AB(size, tileSize, originPoint, corners);
         }
 
-        public YK UM {
+        public Dimensions UM {
             get;
             private set;
         }

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			SM material,
 			ISceneNode above = null,
 			QG? dimensions = null,
-			WJ worldSpace = null,
+			NodeLayer worldSpace = null,
 			float zCoord = 0.0f)
         {
             // Reuses the game object of the positioned element rather than creating a new one, so
@@ -21,14 +21,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             Layer = worldSpace ?? TTT.Runtime.BM.FB;
             Parent = above;
             LocalPosition = new Vector3(dims.BB, dims.CB, zCoord);
-            LocalScale = new Vector3((float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)), (float)VG.BB(VG.BB(.5f)));
+            LocalScale = new Vector3((float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)));
 
             // Force the new object layer in case we parent to an unrelated game object.
 			foreach (Transform t in GameObject.GetComponentsInChildren<Transform>())
 			{
 				// Runs after Layer is assigned, since the layer is derived from the chosen world
 				// space.
-				t.gameObject.layer = WJ.EB(Layer);
+				t.gameObject.layer = NodeLayer.EB(Layer);
 			}
 
             MR = material;
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			SM material,
 			ISceneNode above = null,
 			QG? dimensions = null,
-			WJ worldSpace = null,
+			NodeLayer worldSpace = null,
 			float zCoord = 0.0f)
 		{
 			string id1 = id;
@@ -62,7 +62,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 
         /// <inheritdoc />
-        public YK UM { get; private set; }
+        public Dimensions UM { get; private set; }
 
         public float VM
         {

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// its own vertices and UVs.
     /// </summary>
     public static class UH {
-        public static Mesh AB(YK a, YK b, YM g, QH[][] k) {
+        public static Mesh AB(Dimensions a, Dimensions b, YM g, QH[][] k) {
             int columns = k[0].Length;
             int rows = k.Length;
             // Inner corners count twice. Example: 3 corners across gives 4 vertex columns.
@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return mesh;
         }
 
-        private static Vector2[] BuildUvs(int columns, int rows, YK textureSize, QH[][] corners) {
+        private static Vector2[] BuildUvs(int columns, int rows, Dimensions textureSize, QH[][] corners) {
             Vector2[] vectorArray = new Vector2[columns * rows];
             // Steps by 2 because each cell owns a 2x2 block of vertices.
             for(int i = 0; i < rows; i += 2)
@@ -37,11 +37,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return vectorArray;
         }
 
-        private static Vector3[] BuildVertices(int columns, int rows, int vertexColumns, int vertexRows, YK size, QH[][] corners, YM origin) {
+        private static Vector3[] BuildVertices(int columns, int rows, int vertexColumns, int vertexRows, Dimensions size, QH[][] corners, YM origin) {
             // Corner positions are divided by the size to normalise them to 0..1 before the anchor
             // offset is added.
-            float width = 1f / size.DB;
-            float height = 1f / size.CB;
+            float width = 1f / size.Width;
+            float height = 1f / size.Height;
             Vector3[] vectorArray = new Vector3[vertexColumns * vertexRows];
             Vector2 location = PH.AB(origin);
             int j = 0;

@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			XD font,
 			ISceneNode above = null,
 			float zCoord = 0.0f,
-			WJ worldSpace = null,
+			NodeLayer worldSpace = null,
 			float lineHeightMultiplier = 1.0f,
 			TextAnchor anchor = TextAnchor.UpperLeft,
 			TextAlignment alignment = TextAlignment.Left,
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Only these two world spaces get the flipped rotation and font scale; other spaces
             // keep the defaults.
-            if (WJ.CB(Layer, TTT.Runtime.BM.FB) || WJ.CB(Layer, TTT.Runtime.BM.GB))
+            if (NodeLayer.CB(Layer, TTT.Runtime.BM.FB) || NodeLayer.CB(Layer, TTT.Runtime.BM.GB))
             {
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			ISceneNode above = null,
 			QG? position = null,
 			float zCoord = 0.0f,
-			WJ worldSpace = null,
+			NodeLayer worldSpace = null,
 			TextAnchor anchor = TextAnchor.UpperLeft,
 			TextAlignment alignment = TextAlignment.Left,
 			float lineWidth = 10.0f,
@@ -132,7 +132,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <inheritdoc />
-        public YK UM { get; private set; }
+        public Dimensions UM { get; private set; }
 
         public string PR
         {
@@ -178,11 +178,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Returns the axis-aligned extent of the text mesh scaled by LocalScale; an empty or missing mesh
         /// gives zero size.
         /// </summary>
-        private YK TextBoundings()
+        private Dimensions TextBoundings()
         {
             if (textMesh == null || textMesh.vertices == null || textMesh.vertices.Length == 0)
             {
-                return new YK(0f, 0f);
+                return new Dimensions(0f, 0f);
             }
 
             float num = float.MaxValue;
@@ -214,7 +214,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             // For vertices spanning x from -1 to 3 with LocalScale.x of 2, the width is (3 - -1) * 2 = 8.
-            return new YK((num2 - num) * LocalScale.x, (num4 - num3) * LocalScale.y);
+            return new Dimensions((num2 - num) * LocalScale.x, (num4 - num3) * LocalScale.y);
         }
 
         private void CreateText(
@@ -262,7 +262,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // remains on the renderer.
             textMesh.renderer.material = font.VB;
 
-            if (WJ.CB(Layer, TTT.Runtime.BM.FB) || WJ.CB(Layer, TTT.Runtime.BM.GB))
+            if (NodeLayer.CB(Layer, TTT.Runtime.BM.FB) || NodeLayer.CB(Layer, TTT.Runtime.BM.GB))
             {
                 LocalScale = font.UB;
             }

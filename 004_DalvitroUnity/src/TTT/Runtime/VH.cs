@@ -10,11 +10,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
         public VH() {
         }
 
-        public static Mesh AB(YK a, YM b, Rect[] g, out YK k) {
+        public static Mesh AB(Dimensions a, YM b, Rect[] g, out Dimensions k) {
             return AB(a, b, new Rect[][] {g}, out k);
         }
 
-        public static Mesh AB(YK a, YM b, Rect[][] g, out YK k) {
+        public static Mesh AB(Dimensions a, YM b, Rect[][] g, out Dimensions k) {
             k = CalculateSize(g);
             int columns = g[0].Length;
             int rows = g.Length;
@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Adds up the first row's widths and the first column's heights; the other rows and
         /// columns are assumed to match.
         /// </summary>
-        private static YK CalculateSize(Rect[][] tiles) {
+        private static Dimensions CalculateSize(Rect[][] tiles) {
             float x = 0f;
             float y = 0f;
             int i;
@@ -44,10 +44,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
             for(i = 0; i < tiles.Length; i++)
                 y += tiles[i][0].height;
 
-            return new YK(x, y);
+            return new Dimensions(x, y);
         }
 
-        private static Vector2[] BuildUvs(int columns, int rows, YK textureSize, Rect[][] tiles) {
+        private static Vector2[] BuildUvs(int columns, int rows, Dimensions textureSize, Rect[][] tiles) {
             Vector2[] vectorArray = new Vector2[columns * rows];
             for(int i = 0; i < rows; i += 2)
                 for(int j = 0; j < columns; j += 2) {
@@ -63,9 +63,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return vectorArray;
         }
 
-        private static Vector3[] BuildVertices(int capacity, YK size, Rect[][] tiles, YM origin) {
-            float width = 1f / size.DB;
-            float height = 1f / size.CB;
+        private static Vector3[] BuildVertices(int capacity, Dimensions size, Rect[][] tiles, YM origin) {
+            float width = 1f / size.Width;
+            float height = 1f / size.Height;
             List<Vector3> list = new List<Vector3>(capacity);
             Vector2 location = PH.AB(origin);
             float num = 0f;

@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Null layer turns into layer zero.
         /// </summary>
-        public static WJ AB(this WJ layer)
+        public static NodeLayer AB(this NodeLayer layer)
         {
             if (layer == null)
-                return new WJ();
+                return new NodeLayer();
 
             return layer;
         }

@@ -15,10 +15,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static readonly VK DB = new VK { FB = CB.FB & ~BB.FB };
 
-        public VK(params WJ[] layers)
+        public VK(params NodeLayer[] layers)
         {
             foreach (var layer in layers)
-                FB |= 1 << layer.BB;
+                FB |= 1 << layer.Value;
         }
 
         public int FB { get; private set; }

@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         private readonly GuiCamera camera;
 
-        public WL(string name, int depth, WJ layer, ISceneNode parent = null)
+        public WL(string name, int depth, NodeLayer layer, ISceneNode parent = null)
         {
             camera = new GuiCamera(name, depth, new Layer(layer));
             GameObject = camera.GameObject;

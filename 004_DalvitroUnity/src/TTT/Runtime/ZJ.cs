@@ -186,7 +186,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             public bool Enabled { get { return node.Enabled; } set { node.Enabled = value; } }
 
-            public Layer Layer { get { return new Layer(node.Layer); } set { node.Layer = new WJ(value); } }
+            public Layer Layer { get { return new Layer(node.Layer); } set { node.Layer = new NodeLayer(value); } }
 
             public Vector3 LocalPosition { get { return node.LocalPosition; } set { node.LocalPosition = value; } }
 

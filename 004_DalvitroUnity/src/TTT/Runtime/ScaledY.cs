@@ -5,31 +5,31 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A length on the Y axis, scaled from the design resolution to the screen.
     /// </summary>
-    public struct WG
+    public struct ScaledY
     {
         private readonly float value;
 
-        private WG(float value)
+        private ScaledY(float value)
         {
             this.value = value;
         }
 
-        public static WG BB(float a)
+        public static ScaledY BB(float a)
         {
-            return new WG(Resolution.AutoScaleY(a));
+            return new ScaledY(Resolution.AutoScaleY(a));
         }
 
-        public static float BB(WG a)
+        public static float BB(ScaledY a)
         {
             return a.value;
         }
 
-        public static explicit operator WG(float a)
+        public static explicit operator ScaledY(float a)
         {
             return BB(a);
         }
 
-        public static implicit operator float(WG a)
+        public static implicit operator float(ScaledY a)
         {
             return BB(a);
         }

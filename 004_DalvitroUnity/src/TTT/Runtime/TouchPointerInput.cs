@@ -9,14 +9,14 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     [PublicAPI]
-    public sealed class SI : SB
+    public sealed class TouchPointerInput : IPointerInput
     {
         /// <summary>
         /// With no touch, the position reports zero instead of failing on an empty array.
         /// </summary>
-        public Vector3 HB => Input.touchCount == 0 ? Vector3.zero : (Vector3) Input.touches[0].position;
+        public Vector3 Vector => Input.touchCount == 0 ? Vector3.zero : (Vector3) Input.touches[0].position;
 
-        public bool IB
+        public bool Detected
         {
             get
             {
@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public bool JB
+        public bool Sustained
         {
             get
             {
@@ -42,12 +42,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 var touch = Input.GetTouch(0);
                 // Held means a touch that started on an earlier frame and has not ended; Began is
-                // left to IB.
+                // left to Detected.
                 return touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Moved;
             }
         }
 
-        public bool KB
+        public bool Released
         {
             get
             {
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public bool LB
+        public bool SecondaryDetected
         {
             get
             {
@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public bool MB
+        public bool SecondarySustained
         {
             get
             {

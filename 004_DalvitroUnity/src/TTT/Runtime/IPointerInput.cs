@@ -6,18 +6,18 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Pointer input: the position, and press, hold and release of the first button, then press and
     /// hold of the second.
     /// </summary>
-    public interface SB
+    public interface IPointerInput
     {
-        Vector3 HB { get; }
+        Vector3 Vector { get; }
 
-        bool IB { get; }
+        bool Detected { get; }
 
-        bool JB { get; }
+        bool Sustained { get; }
 
-        bool KB { get; }
+        bool Released { get; }
 
-        bool LB { get; }
+        bool SecondaryDetected { get; }
 
-        bool MB { get; }
+        bool SecondarySustained { get; }
     }
 }

@@ -7,16 +7,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// An input detector over scene nodes: which receivers an input vector hits, and whether it
     /// still hits a known node; the vector comes back in the detector's space.
     /// </summary>
-    public interface GB
+    public interface INodeInputDetector
     {
-        bool JB { get; }
+        bool Enabled { get; }
 
-        void KB();
+        void Disable();
 
-        void LB();
+        void Enable();
 
-        ISceneNode MB(Vector3 a, IEnumerable<NB> b, out NB[] g, out Vector3 k);
+        ISceneNode TestForHitAt(Vector3 a, IEnumerable<INodeInputReceiver> b, out INodeInputReceiver[] g, out Vector3 k);
 
-        bool NB(Vector3 a, ISceneNode b, out Vector3 g);
+        bool TestIfHitting(Vector3 a, ISceneNode b, out Vector3 g);
     }
 }

@@ -6,27 +6,27 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Layer index wrapper with value equality, so two instances with the same index compare equal.
     /// </summary>
-    public sealed class WJ : IEquatable<WJ>
+    public sealed class NodeLayer : IEquatable<NodeLayer>
     {
-        public WJ(int layer = 0)
+        public NodeLayer(int layer = 0)
         {
-            this.BB = layer;
+            this.Value = layer;
         }
 
         /// <summary>
         /// Throws if no layer has that name, rather than keeping the unknown-name value of -1.
         /// </summary>
-        public WJ(string layerName)
+        public NodeLayer(string layerName)
         {
-            this.BB = NameToLayer(layerName);
+            this.Value = NameToLayer(layerName);
         }
 
-        public int BB
+        public int Value
         { get; private set; }
 
         #region IEquatable<WJ> implementation
 
-         public bool Equals(WJ other)
+         public bool Equals(NodeLayer other)
         {
             if (ReferenceEquals(null, other))
             {
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return true;
             }
 
-            return other.BB == BB;
+            return other.Value == Value;
         }
 
         public override bool Equals(object obj)
@@ -51,17 +51,17 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return true;
             }
             // Exact type check; since the class is sealed this only rejects other types.
-            if (obj.GetType() != typeof(WJ))
+            if (obj.GetType() != typeof(NodeLayer))
             {
                 return false;
             }
-            return Equals((WJ)obj);
+            return Equals((NodeLayer)obj);
         }
         
         public override int GetHashCode()
         {
             unchecked {
-            return BB;
+            return Value;
             }
         }
 
@@ -71,12 +71,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Goes through object.Equals, so two nulls are equal and one null is not.
         /// </summary>
-        public static bool operator ==(WJ a, WJ b)
+        public static bool operator ==(NodeLayer a, NodeLayer b)
         {
             return object.Equals(a, b);
         }
 
-        public static bool operator !=(WJ a, WJ b)
+        public static bool operator !=(NodeLayer a, NodeLayer b)
         {
             return !object.Equals(a, b);
         }
@@ -84,17 +84,17 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Throws on null because the property is read from it.
         /// </summary>
-        public static implicit operator int(WJ a)
+        public static implicit operator int(NodeLayer a)
         {
-            return a.BB;
+            return a.Value;
         }
 
-        public static bool CB(WJ a, WJ b)
+        public static bool CB(NodeLayer a, NodeLayer b)
         {
             return a == b;
         }
 
-        public static int EB(WJ a)
+        public static int EB(NodeLayer a)
         {
             return a;
         }
@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public override string ToString()
         {
-            return JK.BB("Layer {0} [{1}]", new object[] { BB, UnityEngine.LayerMask.LayerToName(BB) });
+            return JK.BB("Layer {0} [{1}]", new object[] { Value, UnityEngine.LayerMask.LayerToName(Value) });
         }
 
         private static int NameToLayer(string layerName)

@@ -5,31 +5,31 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A length on the X axis, scaled from the design resolution to the screen.
     /// </summary>
-    public struct VG
+    public struct ScaledX
     {
         private readonly float value;
 
-        private VG(float value)
+        private ScaledX(float value)
         {
             this.value = value;
         }
 
-        public static VG BB(float a)
+        public static ScaledX BB(float a)
         {
-            return new VG(Resolution.AutoScaleX(a));
+            return new ScaledX(Resolution.AutoScaleX(a));
         }
 
-        public static float BB(VG a)
+        public static float BB(ScaledX a)
         {
             return a.value;
         }
 
-        public static explicit operator VG(float a)
+        public static explicit operator ScaledX(float a)
         {
             return BB(a);
         }
 
-        public static implicit operator float(VG a)
+        public static implicit operator float(ScaledX a)
         {
             return BB(a);
         }

@@ -3,8 +3,8 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// An input receiver: the scene node whose hits it takes.
     /// </summary>
-    public interface NB
+    public interface INodeInputReceiver
     {
-        ISceneNode ZH { get; }
+        ISceneNode Node { get; }
     }
 }
