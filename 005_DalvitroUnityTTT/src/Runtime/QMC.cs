@@ -111,7 +111,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (aDelay > 0f)
             {
                 stopped = false;
-                NJ.AB(aDelay).BB(() => PlayUnlessStopped());
+                Delay.For(aDelay).Then(() => PlayUnlessStopped());
                 return;
             }
 

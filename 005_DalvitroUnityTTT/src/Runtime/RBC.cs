@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // The step is applied after a 0.2 second delay, so the direction check above sees the
             // value from before any pending step.
-            NJ.AB(0.2f).BB(ApplyDrift);
+            Delay.For(0.2f).Then(ApplyDrift);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.isRunning = true;
 
             // Starts the frame loop after a one-second delay.
-            MC.CB(1f).DB(this.Animate).FB();
+            StartChain.Wait(1f).Call(this.Animate).Run();
         }
 
         public void RJ()

@@ -23,7 +23,7 @@ namespace A
 
       // Declining hides the dialog first, and the cancel callback runs only after the hide has
       // finished.
-      MC.EB(new Action<Action>(YC.BJ)).GB(OnHidden).FB(null);
+      StartChain.With(new Action<Action>(YC.BJ)).Then(OnHidden).Run(null);
     }
 
     public void RequestDisconnect()

@@ -22,7 +22,7 @@ namespace A
             // ZI is called before hiding, then onClose runs only after BJ reports the slide-out
             // finished and HD has run.
             base.YC.ZI();
-            MC.EB(base.YC.BJ).GB(OnClosed).FB(null);
+            StartChain.With(base.YC.BJ).Then(OnClosed).Run(null);
         }
 
         private void OnClosed()

@@ -19,7 +19,7 @@ namespace A
         public void RequestContinue()
         {
             ((LW) YC).ZI();
-            MC.EB(YC.BJ).GB(OnHidden).FB(null);
+            StartChain.With(YC.BJ).Then(OnHidden).Run(null);
         }
 
         private void OnHidden()

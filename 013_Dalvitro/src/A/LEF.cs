@@ -24,8 +24,8 @@ namespace A
         public void RequestContinue()
         {
             base.YC.ZI();
-            // Hides through YC.BJ, and _onClosed is invoked once MC chains FG after it.
-            MC.EB(base.YC.BJ).GB(FG).FB(null);
+            // Hides through YC.BJ, and _onClosed is invoked once StartChain chains FG after it.
+            StartChain.With(base.YC.BJ).Then(FG).Run(null);
         }
         
         public void RequestGameServices()

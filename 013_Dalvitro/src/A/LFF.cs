@@ -64,6 +64,6 @@ public sealed class LFF : IDisposable
         // The angle wraps at 360, so 350 becomes 20.
         float num2 = (num + 30f) % 360f;
         KK.KB(_node, num2);
-        NJ.AB(0.03f).BB(Spin);
+        Delay.For(0.03f).Then(Spin);
     }
 }

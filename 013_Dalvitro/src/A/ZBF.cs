@@ -14,12 +14,12 @@ namespace A
 		}
 
 		/// <summary>
-		/// Calls ZI on the view, then hands the view's BJ to MC.EB with OnHidden as the callback.
+		/// Calls ZI on the view, then hands the view's BJ to StartChain.With with OnHidden as the callback.
 		/// </summary>
 		public void RequestClose()
 		{
 			((LW)base.YC).ZI();
-			MC.EB(base.YC.BJ).GB(OnHidden).FB(null);
+			StartChain.With(base.YC.BJ).Then(OnHidden).Run(null);
 		}
 
 		/// <summary>

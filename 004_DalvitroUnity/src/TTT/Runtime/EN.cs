@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public EN(Action onUnload = null)
         {
             this.onUnload = onUnload ?? (() => { });
-            NJ.BB(TryUnload);
+            Delay.ForEndOfFrame(TryUnload);
         }
 
         public bool EB { get; private set; }

@@ -272,7 +272,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             else
             {
-                NJ.AB(a).BB(delegate { Enabled = false; });
+                Delay.For(a).Then(delegate { Enabled = false; });
             }
 
             return this;
@@ -299,7 +299,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             else
             {
-                NJ.AB(a).BB(delegate { Enabled = true; });
+                Delay.For(a).Then(delegate { Enabled = true; });
             }
 
             return this;

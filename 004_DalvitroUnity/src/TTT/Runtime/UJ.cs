@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
             else
             {
-                NJ.AB(timeout).BB(delegate { disposable.AB(); });
+                Delay.For(timeout).Then(delegate { disposable.AB(); });
             }
         }
 

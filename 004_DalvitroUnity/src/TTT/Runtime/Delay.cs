@@ -7,27 +7,27 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Delayed and chained calls built on coroutines and frame callbacks.
     /// </summary>
-    public sealed class NJ
+    public sealed class Delay
     {
         /// <summary>
         /// Returns a delay whose action runs after the given seconds; zero runs it at once.
         /// </summary>
-        public static FJ AB(float timeout)
+        public static IThen For(float timeout)
         {
             return new DelayedCall(timeout);
         }
 
-        public static void BB(Action action)
+        public static void ForEndOfFrame(Action action)
         {
             AK.AB(AfterEndOfFrame(action));
         }
 
-        public static void CB(Action action)
+        public static void ForFixedUpdate(Action action)
         {
             AK.AB(AfterFixedUpdate(action));
         }
 
-        public static void DB(Action action)
+        public static void ForNextUpdate(Action action)
         {
             BD.AD.VC(action);
         }
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// A follow-up link in a chain; it waits from the moment the previous step finished, not
         /// from creation.
         /// </summary>
-        private sealed class TimeoutCall : CJ
+        private sealed class TimeoutCall : IDelayedThen
         {
             private readonly float timeout;
             private Action action;
@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             /// Calling this again replaces both the action and the chain, dropping any later steps
             /// set before.
             /// </summary>
-            public GJ DB(Action action)
+            public IWaitAnother Then(Action action)
             {
                 this.action = action;
                 chain = new CallChain();
@@ -101,7 +101,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// First link in a chain. The action runs through a wrapper, then the next link, if any,
         /// starts.
         /// </summary>
-        private sealed class DelayedCall : FJ
+        private sealed class DelayedCall : IThen
         {
             private readonly float timeout;
 
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 this.timeout = timeout;
             }
 
-            public GJ BB(Action action)
+            public IWaitAnother Then(Action action)
             {
                 var chain = new CallChain();
                 Action call = delegate
@@ -141,11 +141,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Holds at most one next link; setting a new one replaces the previous.
         /// </summary>
-        private sealed class CallChain : GJ
+        private sealed class CallChain : IWaitAnother
         {
             private TimeoutCall next;
 
-            public CJ BB(float timeout)
+            public IDelayedThen WaitFor(float timeout)
             {
                 next = new TimeoutCall(timeout);
                 return next;
@@ -161,19 +161,19 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #region API definitions
 
-        public interface CJ
+        public interface IDelayedThen
         {
-            GJ DB(Action action);
+            IWaitAnother Then(Action action);
         }
 
-        public interface FJ
+        public interface IThen
         {
-            GJ BB(Action action);
+            IWaitAnother Then(Action action);
         }
 
-        public interface GJ
+        public interface IWaitAnother
         {
-            CJ BB(float timeout);
+            IDelayedThen WaitFor(float timeout);
         }
 
         #endregion

@@ -10,18 +10,18 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Builds a chain of stages; each stage gets a done callback and the next stage starts only
     /// when it is called.
     /// </summary>
-    public sealed class LC : XB
+    public sealed class Chain : IChain
     {
         private List< Action< Action > > stages;
-        private YB handle;
+        private ChainToken handle;
         private Action onAbort;
 
-        public LC()
+        public Chain()
         {
             stages = new List< Action< Action > >();
         }
 
-        public XB DB( Func< IEnumerator > routine )
+        public IChain Call( Func< IEnumerator > routine )
         {
             stages.Add( done =>
             {
@@ -33,14 +33,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             return this;
         }
 
-        public XB DB( Func< Action, IEnumerator > routine )
+        public IChain Call( Func< Action, IEnumerator > routine )
         {
             // Here the routine receives done and decides itself when the chain may continue.
             stages.Add( done => AK.AB( routine( done ) ) );
             return this;
         }
 
-        public XB EB( Action action, Action< Action > stage ) => EB( done =>
+        public IChain Join( Action action, Action< Action > stage ) => Join( done =>
         {
             action();
             done();
@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// done runs before action, so the following stage starts before action executes.
         /// </summary>
-        public XB EB( Action< Action > stage, Action action ) => EB( stage, done =>
+        public IChain Join( Action< Action > stage, Action action ) => Join( stage, done =>
         {
             done();
             action();
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// All given stages start together; done fires once every one has called back. An empty
         /// array never calls done, stalling the chain. A stage calling back twice counts twice.
         /// </summary>
-        public XB EB( params Action< Action >[] parallel )
+        public IChain Join( params Action< Action >[] parallel )
         {
             Action< Action > stage = done =>
             {
@@ -82,15 +82,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Starts the chain from the first stage and returns the handle used to cancel it; callback
         /// runs only if it stops cancelled.
         /// </summary>
-        public YB FB( Action callback = null )
+        public ChainToken Run( Action callback = null )
         {
             onAbort = callback;
-            handle = new YB();
+            handle = new ChainToken();
             Run( 0 );
             return handle;
         }
 
-        public XB GB( Action< Action > stage )
+        public IChain Then( Action< Action > stage )
         {
             stages.Add( stage );
             return this;
@@ -100,17 +100,17 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The second callback given to the stage cancels the chain, then advances so Run sees the
         /// cancellation and stops.
         /// </summary>
-        public XB GB( Action< Action, Action > stage )
+        public IChain Then( Action< Action, Action > stage )
         {
             stages.Add( done => stage( done, () =>
             {
-                handle.CB();
+                handle.Cancel();
                 done();
             } ) );
             return this;
         }
 
-        public XB GB( Action action )
+        public IChain Then( Action action )
         {
             stages.Add( done =>
             {
@@ -120,23 +120,23 @@ namespace Dalvitro.Unity.TTT.Runtime
             return this;
         }
 
-        public XB HB( float delay )
+        public IChain Wait( float delay )
         {
             // Delays at or near zero add no stage at all.
             if ( GK.MB( delay, 0f, 5 ) )
                 return this;
 
-            stages.Add( done => NJ.AB( delay ).BB( done ) );
+            stages.Add( done => Delay.For( delay ).Then( done ) );
             return this;
         }
 
-        public XB IB()
+        public IChain WaitForNextUpdate()
         {
-            stages.Add( NJ.DB );
+            stages.Add( Delay.ForNextUpdate );
             return this;
         }
 
-        public XB JB( Action action )
+        public IChain With( Action action )
         {
             stages.Add( done =>
             {
@@ -146,22 +146,22 @@ namespace Dalvitro.Unity.TTT.Runtime
             return this;
         }
 
-        public XB JB( Action< Action > stage ) => GB( stage );
+        public IChain With( Action< Action > stage ) => Then( stage );
 
-        public XB JB( Action< Action, Action > stage ) => GB( stage );
+        public IChain With( Action< Action, Action > stage ) => Then( stage );
 
         // Internal rescursive stage execution mechanism.
         private void Run( int index )
         {
             // All stages complete or coroutine aborted
-            if ( index >= stages.Count || handle.BB )
+            if ( index >= stages.Count || handle.IsCancelled )
             {
-                // The list is dropped once the chain ends, so FB can run this instance only once.
+                // The list is dropped once the chain ends, so Run can run this instance only once.
                 stages.Clear();
                 stages = null;
 
                 // The abort callback runs only on cancellation, not on normal completion.
-                if ( handle.BB )
+                if ( handle.IsCancelled )
                     HG.BB( onAbort );
                 return;
             }
