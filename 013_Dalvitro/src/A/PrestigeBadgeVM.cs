@@ -1,10 +1,10 @@
 using Dalvitro.Unity.TTT.Runtime;
 
 namespace A {
-	public sealed class IUE {
+	public sealed class PrestigeBadgeVM {
 		private readonly GX range;
 
-		public IUE(GX range, uint target) {
+		public PrestigeBadgeVM(GX range, uint target) {
 			PrestigeBeforeMatch = target;
 			this.range = range;
 		}

@@ -9,13 +9,13 @@ namespace A
     /// <summary>
     /// Presenter for the lost-connection dialog, handling the continue choice.
     /// </summary>
-    public sealed class JEF : ZYB<BPE>
+    public sealed class LostConnectionPresenter : ZYB<BPE>
     {
         private readonly bool _hideFirst;
         
         private readonly Action _onContinue;
         
-        public JEF(bool hideFirst, Action onContinue) : base(false)
+        public LostConnectionPresenter(bool hideFirst, Action onContinue) : base(false)
         {
             _hideFirst = hideFirst;
             _onContinue = onContinue;

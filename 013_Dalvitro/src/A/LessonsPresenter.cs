@@ -3,12 +3,12 @@ namespace A
     using System;
     using Dalvitro.Unity.TTT.Runtime;
 
-    public sealed class ABF : ZYB<BBF>
+    public sealed class LessonsPresenter : ZYB<BBF>
     {
         private readonly Action onClose;
         private readonly Action<XW> onSelect;
 
-        public ABF(Action onClose, Action<XW> onSelect) : base(false)
+        public LessonsPresenter(Action onClose, Action<XW> onSelect) : base(false)
         {
             this.onClose = onClose;
             this.onSelect = onSelect;

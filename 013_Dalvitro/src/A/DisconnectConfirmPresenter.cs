@@ -6,11 +6,11 @@ namespace A
   /// <summary>
   /// Controller for the disconnect-confirm dialog; the view assigns itself to YC when it is built.
   /// </summary>
-  public sealed class GDF : ZYB<HDF>
+  public sealed class DisconnectConfirmPresenter : ZYB<HDF>
   {
     private readonly Action onCancel, onConfirm;
 
-    public GDF(Action confirm, Action cancel)
+    public DisconnectConfirmPresenter(Action confirm, Action cancel)
       : base(true)
     {
       onConfirm = confirm;

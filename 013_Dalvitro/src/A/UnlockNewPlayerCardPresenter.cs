@@ -7,11 +7,11 @@ namespace A
     /// Closing logic for the unlock screen; _onClosed runs after the view has hidden and HD has
     /// run.
     /// </summary>
-    public sealed class KZE : ZYB<LZE>
+    public sealed class UnlockNewPlayerCardPresenter : ZYB<LZE>
     {
         private readonly Action _onClosed;
 
-        public KZE(Action onClosed) : base(true)
+        public UnlockNewPlayerCardPresenter(Action onClosed) : base(true)
         {
             _onClosed = onClosed;
         }

@@ -7,12 +7,12 @@ namespace A;
 /// Busy indicator: rotates a node 30 degrees every 0.03 s, which is about 1000 degrees per second,
 /// until Stop clears the flag.
 /// </summary>
-public sealed class LFF : IDisposable
+public sealed class WaitingSpinner : IDisposable
 {
     private readonly ISceneNode _node;
     private bool _spinning;
 
-    public LFF(ISceneNode ccbInstance)
+    public WaitingSpinner(ISceneNode ccbInstance)
     {
         _node = ccbInstance;
     }

@@ -8,11 +8,11 @@ namespace A
     /// Controller for the reputation popup: on close it hides the view, waits for it, then disposes
     /// and tells its owner.
     /// </summary>
-    public sealed class JCF : ZYB<HCF>
+    public sealed class ReputationExplainedPresenter : ZYB<HCF>
     {
         private readonly Action onClose;
 
-        public JCF(Action a) : base(true)
+        public ReputationExplainedPresenter(Action a) : base(true)
         {
             onClose = a;
         }

@@ -9,13 +9,13 @@ namespace A
     /// <summary>
     /// Presenter for a dialog with a close path and a game-service path.
     /// </summary>
-    public sealed class LEF : ZYB<OEF>
+    public sealed class TrophiesWonPresenter : ZYB<OEF>
     {
         private readonly VU _gameService;
         
         private readonly Action _onClosed;
         
-        public LEF(VU gameService, Action onClosed) : base(false)
+        public TrophiesWonPresenter(VU gameService, Action onClosed) : base(false)
         {
             _gameService = gameService;
             _onClosed = onClosed;
