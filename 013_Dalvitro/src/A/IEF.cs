@@ -3,13 +3,14 @@ using Dalvitro.Unity.TTT.Runtime;
 namespace A
 {
     /// <summary>
-    /// Holds the BEF service most recently set through CB. DB stays null until CB is called.
+    /// Holds the ITimesUpTranslations most recently set through CB. DB stays null until CB is
+    /// called.
     /// </summary>
     public sealed class IEF
     {
         private static IEF _current;
         
-        public static void CB(BEF service)
+        public static void CB(ITimesUpTranslations service)
         {
             // Each call replaces the previous instance.
             DB = new IEF(service);
@@ -27,9 +28,9 @@ namespace A
             }
         }
         
-        public BEF EB { get; private set; }
+        public ITimesUpTranslations EB { get; private set; }
 
-        private IEF(BEF service)
+        private IEF(ITimesUpTranslations service)
         {
             EB = service;
         }

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface XDF
+    public interface IMatchResultsTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

@@ -1,16 +1,9 @@
-using DG.Tweening;
-using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime;
-using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// This holds four read-only JWF lookups.
     /// </summary>
-    public interface TAF
+    public interface ICareerEventsSquaresTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface ZDF
+    public interface IQuickTipsTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -8,5 +8,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF DB { get; }
         JWF EB { get; }
         JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
     }
 }

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface ODF
+    public interface IBatSelectorTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

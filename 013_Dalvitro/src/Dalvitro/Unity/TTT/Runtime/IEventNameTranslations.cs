@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// These are element lookups for one page. All of them are JWF getters except MB.
     /// </summary>
-    public interface UDF
+    public interface IEventNameTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

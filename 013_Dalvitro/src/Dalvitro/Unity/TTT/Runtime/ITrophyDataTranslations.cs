@@ -1,9 +1,16 @@
+using System;
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// These are read-only JWF lookups running from AB to NC.
+    /// These are read-only JWF lookups running from AB to KC.
     /// </summary>
-    public interface SDF
+    public interface ITrophyDataTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -42,8 +49,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF IC { get; }
         JWF JC { get; }
         JWF KC { get; }
-        JWF LC { get; }
-        JWF MC { get; }
-        JWF NC { get; }
     }
 }

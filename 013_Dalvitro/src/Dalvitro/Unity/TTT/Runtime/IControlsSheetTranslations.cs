@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// This holds fourteen read-only JWF lookups.
     /// </summary>
-    public interface XJF
+    public interface IControlsSheetTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

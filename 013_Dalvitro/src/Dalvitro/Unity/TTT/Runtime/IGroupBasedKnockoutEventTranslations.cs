@@ -1,9 +1,16 @@
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// This holds four read-only JWF lookups.
     /// </summary>
-    public interface XZE
+    public interface IGroupBasedKnockoutEventTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface WDF
+    public interface IEventSheetTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -12,13 +12,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF HB { get; }
         JWF IB { get; }
         JWF JB { get; }
-        JWF KB { get; }
-        JWF LB { get; }
-        JWF MB { get; }
-        JWF NB { get; }
-        JWF OB { get; }
-        JWF PB { get; }
-        JWF QB { get; }
-        JWF RB { get; }
     }
 }

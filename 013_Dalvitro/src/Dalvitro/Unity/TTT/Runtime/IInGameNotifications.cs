@@ -1,9 +1,6 @@
 using System;
 using DG.Tweening;
 using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.UI;
-using Dalvitro.Unity.TTT.Multiplayer;
-using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -11,9 +8,10 @@ using UnityEngine.UI;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// These are read-only JWF element lookups for one page.
+    /// This page's element lookups are all read-only JWF getters. Adding one means every
+    /// implementer must add it as well.
     /// </summary>
-    public interface VZE
+    public interface IInGameNotifications
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -53,5 +51,26 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF JC { get; }
         JWF KC { get; }
         JWF LC { get; }
+        JWF MC { get; }
+        JWF NC { get; }
+        JWF OC { get; }
+        JWF PC { get; }
+        JWF QC { get; }
+        JWF RC { get; }
+        JWF SC { get; }
+        JWF TC { get; }
+        JWF UC { get; }
+        JWF VC { get; }
+        JWF WC { get; }
+        JWF XC { get; }
+        JWF YC { get; }
+        JWF ZC { get; }
+        JWF AD { get; }
+        JWF BD { get; }
+        JWF CD { get; }
+        JWF DD { get; }
+        JWF ED { get; }
+        JWF FD { get; }
+        JWF GD { get; }
     }
 }

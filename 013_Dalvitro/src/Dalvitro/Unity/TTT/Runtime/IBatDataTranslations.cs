@@ -1,17 +1,16 @@
-using System;
 using DG.Tweening;
 using Dalvitro.Unity.TTT.DTO;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Object = UnityEngine.Object;
+using UnityEngine.UI;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// This holds thirteen read-only JWF lookups.
+    /// This holds eighteen read-only JWF lookups.
     /// </summary>
-    public interface TDF
+    public interface IBatDataTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -26,5 +25,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF KB { get; }
         JWF LB { get; }
         JWF MB { get; }
+        JWF NB { get; }
+        JWF OB { get; }
+        JWF PB { get; }
+        JWF QB { get; }
+        JWF RB { get; }
     }
 }

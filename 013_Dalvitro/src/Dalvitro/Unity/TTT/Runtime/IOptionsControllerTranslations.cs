@@ -1,9 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// This holds three read-only JWF lookups.
     /// </summary>
-    public interface RUF
+    public interface IOptionsControllerTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

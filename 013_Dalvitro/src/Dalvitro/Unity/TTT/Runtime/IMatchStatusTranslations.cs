@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface EEF
+    public interface IMatchStatusTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -8,5 +8,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF DB { get; }
         JWF EB { get; }
         JWF FB { get; }
+        JWF GB { get; }
+        JWF HB { get; }
+        JWF IB { get; }
+        JWF JB { get; }
+        JWF KB { get; }
     }
 }

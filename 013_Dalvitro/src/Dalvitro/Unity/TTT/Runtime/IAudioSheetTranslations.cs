@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface CEF
+    public interface IAudioSheetTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

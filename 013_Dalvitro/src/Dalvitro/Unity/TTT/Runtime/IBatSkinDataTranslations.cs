@@ -1,10 +1,21 @@
+using System;
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.UI;
+using Dalvitro.Unity.TTT.Multiplayer;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// The lookups start at BB, so there is no AB member on this contract.
+    /// These are read-only JWF element lookups for one page.
     /// </summary>
-    public interface VDF
+    public interface IBatSkinDataTranslations
     {
+        JWF AB { get; }
         JWF BB { get; }
         JWF CB { get; }
         JWF DB { get; }
@@ -37,5 +48,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF EC { get; }
         JWF FC { get; }
         JWF GC { get; }
+        JWF HC { get; }
+        JWF IC { get; }
+        JWF JC { get; }
+        JWF KC { get; }
+        JWF LC { get; }
     }
 }

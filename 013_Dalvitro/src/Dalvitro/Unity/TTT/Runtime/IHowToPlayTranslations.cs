@@ -1,18 +1,10 @@
-using DG.Tweening;
-using Dalvitro.Unity.TTT.DTO;
-using Dalvitro.Unity.TTT.Runtime;
-using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// This holds eighteen read-only JWF lookups.
+    /// The lookups start at BB, so there is no AB member on this contract.
     /// </summary>
-    public interface UZE
+    public interface IHowToPlayTranslations
     {
-        JWF AB { get; }
         JWF BB { get; }
         JWF CB { get; }
         JWF DB { get; }
@@ -30,5 +22,20 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF PB { get; }
         JWF QB { get; }
         JWF RB { get; }
+        JWF SB { get; }
+        JWF TB { get; }
+        JWF UB { get; }
+        JWF VB { get; }
+        JWF WB { get; }
+        JWF XB { get; }
+        JWF YB { get; }
+        JWF ZB { get; }
+        JWF AC { get; }
+        JWF BC { get; }
+        JWF CC { get; }
+        JWF DC { get; }
+        JWF EC { get; }
+        JWF FC { get; }
+        JWF GC { get; }
     }
 }

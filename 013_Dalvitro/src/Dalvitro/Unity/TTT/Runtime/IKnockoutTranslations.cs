@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface IEF
+    public interface IKnockoutTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -8,8 +8,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF DB { get; }
         JWF EB { get; }
         JWF FB { get; }
-        JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
     }
 }

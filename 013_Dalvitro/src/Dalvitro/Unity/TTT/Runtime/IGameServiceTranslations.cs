@@ -1,6 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface DEF
+    /// <summary>
+    /// This holds ten read-only JWF lookups.
+    /// </summary>
+    public interface IGameServiceTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

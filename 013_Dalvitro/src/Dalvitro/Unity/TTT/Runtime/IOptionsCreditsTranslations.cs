@@ -1,9 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    /// <summary>
-    /// This holds seven read-only JWF lookups.
-    /// </summary>
-    public interface WZE
+    public interface IOptionsCreditsTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -11,6 +8,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF DB { get; }
         JWF EB { get; }
         JWF FB { get; }
-        JWF GB { get; }
     }
 }

@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// This holds five read-only JWF lookups.
     /// </summary>
-    public interface YZE
+    public interface ICareerLevelControllerTranslations
     {
         JWF AB { get; }
         JWF BB { get; }

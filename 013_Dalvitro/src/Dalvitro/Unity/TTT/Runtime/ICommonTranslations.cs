@@ -1,17 +1,9 @@
-using System;
-using DG.Tweening;
-using Dalvitro.Unity.TTT.DTO;
-using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// This page's element lookups are all read-only JWF getters. Adding one means every
-    /// implementer must add it as well.
+    /// These are read-only JWF lookups running from AB to NC.
     /// </summary>
-    public interface ZZE
+    public interface ICommonTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -53,24 +45,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF LC { get; }
         JWF MC { get; }
         JWF NC { get; }
-        JWF OC { get; }
-        JWF PC { get; }
-        JWF QC { get; }
-        JWF RC { get; }
-        JWF SC { get; }
-        JWF TC { get; }
-        JWF UC { get; }
-        JWF VC { get; }
-        JWF WC { get; }
-        JWF XC { get; }
-        JWF YC { get; }
-        JWF ZC { get; }
-        JWF AD { get; }
-        JWF BD { get; }
-        JWF CD { get; }
-        JWF DD { get; }
-        JWF ED { get; }
-        JWF FD { get; }
-        JWF GD { get; }
     }
 }

@@ -1,11 +1,12 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// This holds two read-only JWF lookups.
+    /// This holds three read-only JWF lookups.
     /// </summary>
-    public interface TZE
+    public interface ITrophiesWonTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
+        JWF CB { get; }
     }
 }

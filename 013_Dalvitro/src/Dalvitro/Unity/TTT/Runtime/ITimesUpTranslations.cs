@@ -1,9 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    /// <summary>
-    /// This holds ten read-only JWF lookups.
-    /// </summary>
-    public interface SAF
+    public interface ITimesUpTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -15,5 +12,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF HB { get; }
         JWF IB { get; }
         JWF JB { get; }
+        JWF KB { get; }
+        JWF LB { get; }
+        JWF MB { get; }
+        JWF NB { get; }
+        JWF OB { get; }
+        JWF PB { get; }
+        JWF QB { get; }
+        JWF RB { get; }
     }
 }

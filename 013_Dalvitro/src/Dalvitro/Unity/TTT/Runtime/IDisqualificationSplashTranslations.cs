@@ -1,15 +1,16 @@
+using Lanrimex.Unity.Core;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// This holds three read-only JWF lookups.
+    /// This holds two read-only JWF lookups.
     /// </summary>
-    public interface YDF
+    public interface IDisqualificationSplashTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
-        JWF CB { get; }
     }
 }

@@ -1,6 +1,17 @@
+using System;
+using DG.Tweening;
+using Dalvitro.Unity.TTT.DTO;
+using Dalvitro.Unity.TTT.Runtime;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Object = UnityEngine.Object;
+
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface BEF
+    /// <summary>
+    /// This holds thirteen read-only JWF lookups.
+    /// </summary>
+    public interface IEventDetailsTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -15,10 +26,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF KB { get; }
         JWF LB { get; }
         JWF MB { get; }
-        JWF NB { get; }
-        JWF OB { get; }
-        JWF PB { get; }
-        JWF QB { get; }
-        JWF RB { get; }
     }
 }

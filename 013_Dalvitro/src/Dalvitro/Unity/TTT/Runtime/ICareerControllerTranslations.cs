@@ -1,6 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public interface HEF
+    /// <summary>
+    /// This holds seven read-only JWF lookups.
+    /// </summary>
+    public interface ICareerControllerTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
@@ -9,9 +12,5 @@ namespace Dalvitro.Unity.TTT.Runtime
         JWF EB { get; }
         JWF FB { get; }
         JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
-        JWF JB { get; }
-        JWF KB { get; }
     }
 }

@@ -1,14 +1,9 @@
-using Lanrimex.Unity.Core;
-using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
-
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// This holds two read-only JWF lookups.
     /// </summary>
-    public interface YJF
+    public interface IArcadeViewTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
