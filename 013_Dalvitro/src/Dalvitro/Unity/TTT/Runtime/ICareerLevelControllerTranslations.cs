@@ -8,10 +8,10 @@ using UnityEngine.UI;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// UAF and YZE live in the same file and both use the same JWF lookup shape, with AB and BB
-    /// present in each.
+    /// IBoostUnavailableDialogControllerTranslations and ICareerLevelControllerTranslations live in
+    /// the same file and both use the same JWF lookup shape, with AB and BB present in each.
     /// </summary>
-    public interface UAF
+    public interface IBoostUnavailableDialogControllerTranslations
     {
         JWF AB { get; }
         JWF BB { get; }
