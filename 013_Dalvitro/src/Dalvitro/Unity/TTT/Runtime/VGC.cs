@@ -3,9 +3,9 @@ using System;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Base of the screen controllers, the twin of ZYB: it holds the view that drives it (RD), which
-    /// the view sets on itself. When the flag is set the controller owns the view, and AE ends the
-    /// screen by disposing it, which disposes this controller in turn.
+    /// Base of the screen controllers, the twin of ZYB: it holds the view that drives it (View),
+    /// which the view sets on itself. When the flag is set the controller owns the view, and
+    /// AutoDisposeIfRequired ends the screen by disposing it, which disposes this controller in turn.
     /// </summary>
     public abstract class VGC<A> : IDisposable where A : class, IDisposable
     {
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             ownsView = onInitialize;
         }
 
-        public A RD { get; set; }
+        public A View { get; set; }
 
         public void Dispose()
         {
@@ -26,19 +26,19 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
             disposed = true;
-            QD();
+            OnDispose();
         }
 
-        protected void AE()
+        protected void AutoDisposeIfRequired()
         {
             if (!ownsView || disposed)
             {
                 return;
             }
-            UJ.AB(RD);
+            UJ.AB(View);
         }
 
-        protected virtual void QD()
+        protected virtual void OnDispose()
         {
         }
     }
