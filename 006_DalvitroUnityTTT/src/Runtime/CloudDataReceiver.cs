@@ -11,14 +11,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 	[Logger(default(LogLevels), "/logs/cloudData.log", false, "")]
 	public sealed class CloudDataReceiver : BU, System.IDisposable
 	{
-		readonly LPD database;
+		readonly ICloudSaveStore database;
 
 		bool isActive;
 
-		public CloudDataReceiver(LPD database)
+		public CloudDataReceiver(ICloudSaveStore database)
 		{
 			this.database = database;
-			this.database.GD += new System.Action<string[]>(OnKeysChanged);
+			this.database.KeysChanged += new System.Action<string[]>(OnKeysChanged);
 			BD.AD.WC<IS>(new System.Action<IS>(OnReady), null);
 		}
 

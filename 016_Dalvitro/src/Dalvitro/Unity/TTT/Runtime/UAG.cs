@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface UAG
     {
-        IBG AB();
-        IBG BB(float widthDp, float heightDp);
+        IntEdgeRect AB();
+        IntEdgeRect BB(float widthDp, float heightDp);
     }
 }

@@ -7,9 +7,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// Relays multiplayer data from the host, forwarding received bytes to Received subscribers only
 	/// while Enabled is true.
 	/// </summary>
-	public sealed class NRD : INetworkInterface, IDisposable
+	public sealed class PlayGamesNetworkInterface : INetworkInterface, IDisposable
 	{
-		private readonly YQD host;
+		private readonly IPlayGamesService host;
 
 		private Action<byte[]> dataReceived;
 
@@ -21,11 +21,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			add
 			{
-				host.VD += value;
+				host.Disconnected += value;
 			}
 			remove
 			{
-				host.VD -= value;
+				host.Disconnected -= value;
 			}
 		}
 
@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 		}
 
-		public NRD(YQD metagameHost)
+		public PlayGamesNetworkInterface(IPlayGamesService metagameHost)
 		{
 			if (dummyDataReceived == null)
 			{
@@ -66,12 +66,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 			Enabled = true;
 			// Receiving is on from construction; Dispose must run to detach this handler from the
 			// host.
-			metagameHost.CE += OnDataReceive;
+			metagameHost.DataReceived += OnDataReceive;
 		}
 
 		public void Dispose()
 		{
-			host.CE -= OnDataReceive;
+			host.DataReceived -= OnDataReceive;
 			Disconnect();
 		}
 
@@ -82,7 +82,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void Disconnect()
 		{
-			host.GE();
+			host.Disconnect();
 		}
 
 		public void Enable()
@@ -92,7 +92,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void Send(byte[] data)
 		{
-			host.QE(data);
+			host.Send(data);
 		}
 
 		private void OnDataReceive(byte[] data)

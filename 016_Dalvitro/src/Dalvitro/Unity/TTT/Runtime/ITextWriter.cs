@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Text writer contract; Dispose comes from IDisposable, so implementers own the release of the
     /// underlying output.
     /// </summary>
-    public interface HNG : System.IDisposable
+    public interface ITextWriter : System.IDisposable
     {
         #region Public Properties
 

@@ -2,7 +2,7 @@ using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class IBG
+    public sealed class IntEdgeRect
     {
         /// <summary>
         /// Null only after the parameterless constructor; the Rect getter then builds the rect from
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private int right;
         private int bottom;
 
-        public IBG(int left, int bottom, int right, int top)
+        public IntEdgeRect(int left, int bottom, int right, int top)
         {
             Left = left;
             Bottom = bottom;
@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Edges are truncated toward zero by the int casts, but the cached rect keeps the original
         /// fractional values, so Rect can differ from the int edges.
         /// </summary>
-        public IBG(EdgeRect rect)
+        public IntEdgeRect(EdgeRect rect)
         {
             Left = (int) rect.Left;
             Bottom = (int) rect.Bottom;
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         [UsedImplicitly]
-        public IBG()
+        public IntEdgeRect()
         {
             cachedRect = null;
         }

@@ -3,13 +3,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     using A;
     using System;
 
-    public interface YQD : LPD
+    public interface IPlayGamesService : ICloudSaveStore
     {
         event Action TD;
 
         event Action UD;
 
-        event Action VD;
+        event Action Disconnected;
 
         event Action WD;
 
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The payload is a raw byte array. The interface declares no format or length for it.
         /// </summary>
-        event Action<byte[]> CE;
+        event Action<byte[]> DataReceived;
 
         event Action DE;
 
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         event Action FE;
 
-        void GE();
+        void Disconnect();
 
         /// <summary>
         /// The interface does not say whether the returned string can be null or empty.
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         void ME();
         void OE();
         void PE();
-        void QE(byte[] data);
+        void Send(byte[] data);
         void RE();
         void TE();
 

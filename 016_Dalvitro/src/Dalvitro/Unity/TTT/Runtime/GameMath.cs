@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     ///     The math class contains methods that can be specific to game mechanics.
     /// </summary>
-    public static class VNG
+    public static class GameMath
     {
         #region Static Methods
 
