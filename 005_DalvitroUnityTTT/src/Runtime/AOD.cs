@@ -11,12 +11,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Second cell in the 120 by 122 grid, one cell right and one down from EB.
         /// </summary>
-        public static YH AB
+        public static SpriteRegion AB
         {
             get
             {
                 return
-                YH.EB
+                SpriteRegion.Create
                 (
                 ScaledX.BB( 120f ), ScaledY.BB( 122f ),
                 ScaledX.BB( 120f ), ScaledY.BB( 122f ),
@@ -25,12 +25,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public static YH BB
+        public static SpriteRegion BB
         {
             get
             {
                 return
-                YH.EB
+                SpriteRegion.Create
                 (
                 ScaledX.BB( 0f ), ScaledY.BB( 122f ),
                 ScaledX.BB( 120f ), ScaledY.BB( 122f ),
@@ -39,12 +39,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public static YH CB
+        public static SpriteRegion CB
         {
             get
             {
                 return
-                YH.EB
+                SpriteRegion.Create
                 (
                 ScaledX.BB( 120f ), ScaledY.BB( 0f ),
                 ScaledX.BB( 120f ), ScaledY.BB( 122f ),
@@ -56,12 +56,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// A 97 by 98 frame placed right of the first two columns at x = 240.
         /// </summary>
-        public static YH DB
+        public static SpriteRegion DB
         {
             get
             {
                 return
-                YH.EB
+                SpriteRegion.Create
                 (
                 ScaledX.BB( 240f ), ScaledY.BB( 0f ),
                 ScaledX.BB( 97f ), ScaledY.BB( 98f ),
@@ -70,12 +70,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public static YH EB
+        public static SpriteRegion EB
         {
             get
             {
                 return
-                YH.EB
+                SpriteRegion.Create
                 (
                 ScaledX.BB( 0f ), ScaledY.BB( 0f ),
                 ScaledX.BB( 120f ), ScaledY.BB( 122f ),

@@ -8,21 +8,21 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class AR
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
-        public static YH BB
+        public static SpriteRegion BB
         {
-            get { return YH.EB(ScaledX.BB(96), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(96), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
-        public static YH CB
+        public static SpriteRegion CB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(238), ScaledY.BB(82), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(238), ScaledY.BB(82), false); }
         }
-        public static YH DB
+        public static SpriteRegion DB
         {
-            get { return YH.EB(ScaledX.BB(48), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(48), ScaledY.BB(86), ScaledX.BB(48), ScaledY.BB(42), false); }
         }
     }
 }

@@ -7,28 +7,28 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class BOD
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 299f ), ScaledY.BB( 0f ), ScaledX.BB( 140f ), ScaledY.BB( 70f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 299f ), ScaledY.BB( 0f ), ScaledX.BB( 140f ), ScaledY.BB( 70f ), false );
             }
         }
 
-        public static YH BB
+        public static SpriteRegion BB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 297f ), ScaledY.BB( 92f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 297f ), ScaledY.BB( 92f ), false );
             }
         }
 
-        public static YH CB
+        public static SpriteRegion CB
         {
             get
             {
                 // An 8 by 8 frame at (504, 120).
-                return YH.EB( ScaledX.BB( 504f ), ScaledY.BB( 120f ), ScaledX.BB( 8f ), ScaledY.BB( 8f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 504f ), ScaledY.BB( 120f ), ScaledX.BB( 8f ), ScaledY.BB( 8f ), false );
             }
         }
     }

@@ -8,21 +8,21 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class BR
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(210), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(210), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
-        public static YH BB
+        public static SpriteRegion BB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(412), ScaledY.BB(456), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(412), ScaledY.BB(456), false); }
         }
-        public static YH CB
+        public static SpriteRegion CB
         {
-            get { return YH.EB(ScaledX.BB(105), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(105), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
-        public static YH DB
+        public static SpriteRegion DB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(459), ScaledX.BB(103), ScaledY.BB(103), false); }
         }
     }
 }

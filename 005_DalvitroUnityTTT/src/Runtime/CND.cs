@@ -8,14 +8,14 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class CND
     {
-        public static YH AB => YH.EB(ScaledX.BB(120f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
+        public static SpriteRegion AB => SpriteRegion.Create(ScaledX.BB(120f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
+        public static SpriteRegion BB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(122f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH CB => YH.EB(ScaledX.BB(120f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
+        public static SpriteRegion CB => SpriteRegion.Create(ScaledX.BB(120f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
 
-        public static YH DB => YH.EB(ScaledX.BB(240f), ScaledY.BB(0f), ScaledX.BB(97f), ScaledY.BB(98f), false);
+        public static SpriteRegion DB => SpriteRegion.Create(ScaledX.BB(240f), ScaledY.BB(0f), ScaledX.BB(97f), ScaledY.BB(98f), false);
 
-        public static YH EB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
+        public static SpriteRegion EB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(120f), ScaledY.BB(122f), false);
     }
 }

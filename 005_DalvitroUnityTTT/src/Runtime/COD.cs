@@ -7,62 +7,62 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class COD
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 374f ), ScaledY.BB( 154f ), ScaledX.BB( 24f ), ScaledY.BB( 78f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 374f ), ScaledY.BB( 154f ), ScaledX.BB( 24f ), ScaledY.BB( 78f ), false );
             }
         }
 
-        public static YH BB
+        public static SpriteRegion BB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 398f ), ScaledY.BB( 172f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 398f ), ScaledY.BB( 172f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
             }
         }
 
-        public static YH CB
+        public static SpriteRegion CB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 282f ), ScaledY.BB( 154f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 282f ), ScaledY.BB( 154f ), ScaledX.BB( 92f ), ScaledY.BB( 84f ), false );
             }
         }
 
-        public static YH DB
+        public static SpriteRegion DB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 422f ), ScaledY.BB( 154f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 0f ), ScaledY.BB( 0f ), ScaledX.BB( 422f ), ScaledY.BB( 154f ), false );
             }
         }
 
-        public static YH EB
+        public static SpriteRegion EB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 196f ), ScaledY.BB( 154f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 196f ), ScaledY.BB( 154f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
 
         /// <summary>
         /// FB and GB are stacked 86 by 86 frames in the column at x = 422, right of DB.
         /// </summary>
-        public static YH FB
+        public static SpriteRegion FB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 422f ), ScaledY.BB( 0f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 422f ), ScaledY.BB( 0f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
 
-        public static YH GB
+        public static SpriteRegion GB
         {
             get
             {
-                return YH.EB( ScaledX.BB( 422f ), ScaledY.BB( 86f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
+                return SpriteRegion.Create( ScaledX.BB( 422f ), ScaledY.BB( 86f ), ScaledX.BB( 86f ), ScaledY.BB( 86f ), false );
             }
         }
     }

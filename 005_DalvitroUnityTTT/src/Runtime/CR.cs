@@ -8,9 +8,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class CR
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(1), ScaledY.BB(1), ScaledX.BB(127), ScaledY.BB(77), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(1), ScaledY.BB(1), ScaledX.BB(127), ScaledY.BB(77), false); }
         }
     }
 }

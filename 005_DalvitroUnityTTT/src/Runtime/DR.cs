@@ -7,9 +7,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class DR
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(96), ScaledY.BB(104), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(96), ScaledY.BB(104), false); }
         }
     }
 }

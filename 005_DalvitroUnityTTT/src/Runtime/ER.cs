@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// First set. Only 1 to 9 have their own case. Every other value, including 0, negatives
         /// and anything above 9, returns CB, so multi-digit numbers must be split before calling.
         /// </summary>
-        public static YH AB(int digit)
+        public static SpriteRegion AB(int digit)
         {
             switch (digit)
             {
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Second set, with the same fallback rule as AB: any value outside 1 to 9 returns NB.
         /// </summary>
-        public static YH BB(int digit)
+        public static SpriteRegion BB(int digit)
         {
             switch (digit)
             {
@@ -73,96 +73,96 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// CB to LB form the first set (rows 0 and 48); NB to WB form the second (rows 24 and 72).
         /// Each glyph row holds five entries.
         /// </summary>
-        public static YH CB
+        public static SpriteRegion CB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH DB
+        public static SpriteRegion DB
         {
-            get { return YH.EB(ScaledX.BB(26), ScaledY.BB(0), ScaledX.BB(12), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(26), ScaledY.BB(0), ScaledX.BB(12), ScaledY.BB(22), false); }
         }
-        public static YH EB
+        public static SpriteRegion EB
         {
-            get { return YH.EB(ScaledX.BB(40), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(40), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH FB
+        public static SpriteRegion FB
         {
-            get { return YH.EB(ScaledX.BB(66), ScaledY.BB(0), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(66), ScaledY.BB(0), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
-        public static YH GB
+        public static SpriteRegion GB
         {
-            get { return YH.EB(ScaledX.BB(91), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(91), ScaledY.BB(0), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH HB
+        public static SpriteRegion HB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
-        public static YH IB
+        public static SpriteRegion IB
         {
-            get { return YH.EB(ScaledX.BB(25), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(25), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH JB
+        public static SpriteRegion JB
         {
-            get { return YH.EB(ScaledX.BB(51), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(51), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH KB
+        public static SpriteRegion KB
         {
-            get { return YH.EB(ScaledX.BB(77), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(77), ScaledY.BB(48), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH LB
+        public static SpriteRegion LB
         {
-            get { return YH.EB(ScaledX.BB(103), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(103), ScaledY.BB(48), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
         /// <summary>
         /// MB and XB are 17x17 regions at row 96, and neither digit switch returns them.
         /// </summary>
-        public static YH MB
+        public static SpriteRegion MB
         {
-            get { return YH.EB(ScaledX.BB(19), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(19), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
         }
-        public static YH NB
+        public static SpriteRegion NB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH OB
+        public static SpriteRegion OB
         {
-            get { return YH.EB(ScaledX.BB(26), ScaledY.BB(24), ScaledX.BB(12), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(26), ScaledY.BB(24), ScaledX.BB(12), ScaledY.BB(22), false); }
         }
-        public static YH PB
+        public static SpriteRegion PB
         {
-            get { return YH.EB(ScaledX.BB(40), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(40), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH QB
+        public static SpriteRegion QB
         {
-            get { return YH.EB(ScaledX.BB(66), ScaledY.BB(24), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(66), ScaledY.BB(24), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
-        public static YH RB
+        public static SpriteRegion RB
         {
-            get { return YH.EB(ScaledX.BB(91), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(91), ScaledY.BB(24), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH SB
+        public static SpriteRegion SB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
-        public static YH TB
+        public static SpriteRegion TB
         {
-            get { return YH.EB(ScaledX.BB(25), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(25), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH UB
+        public static SpriteRegion UB
         {
-            get { return YH.EB(ScaledX.BB(51), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(51), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH VB
+        public static SpriteRegion VB
         {
-            get { return YH.EB(ScaledX.BB(77), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(77), ScaledY.BB(72), ScaledX.BB(24), ScaledY.BB(22), false); }
         }
-        public static YH WB
+        public static SpriteRegion WB
         {
-            get { return YH.EB(ScaledX.BB(103), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(103), ScaledY.BB(72), ScaledX.BB(23), ScaledY.BB(22), false); }
         }
-        public static YH XB
+        public static SpriteRegion XB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(96), ScaledX.BB(17), ScaledY.BB(17), false); }
         }
     }
 }

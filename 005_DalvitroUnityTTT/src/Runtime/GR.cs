@@ -121,7 +121,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// code maps to the same row and column in both. Code 0 is the exception: here it gets its
         /// own 62x38 region at the origin, while DB sends 0 to the fallback cell.
         /// </summary>
-        public static YH EB(int id)
+        public static SpriteRegion EB(int id)
         {
             switch (id)
             {
@@ -164,7 +164,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 case 111:
                     return GetCellCrop(1, 7);
                 case 0:
-                    return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(62), ScaledY.BB(38), false);
+                    return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(62), ScaledY.BB(38), false);
                 case 11:
                     return GetCellCrop(0, 0);
                 case 14:
@@ -199,9 +199,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// A grid cell in pixels: 62x38 cells starting 104 down. For example, (3,5) gives 310, 218.
         /// Every number is exactly half of the matching value in GetCellUVs (124, 76, 208).
         /// </summary>
-        private static YH GetCellCrop(int row, int column)
+        private static SpriteRegion GetCellCrop(int row, int column)
         {
-            return YH.EB(ScaledX.BB(62 * column), ScaledY.BB(104 + 38 * row), ScaledX.BB(62), ScaledY.BB(38), false);
+            return SpriteRegion.Create(ScaledX.BB(62 * column), ScaledY.BB(104 + 38 * row), ScaledX.BB(62), ScaledY.BB(38), false);
         }
         /// <summary>
         /// Converts a grid cell to normalized coordinates for a 1024-wide, 512-tall texture. The v
@@ -231,100 +231,100 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static Vector2[] HB { get; private set; }
         public static Vector2[] IB { get; private set; }
         public static Vector2[] JB { get; private set; }
-        public static YH KB
+        public static SpriteRegion KB
         {
-            get { return YH.EB(ScaledX.BB(270), ScaledY.BB(12), ScaledX.BB(38), ScaledY.BB(62), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(270), ScaledY.BB(12), ScaledX.BB(38), ScaledY.BB(62), false); }
         }
-        public static YH LB
+        public static SpriteRegion LB
         {
-            get { return YH.EB(ScaledX.BB(384), ScaledY.BB(0), ScaledX.BB(44), ScaledY.BB(74), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(384), ScaledY.BB(0), ScaledX.BB(44), ScaledY.BB(74), false); }
         }
-        public static YH MB
+        public static SpriteRegion MB
         {
-            get { return YH.EB(ScaledX.BB(308), ScaledY.BB(0), ScaledX.BB(76), ScaledY.BB(74), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(308), ScaledY.BB(0), ScaledX.BB(76), ScaledY.BB(74), false); }
         }
         /// <summary>
         /// NB, OB and PB all share row 38 and a height of 4. OB is a 6-wide strip starting inside
         /// NB's 428 to 470 span.
         /// </summary>
-        public static YH NB
+        public static SpriteRegion NB
         {
-            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(428), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
         }
-        public static YH OB
+        public static SpriteRegion OB
         {
-            get { return YH.EB(ScaledX.BB(450), ScaledY.BB(38), ScaledX.BB(6), ScaledY.BB(4), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(450), ScaledY.BB(38), ScaledX.BB(6), ScaledY.BB(4), false); }
         }
-        public static YH PB
+        public static SpriteRegion PB
         {
-            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(470), ScaledY.BB(38), ScaledX.BB(42), ScaledY.BB(4), false); }
         }
         /// <summary>
         /// QB and RB are adjacent 8x62 strips at 496 and 504, which together reach the 512 edge.
         /// </summary>
-        public static YH QB
+        public static SpriteRegion QB
         {
-            get { return YH.EB(ScaledX.BB(496), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(496), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
         }
-        public static YH RB
+        public static SpriteRegion RB
         {
-            get { return YH.EB(ScaledX.BB(504), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(504), ScaledY.BB(104), ScaledX.BB(8), ScaledY.BB(62), false); }
         }
         /// <summary>
         /// TB starts at the same point as UB but is only 8 wide, so it covers the leading part of
         /// UB.
         /// </summary>
-        public static YH SB
+        public static SpriteRegion SB
         {
-            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(428), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
         }
-        public static YH TB
+        public static SpriteRegion TB
         {
-            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(8), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(8), ScaledY.BB(44), false); }
         }
-        public static YH UB
+        public static SpriteRegion UB
         {
-            get { return YH.EB(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(470), ScaledY.BB(0), ScaledX.BB(42), ScaledY.BB(44), false); }
         }
-        public static YH VB
+        public static SpriteRegion VB
         {
-            get { return YH.EB(ScaledX.BB(158), ScaledY.BB(34), ScaledX.BB(78), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(158), ScaledY.BB(34), ScaledX.BB(78), ScaledY.BB(30), false); }
         }
-        public static YH WB
+        public static SpriteRegion WB
         {
-            get { return YH.EB(ScaledX.BB(354), ScaledY.BB(74), ScaledX.BB(16), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(354), ScaledY.BB(74), ScaledX.BB(16), ScaledY.BB(30), false); }
         }
-        public static YH XB
+        public static SpriteRegion XB
         {
-            get { return YH.EB(ScaledX.BB(270), ScaledY.BB(74), ScaledX.BB(6), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(270), ScaledY.BB(74), ScaledX.BB(6), ScaledY.BB(30), false); }
         }
-        public static YH YB
+        public static SpriteRegion YB
         {
-            get { return YH.EB(ScaledX.BB(428), ScaledY.BB(44), ScaledX.BB(70), ScaledY.BB(36), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(428), ScaledY.BB(44), ScaledX.BB(70), ScaledY.BB(36), false); }
         }
-        public static YH ZB
+        public static SpriteRegion ZB
         {
-            get { return YH.EB(ScaledX.BB(158), ScaledY.BB(0), ScaledX.BB(112), ScaledY.BB(34), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(158), ScaledY.BB(0), ScaledX.BB(112), ScaledY.BB(34), false); }
         }
         /// <summary>
         /// AC, CC and BC are equal 26x30 regions at 276, 302 and 328. Their order in the atlas is
         /// AC, CC, BC, which differs from their order by name.
         /// </summary>
-        public static YH AC
+        public static SpriteRegion AC
         {
-            get { return YH.EB(ScaledX.BB(276), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(276), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
-        public static YH BC
+        public static SpriteRegion BC
         {
-            get { return YH.EB(ScaledX.BB(328), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(328), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
-        public static YH CC
+        public static SpriteRegion CC
         {
-            get { return YH.EB(ScaledX.BB(302), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(302), ScaledY.BB(74), ScaledX.BB(26), ScaledY.BB(30), false); }
         }
-        public static YH DC
+        public static SpriteRegion DC
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(64), ScaledX.BB(270), ScaledY.BB(40), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(64), ScaledX.BB(270), ScaledY.BB(40), false); }
         }
     }
 }

@@ -8,100 +8,100 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class HR
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(888), ScaledY.BB(410), ScaledX.BB(94), ScaledY.BB(32), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(888), ScaledY.BB(410), ScaledX.BB(94), ScaledY.BB(32), false); }
         }
-        public static YH BB
+        public static SpriteRegion BB
         {
-            get { return YH.EB(ScaledX.BB(856), ScaledY.BB(326), ScaledX.BB(90), ScaledY.BB(82), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(856), ScaledY.BB(326), ScaledX.BB(90), ScaledY.BB(82), false); }
         }
-        public static YH CB
+        public static SpriteRegion CB
         {
-            get { return YH.EB(ScaledX.BB(860), ScaledY.BB(466), ScaledX.BB(136), ScaledY.BB(40), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(860), ScaledY.BB(466), ScaledX.BB(136), ScaledY.BB(40), false); }
         }
-        public static YH DB
+        public static SpriteRegion DB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(460), ScaledX.BB(202), ScaledY.BB(52), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(460), ScaledX.BB(202), ScaledY.BB(52), false); }
         }
         /// <summary>
         /// TB/UB/VB, EB/FB/NB and OB/KB/LB form a 3x3 block of 208x108 regions: columns at 386, 594
         /// and 802, and rows at 0, 108 and 216.
         /// </summary>
-        public static YH EB
+        public static SpriteRegion EB
         {
-            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(594), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH FB
+        public static SpriteRegion FB
         {
-            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(594), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH GB
+        public static SpriteRegion GB
         {
-            get { return YH.EB(ScaledX.BB(718), ScaledY.BB(422), ScaledX.BB(170), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(718), ScaledY.BB(422), ScaledX.BB(170), ScaledY.BB(44), false); }
         }
-        public static YH HB
+        public static SpriteRegion HB
         {
-            get { return YH.EB(ScaledX.BB(568), ScaledY.BB(422), ScaledX.BB(150), ScaledY.BB(42), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(568), ScaledY.BB(422), ScaledX.BB(150), ScaledY.BB(42), false); }
         }
-        public static YH IB
+        public static SpriteRegion IB
         {
-            get { return YH.EB(ScaledX.BB(233), ScaledY.BB(229), ScaledX.BB(131), ScaledY.BB(231), true); }
+            get { return SpriteRegion.Create(ScaledX.BB(233), ScaledY.BB(229), ScaledX.BB(131), ScaledY.BB(231), true); }
         }
-        public static YH JB
+        public static SpriteRegion JB
         {
-            get { return YH.EB(ScaledX.BB(698), ScaledY.BB(466), ScaledX.BB(162), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(698), ScaledY.BB(466), ScaledX.BB(162), ScaledY.BB(44), false); }
         }
-        public static YH KB
+        public static SpriteRegion KB
         {
-            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(802), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH LB
+        public static SpriteRegion LB
         {
-            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(802), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH MB
+        public static SpriteRegion MB
         {
-            get { return YH.EB(ScaledX.BB(364), ScaledY.BB(326), ScaledX.BB(492), ScaledY.BB(94), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(364), ScaledY.BB(326), ScaledX.BB(492), ScaledY.BB(94), false); }
         }
-        public static YH NB
+        public static SpriteRegion NB
         {
-            get { return YH.EB(ScaledX.BB(594), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(594), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH OB
+        public static SpriteRegion OB
         {
-            get { return YH.EB(ScaledX.BB(802), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(802), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
         /// <summary>
         /// PB is 173 wide and 454 tall.
         /// </summary>
-        public static YH PB
+        public static SpriteRegion PB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(173), ScaledY.BB(454), true); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(173), ScaledY.BB(454), true); }
         }
-        public static YH QB
+        public static SpriteRegion QB
         {
-            get { return YH.EB(ScaledX.BB(446), ScaledY.BB(464), ScaledX.BB(252), ScaledY.BB(48), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(446), ScaledY.BB(464), ScaledX.BB(252), ScaledY.BB(48), false); }
         }
-        public static YH RB
+        public static SpriteRegion RB
         {
-            get { return YH.EB(ScaledX.BB(364), ScaledY.BB(422), ScaledX.BB(204), ScaledY.BB(36), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(364), ScaledY.BB(422), ScaledX.BB(204), ScaledY.BB(36), false); }
         }
-        public static YH SB
+        public static SpriteRegion SB
         {
-            get { return YH.EB(ScaledX.BB(202), ScaledY.BB(460), ScaledX.BB(244), ScaledY.BB(52), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(202), ScaledY.BB(460), ScaledX.BB(244), ScaledY.BB(52), false); }
         }
-        public static YH TB
+        public static SpriteRegion TB
         {
-            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(386), ScaledY.BB(0), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH UB
+        public static SpriteRegion UB
         {
-            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(386), ScaledY.BB(108), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
-        public static YH VB
+        public static SpriteRegion VB
         {
-            get { return YH.EB(ScaledX.BB(386), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(386), ScaledY.BB(216), ScaledX.BB(208), ScaledY.BB(108), false); }
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class LR
     {
-        public static YH AB => YH.EB(ScaledX.BB(0f), ScaledY.BB(362f), ScaledX.BB(83f), ScaledY.BB(114f), false);
-        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(216f), ScaledY.BB(360f), false);
+        public static SpriteRegion AB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(362f), ScaledX.BB(83f), ScaledY.BB(114f), false);
+        public static SpriteRegion BB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(216f), ScaledY.BB(360f), false);
     }
 }

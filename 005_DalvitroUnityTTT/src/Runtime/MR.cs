@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class MR
     {
-        public static YH AB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(216f), ScaledY.BB(362f), false);
-        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(362f), ScaledX.BB(27f), ScaledY.BB(24f), false);
+        public static SpriteRegion AB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(216f), ScaledY.BB(362f), false);
+        public static SpriteRegion BB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(362f), ScaledX.BB(27f), ScaledY.BB(24f), false);
     }
 }

@@ -5,6 +5,6 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class NR
     {
-        public static YH AB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(189f), ScaledY.BB(166f), false);
+        public static SpriteRegion AB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(189f), ScaledY.BB(166f), false);
     }
 }

@@ -5,20 +5,20 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// AB through GB form a grid of 40 by 56 cells: columns at 0, 40 and 80, rows at 0 and 56.
         /// </summary>
-        public static YH AB => YH.EB(ScaledX.BB(0f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
-        public static YH BB => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
-        public static YH CB => YH.EB(ScaledX.BB(80f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
-        public static YH DB => YH.EB(ScaledX.BB(80f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion AB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion BB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion CB => SpriteRegion.Create(ScaledX.BB(80f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion DB => SpriteRegion.Create(ScaledX.BB(80f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
         /// <summary>
         /// EB sits below the grid at 112 (56 + 56) and is only 14 high.
         /// </summary>
-        public static YH EB => YH.EB(ScaledX.BB(0f), ScaledY.BB(112f), ScaledX.BB(40f), ScaledY.BB(14f), false);
-        public static YH FB => YH.EB(ScaledX.BB(40f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
-        public static YH GB => YH.EB(ScaledX.BB(40f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion EB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(112f), ScaledX.BB(40f), ScaledY.BB(14f), false);
+        public static SpriteRegion FB => SpriteRegion.Create(ScaledX.BB(40f), ScaledY.BB(56f), ScaledX.BB(40f), ScaledY.BB(56f), false);
+        public static SpriteRegion GB => SpriteRegion.Create(ScaledX.BB(40f), ScaledY.BB(0f), ScaledX.BB(40f), ScaledY.BB(56f), false);
         /// <summary>
         /// HB is 1 pixel high at row 50, which lies inside the top row of grid cells rather than
         /// below them.
         /// </summary>
-        public static YH HB => YH.EB(ScaledX.BB(0f), ScaledY.BB(50f), ScaledX.BB(40f), ScaledY.BB(1f), false);
+        public static SpriteRegion HB => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(50f), ScaledX.BB(40f), ScaledY.BB(1f), false);
     }
 }

@@ -88,15 +88,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The sprite gives both the size on screen and the texture region; the rotation falls
         /// back to the sprite's own flag.
         /// </summary>
-        public static YL LR(UnityEngine.Material material, YH sprite, NodeLayer layer = null, string name = "Graphic?",
+        public static YL LR(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
             IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
-            return new YL(material, sprite.HB, layer, name, position, sprite.FB, sprite.HB,
-                rotateVerticesLeft ?? sprite.GB, zOrder, parent, alpha, pivot, scale);
+            return new YL(material, sprite.Size, layer, name, position, sprite.Position, sprite.Size,
+                rotateVerticesLeft ?? sprite.RotatedCcw, zOrder, parent, alpha, pivot, scale);
         }
 
-        public static YL RQ(UnityEngine.Material material, YH sprite, NodeLayer layer = null, string name = "Graphic?",
+        public static YL RQ(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
             IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
         {
@@ -124,15 +124,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The size is taken from the sprite before a rotation swaps width and height.
         /// </summary>
-        public YH IS
+        public SpriteRegion IS
         {
             set
             {
-                spritePosition = value.FB;
-                spriteSize = value.HB;
-                UM = value.HB;
-                LocalScale = new Vector3(value.HB.Width, value.HB.Height, LocalScale.z);
-                if (value.GB)
+                spritePosition = value.Position;
+                spriteSize = value.Size;
+                UM = value.Size;
+                LocalScale = new Vector3(value.Size.Width, value.Size.Height, LocalScale.z);
+                if (value.RotatedCcw)
                 {
                     LocalScale = new Vector3(LocalScale.y, LocalScale.x, LocalScale.z);
                 }

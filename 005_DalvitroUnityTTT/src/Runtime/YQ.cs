@@ -8,37 +8,37 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class YQ
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(0), ScaledY.BB(0), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(0), ScaledY.BB(0), false); }
         }
         /// <summary>
         /// BB, DB and EB share a row: DB and EB are equal 22x22 regions placed 22 apart (126, then
         /// 148).
         /// </summary>
-        public static YH BB
+        public static SpriteRegion BB
         {
-            get { return YH.EB(ScaledX.BB(274), ScaledY.BB(0), ScaledX.BB(106), ScaledY.BB(96), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(274), ScaledY.BB(0), ScaledX.BB(106), ScaledY.BB(96), false); }
         }
-        public static YH CB
+        public static SpriteRegion CB
         {
-            get { return YH.EB(ScaledX.BB(380), ScaledY.BB(0), ScaledX.BB(66), ScaledY.BB(68), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(380), ScaledY.BB(0), ScaledX.BB(66), ScaledY.BB(68), false); }
         }
-        public static YH DB
+        public static SpriteRegion DB
         {
-            get { return YH.EB(ScaledX.BB(126), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(126), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
         }
-        public static YH EB
+        public static SpriteRegion EB
         {
-            get { return YH.EB(ScaledX.BB(148), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(148), ScaledY.BB(100), ScaledX.BB(22), ScaledY.BB(22), false); }
         }
-        public static YH FB
+        public static SpriteRegion FB
         {
-            get { return YH.EB(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(126), ScaledY.BB(126), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(0), ScaledY.BB(0), ScaledX.BB(126), ScaledY.BB(126), false); }
         }
-        public static YH GB
+        public static SpriteRegion GB
         {
-            get { return YH.EB(ScaledX.BB(126), ScaledY.BB(0), ScaledX.BB(148), ScaledY.BB(100), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(126), ScaledY.BB(0), ScaledX.BB(148), ScaledY.BB(100), false); }
         }
     }
 }

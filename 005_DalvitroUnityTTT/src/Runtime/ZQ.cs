@@ -7,9 +7,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class ZQ
     {
-        public static YH AB
+        public static SpriteRegion AB
         {
-            get { return YH.EB(ScaledX.BB(176), ScaledY.BB(0), ScaledX.BB(87), ScaledY.BB(44), false); }
+            get { return SpriteRegion.Create(ScaledX.BB(176), ScaledY.BB(0), ScaledX.BB(87), ScaledY.BB(44), false); }
         }
     }
 }

@@ -9,28 +9,28 @@ namespace A
         /// are 129 tall starting at y 28, 157 and 286, and Banner4 follows at y 415 with a height
         /// of 97.
         /// </summary>
-        public static YH Banner4
+        public static SpriteRegion Banner4
         {
             get => 
-                YH.EB(ScaledX.BB(22f), ScaledY.BB(415f), ScaledX.BB(860f), ScaledY.BB(97f), false);
+                SpriteRegion.Create(ScaledX.BB(22f), ScaledY.BB(415f), ScaledX.BB(860f), ScaledY.BB(97f), false);
         }
 
-        public static YH Banner1
+        public static SpriteRegion Banner1
         {
             get => 
-                YH.EB(ScaledX.BB(22f), ScaledY.BB(28f), ScaledX.BB(860f), ScaledY.BB(129f), false);
+                SpriteRegion.Create(ScaledX.BB(22f), ScaledY.BB(28f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
 
-        public static YH Banner2
+        public static SpriteRegion Banner2
         {
             get => 
-                YH.EB(ScaledX.BB(22f), ScaledY.BB(157f), ScaledX.BB(860f), ScaledY.BB(129f), false);
+                SpriteRegion.Create(ScaledX.BB(22f), ScaledY.BB(157f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
 
-        public static YH Banner3
+        public static SpriteRegion Banner3
         {
             get => 
-                YH.EB(ScaledX.BB(22f), ScaledY.BB(286f), ScaledX.BB(860f), ScaledY.BB(129f), false);
+                SpriteRegion.Create(ScaledX.BB(22f), ScaledY.BB(286f), ScaledX.BB(860f), ScaledY.BB(129f), false);
         }
     }
 }

@@ -8,56 +8,56 @@ namespace A
     /// </summary>
     public static class SkinTileSprites
     {
-        public static YH Badge
+        public static SpriteRegion Badge
         {
             get
             {
                 // Badge and Emblem share the column starting at x 133, just right of the 131-wide
                 // tile. Emblem runs from y 0 to 68 and Badge starts at 70.
-                return YH.EB(ScaledX.BB(133f), ScaledY.BB(70f), ScaledX.BB(66f), ScaledY.BB(64f), false);
+                return SpriteRegion.Create(ScaledX.BB(133f), ScaledY.BB(70f), ScaledX.BB(66f), ScaledY.BB(64f), false);
             }
         }
 
-        public static YH Emblem
+        public static SpriteRegion Emblem
         {
             get
             {
-                return YH.EB(ScaledX.BB(133f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(68f), false);
+                return SpriteRegion.Create(ScaledX.BB(133f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(68f), false);
             }
         }
 
-        public static YH Tile
+        public static SpriteRegion Tile
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(131f), ScaledY.BB(85f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(131f), ScaledY.BB(85f), false);
             }
         }
 
-        public static YH BarLeft
+        public static SpriteRegion BarLeft
         {
             get
             {
                 // The bar is drawn in three parts. The left cap (97–111), the 6-wide middle
                 // (111–117) and the right cap (117–131) meet edge to edge, so moving one part
                 // means moving the others too.
-                return YH.EB(ScaledX.BB(97f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(97f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
 
-        public static YH BarMiddle
+        public static SpriteRegion BarMiddle
         {
             get
             {
-                return YH.EB(ScaledX.BB(111f), ScaledY.BB(87f), ScaledX.BB(6f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(111f), ScaledY.BB(87f), ScaledX.BB(6f), ScaledY.BB(28f), false);
             }
         }
 
-        public static YH BarRight
+        public static SpriteRegion BarRight
         {
             get
             {
-                return YH.EB(ScaledX.BB(117f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(117f), ScaledY.BB(87f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
     }
@@ -68,19 +68,19 @@ namespace A
     /// </summary>
     public static class ToggleSprites
     {
-        public static YH Off
+        public static SpriteRegion Off
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
             }
         }
 
-        public static YH On
+        public static SpriteRegion On
         {
             get
             {
-                return YH.EB(ScaledX.BB(64f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
+                return SpriteRegion.Create(ScaledX.BB(64f), ScaledY.BB(0f), ScaledX.BB(64f), ScaledY.BB(56f), false);
             }
         }
     }
@@ -91,27 +91,27 @@ namespace A
     /// </summary>
     public static class PanelSprites
     {
-        public static YH Square
+        public static SpriteRegion Square
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(176f), ScaledY.BB(173f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(176f), ScaledY.BB(173f), false);
             }
         }
 
-        public static YH Banner
+        public static SpriteRegion Banner
         {
             get
             {
-                return YH.EB(ScaledX.BB(176f), ScaledY.BB(140f), ScaledX.BB(246f), ScaledY.BB(138f), false);
+                return SpriteRegion.Create(ScaledX.BB(176f), ScaledY.BB(140f), ScaledX.BB(246f), ScaledY.BB(138f), false);
             }
         }
 
-        public static YH Board
+        public static SpriteRegion Board
         {
             get
             {
-                return YH.EB(ScaledX.BB(176f), ScaledY.BB(0f), ScaledX.BB(285f), ScaledY.BB(138f), false);
+                return SpriteRegion.Create(ScaledX.BB(176f), ScaledY.BB(0f), ScaledX.BB(285f), ScaledY.BB(138f), false);
             }
         }
     }
@@ -122,43 +122,43 @@ namespace A
     /// </summary>
     public static class SelectorSprites
     {
-        public static YH Indicator
+        public static SpriteRegion Indicator
         {
             get
             {
-                return YH.EB(ScaledX.BB(40f), ScaledY.BB(0f), ScaledX.BB(34f), ScaledY.BB(52f), false);
+                return SpriteRegion.Create(ScaledX.BB(40f), ScaledY.BB(0f), ScaledX.BB(34f), ScaledY.BB(52f), false);
             }
         }
 
-        public static YH LeftArrow
+        public static SpriteRegion LeftArrow
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
-        public static YH LeftArrowPressed
+        public static SpriteRegion LeftArrowPressed
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
-        public static YH RightArrow
+        public static SpriteRegion RightArrow
         {
             get
             {
-                return YH.EB(ScaledX.BB(74f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
+                return SpriteRegion.Create(ScaledX.BB(74f), ScaledY.BB(10f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
 
-        public static YH RightArrowPressed
+        public static SpriteRegion RightArrowPressed
         {
             get
             {
-                return YH.EB(ScaledX.BB(74f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
+                return SpriteRegion.Create(ScaledX.BB(74f), ScaledY.BB(51f), ScaledX.BB(40f), ScaledY.BB(41f), false);
             }
         }
     }
@@ -169,29 +169,29 @@ namespace A
     /// </summary>
     public static class ShopScreenSprites
     {
-        public static YH Background
+        public static SpriteRegion Background
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(237f), ScaledY.BB(436f), true);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(237f), ScaledY.BB(436f), true);
             }
         }
 
-        public static YH SecondButton
+        public static SpriteRegion SecondButton
         {
             get
             {
                 // Both buttons are 66x66 and sit side by side under the grid at y 249. FirstButton
                 // is at x 237 and SecondButton at x 303.
-                return YH.EB(ScaledX.BB(303f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
+                return SpriteRegion.Create(ScaledX.BB(303f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
             }
         }
 
-        public static YH FirstButton
+        public static SpriteRegion FirstButton
         {
             get
             {
-                return YH.EB(ScaledX.BB(237f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
+                return SpriteRegion.Create(ScaledX.BB(237f), ScaledY.BB(249f), ScaledX.BB(66f), ScaledY.BB(66f), false);
             }
         }
 
@@ -200,143 +200,143 @@ namespace A
         /// 237-wide background. The columns are at x 237, 319 and 401, and the rows at y 0, 83 and
         /// 166.
         /// </summary>
-        public static YH TopCentreCell
+        public static SpriteRegion TopCentreCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(319f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(319f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH TopRightCell
+        public static SpriteRegion TopRightCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(401f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(401f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH TopLeftCell
+        public static SpriteRegion TopLeftCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(237f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(237f), ScaledY.BB(0f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH MiddleCentreCell
+        public static SpriteRegion MiddleCentreCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(319f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(319f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH MiddleRightCell
+        public static SpriteRegion MiddleRightCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(401f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(401f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH MiddleLeftCell
+        public static SpriteRegion MiddleLeftCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(237f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(237f), ScaledY.BB(83f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH BottomCentreCell
+        public static SpriteRegion BottomCentreCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(319f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(319f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH BottomRightCell
+        public static SpriteRegion BottomRightCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(401f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(401f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH BottomLeftCell
+        public static SpriteRegion BottomLeftCell
         {
             get
             {
-                return YH.EB(ScaledX.BB(237f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
+                return SpriteRegion.Create(ScaledX.BB(237f), ScaledY.BB(166f), ScaledX.BB(82f), ScaledY.BB(83f), false);
             }
         }
 
-        public static YH FirstMarker
+        public static SpriteRegion FirstMarker
         {
             get
             {
                 // The markers run in a row of 40-wide steps: first at x 369, second at 409, third
                 // at 449. Note that the properties are declared out of order.
-                return YH.EB(ScaledX.BB(369f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
+                return SpriteRegion.Create(ScaledX.BB(369f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
-        public static YH ThirdMarker
+        public static SpriteRegion ThirdMarker
         {
             get
             {
-                return YH.EB(ScaledX.BB(449f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
+                return SpriteRegion.Create(ScaledX.BB(449f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
-        public static YH SecondMarker
+        public static SpriteRegion SecondMarker
         {
             get
             {
-                return YH.EB(ScaledX.BB(409f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
+                return SpriteRegion.Create(ScaledX.BB(409f), ScaledY.BB(249f), ScaledX.BB(40f), ScaledY.BB(36f), false);
             }
         }
 
-        public static YH LargeIcon
+        public static SpriteRegion LargeIcon
         {
             get
             {
-                return YH.EB(ScaledX.BB(237f), ScaledY.BB(315f), ScaledX.BB(124f), ScaledY.BB(124f), false);
+                return SpriteRegion.Create(ScaledX.BB(237f), ScaledY.BB(315f), ScaledX.BB(124f), ScaledY.BB(124f), false);
             }
         }
 
-        public static YH Tag
+        public static SpriteRegion Tag
         {
             get
             {
-                return YH.EB(ScaledX.BB(361f), ScaledY.BB(315f), ScaledX.BB(69f), ScaledY.BB(56f), false);
+                return SpriteRegion.Create(ScaledX.BB(361f), ScaledY.BB(315f), ScaledX.BB(69f), ScaledY.BB(56f), false);
             }
         }
 
-        public static YH BarLeft
+        public static SpriteRegion BarLeft
         {
             get
             {
                 // This second bar sits between the buttons and the icons at y 285. It uses the
                 // same cap widths (14) and middle width (6) as the tile bar.
-                return YH.EB(ScaledX.BB(369f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(369f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
 
-        public static YH BarMiddle
+        public static SpriteRegion BarMiddle
         {
             get
             {
-                return YH.EB(ScaledX.BB(383f), ScaledY.BB(285f), ScaledX.BB(6f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(383f), ScaledY.BB(285f), ScaledX.BB(6f), ScaledY.BB(28f), false);
             }
         }
 
-        public static YH BarRight
+        public static SpriteRegion BarRight
         {
             get
             {
-                return YH.EB(ScaledX.BB(389f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
+                return SpriteRegion.Create(ScaledX.BB(389f), ScaledY.BB(285f), ScaledX.BB(14f), ScaledY.BB(28f), false);
             }
         }
     }

@@ -8,16 +8,16 @@ namespace A
         /// The halves meet without a gap: LeftHalf covers x 0 to 355 and RightHalf starts at 355,
         /// both 355 wide.
         /// </summary>
-        public static YH LeftHalf
+        public static SpriteRegion LeftHalf
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
         }
 
-        public static YH RightHalf
+        public static SpriteRegion RightHalf
         {
             get => 
-                YH.EB(ScaledX.BB(355f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
+                SpriteRegion.Create(ScaledX.BB(355f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace A
         /// Indices 0 to 31 map to the matching GridIcon; any other value, including negatives,
         /// falls back to GridIcon0 instead of throwing.
         /// </summary>
-        public static YH GetGridIcon(int index)
+        public static SpriteRegion GetGridIcon(int index)
         {
             // Each entry is built anew on every call, since the GridIcon properties construct a
             // fresh region when read.
@@ -54,274 +54,274 @@ namespace A
         /// Region1 and Region2 share y 433 and size 80 by 79; Region2 starts at x 432, which leaves
         /// a 2-unit gap after Region1 ends at 430.
         /// </summary>
-        public static YH Region1
+        public static SpriteRegion Region1
         {
             get => 
-                YH.EB(ScaledX.BB(350f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
+                SpriteRegion.Create(ScaledX.BB(350f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
         }
 
-        public static YH Region2
+        public static SpriteRegion Region2
         {
             get => 
-                YH.EB(ScaledX.BB(432f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
+                SpriteRegion.Create(ScaledX.BB(432f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
         }
 
         /// <summary>
         /// Region3 and Region9 sit side by side: Region9 spans x 364 to 437 and Region3 starts at
         /// 439.
         /// </summary>
-        public static YH Region3
+        public static SpriteRegion Region3
         {
             get => 
-                YH.EB(ScaledX.BB(439f), ScaledY.BB(368f), ScaledX.BB(73f), ScaledY.BB(63f), false);
+                SpriteRegion.Create(ScaledX.BB(439f), ScaledY.BB(368f), ScaledX.BB(73f), ScaledY.BB(63f), false);
         }
 
         /// <summary>
         /// Region4 and Region7 both start at y 511 and Region7 begins at x 126, two units past
         /// Region4's right edge at 124.
         /// </summary>
-        public static YH Region4
+        public static SpriteRegion Region4
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(511f), ScaledX.BB(124f), ScaledY.BB(125f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(511f), ScaledX.BB(124f), ScaledY.BB(125f), false);
         }
 
         /// <summary>
         /// Region5 and Region8 share y 514 and size 109 by 110; Region8 ends at x 401 and Region5
         /// begins at 403.
         /// </summary>
-        public static YH Region5
+        public static SpriteRegion Region5
         {
             get => 
-                YH.EB(ScaledX.BB(403f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
+                SpriteRegion.Create(ScaledX.BB(403f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
         }
 
-        public static YH Region6
+        public static SpriteRegion Region6
         {
             get => 
-                YH.EB(ScaledX.BB(236f), ScaledY.BB(442f), ScaledX.BB(112f), ScaledY.BB(70f), false);
+                SpriteRegion.Create(ScaledX.BB(236f), ScaledY.BB(442f), ScaledX.BB(112f), ScaledY.BB(70f), false);
         }
 
-        public static YH Region7
+        public static SpriteRegion Region7
         {
             get => 
-                YH.EB(ScaledX.BB(126f), ScaledY.BB(511f), ScaledX.BB(89f), ScaledY.BB(56f), false);
+                SpriteRegion.Create(ScaledX.BB(126f), ScaledY.BB(511f), ScaledX.BB(89f), ScaledY.BB(56f), false);
         }
 
-        public static YH Region8
+        public static SpriteRegion Region8
         {
             get => 
-                YH.EB(ScaledX.BB(292f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
+                SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
         }
 
-        public static YH Region9
+        public static SpriteRegion Region9
         {
             get => 
-                YH.EB(ScaledX.BB(364f), ScaledY.BB(369f), ScaledX.BB(73f), ScaledY.BB(62f), false);
+                SpriteRegion.Create(ScaledX.BB(364f), ScaledY.BB(369f), ScaledX.BB(73f), ScaledY.BB(62f), false);
         }
 
         /// <summary>
         /// The grid icons are 71 by 71 on a 73-unit pitch, a 2-unit gutter, laid out seven per row;
         /// icon n is at column n % 7 and row n / 7, so icon 15 is at x 73 and y 146.
         /// </summary>
-        public static YH GridIcon0
+        public static SpriteRegion GridIcon0
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         /// <summary>
         /// Changing the icon size or pitch means updating every GridIcon, because each one repeats
         /// its coordinates directly.
         /// </summary>
-        public static YH GridIcon1
+        public static SpriteRegion GridIcon1
         {
             get => 
-                YH.EB(ScaledX.BB(73f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon2
+        public static SpriteRegion GridIcon2
         {
             get => 
-                YH.EB(ScaledX.BB(146f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon3
+        public static SpriteRegion GridIcon3
         {
             get => 
-                YH.EB(ScaledX.BB(219f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon4
+        public static SpriteRegion GridIcon4
         {
             get => 
-                YH.EB(ScaledX.BB(292f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon5
+        public static SpriteRegion GridIcon5
         {
             get => 
-                YH.EB(ScaledX.BB(365f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon6
+        public static SpriteRegion GridIcon6
         {
             get => 
-                YH.EB(ScaledX.BB(438f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon7
+        public static SpriteRegion GridIcon7
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon8
+        public static SpriteRegion GridIcon8
         {
             get => 
-                YH.EB(ScaledX.BB(73f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon9
+        public static SpriteRegion GridIcon9
         {
             get => 
-                YH.EB(ScaledX.BB(146f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon10
+        public static SpriteRegion GridIcon10
         {
             get => 
-                YH.EB(ScaledX.BB(219f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon11
+        public static SpriteRegion GridIcon11
         {
             get => 
-                YH.EB(ScaledX.BB(292f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon12
+        public static SpriteRegion GridIcon12
         {
             get => 
-                YH.EB(ScaledX.BB(365f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon13
+        public static SpriteRegion GridIcon13
         {
             get => 
-                YH.EB(ScaledX.BB(438f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon14
+        public static SpriteRegion GridIcon14
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon15
+        public static SpriteRegion GridIcon15
         {
             get => 
-                YH.EB(ScaledX.BB(73f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon16
+        public static SpriteRegion GridIcon16
         {
             get => 
-                YH.EB(ScaledX.BB(146f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon17
+        public static SpriteRegion GridIcon17
         {
             get => 
-                YH.EB(ScaledX.BB(219f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon18
+        public static SpriteRegion GridIcon18
         {
             get => 
-                YH.EB(ScaledX.BB(292f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon19
+        public static SpriteRegion GridIcon19
         {
             get => 
-                YH.EB(ScaledX.BB(365f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon20
+        public static SpriteRegion GridIcon20
         {
             get => 
-                YH.EB(ScaledX.BB(438f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon21
+        public static SpriteRegion GridIcon21
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon22
+        public static SpriteRegion GridIcon22
         {
             get => 
-                YH.EB(ScaledX.BB(73f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon23
+        public static SpriteRegion GridIcon23
         {
             get => 
-                YH.EB(ScaledX.BB(146f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon24
+        public static SpriteRegion GridIcon24
         {
             get => 
-                YH.EB(ScaledX.BB(219f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon25
+        public static SpriteRegion GridIcon25
         {
             get => 
-                YH.EB(ScaledX.BB(292f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon26
+        public static SpriteRegion GridIcon26
         {
             get => 
-                YH.EB(ScaledX.BB(365f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon27
+        public static SpriteRegion GridIcon27
         {
             get => 
-                YH.EB(ScaledX.BB(438f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
         /// <summary>
         /// The final row has only four icons, 28 to 31, so index 31 is the last valid one for
         /// GetGridIcon.
         /// </summary>
-        public static YH GridIcon28
+        public static SpriteRegion GridIcon28
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon29
+        public static SpriteRegion GridIcon29
         {
             get => 
-                YH.EB(ScaledX.BB(73f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon30
+        public static SpriteRegion GridIcon30
         {
             get => 
-                YH.EB(ScaledX.BB(146f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
 
-        public static YH GridIcon31
+        public static SpriteRegion GridIcon31
         {
             get => 
-                YH.EB(ScaledX.BB(219f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+                SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(292f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         }
     }
 }

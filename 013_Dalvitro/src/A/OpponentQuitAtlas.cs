@@ -9,18 +9,18 @@ namespace A
     /// </summary>
     public static class OpponentQuitAtlas
     {
-        public static YH Icon
+        public static SpriteRegion Icon
         {
             get
             {
-                return YH.EB(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
+                return SpriteRegion.Create(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
             }
         }
-        public static YH Picture
+        public static SpriteRegion Picture
         {
             get
             {
-                return YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
+                return SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
             }
         }
     }

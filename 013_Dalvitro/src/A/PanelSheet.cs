@@ -7,16 +7,16 @@ namespace A
         /// <summary>
         /// The square region starts at x 307, two units right of TallRegion, which ends at 305.
         /// </summary>
-        public static YH SquareRegion
+        public static SpriteRegion SquareRegion
         {
             get => 
-                YH.EB(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
+                SpriteRegion.Create(ScaledX.BB(307f), ScaledY.BB(0f), ScaledX.BB(119f), ScaledY.BB(119f), false);
         }
 
-        public static YH TallRegion
+        public static SpriteRegion TallRegion
         {
             get => 
-                YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
+                SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(305f), ScaledY.BB(457f), false);
         }
     }
 }

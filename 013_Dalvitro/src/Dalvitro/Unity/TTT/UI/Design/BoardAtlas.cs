@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.UI.Design
         /// <summary>
         /// The two halves sit edge to edge with no gap: Right starts at 355, exactly Left's width.
         /// </summary>
-        public static YH Left => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
-        public static YH Right => YH.EB(ScaledX.BB(355f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
+        public static SpriteRegion Left => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
+        public static SpriteRegion Right => SpriteRegion.Create(ScaledX.BB(355f), ScaledY.BB(0f), ScaledX.BB(355f), ScaledY.BB(353f), false);
     }
 }

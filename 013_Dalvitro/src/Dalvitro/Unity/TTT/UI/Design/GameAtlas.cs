@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.UI.Design
         /// Maps an index to a tile; any value outside 0 to 26, including negatives and 27 itself,
         /// falls through to Tile27 rather than throwing.
         /// </summary>
-        public static YH GetTile(int index)
+        public static SpriteRegion GetTile(int index)
         {
             int num = index;
             switch (num)
@@ -43,60 +43,60 @@ namespace Dalvitro.Unity.TTT.UI.Design
             }
         }
         /// <summary>
-        /// Each property builds a fresh YH on every read, so values are never cached or shared
+        /// Each property builds a fresh SpriteRegion on every read, so values are never cached or shared
         /// between callers.
         /// </summary>
-        public static YH Element1 => YH.EB(ScaledX.BB(350f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
-        public static YH Element2 => YH.EB(ScaledX.BB(432f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
-        public static YH Element3 => YH.EB(ScaledX.BB(0f), ScaledY.BB(511f), ScaledX.BB(124f), ScaledY.BB(125f), false);
-        public static YH Element4 => YH.EB(ScaledX.BB(403f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
-        public static YH Element5 => YH.EB(ScaledX.BB(236f), ScaledY.BB(442f), ScaledX.BB(112f), ScaledY.BB(70f), false);
-        public static YH Element6 => YH.EB(ScaledX.BB(126f), ScaledY.BB(511f), ScaledX.BB(89f), ScaledY.BB(56f), false);
-        public static YH Element7 => YH.EB(ScaledX.BB(292f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
+        public static SpriteRegion Element1 => SpriteRegion.Create(ScaledX.BB(350f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
+        public static SpriteRegion Element2 => SpriteRegion.Create(ScaledX.BB(432f), ScaledY.BB(433f), ScaledX.BB(80f), ScaledY.BB(79f), false);
+        public static SpriteRegion Element3 => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(511f), ScaledX.BB(124f), ScaledY.BB(125f), false);
+        public static SpriteRegion Element4 => SpriteRegion.Create(ScaledX.BB(403f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
+        public static SpriteRegion Element5 => SpriteRegion.Create(ScaledX.BB(236f), ScaledY.BB(442f), ScaledX.BB(112f), ScaledY.BB(70f), false);
+        public static SpriteRegion Element6 => SpriteRegion.Create(ScaledX.BB(126f), ScaledY.BB(511f), ScaledX.BB(89f), ScaledY.BB(56f), false);
+        public static SpriteRegion Element7 => SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(514f), ScaledX.BB(109f), ScaledY.BB(110f), false);
         /// <summary>
         /// Tiles are 71 by 71 cells on a 73-pixel pitch, leaving a 2-pixel gap between neighbours.
         /// </summary>
-        public static YH Tile0 => YH.EB(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile0 => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         /// <summary>
         /// Columns step by 73: column c starts at x = 73 * c, so column 6 starts at 438.
         /// </summary>
-        public static YH Tile1 => YH.EB(ScaledX.BB(73f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile2 => YH.EB(ScaledX.BB(146f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile3 => YH.EB(ScaledX.BB(219f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile4 => YH.EB(ScaledX.BB(292f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile5 => YH.EB(ScaledX.BB(365f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile6 => YH.EB(ScaledX.BB(438f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile1 => SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile2 => SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile3 => SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile4 => SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile5 => SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile6 => SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(0f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         /// <summary>
         /// Row r starts at y = 73 * r; this row starts at 73, seven tiles after Tile0.
         /// </summary>
-        public static YH Tile7 => YH.EB(ScaledX.BB(0f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile8 => YH.EB(ScaledX.BB(73f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile9 => YH.EB(ScaledX.BB(146f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile10 => YH.EB(ScaledX.BB(219f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile11 => YH.EB(ScaledX.BB(292f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile12 => YH.EB(ScaledX.BB(365f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile13 => YH.EB(ScaledX.BB(438f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile14 => YH.EB(ScaledX.BB(0f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile15 => YH.EB(ScaledX.BB(73f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile16 => YH.EB(ScaledX.BB(146f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile17 => YH.EB(ScaledX.BB(219f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile18 => YH.EB(ScaledX.BB(292f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile19 => YH.EB(ScaledX.BB(365f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile20 => YH.EB(ScaledX.BB(438f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile7 => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile8 => SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile9 => SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile10 => SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile11 => SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile12 => SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile13 => SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(73f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile14 => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile15 => SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile16 => SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile17 => SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile18 => SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile19 => SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile20 => SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(146f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         /// <summary>
         /// Tile n sits at column n % 7 and row n / 7; Tile21 is column 0, row 3, so y = 219.
         /// </summary>
-        public static YH Tile21 => YH.EB(ScaledX.BB(0f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile22 => YH.EB(ScaledX.BB(73f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile23 => YH.EB(ScaledX.BB(146f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile24 => YH.EB(ScaledX.BB(219f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile25 => YH.EB(ScaledX.BB(292f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
-        public static YH Tile26 => YH.EB(ScaledX.BB(365f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile21 => SpriteRegion.Create(ScaledX.BB(0f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile22 => SpriteRegion.Create(ScaledX.BB(73f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile23 => SpriteRegion.Create(ScaledX.BB(146f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile24 => SpriteRegion.Create(ScaledX.BB(219f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile25 => SpriteRegion.Create(ScaledX.BB(292f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile26 => SpriteRegion.Create(ScaledX.BB(365f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
         /// <summary>
         /// Last tile of the 7 by 4 grid and the fallback for out-of-range indexes in GetTile; its
         /// right edge is 438 + 71 = 509.
         /// </summary>
-        public static YH Tile27 => YH.EB(ScaledX.BB(438f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
+        public static SpriteRegion Tile27 => SpriteRegion.Create(ScaledX.BB(438f), ScaledY.BB(219f), ScaledX.BB(71f), ScaledY.BB(71f), false);
     
     }
 }
