@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class BT
     {
-        private readonly CT storage;
+        private readonly IKeyValueStore storage;
         private readonly string key;
         private readonly Func<byte, bool> validator;
         private Action<byte, byte> changed;
@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             remove { changed -= value; }
         }
 
-        public BT(string key, int defaultValue, CT storage, Func<byte, bool> validator = null, Action<byte, byte> changed = null)
+        public BT(string key, int defaultValue, IKeyValueStore storage, Func<byte, bool> validator = null, Action<byte, byte> changed = null)
         {
             this.key = key;
             this.storage = storage;
@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.changed = changed ?? ((_, __) => { });
             // Loads the stored value once here; later writes to storage by other code are not seen
             // by this instance.
-            current = storage.WB(key, defaultValue);
+            current = storage.LoadInt(key, defaultValue);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 var oldValue = (byte)current;
                 current = value;
-                storage.BC(key, current);
+                storage.SaveInt(key, current);
 
                 // Muting only suppresses the notification; the new value is still stored.
                 if (!muted)

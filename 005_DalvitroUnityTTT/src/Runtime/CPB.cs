@@ -8,16 +8,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class CPB
     {
-        readonly CT settings;
+        readonly IKeyValueStore settings;
         readonly String id;
         Int32 currentValue;
         Action<Int32, Int32> onModify;
 
-        public CPB(String aId, Int32 aDefaultValue, CT aSettings, Action<Int32, Int32> aOnModify = null)
+        public CPB(String aId, Int32 aDefaultValue, IKeyValueStore aSettings, Action<Int32, Int32> aOnModify = null)
         {
             this.id = aId;
             this.settings = aSettings;
-            this.currentValue = aSettings.WB(aId, aDefaultValue);
+            this.currentValue = aSettings.LoadInt(aId, aDefaultValue);
             // A no-op default keeps onModify non-null, so Invoke needs no null check even before
             // any handler is added.
             this.onModify = aOnModify ?? delegate(Int32 aOldValue, Int32 aNewValue)
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     Int32 aOldValue = this.currentValue;
 
                     this.currentValue = value;
-                    this.settings.BC(this.id, this.currentValue);
+                    this.settings.SaveInt(this.id, this.currentValue);
 
                     // Handlers run after the value is stored, with old and new values.
                     this.onModify.Invoke(aOldValue, this.currentValue);

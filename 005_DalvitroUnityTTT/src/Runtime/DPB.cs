@@ -8,20 +8,20 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class DPB
     {
-        readonly CT settings;
+        readonly IKeyValueStore settings;
         readonly String id;
         readonly Func<Int32, Boolean> validate;
         Action<Int32, Int32> onModify;
         Boolean notificationsSuspended;
         Int32 currentValue;
 
-        public DPB(String aId, Int32 aDefaultValue, CT aSettings, Func<Int32, Boolean> aValidate = null, Action<Int32, Int32> aOnModify = null)
+        public DPB(String aId, Int32 aDefaultValue, IKeyValueStore aSettings, Func<Int32, Boolean> aValidate = null, Action<Int32, Int32> aOnModify = null)
         {
             this.id = aId;
             this.settings = aSettings;
             // The stored value is not passed through the validator, so a loaded value can lie
             // outside what the setter would accept.
-            this.currentValue = aSettings.WB(aId, aDefaultValue);
+            this.currentValue = aSettings.LoadInt(aId, aDefaultValue);
             this.validate = aValidate ?? delegate(Int32 aValue)
             {
                 return true;
@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     Int32 aOldValue = this.currentValue;
 
                     this.currentValue = value;
-                    this.settings.BC(this.id, this.currentValue);
+                    this.settings.SaveInt(this.id, this.currentValue);
 
                     // While suspended, changes are still saved; only the notification is skipped,
                     // and it is not replayed on resume.

@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	{
 		// CONS -------------------------------------------------------------------
 
-		public GOB( CT game )
+		public GOB( IKeyValueStore game )
 		{
 			// Minus one marks "no pending notice"; both keys start empty until an unlock is added.
 			this.AB = new DPB( "Notifications.BatUnlocked", -1, game );

@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly BT bat;
         private readonly BT bestOf;
 
-        public HT(CT storage)
+        public HT(IKeyValueStore storage)
         {
             // The arena uses -1 to mean no choice, so it needs a wider type than the byte-based
             // BT.

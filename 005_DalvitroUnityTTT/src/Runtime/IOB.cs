@@ -7,15 +7,15 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	/// </summary>
 	public sealed class IOB {
 
-		private readonly CT kvPrefService;
+		private readonly IKeyValueStore kvPrefService;
 
 		private readonly string key;
 
-		public IOB(string key, int defaultValue, CT kvPrefService, Action<int, int> onChanged = null) {
+		public IOB(string key, int defaultValue, IKeyValueStore kvPrefService, Action<int, int> onChanged = null) {
 			this.key = key;
 			this.kvPrefService = kvPrefService;
 			// The stored value wins over defaultValue when the key already exists.
-			this.val = kvPrefService.WB(key, defaultValue);
+			this.val = kvPrefService.LoadInt(key, defaultValue);
 			this.FB = onChanged ?? DefaultOnChanged;
 		}
 
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				val = value;
 				// The value is persisted before listeners run, so a handler that reads the store
 				// sees the new value.
-				kvPrefService.BC(key, val);
+				kvPrefService.SaveInt(key, val);
 				FB(oldValue, val);
 			}
 		}

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         private readonly Func<string, string> normalizer;
 
-        private readonly CT storage;
+        private readonly IKeyValueStore storage;
 
         private readonly string prefKey;
 
@@ -52,19 +52,19 @@ namespace Dalvitro.Unity.TTT.Runtime
                 current = normalized;
                 // Storage is written before listeners run, so a handler that reads storage sees
                 // the new value.
-                storage.DC(prefKey, current);
+                storage.SaveString(prefKey, current);
                 changed(previous, current);
             }
         }
 
-        public KPB(string key, string defaultValue, CT store, Func<string, bool> isValid, Func<string, string> normalize)
+        public KPB(string key, string defaultValue, IKeyValueStore store, Func<string, bool> isValid, Func<string, string> normalize)
         {
             prefKey = key;
             storage = store;
             validator = isValid;
             normalizer = normalize;
             // The loaded value is neither validated nor normalized.
-            current = store.YB(key, defaultValue);
+            current = store.LoadString(key, defaultValue);
             // Starts with an empty handler so the setter can call changed without a null check.
             changed = (oldValue, newValue) => { };
         }

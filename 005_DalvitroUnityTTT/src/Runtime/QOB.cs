@@ -8,20 +8,20 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	public sealed class QOB {
 		private readonly Func<string, string> valToJson;
 
-		private readonly CT kvPrefService;
+		private readonly IKeyValueStore kvPrefService;
 
 		private readonly string prefKey;
 
 		private readonly Func<string, bool> validateJson;
 
-		public QOB(string prefKey, string defaultJson, CT kvPrefService, Func<string, bool> validateJson,
+		public QOB(string prefKey, string defaultJson, IKeyValueStore kvPrefService, Func<string, bool> validateJson,
 			Func<string, string> valToJson) {
 			this.prefKey = prefKey;
 			this.kvPrefService = kvPrefService;
 			this.validateJson = validateJson;
 			this.valToJson = valToJson;
 			// The stored JSON wins over defaultJson when the key exists.
-			valJson = kvPrefService.YB(prefKey, defaultJson);
+			valJson = kvPrefService.LoadString(prefKey, defaultJson);
 			HB = DefaultOnJsonChanged;
 		}
 
@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				var oldJson = valJson;
 
 				valJson = newJson;
-				kvPrefService.DC(prefKey, valJson);
+				kvPrefService.SaveString(prefKey, valJson);
 
 				HB(oldJson, valJson);
 			}

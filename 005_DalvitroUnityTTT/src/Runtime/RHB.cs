@@ -4,7 +4,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
 	public sealed class RHB
 	{
-		private readonly CT AB;
+		private readonly IKeyValueStore AB;
 
 		private readonly string BB;
 
@@ -41,16 +41,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 				}
 				DateTime oldValue = this.CB;
 				this.CB = value;
-				this.AB.DC(this.BB, this.CB.Ticks.ToString());
+				this.AB.SaveString(this.BB, this.CB.Ticks.ToString());
 				this.DB.Invoke(oldValue, this.CB);
 			}
 		}
 
-		public RHB(string persistentDataKey, DateTime defaultDate, CT connector)
+		public RHB(string persistentDataKey, DateTime defaultDate, IKeyValueStore connector)
 		{
 			this.BB = persistentDataKey;
 			this.AB = connector;
-			string store = connector.YB(persistentDataKey, defaultDate.Ticks.ToString());
+			string store = connector.LoadString(persistentDataKey, defaultDate.Ticks.ToString());
 			// The stored value is parsed as ticks; if the stored string is not a number,
 			// long.Parse throws and the constructor fails.
 			long ticks = long.Parse(store);

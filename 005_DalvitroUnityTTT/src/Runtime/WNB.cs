@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// The preference store under the name its callers use; its members are CT's.
+    /// The preference store under the name its callers use; its members are IKeyValueStore's.
     /// </summary>
-    public interface WNB : CT
+    public interface WNB : IKeyValueStore
     {
     }
 }
