@@ -11,8 +11,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public GOB( IKeyValueStore game )
 		{
 			// Minus one marks "no pending notice"; both keys start empty until an unlock is added.
-			this.AB = new DPB( "Notifications.BatUnlocked", -1, game );
-			this.BB = new DPB( "Notifications.LevelUnlocked", -1, game );
+			this.AB = new ObservableInt( "Notifications.BatUnlocked", -1, game );
+			this.BB = new ObservableInt( "Notifications.LevelUnlocked", -1, game );
 		} // GameResultsModel
 
 
@@ -56,36 +56,36 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		// PRIVATE ----------------------------------------------------------------
 
-		private readonly DPB AB;
-		private readonly DPB BB;
+		private readonly ObservableInt AB;
+		private readonly ObservableInt BB;
 
 		private QNB HB
 		{
 			// A fresh QNB is built on every read from the stored int, so callers never share an
 			// instance.
-			get => this.AB.JB == -1 ?
+			get => this.AB.Value == -1 ?
 				null :
-				new QNB( this.AB.JB );
+				new QNB( this.AB.Value );
 			set
 			{
 				if ( value == null )
-					this.AB.JB = -1;
+					this.AB.Value = -1;
 				else
-					this.AB.JB = value.BB;
+					this.AB.Value = value.BB;
 			}
 		} // LastBatUnlockReasen
 
 		private FOB IB
 		{
-			get => this.BB.JB == -1 ?
+			get => this.BB.Value == -1 ?
 				null :
-				new FOB( (SZB)this.BB.JB );
+				new FOB( (SZB)this.BB.Value );
 			set
 			{
 				if ( value == null )
-					this.BB.JB = -1;
+					this.BB.Value = -1;
 				else
-					this.BB.JB = (int)value.BB;
+					this.BB.Value = (int)value.BB;
 			}
 		} // LastLevelUnlockReason
 	} // GameResultsModel

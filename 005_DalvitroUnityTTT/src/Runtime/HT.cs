@@ -7,17 +7,17 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class HT : IDisposable
     {
-        private readonly DPB arena;
-        private readonly BT bat;
-        private readonly BT bestOf;
+        private readonly ObservableInt arena;
+        private readonly ObservableByte bat;
+        private readonly ObservableByte bestOf;
 
         public HT(IKeyValueStore storage)
         {
             // The arena uses -1 to mean no choice, so it needs a wider type than the byte-based
-            // BT.
-            arena = new DPB("Multiplayer.Arena", -1, storage);
-            bat = new BT("Multiplayer.Bat", 0, storage);
-            bestOf = new BT("Multiplayer.BestOf", 3, storage);
+            // ObservableByte.
+            arena = new ObservableInt("Multiplayer.Arena", -1, storage);
+            bat = new ObservableByte("Multiplayer.Bat", 0, storage);
+            bestOf = new ObservableByte("Multiplayer.BestOf", 3, storage);
         }
 
         public byte? DB
@@ -26,26 +26,26 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 // -1 maps to null; any other value is cast to byte and truncated if it lies
                 // outside 0–255.
-                if (arena.JB == -1) return null;
-                return (byte)arena.JB;
+                if (arena.Value == -1) return null;
+                return (byte)arena.Value;
             }
             set
             {
                 // Assigning null stores -1.
-                arena.JB = value ?? -1;
+                arena.Value = value ?? -1;
             }
         }
 
         public byte EB
         {
-            get { return bat.JB; }
-            set { bat.JB = value; }
+            get { return bat.Value; }
+            set { bat.Value = value; }
         }
 
         public byte FB
         {
-            get { return bestOf.JB; }
-            set { bestOf.JB = value; }
+            get { return bestOf.Value; }
+            set { bestOf.Value = value; }
         }
 
         public void Dispose()

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Integer setting like CPB, plus a validator that silently drops rejected values and a switch
     /// to mute change handlers.
     /// </summary>
-    public sealed class DPB
+    public sealed class ObservableInt
     {
         readonly IKeyValueStore settings;
         readonly String id;
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         Boolean notificationsSuspended;
         Int32 currentValue;
 
-        public DPB(String aId, Int32 aDefaultValue, IKeyValueStore aSettings, Func<Int32, Boolean> aValidate = null, Action<Int32, Int32> aOnModify = null)
+        public ObservableInt(String aId, Int32 aDefaultValue, IKeyValueStore aSettings, Func<Int32, Boolean> aValidate = null, Action<Int32, Int32> aOnModify = null)
         {
             this.id = aId;
             this.settings = aSettings;
@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             };
         }
 
-        public event Action<Int32, Int32> IB
+        public event Action<Int32, Int32> Changed
         {
             add
             {
@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public Int32 JB
+        public Int32 Value
         {
             get
             {
@@ -80,15 +80,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Resumes notifications.
         /// </summary>
-        public void KB()
+        public void ResumeNotifications()
         {
             this.notificationsSuspended = false;
         }
 
         /// <summary>
-        /// Suspends notifications for later changes until KB is called.
+        /// Suspends notifications for later changes until ResumeNotifications is called.
         /// </summary>
-        public void LB()
+        public void SuspendNotifications()
         {
             this.notificationsSuspended = true;
         }

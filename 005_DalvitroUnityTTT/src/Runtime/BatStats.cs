@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Immutable stats for one bat; every instance is built by GetBat and nothing outside this
     /// class can change a value once it is set.
     /// </summary>
-    public sealed class CNC
+    public sealed class BatStats
     {
         #region ---------- CONSTRUCTORS ----------
 
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Argument order differs from the property order below, so a new catalogue entry must
         /// follow this parameter list, not the property list.
         /// </summary>
-        private CNC(
+        private BatStats(
             float p_serveBallScale,
             float p_playBallScale,
             float p_playAreaWidth,
@@ -55,41 +55,41 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Never returns null: any id not listed, including negative ones, falls through to the
         /// default bat.
         /// </summary>
-        public static CNC GetBat(int batId)
+        public static BatStats GetBat(int batId)
         {
             switch (batId)
             {
                 case 1:
                     return
-                        new CNC(0.625f, 0.25f, 0.25f, 2.5f, "RAPID 5", 1, 0, 2.5f, 1, 1,
+                        new BatStats(0.625f, 0.25f, 0.25f, 2.5f, "RAPID 5", 1, 0, 2.5f, 1, 1,
                             "the Rapid 5 is a basic 3-ply blade with low-spin rubbers but plenty of control.");
                 case 2:
                     return
-                        new CNC(0.625f, 0.375f, 0.25f, 1.7f, "ATTACK 60", 2, 0, 2.5f, 1.5f, 1,
+                        new BatStats(0.625f, 0.375f, 0.25f, 1.7f, "ATTACK 60", 2, 0, 2.5f, 1.5f, 1,
                             "the Attack 60 has a 3-ply blade with faster rubbers promoting aggressive play.");
                 case 3:
                     return
-                        new CNC(0.375f, 0.5f, 0.5f, 1.5f, "SOLID 100", 3, 1, 1.5f, 2, 2,
+                        new BatStats(0.375f, 0.5f, 0.5f, 1.5f, "SOLID 100", 3, 1, 1.5f, 2, 2,
                             "step your game up a notch with a 5-ply blade and more advanced rubbers.");
                 case 4:
                     return
-                        new CNC(0.5f, 0.625f, 0.65f, 1.4f, "SLICK 170", 4, 1, 2, 2.5f, 3,
+                        new BatStats(0.5f, 0.625f, 0.65f, 1.4f, "SLICK 170", 4, 1, 2, 2.5f, 3,
                             "pretty slick - it's a 5-ply high-spin bat, with moderate speed and control.");
                 case 5:
                     return
-                        new CNC(0.625f, 0.75f, 0.5f, 1.4f, "ZING 195", 5, 1, 2.5f, 3, 2,
+                        new BatStats(0.625f, 0.75f, 0.5f, 1.4f, "ZING 195", 5, 1, 2.5f, 3, 2,
                             "watch that ball zing!! 5-ply, it's an attacker's dream but at the expense of spin.");
                 case 6:
                     return
-                        new CNC(0.5f, 0.75f, 0.75f, 1.4f, "LOOPY 222", 6, 2, 2, 3, 4,
+                        new BatStats(0.5f, 0.75f, 0.75f, 1.4f, "LOOPY 222", 6, 2, 2, 3, 4,
                             "a professional 7-ply blade, with super spinny rubbers to outsmart your opponents.");
                 case 7:
                     return
-                        new CNC(0.875f, 0.8f, 0.5f, 1.4f, "SMASH 313", 7, 2, 3.5f, 3.5f, 2.5f,
+                        new BatStats(0.875f, 0.8f, 0.5f, 1.4f, "SMASH 313", 7, 2, 3.5f, 3.5f, 2.5f,
                             "a full power 7-ply bat and it really shows - this thing is quick... smash it!!!");
                 case 8:
                     return
-                        new CNC(1, 1.1f, 0.8f, 1.3f, "the CREAM", 8, 2, 4, 4, 4,
+                        new BatStats(1, 1.1f, 0.8f, 1.3f, "the CREAM", 8, 2, 4, 4, 4,
                             "the 'bat that got the cream'. 7-ply, top speed, high spin, and good control.  Nice!");
 
 
@@ -97,19 +97,19 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // bat, so what they look like and how they play are independent of each other.
                 case 100: // LH 1
                     return
-                        new CNC(1, 1.1f, 0.8f, 1.3f, "LH1 Special", 2, 2, 4, 4, 4,
+                        new BatStats(1, 1.1f, 0.8f, 1.3f, "LH1 Special", 2, 2, 4, 4, 4,
                             "a custom bat for Little House I  - it behaves like the Cream but looks like a lesser bat.");
                 case 101: // LH2
                     return
-                        new CNC(1, 1.1f, 0.8f, 1.3f, "LH2 Special", 7, 2, 4, 4, 4,
+                        new BatStats(1, 1.1f, 0.8f, 1.3f, "LH2 Special", 7, 2, 4, 4, 4,
                             "a custom bat for Little House II - it behaves like the Cream but looks like a lesser bat.");
                 case 102: // HT1
                     return
-                        new CNC(1, 1.1f, 0.8f, 1.3f, "HT1 Special", 4, 2, 4, 4, 4,
+                        new BatStats(1, 1.1f, 0.8f, 1.3f, "HT1 Special", 4, 2, 4, 4, 4,
                             "a custom bat for Half Table I  - it behaves like the Cream but looks like a lesser bat.");
                 case 103: // HT2
                     return
-                        new CNC(1, 1.1f, 0.8f, 1.3f, "HT2 Special", 6, 2, 4, 4, 4,
+                        new BatStats(1, 1.1f, 0.8f, 1.3f, "HT2 Special", 6, 2, 4, 4, 4,
                             "a custom bat for Half Table II - it behaves like the Cream but looks like a lesser bat.");
 
 
@@ -117,7 +117,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // fallback for unknown ids.
                 default:
                     return
-                        new CNC(0.75f, 0.125f, 0.125f, 3, "lost & found", 0, 0, 3, 0.5f, 0.5f,
+                        new BatStats(0.75f, 0.125f, 0.125f, 3, "lost & found", 0, 0, 3, 0.5f, 0.5f,
                             "wow! where did you dig up that old fossil!? ...win in career mode to unlock some better bats!");
             }
         }

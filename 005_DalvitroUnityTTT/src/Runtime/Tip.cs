@@ -4,15 +4,15 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Tip payload. Equality and hashing use the text only, so two tips with the same text but
     /// different sizes are equal.
     /// </summary>
-    public sealed class YMB
+    public sealed class Tip
     {
         private int size;
         private string text;
 
-        public YMB(int size, string text)
+        public Tip(int size, string text)
         {
-            this.CB = size;
-            this.DB = text;
+            this.FontSize = size;
+            this.Text = text;
         }
 
         // <instance methods>
@@ -33,22 +33,22 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return false;
             }
 
-            return EB((YMB) obj);
+            return EB((Tip) obj);
         }
 
-        protected bool EB(YMB other)
+        protected bool EB(Tip other)
         {
-            return string.Equals(this.DB, other.DB);
+            return string.Equals(this.Text, other.Text);
         }
 
         public override int GetHashCode()
         {
             // A null text hashes to 0, which matches string.Equals treating two nulls as equal.
-            return DB != null ? DB.GetHashCode() : 0;
+            return Text != null ? Text.GetHashCode() : 0;
         }
 
         // <properties>
-        public int CB
+        public int FontSize
         {
             get
             {
@@ -60,7 +60,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public string DB
+        public string Text
         {
             get
             {

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A stored text setting: only values that pass validation and differ after normalization are
     /// saved and announced.
     /// </summary>
-    public sealed class KPB
+    public sealed class ObservableString
     {
         private readonly Func<string, string> normalizer;
 
@@ -20,13 +20,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private Action<string, string> changed;
 
-        public event Action<string, string> HB
+        public event Action<string, string> Changed
         {
             add { changed = (Action<string, string>)Delegate.Combine(changed, value); }
             remove { changed = (Action<string, string>)Delegate.Remove(changed, value); }
         }
 
-        public string IB
+        public string Value
         {
             get
             {
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 var normalized = normalizer(value);
                 // Compared after normalization, so input that normalizes to the current value
-                // neither writes nor raises HB.
+                // neither writes nor raises Changed.
                 if (current == normalized)
                 {
                     return;
@@ -57,7 +57,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public KPB(string key, string defaultValue, IKeyValueStore store, Func<string, bool> isValid, Func<string, string> normalize)
+        public ObservableString(string key, string defaultValue, IKeyValueStore store, Func<string, bool> isValid, Func<string, string> normalize)
         {
             prefKey = key;
             storage = store;

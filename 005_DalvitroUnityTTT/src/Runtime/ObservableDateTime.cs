@@ -2,7 +2,7 @@ using System;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public sealed class RHB
+	public sealed class ObservableDateTime
 	{
 		private readonly IKeyValueStore AB;
 
@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		private static Action<DateTime, DateTime> EB;
 
-		public event Action<DateTime, DateTime> FB
+		public event Action<DateTime, DateTime> Changed
 		{
 			add
 			{
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 		}
 
-		public DateTime GB
+		public DateTime Value
 		{
 			get
 			{
@@ -46,7 +46,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			}
 		}
 
-		public RHB(string persistentDataKey, DateTime defaultDate, IKeyValueStore connector)
+		public ObservableDateTime(string persistentDataKey, DateTime defaultDate, IKeyValueStore connector)
 		{
 			this.BB = persistentDataKey;
 			this.AB = connector;
@@ -55,11 +55,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// long.Parse throws and the constructor fails.
 			long ticks = long.Parse(store);
 			this.CB = new DateTime(ticks);
-			if (RHB.EB == null)
+			if (ObservableDateTime.EB == null)
 			{
-				RHB.EB = new Action<DateTime, DateTime>(RHB.HB);
+				ObservableDateTime.EB = new Action<DateTime, DateTime>(ObservableDateTime.HB);
 			}
-			this.DB = RHB.EB;
+			this.DB = ObservableDateTime.EB;
 		}
 
 		private static void HB(DateTime a, DateTime b)

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A persisted byte setting: the value lives in an int field, is written through to storage on
     /// every accepted change, and raises a change notification unless muted.
     /// </summary>
-    public sealed class BT
+    public sealed class ObservableByte
     {
         private readonly IKeyValueStore storage;
         private readonly string key;
@@ -15,13 +15,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         private bool muted;
         private int current;
 
-        public event Action<byte, byte> IB
+        public event Action<byte, byte> Changed
         {
             add { changed += value; }
             remove { changed -= value; }
         }
 
-        public BT(string key, int defaultValue, IKeyValueStore storage, Func<byte, bool> validator = null, Action<byte, byte> changed = null)
+        public ObservableByte(string key, int defaultValue, IKeyValueStore storage, Func<byte, bool> validator = null, Action<byte, byte> changed = null)
         {
             this.key = key;
             this.storage = storage;
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Current settings' value.
         /// </summary>
-        public byte JB
+        public byte Value
         {
             get { return (byte)current; }
             set
@@ -53,16 +53,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 // Muting only suppresses the notification; the new value is still stored.
                 if (!muted)
-                    changed(oldValue, JB);
+                    changed(oldValue, Value);
             }
         }
 
-        public void KB()
+        public void ResumeNotifications()
         {
             muted = false;
         }
 
-        public void LB()
+        public void SuspendNotifications()
         {
             muted = true;
         }

@@ -7,16 +7,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A tip entry: a selection weight, a font-size code, the text, and a predicate deciding
     /// whether it may be shown now.
     /// </summary>
-    public sealed class SMB
+    public sealed class TipEntry
     {
         private readonly Func<bool> condition;
-        private readonly YMB tip;
+        private readonly Tip tip;
         private float weight;
         private static Func<bool> alwaysAvailable;
 
-        public SMB(float weight, int size, string text, Func<bool> condition = null)
+        public TipEntry(float weight, int size, string text, Func<bool> condition = null)
         {
-            FB = weight;
+            Importance = weight;
 
             Func<bool> resolved = condition;
             if (condition == null)
@@ -31,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             this.condition = resolved;
-            this.tip = new YMB(size, text);
+            this.tip = new Tip(size, text);
         }
 
         // <instance methods>
@@ -41,15 +41,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         /// <summary>
-        /// Returns the same YMB instance on every call.
+        /// Returns the same Tip instance on every call.
         /// </summary>
-        public YMB GB()
+        public Tip GetTip()
         {
             return this.tip;
         }
 
         // <properties>
-        public bool EB
+        public bool CanBeDisplayed
         {
             get
             {
@@ -61,7 +61,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Weight used as a cutoff by the random picker; the private setter keeps it fixed after
         /// construction.
         /// </summary>
-        public float FB
+        public float Importance
         {
             get
             {
