@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// </summary>
 		public void CB(float ignoreTimeS)
 		{
-			UJ.AB(this.BB);
+			DisposableExtensions.SafeDispose(this.BB);
 			this.BB.DB(ignoreTimeS, delegate
 			{
 				GC.Collect();
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void DB(float ignoreTimeS)
 		{
-			UJ.AB(this.BB);
+			DisposableExtensions.SafeDispose(this.BB);
 			this.DB();
 			this.CB(ignoreTimeS);
 		}
@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		/// </summary>
 		public void EB(float durationS, float? ignoreTimeS = default(float?))
 		{
-			UJ.AB(this.BB);
+			DisposableExtensions.SafeDispose(this.BB);
 			this.BB.DB(durationS, delegate
 			{
 				this.DB();
@@ -61,13 +61,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void FB(float delayS)
 		{
-			UJ.AB(this.BB);
+			DisposableExtensions.SafeDispose(this.BB);
 			this.BB.DB(delayS, new Action(this.HB));
 		}
 
 		public void Dispose()
 		{
-			UJ.AB(this.BB);
+			DisposableExtensions.SafeDispose(this.BB);
 		}
 
 		public void GB()

@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.resistance = resistance;
         }
 
-        public float CB { get { return this.count * GK.EB((1f - this.resistance) / 20f, 0f, 1f); } }
+        public float CB { get { return this.count * Numeric.Collar((1f - this.resistance) / 20f, 0f, 1f); } }
 
         public void DB() {
             ++this.count;

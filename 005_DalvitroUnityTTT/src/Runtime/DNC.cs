@@ -152,18 +152,18 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 p_amt = 1;
             }
-            else if (GK.BB(t, 10, 50)) // racket heading straight up.
+            else if (Numeric.Between(t, 10, 50)) // racket heading straight up.
             {
                 // get back to 1.
                 p_amt = (50 - t) / 40;
             }
-            else if (GK.BB(t, 310, 350))
+            else if (Numeric.Between(t, 310, 350))
             {
                 p_amt = (t - 310) / 40;
             }
 
             // only apply if the angle has changed.
-            if (GK.MB(p_amt, lastRotationAmount, 3))
+            if (Numeric.RoughlyEquals(p_amt, lastRotationAmount, 3))
             {
                 return;
             }
@@ -201,7 +201,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             // only apply if scale has changed.
-            if (GK.MB(p_amt, lastScaleAmount, 3))
+            if (Numeric.RoughlyEquals(p_amt, lastScaleAmount, 3))
             {
                 return;
             }
@@ -220,7 +220,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             p_amt = p_amt / 2 * (1 / originalScale.y); // get our position offset.
 
-            if (GK.MB(p_amt, lastPositionOffset, 3))
+            if (Numeric.RoughlyEquals(p_amt, lastPositionOffset, 3))
             {
                 return;
             }

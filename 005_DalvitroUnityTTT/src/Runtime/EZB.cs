@@ -28,7 +28,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Edge tiles take one column and one row each, so the grid must be at least 2 by 2.
         /// </summary>
-        protected EZB(string name, IG position, int width, int height, UnityEngine.Material material, ISceneNode parent,
+        protected EZB(string name, Point2D position, int width, int height, UnityEngine.Material material, ISceneNode parent,
             float zOrder, UnityEngine.Material opacityMaterial = null)
             : base(name, null, position, parent, null, zOrder)
         {
@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (opacityMaterial != null)
             {
                 Runtime.YL.LR(opacityMaterial, new Dimensions(UM.Width - ScaledX.BB(ScaledX.BB(22f)), UM.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.BM.FB,
-                    "Opacity", new IG(ScaledX.BB(ScaledX.BB(9f)), ScaledY.BB(ScaledY.BB(12f))), IG.HB,
+                    "Opacity", new Point2D(ScaledX.BB(ScaledX.BB(9f)), ScaledY.BB(ScaledY.BB(12f))), Point2D.Zero,
                     new Dimensions(ScaledX.BB(ScaledX.BB(256f)), ScaledY.BB(ScaledY.BB(56f))), false, 1f, this);
             }
         }
@@ -55,23 +55,23 @@ namespace Dalvitro.Unity.TTT.Runtime
             set { tiles.GameObject.GetComponent<Renderer>().sharedMaterial = value; }
         }
 
-        public static EZB LR(IG position, int width, int height, UnityEngine.Material material, string name = null,
+        public static EZB LR(Point2D position, int width, int height, UnityEngine.Material material, string name = null,
             ISceneNode parent = null, float zOrder = 0f, UnityEngine.Material opacityMaterial = null)
         {
             return new EZB(name, position, width, height, material, parent, zOrder, opacityMaterial);
         }
 
-        public static EZB ZS(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
+        public static EZB ZS(Point2D position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref black, "BlackAtlas"), parent, zOrder);
         }
 
-        public static EZB AT(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
+        public static EZB AT(Point2D position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref grey, "GreyAtlas"), parent, zOrder);
         }
 
-        public static EZB BT(IG position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
+        public static EZB BT(Point2D position, int width, int height, ISceneNode parent, string name = null, float zOrder = 1f)
         {
             return new EZB(name, position, width, height, Atlas(ref red, "RedAtlas"), parent, zOrder);
         }
@@ -80,7 +80,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             base.OnDispose();
             MR = null;
-            UJ.AB(tiles);
+            DisposableExtensions.SafeDispose(tiles);
         }
 
         /// <summary>

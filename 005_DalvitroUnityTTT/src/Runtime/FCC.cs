@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         public void Dispose()
-            => UJ.AB(_timer);
+            => DisposableExtensions.SafeDispose(_timer);
 
         public void GB()
         {

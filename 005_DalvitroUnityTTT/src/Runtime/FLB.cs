@@ -3,17 +3,17 @@ namespace Dalvitro.Unity.TTT.Runtime
     using System;
 
     /// <summary>
-    /// Base for scene parts that listen to the four BD.AD events. The handlers are added in the
+    /// Base for scene parts that listen to the four RuntimeContext.Eventing events. The handlers are added in the
     /// constructor and removed once in Dispose.
     /// </summary>
     public abstract class FLB : IDisposable
     {
         protected FLB()
         {
-            BD.AD.EC += this.CF;
-            BD.AD.HC += this.DF;
-            BD.AD.IC += this.EF;
-            BD.AD.JC += this.FF;
+            RuntimeContext.Eventing.FixedUpdate += this.CF;
+            RuntimeContext.Eventing.PreFixedUpdate += this.DF;
+            RuntimeContext.Eventing.PreUpdate += this.EF;
+            RuntimeContext.Eventing.Update += this.FF;
         }
 
         public void Dispose()
@@ -22,10 +22,10 @@ namespace Dalvitro.Unity.TTT.Runtime
             
             this.KB = true;
             
-            BD.AD.EC -= this.CF;
-            BD.AD.HC -= this.DF;
-            BD.AD.IC -= this.EF;
-            BD.AD.JC -= this.FF;
+            RuntimeContext.Eventing.FixedUpdate -= this.CF;
+            RuntimeContext.Eventing.PreFixedUpdate -= this.DF;
+            RuntimeContext.Eventing.PreUpdate -= this.EF;
+            RuntimeContext.Eventing.Update -= this.FF;
             
             // BF runs after the handlers have been removed, so subclasses clean up with no further
             // callbacks arriving. It runs only once.

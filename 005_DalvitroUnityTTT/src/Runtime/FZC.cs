@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private int count;
 
         public FZC(float resistance) {
-            this.resistance = GK.WB(resistance, 0.0f, 0.9f);
+            this.resistance = Numeric.UnitScaleToRange(resistance, 0.0f, 0.9f);
         }
 
         public float CB { get { return (float) this.count * ((1f - this.resistance) / 5f); } }

@@ -18,11 +18,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
         void EO();
         void FO(string name, Color? color = null);
         void GO();
-        void NN(Action handler, TC lifetime);
+        void NN(Action handler, IDisposalHub lifetime);
         void ON(Action handler);
-        void PN(Action handler, TC lifetime);
+        void PN(Action handler, IDisposalHub lifetime);
         void QN(Action handler);
-        void RN(Action handler, TC lifetime);
+        void RN(Action handler, IDisposalHub lifetime);
         void SN(Action handler);
     }
 }

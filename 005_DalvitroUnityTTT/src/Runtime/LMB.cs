@@ -24,18 +24,18 @@ ZJ.VB(shadow,0f,false);
 /// Unsubscribing here means disposal stops following even if GB was never called.
 /// </summary>
 public void Dispose(){
-BD.AD.JC -= new Action(this.Follow);
+RuntimeContext.Eventing.Update -= new Action(this.Follow);
 }
 public void FB(){
-BD.AD.JC += new Action(this.Follow);
+RuntimeContext.Eventing.Update += new Action(this.Follow);
 }
 public void GB(){
-BD.AD.JC -= new Action(this.Follow);
+RuntimeContext.Eventing.Update -= new Action(this.Follow);
 }
 private void Follow(){
 // 0 at the start height, 1 at the shadow height; e.g. start 4, shadow 0, ball 1 gives 0.75.
 float progress = (this.start - this.ball.Y) / this.range;
-float alpha = GK.IB(progress,10f);
+float alpha = Numeric.Pow(progress,10f);
 // Shadow is twice as wide at the start and normal size when progress reaches 1.
 float stretch = 1f + (1f - progress);
 ZJ.VB(this.shadow,alpha,false);

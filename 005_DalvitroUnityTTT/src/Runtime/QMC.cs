@@ -65,7 +65,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Unsubscribing before the source is destroyed stops OnTick from running against it
             // afterwards.
-            BD.AD.JC -= OnTick;
+            RuntimeContext.Eventing.Update -= OnTick;
 
             if (NB == null)
             {
@@ -125,14 +125,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Subscribed only after Play, so OnTick's isPlaying check doesn't finish the clip at
             // once.
-            BD.AD.JC += OnTick;
+            RuntimeContext.Eventing.Update += OnTick;
         }
 
         public void XB()
         {
             playing = false;
 
-            BD.AD.JC -= OnTick;
+            RuntimeContext.Eventing.Update -= OnTick;
 
             if (NB == null || NB.gameObject == null)
             {
@@ -161,7 +161,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             playing = false;
 
-            BD.AD.JC -= OnTick;
+            RuntimeContext.Eventing.Update -= OnTick;
 
             finished(this);
 
@@ -174,9 +174,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         private void UpdateVolume()
         {
             var vol = volumeSource() * volumeScale * TB * fader.FB;
-            // Volume is written only when it differs by GK.MB's tolerance of 2, to avoid resetting
+            // Volume is written only when it differs by Numeric.RoughlyEquals's tolerance of 2, to avoid resetting
             // it every tick.
-            if (!GK.MB(vol, NB.volume, 2))
+            if (!Numeric.RoughlyEquals(vol, NB.volume, 2))
             {
                 NB.volume = vol;
             }

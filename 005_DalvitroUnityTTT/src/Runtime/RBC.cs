@@ -51,8 +51,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // Once the absolute drift reaches the limit, the direction flips, so the offset swings
             // back and forth inside about ±DriftLimit.
-            if (GK.AB(LB) >= DriftLimit)
-                DriftDirection = GK.UB(DriftDirection);
+            if (Numeric.Abs(LB) >= DriftLimit)
+                DriftDirection = Numeric.SwapSign(DriftDirection);
 
             // The step is applied after a 0.2 second delay, so the direction check above sees the
             // value from before any pending step.

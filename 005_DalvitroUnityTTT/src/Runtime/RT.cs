@@ -18,27 +18,27 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// None of these methods call their callback, so a caller waiting on one never continues.
         /// </summary>
-        public void KJ(Action callback, TC context)
+        public void KJ(Action callback, IDisposalHub context)
         {
         }
 
-        public void LJ(Action callback, TC context)
+        public void LJ(Action callback, IDisposalHub context)
         {
         }
 
-        public void MJ(Action callback, TC context)
+        public void MJ(Action callback, IDisposalHub context)
         {
         }
 
-        public void NJ(Action callback, TC context)
+        public void NJ(Action callback, IDisposalHub context)
         {
         }
 
-        public void OJ(Action callback, TC context)
+        public void OJ(Action callback, IDisposalHub context)
         {
         }
 
-        public void PJ(Action callback, TC context)
+        public void PJ(Action callback, IDisposalHub context)
         {
         }
     }

@@ -17,8 +17,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             const float stepDownWindow = 0.5f;
 
-            // The input goes through GK.WB with -0.3f and 1f before the ramp is applied.
-            float constrained = GK.WB(intensity, -0.3f, 1f);
+            // The input goes through Numeric.UnitScaleToRange with -0.3f and 1f before the ramp is applied.
+            float constrained = Numeric.UnitScaleToRange(intensity, -0.3f, 1f);
 
             float red = constrained > stepDownWindow ? 1f - ((constrained - stepDownWindow)*2f) : 1f;
             float green = constrained > stepDownWindow ? 1f : constrained*2f;

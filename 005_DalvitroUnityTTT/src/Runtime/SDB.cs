@@ -20,21 +20,21 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void Dispose()
         {
             this.subscribed = false;
-            BD.AD.JC -= this.Blink;
+            RuntimeContext.Eventing.Update -= this.Blink;
         }
 
         public void EB()
         {
             if (this.subscribed) return;
             this.subscribed = true;
-            BD.AD.JC += this.Blink;
+            RuntimeContext.Eventing.Update += this.Blink;
         }
 
         public void FB()
         {
             if (!this.subscribed) return;
             this.subscribed = false;
-            BD.AD.JC -= this.Blink;
+            RuntimeContext.Eventing.Update -= this.Blink;
 
             // Restores the neutral multiplier so the label does not freeze mid-blink.
             this._material.SetFloat("_Multiplier", 1f);
@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (this.multiplier <= 0.7f) this.multiplierMode = 1;
 
             this.multiplier += 0.72f * this.multiplierMode * Time.deltaTime;
-            var value = GK.EB(this.multiplier, 0.9f, 1.2f);
+            var value = Numeric.Collar(this.multiplier, 0.9f, 1.2f);
 
             this._material.SetFloat("_Multiplier", value);
         }

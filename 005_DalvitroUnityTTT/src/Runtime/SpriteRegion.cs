@@ -11,13 +11,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         public SpriteRegion(float x, float y, float width, float height, bool rotateCcw)
             : this()
         {
-            Position = new IG(x, y);
+            Position = new Point2D(x, y);
             Size = new Dimensions(width, height);
             RotatedCcw = rotateCcw;
             Rect = new Rect(x, y, width, height);
         }
 
-        public IG Position { get; private set; }
+        public Point2D Position { get; private set; }
 
         public bool RotatedCcw { get; private set; }
 

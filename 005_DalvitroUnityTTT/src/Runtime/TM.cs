@@ -128,10 +128,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Takes a reference that the scope gives back when it is disposed.
         /// </summary>
-        public SM IC(TC scope)
+        public SM IC(IDisposalHub scope)
         {
             RB();
-            scope.BJ(SB);
+            scope.Add(SB);
             return this;
         }
 

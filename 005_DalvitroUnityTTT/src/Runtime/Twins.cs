@@ -1,5 +1,5 @@
 // Names that the obfuscated files use for classes which stand elsewhere under another name.
-global using IG = Dalvitro.Unity.TTT.Runtime.QG;
+global using IG = Dalvitro.Unity.TTT.Runtime.Point2D;
 global using MK = Dalvitro.Unity.TTT.Runtime.Dimensions;
 global using NG = Dalvitro.Unity.TTT.Runtime.ScaledX;
 global using OG = Dalvitro.Unity.TTT.Runtime.ScaledY;

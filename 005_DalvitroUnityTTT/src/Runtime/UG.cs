@@ -14,12 +14,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.y = y;
         }
 
-        public static QG CB(UG a)
+        public static Point2D CB(UG a)
         {
-            return new QG(ScaledX.BB(ScaledX.BB(a.x)), ScaledY.BB(ScaledY.BB(a.y)));
+            return new Point2D(ScaledX.BB(ScaledX.BB(a.x)), ScaledY.BB(ScaledY.BB(a.y)));
         }
 
-        public static QG toPoint(UG a)
+        public static Point2D toPoint(UG a)
         {
             return CB(a);
         }

@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void CB(float a)
         {
-            UJ.AB(_timeout);
+            DisposableExtensions.SafeDispose(_timeout);
             _timeout.DB(a, delegate
             {
                 GC.Collect();
@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void DB(float a)
         {
-            UJ.AB(_timeout);
+            DisposableExtensions.SafeDispose(_timeout);
             DB();
             CB(a);
         }
@@ -53,7 +53,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void EB(float a, float? b = null)
         {
-            UJ.AB(_timeout);
+            DisposableExtensions.SafeDispose(_timeout);
             _timeout.DB(a, delegate
             {
                 DB();
@@ -69,7 +69,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void FB(float a)
         {
-            UJ.AB(_timeout);
+            DisposableExtensions.SafeDispose(_timeout);
             _timeout.DB(a, delegate
             {
                 DB();
@@ -79,7 +79,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public void Dispose()
         {
-            UJ.AB(_timeout);
+            DisposableExtensions.SafeDispose(_timeout);
         }
 
         public void GB()

@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             materialWrapper = new TM(shader, texture);
             // Width is mapped onto 0.5 down to 0.1, so a larger width moves the outline threshold
             // lower and the outline gets thicker.
-            var outline = GK.WB(width, 0.5f, 0.1f);
+            var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);
             materialWrapper.EC("_DistTex", distanceTexture);
             materialWrapper.CC("_EdgeMin", 0.45f);
             materialWrapper.CC("_EdgeMax", 0.55f);

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Label text that cycles through "", ".", "..", "..." after the base text, one frame per
     /// interval.
     /// </summary>
-    public sealed class VCB : PN
+    public sealed class VCB : LifetimeObject
     {
         private readonly float interval;
 
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private Boolean isRunning;
 
-        public VCB(TC owner, String text, Single frameInterval = 0.5f) : base(owner)
+        public VCB(IDisposalHub owner, String text, Single frameInterval = 0.5f) : base(owner)
         {
             this.interval = frameInterval;
 
@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.isRunning = false;
         }
 
-        protected override void EJ()
+        protected override void Disposing()
         {
             this.isRunning = false;
         }

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         void RB(string key, string value);
 
-        void SB(string key, Action callback, VC scope = null);
+        void SB(string key, Action callback, DisposalHub scope = null);
 
         void TB(string key, Action callback);
     }

@@ -13,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             var shader = BF.ZE.YE.CB;
             materialWrapper = new TM(shader, texture);
-            var outline = GK.WB(width, 0.5f, 0.1f);
+            var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);
             materialWrapper.EC("_DistTex", distanceTexture);
             materialWrapper.CC("_EdgeMin", 1f);
             materialWrapper.CC("_EdgeMax", 1f);

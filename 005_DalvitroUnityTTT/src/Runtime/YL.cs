@@ -11,17 +11,17 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         private readonly Mesh mesh;
         private readonly Dimensions textureSize;
-        private IG spritePosition;
+        private Point2D spritePosition;
         private Dimensions spriteSize;
 
         /// <summary>
         /// Without a sprite region the whole quad is taken from the texture origin.
         /// </summary>
-        protected YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, IG? position, IG? spritePosition,
-            Dimensions? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, YM pivot, float scale = 1f)
+        protected YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, Point2D? spritePosition,
+            Dimensions? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, PivotPoint pivot, float scale = 1f)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
-            this.spritePosition = spritePosition ?? IG.HB;
+            this.spritePosition = spritePosition ?? Point2D.Zero;
             this.spriteSize = spriteSize ?? size;
             mesh = CreateMesh(pivot);
             mesh.uv = CreateUvs();
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The mesh is used as given, with its own vertices and UVs.
         /// </summary>
-        protected YL(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer, string name, IG? position,
+        protected YL(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer, string name, Point2D? position,
             float zOrder, ISceneNode parent, float alpha, float scale)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
@@ -45,16 +45,16 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Shared setup; the material must have a main texture, since its size maps sprite pixels
         /// to UVs.
         /// </summary>
-        private YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, IG? position, float zOrder,
+        private YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, float zOrder,
             ISceneNode parent, float alpha, float scale)
         {
             textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
-            var location = position ?? IG.HB;
+            var location = position ?? Point2D.Zero;
             GameObject = new GameObject(name);
             UM = size;
             Layer = layer ?? Runtime.BM.FB;
             Parent = parent;
-            LocalPosition = new Vector3(location.BB, location.CB, zOrder);
+            LocalPosition = new Vector3(location.X, location.Y, zOrder);
             LocalScale = new Vector3(size.Width * scale, size.Height * scale, 0);
             GameObject.AddComponent<MeshRenderer>();
             GameObject.GetComponent<Renderer>().material = material;
@@ -71,14 +71,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         public static YL LR(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
-            IG? position = null, float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, float scale = 1f)
+            Point2D? position = null, float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, float scale = 1f)
         {
             return new YL(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
         }
 
         public static YL LR(UnityEngine.Material material, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
-            IG? position = null, IG? spritePosition = null, Dimensions? spriteSize = null, bool rotateVerticesLeft = false,
-            float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+            Point2D? position = null, Point2D? spritePosition = null, Dimensions? spriteSize = null, bool rotateVerticesLeft = false,
+            float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
             return new YL(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
                 parent, alpha, pivot, scale);
@@ -89,16 +89,16 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// back to the sprite's own flag.
         /// </summary>
         public static YL LR(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
-            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
-            float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+            Point2D? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
+            float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
             return new YL(material, sprite.Size, layer, name, position, sprite.Position, sprite.Size,
                 rotateVerticesLeft ?? sprite.RotatedCcw, zOrder, parent, alpha, pivot, scale);
         }
 
         public static YL RQ(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
-            IG? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
-            float alpha = 1f, YM pivot = YM.AB, float scale = 1f)
+            Point2D? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
+            float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
             return LR(material, sprite, layer, name, position, rotateVerticesLeft, zOrder, parent, alpha, pivot, scale);
         }
@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public IG JS
+        public Point2D JS
         {
             set
             {
@@ -159,7 +159,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// A unit square offset by the pivot, in the order bottom left, bottom right, top left,
         /// top right, as CreateUvs gives its corners.
         /// </summary>
-        private Mesh CreateMesh(YM pivot)
+        private Mesh CreateMesh(PivotPoint pivot)
         {
             var newMesh = GameObject.AddComponent<MeshFilter>().mesh;
             var offset = PivotOffset(pivot);
@@ -175,7 +175,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return newMesh;
         }
 
-        private static Vector2 PivotOffset(YM pivot)
+        private static Vector2 PivotOffset(PivotPoint pivot)
         {
             var column = (int) pivot % 3;
             var row = (int) pivot / 3;
@@ -190,9 +190,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             float w = textureSize.Width;
             float h = textureSize.Height;
-            float left = 1.0f / w * spritePosition.BB;
+            float left = 1.0f / w * spritePosition.X;
             float right = left + 1.0f / w * spriteSize.Width;
-            float top = 1.0f / h * (h - spritePosition.CB);
+            float top = 1.0f / h * (h - spritePosition.Y);
             float bottom = top - 1.0f / h * spriteSize.Height;
             return new[]
             {

@@ -51,18 +51,18 @@ namespace Dalvitro.Unity.TTT.Runtime
       int points,
       int opponentPoints)
     {
-      // Root is GK.PB applied to half of scale, and it divides the wins part and the points part.
+      // Root is Numeric.RoundUp applied to half of scale, and it divides the wins part and the points part.
       // A scale of 0 would feed 0 into it.
-      float root = GK.PB(scale * 0.5f);
+      float root = Numeric.RoundUp(scale * 0.5f);
 
       float winsBoost = this.Boost(weight, root, wins, losses);
       float pointsBoost = this.PointsBoost(weight, targetPoints, points, opponentPoints);
 
       float invRoot = 1.0f / root;
       float totalBoost = pointsBoost * invRoot;
-      // Both parts are added and then rounded with GK.NB to 0 digits. The byte cast wraps values
+      // Both parts are added and then rounded with Numeric.Round to 0 digits. The byte cast wraps values
       // above 255 and does not clamp them.
-      return (byte)GK.NB(winsBoost + totalBoost, 0);
+      return (byte)Numeric.Round(winsBoost + totalBoost, 0);
     }
 
     /// <summary>
@@ -151,9 +151,9 @@ namespace Dalvitro.Unity.TTT.Runtime
       // The target is rebuilt only once either side has 11 or more.
       if (maxq >= 11)
       {
-        // This is 2 + the lower score, passed to GK.CB with 16. For example, 12 to 11 gives 12 + 2
+        // This is 2 + the lower score, passed to Numeric.Cap with 16. For example, 12 to 11 gives 12 + 2
         // - 1 = 13.
-        byte corrected = (byte)GK.CB(maxq + 2 - (maxq - minq), 16);
+        byte corrected = (byte)Numeric.Cap(maxq + 2 - (maxq - minq), 16);
         if (corrected > targetPoints)
         {
           targetPoints = corrected;

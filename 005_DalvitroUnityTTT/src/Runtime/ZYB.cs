@@ -7,20 +7,20 @@ namespace Dalvitro.Unity.TTT.Runtime
     public abstract class ZYB<TItem> : IDisposable where TItem : LW
     {
         private readonly bool ownsItem;
-        private readonly VC subscriptions;
+        private readonly DisposalHub subscriptions;
         private bool disposed;
         private TItem item;
         protected ZYB(bool ownsItem = false)
         {
             this.ownsItem = ownsItem;
-            subscriptions = new VC();
+            subscriptions = new DisposalHub();
         }
 
         /// <summary>
         /// Subscriptions added through ID go in this collection and end when the object is
         /// disposed.
         /// </summary>
-        public TC GD => subscriptions;
+        public IDisposalHub GD => subscriptions;
 
         public TItem YC
         {
@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             if (!ownsItem) return;
             if (disposed) return;
-            UJ.AB((IDisposable)YC);
+            DisposableExtensions.SafeDispose((IDisposable)YC);
         }
 
         protected virtual void XC()
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         protected void ID<T>(Action<T> handler) where T : CD
         {
-            BD.AD.WC(handler, subscriptions);
+            RuntimeContext.Eventing.SubscribeToEvent(handler, subscriptions);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         protected void JD<T>(Action<T> handler) where T : CD
         {
-            BD.AD.XC(handler);
+            RuntimeContext.Eventing.UnsubscribeFromEvent(handler);
         }
     }
 }

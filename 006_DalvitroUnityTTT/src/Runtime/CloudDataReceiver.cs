@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		{
 			this.database = database;
 			this.database.KeysChanged += new System.Action<string[]>(OnKeysChanged);
-			BD.AD.WC<IS>(new System.Action<IS>(OnReady), null);
+			RuntimeContext.Eventing.SubscribeToEvent<IS>(new System.Action<IS>(OnReady), null);
 		}
 
 		static string ChangedKeys
@@ -71,12 +71,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 				'|'
 			});
 			ChangedKeys = null;
-			BD.AD.OC<UOB>(new UOB(changedKeys));
+			RuntimeContext.Eventing.BroadcastEvent<UOB>(new UOB(changedKeys));
 		}
 
 		public void Dispose()
 		{
-			BD.AD.XC<IS>(new System.Action<IS>(OnReady));
+			RuntimeContext.Eventing.UnsubscribeFromEvent<IS>(new System.Action<IS>(OnReady));
 		}
 		
 		public void JB()
@@ -114,14 +114,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 		void OnReady(IS _)
 		{
 			// Unsubscribes itself so that database setup runs only on the first ready event.
-			BD.AD.XC<IS>(new System.Action<IS>(OnReady));
+			RuntimeContext.Eventing.UnsubscribeFromEvent<IS>(new System.Action<IS>(OnReady));
 			database.JD();
 			database.KD();
 			if (!isActive)
 			{
 				return;
 			}
-			BD.AD.OC<PS>(new PS());
+			RuntimeContext.Eventing.BroadcastEvent<PS>(new PS());
 		}
 	}
 }

@@ -9,7 +9,7 @@ public interface FWE
 {
     void XB(ISceneNode parent, SM atlas);
 
-    void YB(ISceneNode parent, SM atlas, QG position);
+    void YB(ISceneNode parent, SM atlas, Point2D position);
 
     void ZB();
 

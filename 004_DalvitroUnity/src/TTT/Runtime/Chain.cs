@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public IChain Wait( float delay )
         {
             // Delays at or near zero add no stage at all.
-            if ( GK.MB( delay, 0f, 5 ) )
+            if ( Numeric.RoughlyEquals( delay, 0f, 5 ) )
                 return this;
 
             stages.Add( done => Delay.For( delay ).Then( done ) );

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static void ForNextUpdate(Action action)
         {
-            BD.AD.VC(action);
+            RuntimeContext.Eventing.OneTimeUpdate(action);
         }
 
         private static IEnumerator AfterEndOfFrame(Action action)

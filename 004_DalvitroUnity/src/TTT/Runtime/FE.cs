@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			textOverlay = new KI(
 				string.Concat("Row", count),
 				null,
-				new QG(0.0f, count * lineHeight),
+				new Point2D(0.0f, count * lineHeight),
 				viewport,
 				worldSpace,
 				0.0f);
@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public void Dispose()
 		{
-			UJ.AB(textOverlay);
+			DisposableExtensions.SafeDispose(textOverlay);
 		}
 
 		#region IScrollHandler
@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 			// The row to show is the whole part of the scroll position plus the cycle slot, minus
 			// one.
-			int num = GK.PB(pointAlolng) + this.Text - 1;
+			int num = Numeric.RoundUp(pointAlolng) + this.Text - 1;
 			if (!loaded || num != index)
 			{
 				JB(num);

@@ -33,9 +33,9 @@ public static class JH
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
 		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
-			// The left edge moves opposite to progress through GK.AB, while the right-edge UVs
+			// The left edge moves opposite to progress through Numeric.Abs, while the right-edge UVs
 			// grow with progress, so the texture is revealed and not stretched.
-			var x = GK.AB (1 - progress);
+			var x = Numeric.Abs (1 - progress);
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3((float)x, vertices[0].y),
@@ -203,9 +203,9 @@ public static class JH
 		a.LocalY = curX0 - (width - curR);
 		if (curR < totR)
 			a.HB (0);
-		else if (GK.BB (curR, totR, totR1)) {
-			var rt = GK.HB (curR, totR, totR1);
-			var si = GK.GB (rt);
+		else if (Numeric.Between (curR, totR, totR1)) {
+			var rt = Numeric.Norm (curR, totR, totR1);
+			var si = Numeric.InvertNormal (rt);
 			a.HB (rt);
 			a.LocalY += texXofs0 * si;
 		}
@@ -278,7 +278,7 @@ public static class JH
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
 		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
-			var x = GK.AB (1 - progress);
+			var x = Numeric.Abs (1 - progress);
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3((float)x, vertices[0].y),
@@ -320,9 +320,9 @@ public static class JH
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		var vs = a.YM();
 		var uvs = a.WM();
-		// The left edge comes from GK.AB(1 - position) while the right UVs lerp by position,
+		// The left edge comes from Numeric.Abs(1 - position) while the right UVs lerp by position,
 		// keeping texel scale.
-		var x = GK.AB (1 - position);
+		var x = Numeric.Abs (1 - position);
 		mesh.vertices = new Vector3[]
 		{
 			new Vector3((float)x, vs[0].y),

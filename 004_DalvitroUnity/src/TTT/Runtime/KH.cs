@@ -53,7 +53,7 @@ public sealed class KH : System.IDisposable
 	
 	public void Dispose ()
 	{
-		UJ.AB (stage);
+		DisposableExtensions.SafeDispose (stage);
 	}
 
 	public Texture KB (Dimensions size)

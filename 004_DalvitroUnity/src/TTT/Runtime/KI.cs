@@ -7,14 +7,14 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public class KI : SceneNode, TD
     {
-        public KI(string name, Dimensions? size = null, QG? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
+        public KI(string name, Dimensions? size = null, Point2D? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
         {
             GameObject = new GameObject(name);
-            QG at = position ?? QG.HB;
+            Point2D at = position ?? Point2D.Zero;
             UM = size ?? new Dimensions(0f, 0f);
             Layer = layer ?? TTT.Runtime.BM.FB;
             Parent = parent;
-            LocalPosition = new Vector3(at.BB, at.CB, zOrder);
+            LocalPosition = new Vector3(at.X, at.Y, zOrder);
         }
 
         public Dimensions UM { get; set; }

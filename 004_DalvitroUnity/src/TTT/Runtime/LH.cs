@@ -51,13 +51,13 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private Rect bounds;
         private Dimensions size;
 
-        public LH(string a, QG b, string g, Font k, ISceneNode l = null, NodeLayer m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public LH(string a, Point2D b, string g, Font k, ISceneNode l = null, NodeLayer m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             maxWidth = r;
             GameObject = new GameObject();
             Name = a;
             Layer = m ?? TTT.Runtime.BM.FB;
             Parent = l;
-            LocalPosition = QG.LB(b);
+            LocalPosition = Point2D.LB(b);
             positioner = GameObject.AddComponent<MH>();
 
             label = GameObject.AddComponent<GUIText>();
@@ -83,8 +83,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 VR = t;
         }
 
-        public static LH LR(string a, string b, Font g, QG? k = null, ISceneNode l = null, NodeLayer m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
-            return new LH(a, k ?? new QG(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
+        public static LH LR(string a, string b, Font g, Point2D? k = null, ISceneNode l = null, NodeLayer m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+            return new LH(a, k ?? new Point2D(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
         }
 
         [RF]

@@ -21,18 +21,18 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Flips y so the result is measured from the top of NL. Example: height 600, position.y
         /// 100, text height 20 gives 480.
         /// </summary>
-        public QG OL() {
+        public Point2D OL() {
             Rect guiRect = this.guiText.GetScreenRect();
             float height = guiRect.height;
             Vector3 position = this.transform.position;
             float ourHeight = this.NL.height;
-            return new QG(position.x, ourHeight - position.y - height);
+            return new Point2D(position.x, ourHeight - position.y - height);
         }
 
         public Rect PL() {
-            QG position = this.OL();
+            Point2D position = this.OL();
             Rect guiRect = this.guiText.GetScreenRect();
-            return new Rect(position.BB, position.CB, guiRect.width, guiRect.height);
+            return new Rect(position.X, position.Y, guiRect.width, guiRect.height);
         }
 
         /// <summary>

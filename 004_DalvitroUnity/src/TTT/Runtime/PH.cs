@@ -6,25 +6,25 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// centres the quad on the origin.
     /// </summary>
     public static class PH {
-        public static Vector2 AB(YM a) {
+        public static Vector2 AB(PivotPoint a) {
             switch(a) {
-            case YM.AB:
+            case PivotPoint.AB:
                 return new Vector2(0f, 0f);
-            case YM.BB:
+            case PivotPoint.BB:
                 return new Vector2(-0.5f, 0f);
-            case YM.CB:
+            case PivotPoint.CB:
                 return new Vector2(-1f, 0f);
-            case YM.DB:
+            case PivotPoint.DB:
                 return new Vector2(0f, -0.5f);
-            case YM.EB:
+            case PivotPoint.EB:
                 return new Vector2(-0.5f, -0.5f);
-            case YM.FB:
+            case PivotPoint.FB:
                 return new Vector2(-1f, -0.5f);
-            case YM.GB:
+            case PivotPoint.GB:
                 return new Vector2(0f, -1f);
-            case YM.HB:
+            case PivotPoint.HB:
                 return new Vector2(-0.5f, -1f);
-            case YM.IB:
+            case PivotPoint.IB:
                 return new Vector2(-1f, -1f);
             // Unknown values fall back to no offset, like AB.
             default:

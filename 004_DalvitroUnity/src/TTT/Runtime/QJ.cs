@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         [NF]
         public void Awake()
         {
-            updateableServices = new VC();
+            updateableServices = new DisposalHub();
             // Coroutine starting is routed through this component, so coroutine helpers need it
             // awake first.
             AsyncExec.CreateInstance(StartCoroutine);
@@ -39,22 +39,22 @@ namespace Dalvitro.Unity.TTT.Runtime
             // still use them.
             KJ();
 
-            manageableCache.AB();
+            manageableCache.SafeDispose();
             updateableServices.Dispose();
         }
 
         [NF]
         public void FixedUpdate()
         {
-            BD.AD.SC();
-            BD.AD.PC();
+            RuntimeContext.Eventing.OnPreFixedUpdate();
+            RuntimeContext.Eventing.OnFixedUpdate();
         }
 
         [NF]
         public void LateUpdate()
         {
-            BD.AD.QC();
-            BD.WC.EB();
+            RuntimeContext.Eventing.OnLateUpdate();
+            RuntimeContext.Networking.OnDispatch();
         }
 
         [NF]
@@ -67,12 +67,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (isPaused)
             {
                 LJ();
-                BD.AD.MC();
+                RuntimeContext.Eventing.OnApplicationPaused();
             }
             else
             {
                 MJ();
-                BD.AD.NC();
+                RuntimeContext.Eventing.OnApplicationResumed();
             }
         }
 
@@ -82,16 +82,16 @@ namespace Dalvitro.Unity.TTT.Runtime
             // Dispose runs before the final shared call on destroy.
             Dispose();
 
-            BD.AD.LC();
+            RuntimeContext.Eventing.ClearAllSubscriptions();
         }
 
         [NF]
         public void Update()
         {
-            BD.WC.FB();
-            BD.AD.TC();
-            BD.AD.UC();
-            BD.AD.RC();
+            RuntimeContext.Networking.OnPoll();
+            RuntimeContext.Eventing.OnPreUpdate();
+            RuntimeContext.Eventing.OnUpdate();
+            RuntimeContext.Eventing.OnPostUpdate();
         }
 
         #endregion
@@ -114,12 +114,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private IInputDispatcher manageableCache;
         private static bool IsFirstLibraryToAwake = true;
-        private VC updateableServices;
+        private DisposalHub updateableServices;
         #endregion
 
         #region Accessors
 
-        protected TC UM
+        protected IDisposalHub UM
         {
             get { return updateableServices; }
         }

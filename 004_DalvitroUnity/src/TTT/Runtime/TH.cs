@@ -11,16 +11,16 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Builds a quad mesh; the mesh is in unit space and LocalScale carries the
         /// real size.
         /// </summary>
-        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", QG? k = null, float l = 0f, ISceneNode m = null, YM n = Dalvitro.Unity.TTT.Runtime.YM.AB, bool o = false) {
+        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", Point2D? k = null, float l = 0f, ISceneNode m = null, PivotPoint n = Dalvitro.Unity.TTT.Runtime.PivotPoint.AB, bool o = false) {
             GameObject = new GameObject(g);
-            QG origin;
-            QG? requested = k;
-            // With no origin given, QG.HB is used.
-            origin = requested.HasValue ? requested.GetValueOrDefault() : QG.HB;
+            Point2D origin;
+            Point2D? requested = k;
+            // With no origin given, Point2D.Zero is used.
+            origin = requested.HasValue ? requested.GetValueOrDefault() : Point2D.Zero;
             UM = a;
             Layer = b ?? TTT.Runtime.BM.FB;
             Parent = m;
-            LocalPosition = new Vector3(origin.BB, origin.CB, l);
+            LocalPosition = new Vector3(origin.X, origin.Y, l);
             LocalScale = new Vector3(a.Width, a.Height);
 
             if(o)
@@ -33,10 +33,10 @@ namespace Dalvitro.Unity.TTT.Runtime {
             this.vertices = this.mesh.vertices;
         }
 
-        private Mesh BuildMesh(Dimensions source, YM anchor) {
+        private Mesh BuildMesh(Dimensions source, PivotPoint anchor) {
             Dimensions size = this.UM;
             Dimensions tileSize = source;
-            YM originPoint = anchor;
+            PivotPoint originPoint = anchor;
             // A 2x2 corner grid, so the mesh is a single quad.
             QH[][] corners = new QH[][] {new QH[] {new QH(0f, 0f), new QH(source.Width, 0f)}, new QH[] {new QH(0f, source.Height), new QH(source.Width, source.Height)}};
             return UH.AB(size, tileSize, originPoint, corners);

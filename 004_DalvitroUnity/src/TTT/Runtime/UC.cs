@@ -4,6 +4,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface UC : IDisposable
     {
-        bool CJ { get; }
+        bool IsDisposed { get; }
     }
 }

@@ -9,18 +9,18 @@ namespace Dalvitro.Unity.TTT.Runtime
 			HN position,
 			SM material,
 			ISceneNode above = null,
-			QG? dimensions = null,
+			Point2D? dimensions = null,
 			NodeLayer worldSpace = null,
 			float zCoord = 0.0f)
         {
             // Reuses the game object of the positioned element rather than creating a new one, so
             // the panel shares its hierarchy.
             GameObject = ((IGameObjectHolder)position.BB()).GameObject;
-			QG dims = dimensions ?? QG.HB;
+			Point2D dims = dimensions ?? Point2D.Zero;
             Name = id;
             Layer = worldSpace ?? TTT.Runtime.BM.FB;
             Parent = above;
-            LocalPosition = new Vector3(dims.BB, dims.CB, zCoord);
+            LocalPosition = new Vector3(dims.X, dims.Y, zCoord);
             LocalScale = new Vector3((float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)));
 
             // Force the new object layer in case we parent to an unrelated game object.
@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			HN position,
 			SM material,
 			ISceneNode above = null,
-			QG? dimensions = null,
+			Point2D? dimensions = null,
 			NodeLayer worldSpace = null,
 			float zCoord = 0.0f)
 		{

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// its own vertices and UVs.
     /// </summary>
     public static class UH {
-        public static Mesh AB(Dimensions a, Dimensions b, YM g, QH[][] k) {
+        public static Mesh AB(Dimensions a, Dimensions b, PivotPoint g, QH[][] k) {
             int columns = k[0].Length;
             int rows = k.Length;
             // Inner corners count twice. Example: 3 corners across gives 4 vertex columns.
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return vectorArray;
         }
 
-        private static Vector3[] BuildVertices(int columns, int rows, int vertexColumns, int vertexRows, Dimensions size, QH[][] corners, YM origin) {
+        private static Vector3[] BuildVertices(int columns, int rows, int vertexColumns, int vertexRows, Dimensions size, QH[][] corners, PivotPoint origin) {
             // Corner positions are divided by the size to normalise them to 0..1 before the anchor
             // offset is added.
             float width = 1f / size.Width;

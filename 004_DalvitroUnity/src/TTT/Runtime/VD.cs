@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         #region Constructor
         private VD(
 			string id,
-			QG position,
+			Point2D position,
 			string str,
 			XD font,
 			ISceneNode above = null,
@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             // The 0.1 lift on Y is added to every label position.
-            LocalPosition = new Vector3(position.BB, position.CB + 0.1f, zCoord);
+            LocalPosition = new Vector3(position.X, position.Y + 0.1f, zCoord);
 
             // Bounds are computed last because they depend on LocalScale, which is set above only for some
             // world spaces.
@@ -81,7 +81,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			XD font,
 			Color? color = null,
 			ISceneNode above = null,
-			QG? position = null,
+			Point2D? position = null,
 			float zCoord = 0.0f,
 			NodeLayer worldSpace = null,
 			TextAnchor anchor = TextAnchor.UpperLeft,
@@ -93,7 +93,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             return new VD(
 				id,
-				position ?? new QG(0.0f, 0.0f),
+				position ?? new Point2D(0.0f, 0.0f),
 				str,
 				font,
 				above,

@@ -10,11 +10,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
         public VH() {
         }
 
-        public static Mesh AB(Dimensions a, YM b, Rect[] g, out Dimensions k) {
+        public static Mesh AB(Dimensions a, PivotPoint b, Rect[] g, out Dimensions k) {
             return AB(a, b, new Rect[][] {g}, out k);
         }
 
-        public static Mesh AB(Dimensions a, YM b, Rect[][] g, out Dimensions k) {
+        public static Mesh AB(Dimensions a, PivotPoint b, Rect[][] g, out Dimensions k) {
             k = CalculateSize(g);
             int columns = g[0].Length;
             int rows = g.Length;
@@ -63,7 +63,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return vectorArray;
         }
 
-        private static Vector3[] BuildVertices(int capacity, Dimensions size, Rect[][] tiles, YM origin) {
+        private static Vector3[] BuildVertices(int capacity, Dimensions size, Rect[][] tiles, PivotPoint origin) {
             float width = 1f / size.Width;
             float height = 1f / size.Height;
             List<Vector3> list = new List<Vector3>(capacity);

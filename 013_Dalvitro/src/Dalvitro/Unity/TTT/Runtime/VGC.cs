@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 return;
             }
-            UJ.AB(View);
+            DisposableExtensions.SafeDispose(View);
         }
 
         protected virtual void OnDispose()

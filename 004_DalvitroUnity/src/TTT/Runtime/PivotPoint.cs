@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Nine anchor points in row order, from top left to bottom right.
     /// </summary>
-    public enum YM
+    public enum PivotPoint
     {
         AB,
         BB,

@@ -7,31 +7,31 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Collects actions and runs them all once on disposal; actions added after disposal are
     /// ignored.
     /// </summary>
-    public sealed class VC : UC, IDisposable, TC
+    public sealed class DisposalHub : UC, IDisposable, IDisposalHub
     {
         private readonly List< Action > actions;
 
         private bool disposed;
 
-        public VC()
+        public DisposalHub()
         {
             actions = new List< Action >();
         }
 
-        public bool CJ { get { return disposed; } private set { disposed = value; } }
+        public bool IsDisposed { get { return disposed; } private set { disposed = value; } }
 
-        public void BJ( Action action )
+        public void Add( Action action )
         {
-            if ( CJ )
+            if ( IsDisposed )
                 return;
             actions.Add( action );
         }
 
         public void Dispose()
         {
-            if ( CJ )
+            if ( IsDisposed )
                 return;
-            CJ = true;
+            IsDisposed = true;
 
             // Runs a copy of the list, so actions adding or disposing during the loop do not
             // disturb it.

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dalvitro.Unity.TTT.Runtime
+{
+    public interface IDisposalHub : IDisposable
+    {
+        void Add(Action action);
+    }
+}
