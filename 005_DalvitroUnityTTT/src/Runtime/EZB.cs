@@ -33,17 +33,17 @@ namespace Dalvitro.Unity.TTT.Runtime
             : base(name, null, position, parent, null, zOrder)
         {
             textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
-            UM = new Dimensions(w.width + c.width * (width - 2) + e.width, n.height + c.height * (height - 2) + s.height);
+            Size = new Dimensions(w.width + c.width * (width - 2) + e.width, n.height + c.height * (height - 2) + s.height);
             tiles = new MN(new GameObject("Tiles"), "Tiles", Layer);
             tiles.Parent = this;
             tiles.LocalPosition = Vector3.zero;
             CreateMesh(width, height);
             tiles.GameObject.AddComponent<MeshRenderer>();
             MR = material;
-            tiles.LocalScale = new Vector3(UM.Width, UM.Height, 1f);
+            tiles.LocalScale = new Vector3(Size.Width, Size.Height, 1f);
             if (opacityMaterial != null)
             {
-                Runtime.YL.LR(opacityMaterial, new Dimensions(UM.Width - ScaledX.BB(ScaledX.BB(22f)), UM.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.BM.FB,
+                Runtime.YL.LR(opacityMaterial, new Dimensions(Size.Width - ScaledX.BB(ScaledX.BB(22f)), Size.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.BM.FB,
                     "Opacity", new Point2D(ScaledX.BB(ScaledX.BB(9f)), ScaledY.BB(ScaledY.BB(12f))), Point2D.Zero,
                     new Dimensions(ScaledX.BB(ScaledX.BB(256f)), ScaledY.BB(ScaledY.BB(56f))), false, 1f, this);
             }
@@ -189,8 +189,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         private Vector3[] CreateVertices(int vw, int vh)
         {
             var vertices = new Vector3[vw * vh];
-            var unitX = 1f / UM.Width;
-            var unitY = 1f / UM.Height;
+            var unitX = 1f / Size.Width;
+            var unitY = 1f / Size.Height;
             var x = new float[vw];
             var y = new float[vh];
             var i = 0;

@@ -15,12 +15,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // With spin set, the target gets a ping-pong rotation tween.
             if (_spin is not null)
-                _target = ZJ.PB(target, null, _duration, "HouseAnimationA", global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, UnityEngine.Space.Self, null, _spin);
+                _target = SceneNodeTweens.RotateAdd(target, null, _duration, "HouseAnimationA", global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, UnityEngine.Space.Self, null, _spin);
 
             // If either amount is set, the target also gets a ping-pong move tween. Both tweens
             // can run together under different names.
             if (_amountX is not null || _amountY is not null)
-                _target = ZJ.GB(target, null, global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, "HouseAnimationB", _space, _duration, _amountX, null, _amountY);
+                _target = SceneNodeTweens.MoveBy(target, null, global::iTween.EaseType.easeInOutQuad, global::iTween.LoopType.pingPong, "HouseAnimationB", _space, _duration, _amountX, null, _amountY);
         }
 
         public void Dispose()
@@ -29,18 +29,18 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (_target is null || !_target.StillExists)
                 return;
 
-            ZJ.YB(_target, "HouseAnimationA");
-            ZJ.YB(_target, "HouseAnimationB");
+            SceneNodeTweens.StopByName(_target, "HouseAnimationA");
+            SceneNodeTweens.StopByName(_target, "HouseAnimationB");
         }
 
         /// <summary>
         /// JB and KB pass _target unchecked, so they assume IB has already assigned it.
         /// </summary>
         public void JB()
-            => ZJ.MB(_target, false);
+            => SceneNodeTweens.PauseAnimation(_target, false);
 
         public void KB()
-            => ZJ.OB(_target, false);
+            => SceneNodeTweens.ResumeAnimation(_target, false);
 
         private readonly float? _spin;
         private readonly float _duration;

@@ -17,32 +17,32 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Moves only along y, so the bottom edge lands margin units above the screen bottom.
         /// </summary>
-        public static TD BB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode BB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.UM.Height - margin, name: name,
+            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.Size.Height - margin, name: name,
                 loop: loop, onComplete: onComplete);
         }
 
         /// <summary>
         /// Only an overlay parent has a size; with any other parent, or none, nothing changes.
         /// </summary>
-        public static TD CB(TD overlay)
+        public static IOverlayNode CB(IOverlayNode overlay)
         {
-            var parent = overlay.Parent as TD;
+            var parent = overlay.Parent as IOverlayNode;
             if (parent == null)
             {
                 return overlay;
             }
-            var x = (parent.UM.Width - overlay.UM.Width) / 2;
+            var x = (parent.Size.Width - overlay.Size.Width) / 2;
             overlay.LocalPosition = new Vector3(x, overlay.LocalPosition.y, overlay.LocalPosition.z);
             return overlay;
         }
 
-        public static TD DB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode DB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null)
         {
-            var x = (ScreenMetrics.ReferenceWidth - overlay.UM.Width) / 2;
+            var x = (ScreenMetrics.ReferenceWidth - overlay.Size.Width) / 2;
             return QB(overlay, delay, easeType, time: time, x: x, name: name);
         }
 
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Colliders on inactive children are turned off too. With a duration, input comes back on
         /// after that many seconds; without one it stays off until HB.
         /// </summary>
-        public static TD GB(TD overlay, float? duration = null)
+        public static IOverlayNode GB(IOverlayNode overlay, float? duration = null)
         {
             if (!overlay.StillExists)
             {
@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static TD HB(TD overlay, float? delay = null)
+        public static IOverlayNode HB(IOverlayNode overlay, float? delay = null)
         {
             Wait.For(delay ?? 0f).Then(() =>
             {
@@ -84,7 +84,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static TD IB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode IB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
             return QB(overlay, delay, easeType, time: time, x: 0 + margin, name: name, loop: loop,
@@ -94,12 +94,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// A collider is added only when there is none; the click listener is added on every call.
         /// </summary>
-        public static TD JB(TD overlay, Action onClick)
+        public static IOverlayNode JB(IOverlayNode overlay, Action onClick)
         {
             return JB(overlay, point => onClick());
         }
 
-        public static TD JB(TD overlay, Action<Vector3> onClick)
+        public static IOverlayNode JB(IOverlayNode overlay, Action<Vector3> onClick)
         {
             if (overlay.GameObject.GetComponent<BoxCollider>() == null)
             {
@@ -109,35 +109,35 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static TD KB(TD overlay, Action onClick)
+        public static IOverlayNode KB(IOverlayNode overlay, Action onClick)
         {
             return JB(overlay, onClick);
         }
 
-        public static TD MB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode MB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
             return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
-        public static TD NB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode NB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none)
         {
-            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.UM.Width, name: name, loop: loop);
+            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.Size.Width, name: name, loop: loop);
         }
 
-        public static TD OB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode OB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
             return QB(overlay, delay, easeType, time: time, x: ScreenMetrics.ReferenceWidth, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
-        public static TD PB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode PB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.UM.Height, name: name, loop: loop,
+            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.Size.Height, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
@@ -145,7 +145,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// With neither delay nor time the move is applied at once and no tween runs; the ease,
         /// loop, name and callbacks are then ignored.
         /// </summary>
-        public static TD QB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+        public static IOverlayNode QB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
             Vector2? position = null, float? time = null, float? x = null, float? y = null, string name = null,
             LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
         {
@@ -206,15 +206,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static TD RB(TD overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+        public static IOverlayNode RB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
             float? time = null, float margin = 0, string name = null, LoopType loop = LoopType.none,
             Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.UM.Width - margin,
+            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.Size.Width - margin,
                 name: name, loop: loop, onComplete: onComplete);
         }
 
-        public static TD SB(TD overlay)
+        public static IOverlayNode SB(IOverlayNode overlay)
         {
             if (!overlay.StillExists)
             {

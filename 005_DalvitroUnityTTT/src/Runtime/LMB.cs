@@ -18,7 +18,7 @@ this.start = ball.Y;
 this.baseScale = shadow.LocalScale;
 // Zero if ball and shadow start at the same height, which makes progress divide by zero.
 this.range = this.start - shadow.Y;
-ZJ.VB(shadow,0f,false);
+SceneNodeTweens.SetAlpha(shadow,0f,false);
 }
 /// <summary>
 /// Unsubscribing here means disposal stops following even if GB was never called.
@@ -38,7 +38,7 @@ float progress = (this.start - this.ball.Y) / this.range;
 float alpha = Numeric.Pow(progress,10f);
 // Shadow is twice as wide at the start and normal size when progress reaches 1.
 float stretch = 1f + (1f - progress);
-ZJ.VB(this.shadow,alpha,false);
+SceneNodeTweens.SetAlpha(this.shadow,alpha,false);
 this.shadow.LocalScale = new Vector3(stretch * this.baseScale.x,1f * this.baseScale.y,stretch * this.baseScale.z);
 }
 }

@@ -2,10 +2,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public sealed class MEB : KEB
     {
-        public void CB(ISceneNode parent, SM style)
+        public void CB(ISceneNode parent, IMaterialHandle style)
         {
             // Static "Infinity" label with no counter, so DB has nothing to update.
-            YL.LR(style.VB, ZQ.AB, null, "Infinity", UG.CB(new UG(493f, 102f)), null, 30f, parent, 1f, default(PivotPoint), 1f);
+            YL.LR(style.Material, ZQ.AB, null, "Infinity", UG.CB(new UG(493f, 102f)), null, 30f, parent, 1f, default(PivotPoint), 1f);
         }
 
         public void DB()

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A reference-counted texture: FC is its size and GC the engine texture.
     /// </summary>
-    public interface NN : WD<NN>
+    public interface NN : IRetainable<NN>
     {
         Dimensions FC { get; }
 

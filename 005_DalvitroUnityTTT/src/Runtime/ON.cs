@@ -29,23 +29,23 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public UnityEngine.Texture GC { get; private set; }
 
-        public bool PB
+        public bool IsUnloaded
         {
             get { return barrier.IsReleased; }
         }
 
-        public bool QB
+        public bool StillLoaded
         {
-            get { return !PB; }
+            get { return !IsUnloaded; }
         }
 
-        public NN RB()
+        public NN Retain()
         {
             barrier.IncreaseLockCount();
             return this;
         }
 
-        public void SB()
+        public void Release()
         {
             barrier.DecreaseLockCount();
         }

@@ -6,25 +6,25 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Shared base for the plain particle text materials; an edge range of 0 to 1 makes the alpha
     /// edge fully soft.
     /// </summary>
-    public abstract class QYB : YD
+    public abstract class QYB : FontHandle
     {
-        private readonly SM materialWrapper;
+        private readonly IMaterialHandle materialWrapper;
         protected QYB(CCFont font, NN texture, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.XE.AB;
             materialWrapper = new TM(shader, texture);
-            materialWrapper.CC("_EdgeMin", 0f);
-            materialWrapper.CC("_EdgeMax", 1f);
+            materialWrapper.SetFloat("_EdgeMin", 0f);
+            materialWrapper.SetFloat("_EdgeMax", 1f);
         }
 
-        public override Material VB => materialWrapper.VB;
+        public override Material Material => materialWrapper.Material;
 
         /// <summary>
         /// Hands the material wrapper back to the PM pool on release.
         /// </summary>
         protected override void XB()
         {
-            PM.AB<SM>(materialWrapper);
+            PM.AB<IMaterialHandle>(materialWrapper);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         protected override void YB()
         {
-            materialWrapper.RB();
+            materialWrapper.Retain();
         }
     }
 }

@@ -16,9 +16,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static ISceneNode DB(ISceneNode node, SM material)
+        public static ISceneNode DB(ISceneNode node, IMaterialHandle material)
         {
-            return DB(node, material.VB);
+            return DB(node, material.Material);
         }
 
         /// <summary>
@@ -36,9 +36,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             return node;
         }
 
-        public static ISceneNode DB(ISceneNode node, SM material, string path)
+        public static ISceneNode DB(ISceneNode node, IMaterialHandle material, string path)
         {
-            return DB(node, material.VB, path);
+            return DB(node, material.Material, path);
         }
 
         public static bool GB(ISceneNode node)

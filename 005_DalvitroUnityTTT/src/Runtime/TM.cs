@@ -8,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A reference-counted material. It holds a reference to each texture set on it, and
     /// releases them when it is disposed.
     /// </summary>
-    public sealed class TM : SM
+    public sealed class TM : IMaterialHandle
     {
         private readonly Barriered<UnityEngine.Material> barrier;
         private readonly Dictionary<string, NN> textures;
@@ -32,55 +32,55 @@ namespace Dalvitro.Unity.TTT.Runtime
             DC(texture);
         }
 
-        public bool PB
+        public bool IsUnloaded
         {
             get { return barrier.IsReleased; }
         }
 
-        public bool QB
+        public bool StillLoaded
         {
-            get { return !PB; }
+            get { return !IsUnloaded; }
         }
 
-        public Vector2 ZB
+        public Vector2 MainTextureOffset
         {
             get { return material.mainTextureOffset; }
             set { material.mainTextureOffset = value; }
         }
 
-        public UnityEngine.Material VB
+        public UnityEngine.Material Material
         {
             get { return material; }
         }
 
-        public int AC
+        public int RenderQueue
         {
             get { return material.renderQueue; }
             set { material.renderQueue = value; }
         }
 
-        public SM BC(string name, Color color)
+        public IMaterialHandle SetColor(string name, Color color)
         {
             material.SetColor(name, color);
             return this;
         }
 
-        public SM CC(string name, float f)
+        public IMaterialHandle SetFloat(string name, float f)
         {
             material.SetFloat(name, f);
             return this;
         }
 
-        public SM DC(NN texture)
+        public IMaterialHandle DC(NN texture)
         {
-            return EC("_MainTex", texture);
+            return SetTexture("_MainTex", texture);
         }
 
         /// <summary>
         /// The material keeps one reference to the texture under each name; a texture that
         /// replaces another releases the old one.
         /// </summary>
-        public SM EC(string name, NN texture)
+        public IMaterialHandle SetTexture(string name, NN texture)
         {
             NN old;
             if (textures.TryGetValue(name, out old))
@@ -89,12 +89,12 @@ namespace Dalvitro.Unity.TTT.Runtime
                 {
                     return this;
                 }
-                old.SB();
-                textures[name] = texture.RB();
+                old.Release();
+                textures[name] = texture.Retain();
             }
             else
             {
-                textures.Add(name, texture.RB());
+                textures.Add(name, texture.Retain());
             }
             material.SetTexture(name, texture.GC);
             return this;
@@ -109,14 +109,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             disposed = true;
             foreach (var texture in textures.Values)
             {
-                texture.SB();
+                texture.Release();
             }
             textures.Clear();
             material.mainTexture = null;
             Object.Destroy(material);
         }
 
-        public SM RB()
+        public IMaterialHandle Retain()
         {
             if (!disposed)
             {
@@ -128,14 +128,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Takes a reference that the scope gives back when it is disposed.
         /// </summary>
-        public SM IC(IDisposalHub scope)
+        public IMaterialHandle IC(IDisposalHub scope)
         {
-            RB();
-            scope.Add(SB);
+            Retain();
+            scope.Add(Release);
             return this;
         }
 
-        public void SB()
+        public void Release()
         {
             if (!disposed)
             {

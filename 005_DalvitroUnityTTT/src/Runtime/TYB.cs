@@ -5,37 +5,37 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Text material with a drop shadow; the width argument is not read.
     /// </summary>
-    public sealed class TYB : YD
+    public sealed class TYB : FontHandle
     {
-        private readonly SM materialWrapper;
+        private readonly IMaterialHandle materialWrapper;
         public TYB(float width, CCFont font, NN texture, Color? shadowColor = null, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.XE.BB;
             materialWrapper = new TM(shader, texture);
             // The edge band 0.45 to 0.55 gives a crisp edge around the middle of the distance
             // value.
-            materialWrapper.CC("_EdgeMin", 0.45f);
-            materialWrapper.CC("_EdgeMax", 0.55f);
+            materialWrapper.SetFloat("_EdgeMin", 0.45f);
+            materialWrapper.SetFloat("_EdgeMax", 0.55f);
             // The shadow band sits just below the edge band, so the shadow spreads slightly wider
             // than the glyph.
-            materialWrapper.CC("_ShadowMin", 0.4f);
-            materialWrapper.CC("_ShadowMax", 0.5f);
+            materialWrapper.SetFloat("_ShadowMin", 0.4f);
+            materialWrapper.SetFloat("_ShadowMax", 0.5f);
             // The shadow is moved left and up in texture space by 0.003.
-            materialWrapper.CC("_ShadowOffsetU", -0.003f);
-            materialWrapper.CC("_ShadowOffsetV", 0.003f);
-            materialWrapper.BC("_ShadowColor", shadowColor ?? Color.black);
+            materialWrapper.SetFloat("_ShadowOffsetU", -0.003f);
+            materialWrapper.SetFloat("_ShadowOffsetV", 0.003f);
+            materialWrapper.SetColor("_ShadowColor", shadowColor ?? Color.black);
         }
 
-        public sealed override Material VB => materialWrapper.VB;
+        public sealed override Material Material => materialWrapper.Material;
 
         protected sealed override void XB()
         {
-            PM.AB<SM>(materialWrapper);
+            PM.AB<IMaterialHandle>(materialWrapper);
         }
 
         protected sealed override void YB()
         {
-            materialWrapper.RB();
+            materialWrapper.Retain();
         }
     }
 }

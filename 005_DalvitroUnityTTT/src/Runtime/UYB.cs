@@ -6,9 +6,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Text material with an outline drawn from a separate distance texture.
     /// </summary>
-    public sealed class UYB : YD
+    public sealed class UYB : FontHandle
     {
-        private readonly SM materialWrapper;
+        private readonly IMaterialHandle materialWrapper;
         public UYB(float width, CCFont font, NN texture, NN distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.CB;
@@ -16,25 +16,25 @@ namespace Dalvitro.Unity.TTT.Runtime
             // Width is mapped onto 0.5 down to 0.1, so a larger width moves the outline threshold
             // lower and the outline gets thicker.
             var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);
-            materialWrapper.EC("_DistTex", distanceTexture);
-            materialWrapper.CC("_EdgeMin", 0.45f);
-            materialWrapper.CC("_EdgeMax", 0.55f);
+            materialWrapper.SetTexture("_DistTex", distanceTexture);
+            materialWrapper.SetFloat("_EdgeMin", 0.45f);
+            materialWrapper.SetFloat("_EdgeMax", 0.55f);
             // The outline fades in over 0.1 below the threshold, a softer band than in XYB.
-            materialWrapper.CC("_OutlineMin", outline - 0.1f);
-            materialWrapper.CC("_OutlineMax", outline);
-            materialWrapper.BC("_OutlineColor", outlineColor ?? Color.black);
+            materialWrapper.SetFloat("_OutlineMin", outline - 0.1f);
+            materialWrapper.SetFloat("_OutlineMax", outline);
+            materialWrapper.SetColor("_OutlineColor", outlineColor ?? Color.black);
         }
 
-        public sealed override Material VB => materialWrapper.VB;
+        public sealed override Material Material => materialWrapper.Material;
 
         protected sealed override void XB()
         {
-            PM.AB<SM>(materialWrapper);
+            PM.AB<IMaterialHandle>(materialWrapper);
         }
 
         protected sealed override void YB()
         {
-            materialWrapper.RB();
+            materialWrapper.Retain();
         }
     }
 }

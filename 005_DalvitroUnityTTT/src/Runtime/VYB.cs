@@ -4,10 +4,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Pooled pair of text materials plus a texture, returned and reset as one unit.
     /// </summary>
-    public sealed class VYB : WD<VYB>
+    public sealed class VYB : IRetainable<VYB>
     {
         private readonly EN state;
-        public VYB(XD primary, XD secondary, NN texture)
+        public VYB(IFontHandle primary, IFontHandle secondary, NN texture)
         {
             MC = primary;
             LC = secondary;
@@ -15,36 +15,36 @@ namespace Dalvitro.Unity.TTT.Runtime
             state = new EN();
         }
 
-        public XD LC { get; private set; }
+        public IFontHandle LC { get; private set; }
 
-        public XD MC { get; private set; }
+        public IFontHandle MC { get; private set; }
 
         public NN NC { get; private set; }
 
-        public bool PB => state.EB;
+        public bool IsUnloaded => state.EB;
 
-        public bool QB => !PB;
+        public bool StillLoaded => !IsUnloaded;
 
         /// <summary>
         /// Marks the pair released and releases all three parts.
         /// </summary>
-        public void SB()
+        public void Release()
         {
             state.FB();
-            MC.SB();
-            NC.SB();
-            LC.SB();
+            MC.Release();
+            NC.Release();
+            LC.Release();
         }
 
         /// <summary>
         /// Resets state and all three parts, then returns itself so calls can be chained.
         /// </summary>
-        public VYB RB()
+        public VYB Retain()
         {
             state.GB();
-            MC.RB();
-            NC.RB();
-            LC.RB();
+            MC.Retain();
+            NC.Retain();
+            LC.Retain();
             return this;
         }
     }

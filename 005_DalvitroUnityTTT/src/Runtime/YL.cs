@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A textured quad whose mesh is scaled to its size in pixels, with its UVs cut from a sprite
     /// region of the material's main texture.
     /// </summary>
-    public class YL : SceneNode, TD
+    public class YL : SceneNode, IOverlayNode
     {
         private readonly Mesh mesh;
         private readonly Dimensions textureSize;
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
             var location = position ?? Point2D.Zero;
             GameObject = new GameObject(name);
-            UM = size;
+            Size = size;
             Layer = layer ?? Runtime.BM.FB;
             Parent = parent;
             LocalPosition = new Vector3(location.X, location.Y, zOrder);
@@ -113,9 +113,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             get { return GameObject.GetComponent<Renderer>().sharedMaterial; }
         }
 
-        public Dimensions UM { get; private set; }
+        public Dimensions Size { get; private set; }
 
-        public float VM
+        public float ZOrder
         {
             get { return Z; }
             set { Z = value; }
@@ -130,7 +130,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 spritePosition = value.Position;
                 spriteSize = value.Size;
-                UM = value.Size;
+                Size = value.Size;
                 LocalScale = new Vector3(value.Size.Width, value.Size.Height, LocalScale.z);
                 if (value.RotatedCcw)
                 {

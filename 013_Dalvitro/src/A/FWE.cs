@@ -7,9 +7,9 @@ namespace A;
 /// </summary>
 public interface FWE
 {
-    void XB(ISceneNode parent, SM atlas);
+    void XB(ISceneNode parent, IMaterialHandle atlas);
 
-    void YB(ISceneNode parent, SM atlas, Point2D position);
+    void YB(ISceneNode parent, IMaterialHandle atlas, Point2D position);
 
     void ZB();
 

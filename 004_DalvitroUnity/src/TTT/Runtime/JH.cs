@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime {
 /// <summary>
-/// Extension functions related to <see cref="TD"/> .
+/// Extension functions related to <see cref="IOverlayNode"/> .
 /// </summary>
 public static class JH
 {
@@ -12,17 +12,17 @@ public static class JH
 	/// Default <paramref name="g"/> is 1.
 	/// Default <paramref name="k"/> is 0.
 	/// </summary>
-	public static SH BB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
+	public static IGraphicNode BB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vertices = a.YM();
-		var uvs = a.WM();
+		var vertices = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
 		// Arguments are in world units and are scaled by 1 / DB to mesh units, so a DB of 2 turns
 		// a g of 1 into 0.5; a null argument is taken as a mesh value as it is.
-		g = g == null ? 1f : ((1f / a.UM.Width) * g);
-		k = k == null ? 0f : ((1f / a.UM.Width) * k);
+		g = g == null ? 1f : ((1f / a.Size.Width) * g);
+		k = k == null ? 0f : ((1f / a.Size.Width) * k);
 		// The left edge is moved to k before the tween starts, so the first frame does not show
 		// the unclipped sprite.
 		mesh.vertices = new Vector3[]
@@ -32,7 +32,7 @@ public static class JH
 			new Vector3((float)k, vertices[2].y),
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
+		SceneNodeTweens.ValueTo (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			// The left edge moves opposite to progress through Numeric.Abs, while the right-edge UVs
 			// grow with progress, so the texture is revealed and not stretched.
 			var x = Numeric.Abs (1 - progress);
@@ -66,18 +66,18 @@ public static class JH
 	/// Default <paramref name="g"/> is 1.
 	/// Default <paramref name="k"/> is the current top of the sprite.
 	/// </summary>
-	public static TD CB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = 0f, System.Action n = null)
+	public static IOverlayNode CB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = 0f, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vertices = a.YM();
-		var uvs = a.WM();
+		var vertices = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
 		// With no k the tween starts from the current height of vertex 0, so the motion carries on
 		// from any earlier clip.
-		var start = k == null ? mesh.vertices[0].y : ((1f / a.UM.Height) * k);
-		var end = g == null ? 1f : ((1f / a.UM.Height) * g);
-		ZJ.ZB (a, (float)start, (float)end, delegate(ISceneNode target, float progress) {
+		var start = k == null ? mesh.vertices[0].y : ((1f / a.Size.Height) * k);
+		var end = g == null ? 1f : ((1f / a.Size.Height) * g);
+		SceneNodeTweens.ValueTo (a, (float)start, (float)end, delegate(ISceneNode target, float progress) {
 			// Only the top vertices (0 and 1) move; the bottom edge stays where it is.
 			mesh.vertices = new Vector3[]
 			{
@@ -107,17 +107,17 @@ public static class JH
 	/// Default <paramref name="g"/> is 1.
 	/// Default <paramref name="k"/> is 0.
 	/// </summary>
-	public static TD DB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
+	public static IOverlayNode DB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vertices = a.YM();
-		var uvs = a.WM();
-		g = g == null ? 1f : ((1f / a.UM.Height) * g);
-		k = k == null ? 0f : ((1f / a.UM.Height) * k);
+		var vertices = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
+		g = g == null ? 1f : ((1f / a.Size.Height) * g);
+		k = k == null ? 0f : ((1f / a.Size.Height) * k);
 		// The tween goes from g to k, so the defaults run from 1 down to 0, the reverse of EB.
-		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
+		SceneNodeTweens.ValueTo (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vertices[0].x, vertices[0].y),
@@ -144,15 +144,15 @@ public static class JH
 	/// Default <paramref name="g"/> is 0.
 	/// Default <paramref name="k"/> is 1.
 	/// </summary>
-	public static SH EB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
+	public static IGraphicNode EB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vertices = a.YM();
-		var uvs = a.WM();
-		g = g == null ? 0f : ((1f / a.UM.Height) * g);
-		k = k == null ? 1f : ((1f / a.UM.Height) * k);
+		var vertices = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
+		g = g == null ? 0f : ((1f / a.Size.Height) * g);
+		k = k == null ? 1f : ((1f / a.Size.Height) * k);
 		// The bottom edge is set to g before the tween starts, so the first frame matches the
 		// tween start.
 		mesh.vertices = new Vector3[]
@@ -162,7 +162,7 @@ public static class JH
 			new Vector3(vertices[2].x, (float)g),
 			new Vector3(vertices[3].x, (float)g)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
+		SceneNodeTweens.ValueTo (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vertices[0].x, vertices[0].y),
@@ -187,9 +187,9 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite vertically to the given span and adjusts its position.
 	/// </summary>
-	public static SH FB (this SH a, float origX, float origW, float curW, float curX)
+	public static IGraphicNode FB (this IGraphicNode a, float origX, float origW, float curW, float curX)
 	{
-		var texXofs0 = a.UM.Height;
+		var texXofs0 = a.Size.Height;
 		var curX0 = origX;
 		var width = curX;
 		var padX = origW;
@@ -217,11 +217,11 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite vertically by the given value.
 	/// </summary>
-	public static SH GB (this SH a, ScaledY last)
+	public static IGraphicNode GB (this IGraphicNode a, ScaledY last)
 	{
 		// Converts the world-space value to a mesh fraction of height CB; for CB = 4 and a value
 		// of 1, s = 0.25.
-		var s = (1f / (a.UM.Height)) * (float)ScaledY.BB (last);
+		var s = (1f / (a.Size.Height)) * (float)ScaledY.BB (last);
 		a.HB (s);
 		return a;
 	}
@@ -229,13 +229,13 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite vertically at the given position.
 	/// </summary>
-	public static SH HB (this SH a, float position)
+	public static IGraphicNode HB (this IGraphicNode a, float position)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vs = a.YM();
-		var uvs = a.WM();
+		var vs = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
 		// The bottom vertices go to position and the UVs follow, so position 1 shows the full
 		// sprite and 0 leaves it zero height.
 		mesh.vertices = new Vector3[]
@@ -261,15 +261,15 @@ public static class JH
 	/// Default <paramref name="g"/> is 0.
 	/// Default <paramref name="k"/> is 1.
 	/// </summary>
-	public static SH IB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
+	public static IGraphicNode IB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vertices = a.YM();
-		var uvs = a.WM();
-		g = g == null ? 0f : ((1f / a.UM.Width) * g);
-		k = k == null ? 1f : ((1f / a.UM.Width) * k);
+		var vertices = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
+		g = g == null ? 0f : ((1f / a.Size.Width) * g);
+		k = k == null ? 1f : ((1f / a.Size.Width) * k);
 		mesh.vertices = new Vector3[]
 		{
 			new Vector3((float)k, vertices[0].y),
@@ -277,7 +277,7 @@ public static class JH
 			new Vector3((float)k, vertices[2].y),
 			new Vector3(vertices[3].x, vertices[3].y)
 		};
-		ZJ.ZB (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
+		SceneNodeTweens.ValueTo (a, (float)g, (float)k, delegate(ISceneNode target, float progress) {
 			var x = Numeric.Abs (1 - progress);
 			mesh.vertices = new Vector3[]
 			{
@@ -303,9 +303,9 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite horisontally by the given value.
 	/// </summary>
-	public static SH JB (this SH a, ScaledX last)
+	public static IGraphicNode JB (this IGraphicNode a, ScaledX last)
 	{
-		var s = (1f / (a.UM.Width)) * (float)ScaledX.BB (last);
+		var s = (1f / (a.Size.Width)) * (float)ScaledX.BB (last);
 		a.KB (s);
 		return a;
 	}
@@ -313,13 +313,13 @@ public static class JH
 	/// <summary>
 	/// Clips the sprite horisontally at the given position.
 	/// </summary>
-	public static SH KB (this SH a, float position)
+	public static IGraphicNode KB (this IGraphicNode a, float position)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vs = a.YM();
-		var uvs = a.WM();
+		var vs = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
 		// The left edge comes from Numeric.Abs(1 - position) while the right UVs lerp by position,
 		// keeping texel scale.
 		var x = Numeric.Abs (1 - position);
@@ -345,16 +345,16 @@ public static class JH
 	/// Default <paramref name="g"/> is 0.
 	/// Default <paramref name="k"/> is 1.
 	/// </summary>
-	public static SH LB (this SH a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
+	public static IGraphicNode LB (this IGraphicNode a, float? b = null, float? g = null, float? k = null, iTween.EaseType l = iTween.EaseType.linear, float? m = null, System.Action n = null)
 	{
 		if (!a.StillExists)
 			return a;
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
-		var vs = a.YM();
-		var uvs = a.WM();
+		var vs = a.GetOriginalVerts();
+		var uvs = a.GetOriginalUvs();
 		// k1 is the start and g1 the end of this tween, the reverse of how EB orders them.
-		var k1 = k == null ? 1f : ((1f / a.UM.Height) * k.Value);
-		var g1 = g == null ? 0f : ((1f / a.UM.Height) * g.Value);
+		var k1 = k == null ? 1f : ((1f / a.Size.Height) * k.Value);
+		var g1 = g == null ? 0f : ((1f / a.Size.Height) * g.Value);
 		// The top edge and its UVs are set to k1 at once, so nothing jumps before the first tween
 		// step.
 		mesh.vertices = new Vector3[]
@@ -371,7 +371,7 @@ public static class JH
 			new Vector2(uvs[2].x, uvs[2].y + ((uvs[0].y - uvs[2].y) * k1)),
 			new Vector2(uvs[3].x, uvs[3].y + ((uvs[1].y - uvs[3].y) * k1))
 		};
-		ZJ.ZB (a, (float)k1, (float)g1, delegate(ISceneNode target, float progress) {
+		SceneNodeTweens.ValueTo (a, (float)k1, (float)g1, delegate(ISceneNode target, float progress) {
 			mesh.vertices = new Vector3[]
 			{
 				new Vector3(vs[0].x, progress),
@@ -397,7 +397,7 @@ public static class JH
 	/// Mirrors the sprite horisontally.
 	/// </summary>
 	/// <returns>This objects</returns>
-	public static SH MB (this SH a)
+	public static IGraphicNode MB (this IGraphicNode a)
 	{
 		// Negates LocalScale through LK.HB to flip the sprite.
 		a.LocalScale = LK.HB (a.LocalScale, v => -v);
@@ -413,7 +413,7 @@ public static class JH
 	/// Also changes BoxCollider bounds if exists
 	/// </summary>
 	/// <returns>This object</returns>
-	public static SH NB (this SH a)
+	public static IGraphicNode NB (this IGraphicNode a)
 	{
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		// Bounds must be refreshed after vertices change, or the collider below would copy stale

@@ -5,21 +5,21 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// An empty overlay node that only holds and positions children; its size is the one given.
     /// </summary>
-    public class KI : SceneNode, TD
+    public class KI : SceneNode, IOverlayNode
     {
         public KI(string name, Dimensions? size = null, Point2D? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
         {
             GameObject = new GameObject(name);
             Point2D at = position ?? Point2D.Zero;
-            UM = size ?? new Dimensions(0f, 0f);
+            Size = size ?? new Dimensions(0f, 0f);
             Layer = layer ?? TTT.Runtime.BM.FB;
             Parent = parent;
             LocalPosition = new Vector3(at.X, at.Y, zOrder);
         }
 
-        public Dimensions UM { get; set; }
+        public Dimensions Size { get; set; }
 
-        public float VM
+        public float ZOrder
         {
             get { return Z; }
             set { Z = value; }

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// A text label built on a GUIText component that can shorten its text to fit a maximum width,
     /// draw a shadow through a shader swap, and raise a click event.
     /// </summary>
-    public sealed class LH : SceneNode, TD {
+    public sealed class LH : SceneNode, IOverlayNode {
 
         [RF]
         public event Action PQ {
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             }
         }
 
-        public Dimensions UM {
+        public Dimensions Size {
             get { return this.size;}
             private set { this.size = value;}
         }
@@ -146,11 +146,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     this.WR = new Rect(this.WR.xMin, this.WR.yMin, this.WR.width + (ellipsisWidth ?? 0f), this.WR.height);
                 }
                 
-                this.UM = Dimensions.EB(this.WR);
+                this.Size = Dimensions.EB(this.WR);
             }
         }
 
-        public float VM {
+        public float ZOrder {
             get { return this.Z;}
             set { this.Z = value;}
         }

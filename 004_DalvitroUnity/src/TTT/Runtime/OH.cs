@@ -1,19 +1,19 @@
 namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>
-	/// A node whose size UM is never assigned, so it keeps its default value.
+	/// A node whose Size is never assigned, so it keeps its default value.
 	/// </summary>
-	public sealed class OH : NH, TD {
+	public sealed class OH : NH, IOverlayNode {
         private Dimensions size;
         private float amount;
 
         public OH() {
         }
 
-        public Dimensions UM {
+        public Dimensions Size {
             get { return this.size;}
         }
 
-        public float VM {
+        public float ZOrder {
             get { return this.amount;}
             set { this.amount = value;}
         }

@@ -5,11 +5,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Releases one reference; a null reference is skipped.
         /// </summary>
-        public static void AB<A>(WD<A> reference)
+        public static void AB<A>(IRetainable<A> reference)
         {
             if (reference != null)
             {
-                reference.SB();
+                reference.Release();
             }
         }
     }

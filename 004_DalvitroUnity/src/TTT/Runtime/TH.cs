@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 namespace Dalvitro.Unity.TTT.Runtime {
-    public sealed class TH : SceneNode, SH {
+    public sealed class TH : SceneNode, IGraphicNode {
         private readonly Mesh mesh;
         private readonly Vector2[] uvs;
         private readonly Vector3[] vertices;
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             Point2D? requested = k;
             // With no origin given, Point2D.Zero is used.
             origin = requested.HasValue ? requested.GetValueOrDefault() : Point2D.Zero;
-            UM = a;
+            Size = a;
             Layer = b ?? TTT.Runtime.BM.FB;
             Parent = m;
             LocalPosition = new Vector3(origin.X, origin.Y, l);
@@ -28,13 +28,13 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
             GameObject.AddComponent<MeshFilter>().mesh = this.mesh = BuildMesh(a, n);
             // The uv and vertex arrays are copied once here; later edits to the mesh are not seen
-            // by WM or YM.
+            // by GetOriginalUvs or GetOriginalVerts.
             this.uvs = this.mesh.uv;
             this.vertices = this.mesh.vertices;
         }
 
         private Mesh BuildMesh(Dimensions source, PivotPoint anchor) {
-            Dimensions size = this.UM;
+            Dimensions size = this.Size;
             Dimensions tileSize = source;
             PivotPoint originPoint = anchor;
             // A 2x2 corner grid, so the mesh is a single quad.
@@ -42,12 +42,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return UH.AB(size, tileSize, originPoint, corners);
         }
 
-        public Dimensions UM {
+        public Dimensions Size {
             get;
             private set;
         }
 
-        public float VM {
+        public float ZOrder {
             get { return this.Z;}
             set { this.Z = value;}
         }
@@ -55,11 +55,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// <summary>
         /// Returns copies so callers cannot change the stored arrays.
         /// </summary>
-        public Vector2[] WM() {
+        public Vector2[] GetOriginalUvs() {
             return (Vector2[])this.uvs.Clone();
         }
 
-        public Vector3[] YM() {
+        public Vector3[] GetOriginalVerts() {
             return (Vector3[])this.vertices.Clone();
         }
     }

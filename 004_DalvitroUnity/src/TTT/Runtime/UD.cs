@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public UD(
 			string id,
 			HN position,
-			SM material,
+			IMaterialHandle material,
 			ISceneNode above = null,
 			Point2D? dimensions = null,
 			NodeLayer worldSpace = null,
@@ -37,7 +37,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public static UD LR(
 			string id,
 			HN position,
-			SM material,
+			IMaterialHandle material,
 			ISceneNode above = null,
 			Point2D? dimensions = null,
 			NodeLayer worldSpace = null,
@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			return new UD(id1, position, material, dd, dimensions, worldSpace, zCoord);
 		}
 
-		public SM MR
+		public IMaterialHandle MR
 		{
 			set
 			{
@@ -56,7 +56,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				// only the root.
 				foreach (MeshRenderer renderer in GameObject.GetComponentsInChildren<MeshRenderer>())
 				{
-					renderer.material = value.VB;
+					renderer.material = value.Material;
 				}
 			}
 		}

@@ -13,14 +13,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly float lineWidth;
         private CCText textMesh;
         private readonly string text;
-        private XD font;
+        private IFontHandle font;
 
         #region Constructor
         private VD(
 			string id,
 			Point2D position,
 			string str,
-			XD font,
+			IFontHandle font,
 			ISceneNode above = null,
 			float zCoord = 0.0f,
 			NodeLayer worldSpace = null,
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.lineWidth = lineWidth;
             this.bounding = bounding;
 
-            font.RB();
+            font.Retain();
 
             // The game object must exist before CreateText, which adds the text component to it.
             GameObject = new GameObject();
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             if (depth.HasValue)
             {
-                ZJ.VB(this, depth.Value, false);
+                SceneNodeTweens.SetAlpha(this, depth.Value, false);
             }
 
             Name = id;
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
                 Rotation = LK.KB(new Vector3(0f, 180f, 180f));
-                LocalScale = font.UB;
+                LocalScale = font.Scale;
             }
 
             // The 0.1 lift on Y is added to every label position.
@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static VD LR(
 			string id,
 			string str,
-			XD font,
+			IFontHandle font,
 			Color? color = null,
 			ISceneNode above = null,
 			Point2D? position = null,
@@ -116,15 +116,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             set { textMesh.Color = value; }
         }
 
-        public XD OR
+        public IFontHandle OR
         {
             get { return font; }
             set
             {
                 // Releases the old font before taking the new one, so each label holds exactly one
                 // font reference.
-                TTT.Runtime.PM.AB<XD>((WD<XD>)this.font);
-                this.font = value.RB();
+                TTT.Runtime.PM.AB<IFontHandle>((IRetainable<IFontHandle>)this.font);
+                this.font = value.Retain();
                 // Rebuilds the whole text component because CCText takes the font and material at
                 // setup.
                 CreateText(PR, this.font, this.lineHeightMultiplier, this.anchor, this.alignment, color, lineWidth, bounding);
@@ -163,7 +163,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected override void OnDispose()
         {
             // Releases the font reference taken in the constructor or the font setter.
-            font.SB();
+            font.Release();
 
             // Detaches the mesh before destroying it so the component no longer points at a
             // destroyed mesh.
@@ -219,7 +219,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void CreateText(
 			string str,
-			XD font,
+			IFontHandle font,
 			float lineHeightMultiplier,
 			TextAnchor anchor,
 			TextAlignment alignment,
@@ -248,8 +248,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             textMesh.StringBuilder = null;
             
             textMesh.Text = str;
-            textMesh.renderer.material = font.VB;
-            textMesh.Font = font.TB;
+            textMesh.renderer.material = font.Material;
+            textMesh.Font = font.Font;
             textMesh.LineHeight = lineHeightMultiplier;
             textMesh.Width = lineWidth;
             // A chunk size of 1 makes every character its own chunk.
@@ -260,11 +260,11 @@ namespace Dalvitro.Unity.TTT.Runtime
             
             // Set again after the alignment and anchor setters, so the font material is what
             // remains on the renderer.
-            textMesh.renderer.material = font.VB;
+            textMesh.renderer.material = font.Material;
 
             if (NodeLayer.CB(Layer, TTT.Runtime.BM.FB) || NodeLayer.CB(Layer, TTT.Runtime.BM.GB))
             {
-                LocalScale = font.UB;
+                LocalScale = font.Scale;
             }
         }
 

@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// An overlay quad whose mesh UVs and vertices can be read.
     /// </summary>
-    public interface SH : TD
+    public interface IGraphicNode : IOverlayNode
     {
-        Vector2[] WM();
+        Vector2[] GetOriginalUvs();
 
-        Vector3[] YM();
+        Vector3[] GetOriginalVerts();
     }
 }

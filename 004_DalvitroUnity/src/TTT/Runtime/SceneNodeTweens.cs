@@ -12,147 +12,147 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// The iTween helpers for scene nodes; each hands on to InstanceExtensionsFor_iTween and
     /// returns the node it was given.
     /// </summary>
-    public static class ZJ
+    public static class SceneNodeTweens
     {
-        public static ISceneNode CB(ISceneNode a, Color color, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, string namedColorValue = null, float? time = null)
+        public static ISceneNode ColourTo(ISceneNode a, Color color, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, string namedColorValue = null, float? time = null)
         {
             new Node(a).ColourTo(color, delay, easeType, loop, name, namedColorValue, time);
             return a;
         }
 
-        public static ISceneNode DB(ISceneNode a, float? alpha = null, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool includeChildren = true, LoopType loopType = LoopType.none, float? time = null, Action onStart = null, Action onComplete = null)
+        public static ISceneNode FadeFrom(ISceneNode a, float? alpha = null, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool includeChildren = true, LoopType loopType = LoopType.none, float? time = null, Action onStart = null, Action onComplete = null)
         {
             new Node(a).FadeFrom(alpha, delay, easeType, includeChildren, loopType, time, onStart, onComplete);
             return a;
         }
 
-        public static ISceneNode EB(ISceneNode a, float? alpha = null, float? delay = null, EaseType easeType = EaseType.easeOutExpo, float? from = null, bool includeChildren = true, LoopType loopType = LoopType.none, string name = null, float? time = null, Action onStart = null, Action onComplete = null)
+        public static ISceneNode FadeTo(ISceneNode a, float? alpha = null, float? delay = null, EaseType easeType = EaseType.easeOutExpo, float? from = null, bool includeChildren = true, LoopType loopType = LoopType.none, string name = null, float? time = null, Action onStart = null, Action onComplete = null)
         {
             new Node(a).FadeTo(alpha, delay, easeType, from, includeChildren, loopType, name, time, onStart, onComplete);
             return a;
         }
 
-        public static ISceneNode FB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool isLocal = true, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, LoopType loop = LoopType.none, Action onComplete = null)
+        public static ISceneNode MoveAdd(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool isLocal = true, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
             new Node(a).MoveAdd(delay, easeType, isLocal, path, position, time, x, y, z, loop, onComplete);
             return a;
         }
 
-        public static ISceneNode GB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, Space space = Space.Self, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode MoveBy(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, Space space = Space.Self, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).MoveBy(delay, easeType, loop, name, space, time, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode HB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, Space space = Space.Self, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode MoveFrom(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, string name = null, Space space = Space.Self, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).MoveFrom(delay, easeType, loop, name, space, time, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode IB(ISceneNode a, float xSpeed = 0f, float ySpeed = 0f, float zSpeed = 0f, bool destroy = false, bool disable = false)
+        public static ISceneNode MoveOffScreen(ISceneNode a, float xSpeed = 0f, float ySpeed = 0f, float zSpeed = 0f, bool destroy = false, bool disable = false)
         {
             new Node(a).MoveOffScreen(xSpeed, ySpeed, zSpeed, destroy, disable);
             return a;
         }
 
-        public static ISceneNode JB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool? isLocal = null, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, string name = null, LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
+        public static ISceneNode MoveTo(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool? isLocal = null, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, string name = null, LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
         {
             new Node(a).MoveTo(delay, easeType, isLocal, path, position, time, x, y, z, name, loop, onComplete, onStart);
             return a;
         }
 
-        public static ISceneNode KB(ISceneNode a, float offsetX, float? delay = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, string name = null, Action onComplete = null)
+        public static ISceneNode OffsetThenMoveBackToX(ISceneNode a, float offsetX, float? delay = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, string name = null, Action onComplete = null)
         {
             new Node(a).OffsetThenMoveBackToX(offsetX, delay, time, easeType, name, onComplete);
             return a;
         }
 
-        public static ISceneNode LB(ISceneNode a, float offsetY, float? delay = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, string name = null, Action onComplete = null)
+        public static ISceneNode OffsetThenMoveBackToY(ISceneNode a, float offsetY, float? delay = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, string name = null, Action onComplete = null)
         {
             new Node(a).OffsetThenMoveBackToY(offsetY, delay, time, easeType, name, onComplete);
             return a;
         }
 
-        public static ISceneNode MB(ISceneNode a, bool includeChildren = false)
+        public static ISceneNode PauseAnimation(ISceneNode a, bool includeChildren = false)
         {
             new Node(a).PauseAnimation(includeChildren);
             return a;
         }
 
-        public static ISceneNode NB(ISceneNode a, float? delay = null, bool loop = false, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode PunchPosition(ISceneNode a, float? delay = null, bool loop = false, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).PunchPosition(delay, loop, time, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode OB(ISceneNode a, bool includeChildren = false)
+        public static ISceneNode ResumeAnimation(ISceneNode a, bool includeChildren = false)
         {
             new Node(a).ResumeAnimation(includeChildren);
             return a;
         }
 
-        public static ISceneNode PB(ISceneNode a, float? delay = null, float? time = null, string name = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, Space space = Space.Self, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode RotateAdd(ISceneNode a, float? delay = null, float? time = null, string name = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, Space space = Space.Self, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).RotateAdd(delay, time, name, easeType, loop, space, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode QB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, float? time = null, string name = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode RotateBy(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, LoopType loop = LoopType.none, float? time = null, string name = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).RotateBy(delay, easeType, loop, time, name, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode RB(ISceneNode a, float? delay = null, EaseType? easeType = null, float? time = null, string name = null, float? x = null, float? y = null, float? z = null)
+        public static ISceneNode RotateFrom(ISceneNode a, float? delay = null, EaseType? easeType = null, float? time = null, string name = null, float? x = null, float? y = null, float? z = null)
         {
             new Node(a).RotateFrom(delay, easeType, time, name, x, y, z);
             return a;
         }
 
-        public static ISceneNode SB(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool? isLocal = null, LoopType loop = LoopType.none, float? time = null, string name = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode RotateTo(ISceneNode a, float? delay = null, EaseType easeType = EaseType.easeOutExpo, bool? isLocal = null, LoopType loop = LoopType.none, float? time = null, string name = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).RotateTo(delay, easeType, isLocal, loop, time, name, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode TB(ISceneNode a, float? delay = null, Vector3? scale = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, Action onComplete = null)
+        public static ISceneNode ScaleFrom(ISceneNode a, float? delay = null, Vector3? scale = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, Action onComplete = null)
         {
             new Node(a).ScaleFrom(delay, scale, time, easeType, onComplete);
             return a;
         }
 
-        public static ISceneNode UB(ISceneNode a, float? delay = null, Vector3? scale = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, Action onComplete = null)
+        public static ISceneNode ScaleTo(ISceneNode a, float? delay = null, Vector3? scale = null, float? time = null, EaseType easeType = EaseType.easeOutExpo, Action onComplete = null)
         {
             new Node(a).ScaleTo(delay, scale, time, easeType, LoopType.none, onComplete);
             return a;
         }
 
-        public static ISceneNode VB(ISceneNode a, float alpha, bool visitChildren = false)
+        public static ISceneNode SetAlpha(ISceneNode a, float alpha, bool visitChildren = false)
         {
             new Node(a).SetAlpha(alpha, visitChildren);
             return a;
         }
 
-        public static ISceneNode WB(ISceneNode a, float? delay = null, bool loop = false, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
+        public static ISceneNode ShakePosition(ISceneNode a, float? delay = null, bool loop = false, float? time = null, float? x = null, float? y = null, float? z = null, Action onComplete = null)
         {
             new Node(a).ShakePosition(delay, loop, time, x, y, z, onComplete);
             return a;
         }
 
-        public static ISceneNode XB(ISceneNode a, bool includeChildren = true)
+        public static ISceneNode StopAllTweens(ISceneNode a, bool includeChildren = true)
         {
             new Node(a).StopAllTweens(includeChildren);
             return a;
         }
 
-        public static ISceneNode YB(ISceneNode a, string name)
+        public static ISceneNode StopByName(ISceneNode a, string name)
         {
             new Node(a).StopByName(name);
             return a;
         }
 
-        public static ISceneNode ZB(ISceneNode a, float from, float to, Action<ISceneNode, float> onUpdate, Action onComplete = null, float? delay = null, float? time = null, string name = null, EaseType easeType = EaseType.easeOutExpo, Action onStart = null)
+        public static ISceneNode ValueTo(ISceneNode a, float from, float to, Action<ISceneNode, float> onUpdate, Action onComplete = null, float? delay = null, float? time = null, string name = null, EaseType easeType = EaseType.easeOutExpo, Action onStart = null)
         {
             new Node(a).ValueTo(from, to, (i, v) => onUpdate(a, v), onComplete, delay, time, name, easeType, onStart);
             return a;

@@ -5,40 +5,40 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     ///  Font.
     /// </summary>
-    public abstract class YD : XD, WD<XD>
+    public abstract class FontHandle : IFontHandle, IRetainable<IFontHandle>
     {
         private readonly EN disposable;
 
-        protected YD(CCFont font, float scale = 1f)
+        protected FontHandle(CCFont font, float scale = 1f)
         {
-            TB = font;
+            Font = font;
             int num = font.pixelLineHeight;
             // Scale is the pixel line height on both axes, so text units become one line per unit
             // before the scale factor.
-            UB = new Vector3(num, num, 0f);
-            UB *= scale;
+            Scale = new Vector3(num, num, 0f);
+            Scale *= scale;
             disposable = new EN(null);
         }
 
-        public CCFont TB { get; private set; }
+        public CCFont Font { get; private set; }
 
         /// <inheritdoc />
-        public bool PB
+        public bool IsUnloaded
         {
             get { return disposable.EB; }
         }
 
         /// <inheritdoc />
-        public bool QB
+        public bool StillLoaded
         {
-            get { return !PB; }
+            get { return !IsUnloaded; }
         }
 
         /// <summary>
         /// Measures text width by summing kerned advances for all but the last character, then
         /// adding the last glyph's full width.
         /// </summary>
-        public int WB(string text)
+        public int GetWidth(string text)
         {
             float num = 0f;
             int length = text.Length;
@@ -53,41 +53,41 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 char c = text[i];
                 char cJ = text[i + 1];
-                num += TB[c].AdvanceWithKerning(cJ);
+                num += Font[c].AdvanceWithKerning(cJ);
             }
 
-            num += TB[text[length - 1]].width;
+            num += Font[text[length - 1]].width;
             // Scaled by the line height and truncated toward zero; for advances totalling 2.5 and
-            // UB.y of 10 the result is 25.
-            return (int)(num * UB.y);
+            // Scale.y of 10 the result is 25.
+            return (int)(num * Scale.y);
         }
 
-        public Vector3 UB { get; private set; }
+        public Vector3 Scale { get; private set; }
 
         /// <inheritdoc />
-        public void SB()
+        public void Release()
         {
             XB();
             disposable.FB();
         }
 
         /// <inheritdoc />
-        public XD RB()
+        public IFontHandle Retain()
         {
-            // Each acquire must be paired with an SB call, which releases through XB.
+            // Each acquire must be paired with a Release call, which releases through XB.
             YB();
             disposable.GB();
             return this;
         }
 
-        public YD HC(int renderQueue)
+        public FontHandle HC(int renderQueue)
         {
-            VB.renderQueue = renderQueue;
+            Material.renderQueue = renderQueue;
             return this;
         }
 
         /// <inheritdoc />
-        public abstract UnityEngine.Material VB { get; }
+        public abstract UnityEngine.Material Material { get; }
 
         protected abstract void XB();
 
