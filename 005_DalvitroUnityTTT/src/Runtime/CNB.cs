@@ -8,11 +8,11 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class CNB
     {
-        private readonly XR sound;
+        private readonly ISound sound;
         private readonly TG timer;
         private bool ready;
 
-        public CNB(XR sound)
+        public CNB(ISound sound)
         {
             this.sound = sound;
             timer = new TG();
@@ -28,10 +28,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             ready = false;
 
-            sound.RB = pitch;
-            sound.SB.Position = position;
-            sound.TB = volume;
-            sound.WB(0);
+            sound.Pitch = pitch;
+            sound.SourceInstance.Position = position;
+            sound.VolumeMultiplier = volume;
+            sound.Play(0);
 
             timer.DB(0.15f, this.MarkReady);
         }

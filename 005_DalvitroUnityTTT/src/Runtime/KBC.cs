@@ -6,9 +6,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
         ECC[] GC { get; }
         int HC { get; }
         /// <summary>
-        /// IC is a factory delegate. Reading it returns the Func, and invoking that yields an NN.
+        /// IC is a factory delegate. Reading it returns the Func, and invoking that yields an IRefCountedTexture.
         /// </summary>
-        Func<NN> IC { get; }
+        Func<IRefCountedTexture> IC { get; }
         int JC { get; }
         string KC { get; }
         string LC { get; }

@@ -4,16 +4,16 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Sound clip wrapper. Volume is source × scale × TB × fader level, recomputed every tick while
-    /// playing. Once playback ends it raises QB and, if asked, disposes itself.
+    /// Sound clip wrapper. Volume is source × scale × VolumeMultiplier × fader level, recomputed every tick while
+    /// playing. Once playback ends it raises Completed and, if asked, disposes itself.
     /// </summary>
-    public abstract class QMC : XR, IDisposable
+    public abstract class QMC : ISound, IDisposable
     {
         private readonly bool disposeWhenDone;
         private readonly FS fader;
         private readonly Func<float> volumeSource;
         private readonly float volumeScale;
-        private Action<XR> finished;
+        private Action<ISound> finished;
         private bool fadeStops;
         private bool playing;
         protected AudioSource NB;
@@ -24,13 +24,13 @@ namespace Dalvitro.Unity.TTT.Runtime
             // A no-op default handler lets finished(this) run without a null check.
             finished = Ignore;
 
-            PB = aName;
-            SB = aHost;
-            TB = 1f;
+            Name = aName;
+            SourceInstance = aHost;
+            VolumeMultiplier = 1f;
             volumeSource = aVolumeSource;
             volumeScale = aVolumeScale;
             disposeWhenDone = aDisposeWhenDone;
-            // A host failing StillExists gets no AudioSource or fader. NB then stays null, and UB skips it,
+            // A host failing StillExists gets no AudioSource or fader. NB then stays null, and Loop skips it,
             // but subclass setup would throw.
             if (!aHost.StillExists)
             {
@@ -41,23 +41,23 @@ namespace Dalvitro.Unity.TTT.Runtime
             NB.clip = aClip;
             NB.playOnAwake = false;
             fader = new FS();
-            RB = 1f;
+            Pitch = 1f;
         }
 
-        public bool UB
+        public bool Loop
         {
             set { if (NB != null) NB.loop = value; }
         }
 
         #region Audio implementation
 
-        public string PB { get; private set; }
+        public string Name { get; private set; }
 
-        public ISceneNode SB { get; private set; }
+        public ISceneNode SourceInstance { get; private set; }
 
-        public float RB { private get; set; }
+        public float Pitch { private get; set; }
 
-        public float TB { private get; set; }
+        public float VolumeMultiplier { private get; set; }
 
         public void Dispose()
         {
@@ -76,14 +76,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             NB = null;
         }
 
-        public void VB(float aTarget, bool aStopWhenFaded = true)
+        public void FadeOut(float aTarget, bool aStopWhenFaded = true)
         {
             if (NB == null || NB.gameObject == null)
             {
                 return;
             }
 
-            // After XB, fades are ignored, so a stopped clip can't be restarted through the fader.
+            // After Stop, fades are ignored, so a stopped clip can't be restarted through the fader.
             if (stopped)
             {
                 return;
@@ -93,7 +93,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             fader.GB(aTarget);
         }
 
-        public void WB(float aDelay = 0f)
+        public void Play(float aDelay = 0f)
         {
             if (playing)
             {
@@ -106,8 +106,8 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
 
-            // A delayed start goes through PlayUnlessStopped, so an XB call during the delay
-            // cancels it. playing stays false until then, so a second WB can queue another delay.
+            // A delayed start goes through PlayUnlessStopped, so a Stop call during the delay
+            // cancels it. playing stays false until then, so a second Play can queue another delay.
             if (aDelay > 0f)
             {
                 stopped = false;
@@ -120,7 +120,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             YB(NB);
 
             UpdateVolume();
-            NB.pitch = RB;
+            NB.pitch = Pitch;
             NB.Play();
 
             // Subscribed only after Play, so OnTick's isPlaying check doesn't finish the clip at
@@ -128,7 +128,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             RuntimeContext.Eventing.Update += OnTick;
         }
 
-        public void XB()
+        public void Stop()
         {
             playing = false;
 
@@ -173,7 +173,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void UpdateVolume()
         {
-            var vol = volumeSource() * volumeScale * TB * fader.FB;
+            var vol = volumeSource() * volumeScale * VolumeMultiplier * fader.FB;
             // Volume is written only when it differs by Numeric.RoughlyEquals's tolerance of 2, to avoid resetting
             // it every tick.
             if (!Numeric.RoughlyEquals(vol, NB.volume, 2))
@@ -184,7 +184,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         protected abstract void YB(AudioSource aVB);
 
-        public event Action<XR> QB
+        public event Action<ISound> Completed
         {
             add { finished += value; }
             remove { finished -= value; }
@@ -192,7 +192,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #endregion
 
-        private static void Ignore(XR aSender)
+        private static void Ignore(ISound aSender)
         {
         }
 
@@ -203,7 +203,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
 
-            WB();
+            Play();
         }
     }
 }

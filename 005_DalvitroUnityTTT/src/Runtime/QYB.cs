@@ -9,10 +9,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     public abstract class QYB : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        protected QYB(CCFont font, NN texture, float size = 1f) : base(font, size)
+        protected QYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.XE.AB;
-            materialWrapper = new TM(shader, texture);
+            materialWrapper = new RefCountedMaterial(shader, texture);
             materialWrapper.SetFloat("_EdgeMin", 0f);
             materialWrapper.SetFloat("_EdgeMax", 1f);
         }

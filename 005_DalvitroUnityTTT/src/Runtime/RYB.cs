@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class RYB : QYB
     {
-        public RYB(CCFont font, NN texture, float size = 1f) : base(font, texture, size)
+        public RYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, texture, size)
         {
         }
     }

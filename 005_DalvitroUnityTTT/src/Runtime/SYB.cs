@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class SYB : QYB
     {
-        public SYB(CCFont font, NN texture, float size = 1f) : base(font, texture, size)
+        public SYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, texture, size)
         {
         }
     }

@@ -8,10 +8,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class TYB : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        public TYB(float width, CCFont font, NN texture, Color? shadowColor = null, float size = 1f) : base(font, size)
+        public TYB(float width, CCFont font, IRefCountedTexture texture, Color? shadowColor = null, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.XE.BB;
-            materialWrapper = new TM(shader, texture);
+            materialWrapper = new RefCountedMaterial(shader, texture);
             // The edge band 0.45 to 0.55 gives a crisp edge around the middle of the distance
             // value.
             materialWrapper.SetFloat("_EdgeMin", 0.45f);

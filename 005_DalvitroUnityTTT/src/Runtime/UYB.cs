@@ -9,10 +9,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class UYB : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        public UYB(float width, CCFont font, NN texture, NN distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
+        public UYB(float width, CCFont font, IRefCountedTexture texture, IRefCountedTexture distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.CB;
-            materialWrapper = new TM(shader, texture);
+            materialWrapper = new RefCountedMaterial(shader, texture);
             // Width is mapped onto 0.5 down to 0.1, so a larger width moves the outline threshold
             // lower and the outline gets thicker.
             var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);

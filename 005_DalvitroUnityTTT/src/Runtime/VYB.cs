@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class VYB : IRetainable<VYB>
     {
         private readonly EN state;
-        public VYB(IFontHandle primary, IFontHandle secondary, NN texture)
+        public VYB(IFontHandle primary, IFontHandle secondary, IRefCountedTexture texture)
         {
             MC = primary;
             LC = secondary;
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public IFontHandle MC { get; private set; }
 
-        public NN NC { get; private set; }
+        public IRefCountedTexture NC { get; private set; }
 
         public bool IsUnloaded => state.EB;
 

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class WYB : QYB
     {
-        public WYB(CCFont font, NN texture, float size = 1f) : base(font, texture, size)
+        public WYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, texture, size)
         {
         }
     }

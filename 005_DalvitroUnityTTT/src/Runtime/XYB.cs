@@ -9,10 +9,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     public sealed class XYB : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        public XYB(float width, CCFont font, NN texture, NN distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
+        public XYB(float width, CCFont font, IRefCountedTexture texture, IRefCountedTexture distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
         {
             var shader = BF.ZE.YE.CB;
-            materialWrapper = new TM(shader, texture);
+            materialWrapper = new RefCountedMaterial(shader, texture);
             var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);
             materialWrapper.SetTexture("_DistTex", distanceTexture);
             materialWrapper.SetFloat("_EdgeMin", 1f);

@@ -14,13 +14,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
     [SuppressMessage("Microsoft.StyleCop.CSharp.SpacingRules", "SA1025:CodeMustNotContainMultipleWhitespaceInARow", Justification = "File contains extra whitespaces for alignment purposes.")]
-    public sealed class YR : XR, IDisposable
+    public sealed class YR : ISound, IDisposable
     {
         /// <summary>
         /// Static, so every instance shares one no-op delegate instead of allocating its own.
         /// </summary>
-        private static Action<XR> _DefaultHandler;
-        private Action<XR> _Handler;
+        private static Action<ISound> _DefaultHandler;
+        private Action<ISound> _Handler;
         private string _Name;
         private float _Volume;
         private ISceneNode _VolumeMultiplier;
@@ -46,11 +46,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             // This name identifies the silent placeholder sound wherever a sound is looked up or
             // logged by name.
-            PB = "NullSoundEffect";
-            SB = new NH();
+            Name = "NullSoundEffect";
+            SourceInstance = new NH();
         }
 
-        public event Action<XR> QB
+        public event Action<ISound> Completed
         {
             add
             {
@@ -71,7 +71,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
         }
 
-        public string PB
+        public string Name
         {
             get
             {
@@ -84,7 +84,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public float RB
+        public float Pitch
         {
             get
             {
@@ -97,7 +97,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public ISceneNode SB
+        public ISceneNode SourceInstance
         {
             get
             {
@@ -110,7 +110,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public float TB
+        public float VolumeMultiplier
         {
             get
             {
@@ -126,7 +126,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The getter is private, so outside code can set the mute flag but never read it back.
         /// </summary>
-        public bool UB
+        public bool Loop
         {
             private get
             {
@@ -143,19 +143,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Every playback method is intentionally empty, so calls on this placeholder have no
         /// audible effect.
         /// </summary>
-        public void VB(float _, bool _1 = true)
+        public void FadeOut(float _, bool _1 = true)
         {
         }
 
-        public void WB(float _ = 0.0f)
+        public void Play(float _ = 0.0f)
         {
         }
 
-        public void XB()
+        public void Stop()
         {
         }
 
-        private static void NoOp(XR _)
+        private static void NoOp(ISound _)
         {
         }
     }

@@ -15,6 +15,6 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         IMaterialHandle SetFloat(string name, float f);
 
-        IMaterialHandle SetTexture(string name, NN texture);
+        IMaterialHandle SetTexture(string name, IRefCountedTexture texture);
     }
 }

@@ -8,26 +8,26 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// UnityEngine.Texture held until its last reference is released. Then it is destroyed when it was made
     /// at run time, or unloaded as a Resources asset otherwise, and the release callback runs.
     /// </summary>
-    public sealed class ON : NN
+    public sealed class RefCountedTexture : IRefCountedTexture
     {
         private readonly bool destroyable;
         private readonly Action released;
         private readonly Barriered<UnityEngine.Texture> barrier;
 
-        public ON(UnityEngine.Texture texture, bool destroyable = false, Action released = null)
+        public RefCountedTexture(UnityEngine.Texture texture, bool destroyable = false, Action released = null)
         {
             this.destroyable = destroyable;
             this.released = released;
-            GC = texture;
+            Texture = texture;
             barrier = new Barriered<UnityEngine.Texture>(texture, OnRelease);
         }
 
-        public Dimensions FC
+        public Dimensions Size
         {
-            get { return new Dimensions(GC.width, GC.height); }
+            get { return new Dimensions(Texture.width, Texture.height); }
         }
 
-        public UnityEngine.Texture GC { get; private set; }
+        public UnityEngine.Texture Texture { get; private set; }
 
         public bool IsUnloaded
         {
@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             get { return !IsUnloaded; }
         }
 
-        public NN Retain()
+        public IRefCountedTexture Retain()
         {
             barrier.IncreaseLockCount();
             return this;

@@ -8,16 +8,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A reference-counted material. It holds a reference to each texture set on it, and
     /// releases them when it is disposed.
     /// </summary>
-    public sealed class TM : IMaterialHandle
+    public sealed class RefCountedMaterial : IMaterialHandle
     {
         private readonly Barriered<UnityEngine.Material> barrier;
-        private readonly Dictionary<string, NN> textures;
+        private readonly Dictionary<string, IRefCountedTexture> textures;
         private readonly UnityEngine.Material material;
         private bool disposed;
 
-        public TM(Shader shader, string name = null)
+        public RefCountedMaterial(Shader shader, string name = null)
         {
-            textures = new Dictionary<string, NN>();
+            textures = new Dictionary<string, IRefCountedTexture>();
             material = new UnityEngine.Material(shader);
             if (!string.IsNullOrEmpty(name))
             {
@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             barrier = new Barriered<UnityEngine.Material>(material, OnRelease);
         }
 
-        public TM(Shader shader, NN texture, string name = null)
+        public RefCountedMaterial(Shader shader, IRefCountedTexture texture, string name = null)
             : this(shader, name)
         {
             DC(texture);
@@ -71,7 +71,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             return this;
         }
 
-        public IMaterialHandle DC(NN texture)
+        public IMaterialHandle DC(IRefCountedTexture texture)
         {
             return SetTexture("_MainTex", texture);
         }
@@ -80,9 +80,9 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The material keeps one reference to the texture under each name; a texture that
         /// replaces another releases the old one.
         /// </summary>
-        public IMaterialHandle SetTexture(string name, NN texture)
+        public IMaterialHandle SetTexture(string name, IRefCountedTexture texture)
         {
-            NN old;
+            IRefCountedTexture old;
             if (textures.TryGetValue(name, out old))
             {
                 if (old == texture)
@@ -96,7 +96,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 textures.Add(name, texture.Retain());
             }
-            material.SetTexture(name, texture.GC);
+            material.SetTexture(name, texture.Texture);
             return this;
         }
 
