@@ -24,7 +24,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             // The object is created lazily at the first field and registered with
                             // the reader. This keeps reference tracking consistent if the object
@@ -37,7 +37,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -47,7 +47,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 3:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -57,7 +57,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 4:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -71,7 +71,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 5:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -81,7 +81,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 6:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -91,7 +91,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 7:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -101,7 +101,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 8:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -111,7 +111,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 9:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -121,7 +121,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
                         }
@@ -133,7 +133,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         // An empty message, with no fields at all, still yields a new instance, never null.
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::HalfTableScorerGameState(), reader);
         }
@@ -173,7 +173,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 // Null rounds are dropped, not written as placeholders. A round array of [a, null,
                 // b] reads back as [a, b], so positions after a null shift down by one.
-                if ((object)tournamentRoundGameState == null)
+                if (tournamentRoundGameState == null)
                 {
                     continue;
                 }
@@ -215,7 +215,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
                         }
@@ -225,7 +225,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
                         }
@@ -235,7 +235,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 3:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
                         }
@@ -288,7 +288,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 4:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
                         }
@@ -351,7 +351,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
                         }
@@ -360,7 +360,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
             }
         }
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::KnockoutEventTreeGameState(), reader);
         }
@@ -377,7 +377,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(g::KnockoutHorizontalControllerGameState), instance.GetType());
         }
         g::KnockoutEventTreeGameState tree = instance.Tree;
-        if ((object)tree != null)
+        if (tree != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(tree, writer);
@@ -404,7 +404,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutHorizontalControllerGameState(), reader);
                         }
@@ -416,7 +416,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                         g::KnockoutEventTreeGameState knockoutEventTreeGameState = Read(obj2, reader);
                         ProtoReader.EndSubItem(token, reader);
                         g::KnockoutEventTreeGameState knockoutEventTreeGameState2 = knockoutEventTreeGameState;
-                        if ((object)knockoutEventTreeGameState2 != null)
+                        if (knockoutEventTreeGameState2 != null)
                         {
                             instance.Tree = knockoutEventTreeGameState2;
                         }
@@ -424,7 +424,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutHorizontalControllerGameState(), reader);
                         }
@@ -436,7 +436,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutHorizontalControllerGameState(), reader);
                         }
@@ -445,7 +445,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
             }
         }
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::KnockoutHorizontalControllerGameState(), reader);
         }
@@ -458,7 +458,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(g::KnockoutVerticalControllerGameState), instance.GetType());
         }
         g::KnockoutEventTreeGameState tree = instance.Tree;
-        if ((object)tree != null)
+        if (tree != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(tree, writer);
@@ -490,7 +490,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutVerticalControllerGameState(), reader);
                         }
@@ -501,7 +501,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                         g::KnockoutEventTreeGameState knockoutEventTreeGameState = Read(obj2, reader);
                         ProtoReader.EndSubItem(token, reader);
                         g::KnockoutEventTreeGameState knockoutEventTreeGameState2 = knockoutEventTreeGameState;
-                        if ((object)knockoutEventTreeGameState2 != null)
+                        if (knockoutEventTreeGameState2 != null)
                         {
                             instance.Tree = knockoutEventTreeGameState2;
                         }
@@ -509,7 +509,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutVerticalControllerGameState(), reader);
                         }
@@ -519,7 +519,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 3:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutVerticalControllerGameState(), reader);
                         }
@@ -529,7 +529,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::KnockoutVerticalControllerGameState(), reader);
                         }
@@ -538,7 +538,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
             }
         }
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::KnockoutVerticalControllerGameState(), reader);
         }
@@ -554,7 +554,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(g::LeagueControllerGameState), instance.GetType());
         }
         g::TournamentGroupGameState group = instance.Group;
-        if ((object)group != null)
+        if (group != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             SubItemToken token = ProtoWriter.StartSubItem(group, writer);
@@ -562,7 +562,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             ProtoWriter.EndSubItem(token, writer);
         }
         g::NPlayerLeagueScheduleGameState schedule = instance.Schedule;
-        if ((object)schedule != null)
+        if (schedule != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
             SubItemToken token2 = ProtoWriter.StartSubItem(schedule, writer);
@@ -589,7 +589,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
         {
             // Null players are skipped the same way. After a round trip, the array length and the
             // indexes of later players can differ from the saved array.
-            if ((object)tournamentPlayerGameState == null)
+            if (tournamentPlayerGameState == null)
             {
                 continue;
             }
@@ -608,7 +608,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
                         }
@@ -619,7 +619,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                         g::TournamentGroupGameState tournamentGroupGameState = Read(obj2, reader);
                         ProtoReader.EndSubItem(token, reader);
                         g::TournamentGroupGameState tournamentGroupGameState2 = tournamentGroupGameState;
-                        if ((object)tournamentGroupGameState2 != null)
+                        if (tournamentGroupGameState2 != null)
                         {
                             instance.Group = tournamentGroupGameState2;
                         }
@@ -627,7 +627,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
                         }
@@ -637,7 +637,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                         g::NPlayerLeagueScheduleGameState nPlayerLeagueScheduleGameState = Read(obj, reader);
                         ProtoReader.EndSubItem(token2, reader);
                         g::NPlayerLeagueScheduleGameState nPlayerLeagueScheduleGameState2 = nPlayerLeagueScheduleGameState;
-                        if ((object)nPlayerLeagueScheduleGameState2 != null)
+                        if (nPlayerLeagueScheduleGameState2 != null)
                         {
                             instance.Schedule = nPlayerLeagueScheduleGameState2;
                         }
@@ -645,7 +645,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 3:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
                         }
@@ -655,7 +655,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 4:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
                         }
@@ -698,7 +698,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
                         }
@@ -707,7 +707,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
             }
         }
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::LeagueControllerGameState(), reader);
         }
@@ -776,7 +776,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -786,7 +786,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 2:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -796,7 +796,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 3:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -809,7 +809,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 4:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -819,7 +819,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 5:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -829,7 +829,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 6:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -839,7 +839,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
                 default:
                     {
-                        if ((object)instance == null)
+                        if (instance == null)
                         {
                             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
                         }
@@ -848,7 +848,7 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
                     }
             }
         }
-        if ((object)instance == null)
+        if (instance == null)
         {
             ProtoReader.NoteObject(instance = new g::LittleHouseScorerGameState(), reader);
         }

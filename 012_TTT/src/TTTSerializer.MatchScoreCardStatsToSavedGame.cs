@@ -76,7 +76,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     // Registers the new object with the reader before any of its fields are
                     // filled, so that reference tracking sees the same instance.
@@ -91,7 +91,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)2) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -104,7 +104,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)3) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -117,7 +117,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)4) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -130,7 +130,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)5) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -143,7 +143,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)6) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -156,7 +156,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)7) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchScoreCardStatsGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchScoreCardStatsGameState)created;
@@ -168,7 +168,7 @@ public sealed partial class TTTSerializer : TypeModel {
             }
             // Unknown field numbers are skipped, not rejected, so data holding fields this code
             // does not know still loads.
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new MatchScoreCardStatsGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (MatchScoreCardStatsGameState)created;
@@ -176,7 +176,7 @@ public sealed partial class TTTSerializer : TypeModel {
             reader.SkipField();
         }
         // An empty message still yields a new object with all defaults.
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new MatchScoreCardStatsGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (MatchScoreCardStatsGameState)created;
@@ -191,7 +191,7 @@ public sealed partial class TTTSerializer : TypeModel {
         if ((object)((object)state).GetType() != (object)typeof(MatchViewGameState)) ThrowUnexpectedSubtype(typeof(MatchViewGameState), ((object)state).GetType());
         {
             Vector3Dto value = state.CameraPosition;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
                 Write(value, writer);
@@ -200,7 +200,7 @@ public sealed partial class TTTSerializer : TypeModel {
         }
         {
             Vector3Dto value = state.WatchMePosition;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
                 Write(value, writer);
@@ -230,7 +230,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchViewGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchViewGameState)created;
@@ -246,7 +246,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 position = read;
                 // A null result leaves the current position in place rather than clearing it.
-                if ((object)position != null) {
+                if (position != null) {
                     state.CameraPosition = position;
                 }
                 continue;
@@ -254,7 +254,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)2) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchViewGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchViewGameState)created;
@@ -266,7 +266,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 Vector3Dto read = Read(existing, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 position = read;
-                if ((object)position != null) {
+                if (position != null) {
                     state.WatchMePosition = position;
                 }
                 continue;
@@ -274,7 +274,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)3) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchViewGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchViewGameState)created;
@@ -287,7 +287,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)4) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MatchViewGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MatchViewGameState)created;
@@ -297,14 +297,14 @@ public sealed partial class TTTSerializer : TypeModel {
                 state.IsEnvironmentRotated = value;
                 continue;
             }
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new MatchViewGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (MatchViewGameState)created;
             }
             reader.SkipField();
         }
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new MatchViewGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (MatchViewGameState)created;
@@ -324,7 +324,7 @@ public sealed partial class TTTSerializer : TypeModel {
             // A null string is omitted, but an empty string is still written with a zero length,
             // so null and empty stay distinct after a round trip.
             System.String value = state.FinishText;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
@@ -364,7 +364,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -377,7 +377,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)2) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -386,7 +386,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 value = reader.ReadString();
                 // Only a non-null read value overwrites, so a target that already holds text keeps
                 // it when the field is absent.
-                if ((object)value != null) {
+                if (value != null) {
                     state.FinishText = value;
                 }
                 continue;
@@ -394,7 +394,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)3) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -407,7 +407,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)4) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -420,7 +420,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)5) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -433,7 +433,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)6) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new MostReturnsScorerGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (MostReturnsScorerGameState)created;
@@ -443,14 +443,14 @@ public sealed partial class TTTSerializer : TypeModel {
                 state.Returns = value;
                 continue;
             }
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new MostReturnsScorerGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (MostReturnsScorerGameState)created;
             }
             reader.SkipField();
         }
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new MostReturnsScorerGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (MostReturnsScorerGameState)created;
@@ -467,7 +467,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 for (int i = 0, count = value.Length; i < count; i++) {
                     TournamentLeagueMatchGameState item = default(TournamentLeagueMatchGameState);
                     item = value[i];
-                    if ((object)item != null) {
+                    if (item != null) {
                         // A null element is skipped rather than written, so after a round trip the
                         // array is shorter and later elements move down one index.
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
@@ -519,7 +519,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new NPlayerLeagueScheduleGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (NPlayerLeagueScheduleGameState)created;
@@ -559,7 +559,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 // The combined array is never null, so this assignment always happens once at
                 // least one entry was read.
                 existing = combined;
-                if ((object)existing != null) {
+                if (existing != null) {
                     state.CurrentMatches = existing;
                 }
                 continue;
@@ -567,7 +567,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)2) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new NPlayerLeagueScheduleGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (NPlayerLeagueScheduleGameState)created;
@@ -580,7 +580,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)3) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new NPlayerLeagueScheduleGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (NPlayerLeagueScheduleGameState)created;
@@ -593,7 +593,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)4) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new NPlayerLeagueScheduleGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (NPlayerLeagueScheduleGameState)created;
@@ -627,7 +627,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 if (field != 0) existing.CopyTo(combined, 0);
                 values.CopyTo(combined, field);
                 existing = combined;
-                if ((object)existing != null) {
+                if (existing != null) {
                     state.Players = existing;
                 }
                 continue;
@@ -635,7 +635,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)5) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new NPlayerLeagueScheduleGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (NPlayerLeagueScheduleGameState)created;
@@ -645,14 +645,14 @@ public sealed partial class TTTSerializer : TypeModel {
                 state.RoundCount = value;
                 continue;
             }
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new NPlayerLeagueScheduleGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (NPlayerLeagueScheduleGameState)created;
             }
             reader.SkipField();
         }
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new NPlayerLeagueScheduleGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (NPlayerLeagueScheduleGameState)created;
@@ -667,7 +667,7 @@ public sealed partial class TTTSerializer : TypeModel {
         if ((object)((object)state).GetType() != (object)typeof(QuickGameEventGameState)) ThrowUnexpectedSubtype(typeof(QuickGameEventGameState), ((object)state).GetType());
         {
             MatchEventGameState value = state.Match;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
                 Write(value, writer);
@@ -681,7 +681,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new QuickGameEventGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (QuickGameEventGameState)created;
@@ -695,19 +695,19 @@ public sealed partial class TTTSerializer : TypeModel {
                 MatchEventGameState read = Read(existing, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 match = read;
-                if ((object)match != null) {
+                if (match != null) {
                     state.Match = match;
                 }
                 continue;
             }
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new QuickGameEventGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (QuickGameEventGameState)created;
             }
             reader.SkipField();
         }
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new QuickGameEventGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (QuickGameEventGameState)created;
@@ -722,14 +722,14 @@ public sealed partial class TTTSerializer : TypeModel {
         if ((object)((object)state).GetType() != (object)typeof(SavedGameState)) ThrowUnexpectedSubtype(typeof(SavedGameState), ((object)state).GetType());
         {
             System.String value = state.DeviceId;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.ProtoWriter.WriteString(value, writer);
             }
         }
         {
             MainMenuGameState value = state.MainMenu;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
                 Write(value, writer);
@@ -740,7 +740,7 @@ public sealed partial class TTTSerializer : TypeModel {
             // The declared type of Event is EventGameState, and its own Write is expected to deal
             // with whatever it holds; this method only frames it as field 3.
             EventGameState value = state.Event;
-            if ((object)value != null) {
+            if (value != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(value, writer);
                 Write(value, writer);
@@ -754,14 +754,14 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)1) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new SavedGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (SavedGameState)created;
                 }
                 System.String value = default(System.String);
                 value = reader.ReadString();
-                if ((object)value != null) {
+                if (value != null) {
                     state.DeviceId = value;
                 }
                 continue;
@@ -769,7 +769,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)2) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new SavedGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (SavedGameState)created;
@@ -783,7 +783,7 @@ public sealed partial class TTTSerializer : TypeModel {
                 MainMenuGameState read = Read(existing, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 mainMenu = read;
-                if ((object)mainMenu != null) {
+                if (mainMenu != null) {
                     state.MainMenu = mainMenu;
                 }
                 continue;
@@ -791,7 +791,7 @@ public sealed partial class TTTSerializer : TypeModel {
             if (field != (int)3) {
 
             } else {
-                if ((object)state == null) {
+                if (state == null) {
                     System.Object created = new SavedGameState();
                     global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                     state = (SavedGameState)created;
@@ -805,21 +805,21 @@ public sealed partial class TTTSerializer : TypeModel {
                 EventGameState read = Read(existing, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 gameEvent = read;
-                if ((object)gameEvent != null) {
+                if (gameEvent != null) {
                     state.Event = gameEvent;
                 }
                 continue;
             }
             // Creating the object before skipping means a message holding only unknown fields
             // still returns a new instance, not null.
-            if ((object)state == null) {
+            if (state == null) {
                 System.Object created = new SavedGameState();
                 global::ProtoBuf.ProtoReader.NoteObject(created, reader);
                 state = (SavedGameState)created;
             }
             reader.SkipField();
         }
-        if ((object)state == null) {
+        if (state == null) {
             System.Object created = new SavedGameState();
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             state = (SavedGameState)created;

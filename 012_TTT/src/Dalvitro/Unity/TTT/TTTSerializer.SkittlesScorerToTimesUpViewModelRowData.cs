@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				if ((field == 1))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						// The new instance is registered with the reader before any of its fields
@@ -89,7 +89,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 2))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -100,7 +100,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 3))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -116,7 +116,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 4))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -127,7 +127,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 5))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -138,7 +138,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 6))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -149,7 +149,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -162,7 +162,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			}
 			// This covers an empty message, where the loop body never runs. The caller always gets
 			// an instance back.
-			if (((object)value == null))
+			if (value == null)
 			{
 				global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState();
 				ProtoReader.NoteObject(instance, reader);
@@ -226,7 +226,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				if ((field == 1))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -237,7 +237,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 2))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -248,7 +248,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 3))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -259,7 +259,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 4))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -270,7 +270,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 5))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -281,7 +281,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 						ProtoReader.NoteObject(spriteDto, reader);
@@ -290,7 +290,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 					reader.SkipField();
 				}
 			}
-			if (((object)value == null))
+			if (value == null)
 			{
 				global::Dalvitro.Unity.TTT.DTO.SpriteDto spriteDto = new global::Dalvitro.Unity.TTT.DTO.SpriteDto();
 				ProtoReader.NoteObject(spriteDto, reader);
@@ -359,7 +359,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				if ((field == 1))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -370,7 +370,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 2))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -381,7 +381,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 3))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -395,7 +395,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 4))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -406,7 +406,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 5))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -417,7 +417,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 6))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -428,7 +428,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 						ProtoReader.NoteObject(instance, reader);
@@ -437,7 +437,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 					reader.SkipField();
 				}
 			}
-			if (((object)value == null))
+			if (value == null)
 			{
 				global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState instance = new global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState();
 				ProtoReader.NoteObject(instance, reader);
@@ -494,7 +494,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				if ((field == 1))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState timedEventViewGameState = new global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState();
 						ProtoReader.NoteObject(timedEventViewGameState, reader);
@@ -517,7 +517,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 2))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState timedEventViewGameState = new global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState();
 						ProtoReader.NoteObject(timedEventViewGameState, reader);
@@ -535,7 +535,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 3))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState timedEventViewGameState = new global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState();
 						ProtoReader.NoteObject(timedEventViewGameState, reader);
@@ -546,7 +546,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState timedEventViewGameState = new global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState();
 						ProtoReader.NoteObject(timedEventViewGameState, reader);
@@ -555,7 +555,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 					reader.SkipField();
 				}
 			}
-			if (((object)value == null))
+			if (value == null)
 			{
 				global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState timedEventViewGameState = new global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState();
 				ProtoReader.NoteObject(timedEventViewGameState, reader);
@@ -668,7 +668,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				if ((field == 1))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -679,7 +679,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 2))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -690,7 +690,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 3))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -701,7 +701,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 4))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -712,7 +712,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 5))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -732,7 +732,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 6))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -743,7 +743,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 7))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -757,7 +757,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 8))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -768,7 +768,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 9))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -779,7 +779,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 10))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -835,7 +835,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else if ((field == 11))
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -846,7 +846,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 				}
 				else
 				{
-					if (((object)value == null))
+					if (value == null)
 					{
 						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
@@ -855,7 +855,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 					reader.SkipField();
 				}
 			}
-			if (((object)value == null))
+			if (value == null)
 			{
 				global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
 				ProtoReader.NoteObject(timesUpViewModelGameState, reader);
