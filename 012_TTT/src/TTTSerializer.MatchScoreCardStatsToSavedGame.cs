@@ -14,7 +14,7 @@ public sealed partial class TTTSerializer : TypeModel {
     private static void Write(MatchScoreCardStatsGameState state, global::ProtoBuf.ProtoWriter writer) {
         // Only the exact type is accepted; a derived instance would lose its extra members, so it
         // is rejected instead of being written as the base type.
-        if ((object)((object)state).GetType() != (object)typeof(MatchScoreCardStatsGameState)) ThrowUnexpectedSubtype(typeof(MatchScoreCardStatsGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(MatchScoreCardStatsGameState)) ThrowUnexpectedSubtype(typeof(MatchScoreCardStatsGameState), state.GetType());
         {
             bool value = state.AcePossible;
             if (value) {
@@ -188,7 +188,7 @@ public sealed partial class TTTSerializer : TypeModel {
     /// nothing, so on load the existing value is kept.
     /// </summary>
     private static void Write(MatchViewGameState state, global::ProtoBuf.ProtoWriter writer) {
-        if ((object)((object)state).GetType() != (object)typeof(MatchViewGameState)) ThrowUnexpectedSubtype(typeof(MatchViewGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(MatchViewGameState)) ThrowUnexpectedSubtype(typeof(MatchViewGameState), state.GetType());
         {
             Vector3Dto value = state.CameraPosition;
             if (value != null) {
@@ -312,7 +312,7 @@ public sealed partial class TTTSerializer : TypeModel {
         return (MatchViewGameState)state;
     }
     private static void Write(MostReturnsScorerGameState state, global::ProtoBuf.ProtoWriter writer) {
-        if ((object)((object)state).GetType() != (object)typeof(MostReturnsScorerGameState)) ThrowUnexpectedSubtype(typeof(MostReturnsScorerGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(MostReturnsScorerGameState)) ThrowUnexpectedSubtype(typeof(MostReturnsScorerGameState), state.GetType());
         {
             int value = state.Finish;
             if (value != (int)0) {
@@ -458,7 +458,7 @@ public sealed partial class TTTSerializer : TypeModel {
         return (MostReturnsScorerGameState)state;
     }
     private static void Write(NPlayerLeagueScheduleGameState state, global::ProtoBuf.ProtoWriter writer) {
-        if ((object)((object)state).GetType() != (object)typeof(NPlayerLeagueScheduleGameState)) ThrowUnexpectedSubtype(typeof(NPlayerLeagueScheduleGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(NPlayerLeagueScheduleGameState)) ThrowUnexpectedSubtype(typeof(NPlayerLeagueScheduleGameState), state.GetType());
         {
             // Each non-null match is written as its own field-1 entry in array order; a null array
             // writes nothing, the same as an empty one.
@@ -664,7 +664,7 @@ public sealed partial class TTTSerializer : TypeModel {
     /// null.
     /// </summary>
     private static void Write(QuickGameEventGameState state, global::ProtoBuf.ProtoWriter writer) {
-        if ((object)((object)state).GetType() != (object)typeof(QuickGameEventGameState)) ThrowUnexpectedSubtype(typeof(QuickGameEventGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(QuickGameEventGameState)) ThrowUnexpectedSubtype(typeof(QuickGameEventGameState), state.GetType());
         {
             MatchEventGameState value = state.Match;
             if (value != null) {
@@ -719,7 +719,7 @@ public sealed partial class TTTSerializer : TypeModel {
     /// and, on load, leaves the target's existing value.
     /// </summary>
     private static void Write(SavedGameState state, global::ProtoBuf.ProtoWriter writer) {
-        if ((object)((object)state).GetType() != (object)typeof(SavedGameState)) ThrowUnexpectedSubtype(typeof(SavedGameState), ((object)state).GetType());
+        if ((object)state.GetType() != (object)typeof(SavedGameState)) ThrowUnexpectedSubtype(typeof(SavedGameState), state.GetType());
         {
             System.String value = state.DeviceId;
             if (value != null) {

@@ -341,9 +341,9 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(Dalvitro.Unity.TTT.DTO.UmpireEndTrackerGameState value, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireEndTrackerGameState))
+        if (value.GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireEndTrackerGameState))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireEndTrackerGameState), ((object)value).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireEndTrackerGameState), value.GetType());
         }
 
         bool __value = value.AlreadyChangedEndsMidGame;
@@ -408,9 +408,9 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(Dalvitro.Unity.TTT.DTO.UmpireGameState value, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireGameState))
+        if (value.GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireGameState))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireGameState), ((object)value).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireGameState), value.GetType());
         }
 
         string __value = value.CurrentState;
@@ -607,9 +607,9 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(Dalvitro.Unity.TTT.DTO.UmpirePlayerTrackerGameState value, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpirePlayerTrackerGameState))
+        if (value.GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpirePlayerTrackerGameState))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpirePlayerTrackerGameState), ((object)value).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpirePlayerTrackerGameState), value.GetType());
         }
 
         int __value = value.GameServer;
@@ -734,9 +734,9 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(Dalvitro.Unity.TTT.DTO.UmpireScoreCardGameState value, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireScoreCardGameState))
+        if (value.GetType() != typeof(Dalvitro.Unity.TTT.DTO.UmpireScoreCardGameState))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireScoreCardGameState), ((object)value).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.UmpireScoreCardGameState), value.GetType());
         }
 
         int __value = value.BestOf;
@@ -880,9 +880,9 @@ public sealed partial class TTTSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(Dalvitro.Unity.TTT.DTO.Vector3Dto value, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(Dalvitro.Unity.TTT.DTO.Vector3Dto))
+        if (value.GetType() != typeof(Dalvitro.Unity.TTT.DTO.Vector3Dto))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.Vector3Dto), ((object)value).GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.Vector3Dto), value.GetType());
         }
 
         float __value = value.X;

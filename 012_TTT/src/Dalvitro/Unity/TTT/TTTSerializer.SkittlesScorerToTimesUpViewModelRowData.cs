@@ -18,9 +18,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		{
 			// Only the exact type is accepted. A derived instance throws, because its extra
 			// members would otherwise be lost without any sign.
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SkittlesScorerGameState), value.GetType());
 			}
 			int ballsHit = value.BallsHit;
 			if (ballsHit != 0)
@@ -177,9 +177,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		/// </summary>
 		private static void Write(global::Dalvitro.Unity.TTT.DTO.SpriteDto value, ProtoWriter writer)
 		{
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SpriteDto)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SpriteDto))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SpriteDto), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SpriteDto), value.GetType());
 			}
 			float x = value.X;
 			if (x != 0f)
@@ -306,9 +306,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		/// </summary>
 		private static void Write(global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState value, ProtoWriter writer)
 		{
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.SquaresScorerGameState), value.GetType());
 			}
 			int faults = value.Faults;
 			if (faults != 0)
@@ -452,9 +452,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		/// </summary>
 		private static void Write(global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState value, ProtoWriter writer)
 		{
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimedEventViewGameState), value.GetType());
 			}
 			global::Dalvitro.Unity.TTT.DTO.Vector3Dto cameraPosition = value.CameraPosition;
 			if ((cameraPosition != null))
@@ -571,9 +571,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		/// </summary>
 		private static void Write(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState value, ProtoWriter writer)
 		{
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState), value.GetType());
 			}
 			int bronzeThreshold = value.BronzeThreshold;
 			if (bronzeThreshold != 0)
@@ -870,9 +870,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 		/// </summary>
 		private static void Write(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState value, ProtoWriter writer)
 		{
-			if ((((object)value).GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState)))
+			if (value.GetType() != typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState), ((object)value).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelRowDataGameState), value.GetType());
 			}
 			string label = value.Label;
 			if ((label != null))

@@ -84,9 +84,9 @@ namespace Dalvitro.Unity.TTT.Serializer
         {
             // Only the exact type is accepted. Writing a subclass throws, because no subtype
             // fields or markers exist in this format.
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentGroupGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentGroupGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentGroupGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentGroupGameState), obj.GetType());
             }
 
             {
@@ -249,9 +249,9 @@ namespace Dalvitro.Unity.TTT.Serializer
         /// </summary>
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState obj, ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentLeagueMatchGameState), obj.GetType());
             }
 
             {
@@ -320,9 +320,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentPairGameState obj, ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentPairGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentPairGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentPairGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentPairGameState), obj.GetType());
             }
 
             {
@@ -469,9 +469,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState obj, ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentPlayerGameState), obj.GetType());
             }
 
             {
@@ -707,9 +707,9 @@ namespace Dalvitro.Unity.TTT.Serializer
 
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentRoundGameState obj, ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentRoundGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentRoundGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentRoundGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentRoundGameState), obj.GetType());
             }
 
             {
@@ -822,9 +822,9 @@ namespace Dalvitro.Unity.TTT.Serializer
         /// </summary>
         private static void Write(global::Dalvitro.Unity.TTT.DTO.TournamentStatsGameState obj, ProtoWriter dest)
         {
-            if (((object)obj).GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentStatsGameState))
+            if (obj.GetType() != typeof(Dalvitro.Unity.TTT.DTO.TournamentStatsGameState))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentStatsGameState), ((object)obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Dalvitro.Unity.TTT.DTO.TournamentStatsGameState), obj.GetType());
             }
 
             {
