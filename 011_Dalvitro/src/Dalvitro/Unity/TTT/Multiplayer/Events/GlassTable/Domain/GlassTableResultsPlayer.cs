@@ -33,9 +33,9 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         /// <summary>
         /// Scales the winner bonus by how much time was left: 0.5 remaining gives 25.
         /// </summary>
-        public void UpdateForWinByDefault(float normalisedTimeRemainiwng)
+        public void UpdateForWinByDefault(float normalisedTimeRemaining)
         {
-            UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus*normalisedTimeRemainiwng));
+            UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus*normalisedTimeRemaining));
         }
 
         protected override byte GetGoodSportBonus(MatchOutcomes outcome)

@@ -22,7 +22,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.ZoneFight.Domain
 		/// 25 and 1.0 gives 50. The cast truncates, and a value above about 5.1 would overflow the
 		/// byte.
 		/// </summary>
-		public void UpdateForWinByDefault(float normalisedTimeRemainiwng) { base.UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus * normalisedTimeRemainiwng)); }
+		public void UpdateForWinByDefault(float normalisedTimeRemaining) { base.UpdateForGoodPlayer(MatchOutcomes.WonByDefault, (byte) (winnerBonus * normalisedTimeRemaining)); }
 
 		/// <summary>
 		/// An aborted match earns 5 good-sport points. Every other outcome passed here earns 10.
