@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
       // Reads two 4-byte floats as x and y, leaving z at 0, and advances 8 bytes.
       var v = new Vector3(BitConverter.ToSingle(bytes, index), BitConverter.ToSingle(bytes, index + 4));
       index += 8;
-      return (Point) v;
+      return v;
     }
 
     public float GetSingle()

@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.Widgets
 			this.onClick = onClick;
 
 			button = Graphic.Create(material, ScorerAtlas.Forfeit, parent: parent, name: "ForfeitButton",
-				position: new Point(YScreen.Usable.Left, 0f) + (Point)new SPoint(10f, 10f), zOrder: 2f);
+				position: new Point(YScreen.Usable.Left, 0f) + new SPoint(10f, 10f), zOrder: 2f);
 
 			button.MakeClickable(OnClick);
 			// The button starts hidden above the screen.

@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         public bool Claimed { private get; set; }
         public byte Id { get; private set; }
 
-        public Point LogicalPosition { get {return NextPosition ?? (Point) widget.Position;} }
+        public Point LogicalPosition { get {return NextPosition ?? widget.Position;} }
         public Point MaxPos { get; private set; }
         public Point MinPos { get; private set; }
         public Point? NextPosition { private get; set; }
@@ -143,7 +143,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
                 return;
             }
 
-            widget.UpdatePosition((Point) pos);
+            widget.UpdatePosition(pos);
         }
     }
 }

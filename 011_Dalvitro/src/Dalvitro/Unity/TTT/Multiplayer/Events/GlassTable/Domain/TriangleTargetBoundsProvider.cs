@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Events.GlassTable.Domain
         /// </summary>
         public ITargetBounds Get(float x, float y)
         {
-            return new EquilateralTriangle((Vector3) new Point(x, y), Radius);
+            return new EquilateralTriangle(new Point(x, y), Radius);
         }
     }
 }
