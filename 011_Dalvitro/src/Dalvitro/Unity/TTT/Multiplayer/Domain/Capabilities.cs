@@ -78,7 +78,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Domain
 		void Create_2_0_1102_1()
 		{
 			MaxArenaId = ArenaData.Bounce.Index;
-			MaxSkinId = (ushort)27;
+			MaxSkinId = 27;
 			PlayerNamePattern = "^[A-Za-z0-9\\-!?@* ]+$";
 		} 
 

@@ -85,7 +85,7 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking.Messages.Dtos {
                 .Add(Reputation)
                 .Add(Prestige)
                 .Add((byte) PlayerCard)
-                .Add((ushort) batSkinId)
+                .Add(batSkinId)
                 .Add((byte) CareerLevel);
         }
 
