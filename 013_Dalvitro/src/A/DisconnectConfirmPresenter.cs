@@ -19,7 +19,7 @@ namespace A
 
     public void RequestCancel()
     {
-      ((LW)YC).ZI();
+      YC.ZI();
 
       // Declining hides the dialog first, and the cancel callback runs only after the hide has
       // finished.

@@ -24,7 +24,7 @@ namespace A
         /// </summary>
         public void RequestClose()
         {
-            ((LW)base.YC).ZI();
+            base.YC.ZI();
             this.onClose();
             base.YC.BJ(0.2f);
         }
@@ -34,7 +34,7 @@ namespace A
         /// </summary>
         public void RequestTutorial(XW choice)
         {
-            ((LW)base.YC).ZI();
+            base.YC.ZI();
             base.YC.BJ(0f);
             this.onSelect(choice);
         }

@@ -18,7 +18,7 @@ namespace A
 
         public void RequestContinue()
         {
-            ((LW) YC).ZI();
+            YC.ZI();
             StartChain.With(YC.BJ).Then(OnHidden).Run(null);
         }
 

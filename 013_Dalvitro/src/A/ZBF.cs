@@ -18,7 +18,7 @@ namespace A
 		/// </summary>
 		public void RequestClose()
 		{
-			((LW)base.YC).ZI();
+			base.YC.ZI();
 			StartChain.With(base.YC.BJ).Then(OnHidden).Run(null);
 		}
 
