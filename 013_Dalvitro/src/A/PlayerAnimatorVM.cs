@@ -7,9 +7,8 @@ namespace A {
 		/// previous ends.
 		/// </summary>
 		public PlayerAnimatorVM(YW record) {
-			var source = record;
-			var totals = source.MB;
-			TargetPrestige = source.KB;
+			var totals = record.MB;
+			TargetPrestige = record.KB;
 			PrestigeBeforeMatch = totals.SB;
 			// Example: SB=10, WB=3, NB=4, OB=2 gives ranges 10–13, 13–17 and 17–19.
 			Row1 = new PlayerAnimatorRowVM(totals.SB, totals.WB);

@@ -9,10 +9,9 @@ namespace Dalvitro.Unity.TTT.UI.Multiplayer.MatchResults
     {
         public PlayerAnimatorVM(IMultiPlayer player)
         {
-            var p = player;
-            var r = p.Results;
+            var r = player.Results;
             
-            TargetPrestige = p.Prestige;
+            TargetPrestige = player.Prestige;
             PrestigeBeforeMatch = r.PrestigeBeforeMatch;
             // Rows 1 to 3 chain, each starting where the last ended. With 100 before the match and
             // bonuses 20, 5 and 10, they run 100→120, 120→125 and 125→135.
