@@ -6,7 +6,7 @@ namespace A
   /// <summary>
   /// Controller for the disconnect-confirm dialog; the view assigns itself to YC when it is built.
   /// </summary>
-  public sealed class DisconnectConfirmPresenter : ZYB<HDF>
+  public sealed class DisconnectConfirmPresenter : ZYB<IDisconnectConfirmPresentable>
   {
     private readonly Action onCancel, onConfirm;
 
@@ -23,7 +23,7 @@ namespace A
 
       // Declining hides the dialog first, and the cancel callback runs only after the hide has
       // finished.
-      StartChain.With(new Action<Action>(YC.BJ)).Then(OnHidden).Run(null);
+      StartChain.With(new Action<Action>(YC.AnimateOut)).Then(OnHidden).Run(null);
     }
 
     public void RequestDisconnect()

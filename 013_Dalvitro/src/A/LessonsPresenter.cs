@@ -3,7 +3,7 @@ namespace A
     using System;
     using Dalvitro.Unity.TTT.Runtime;
 
-    public sealed class LessonsPresenter : ZYB<BBF>
+    public sealed class LessonsPresenter : ZYB<ILessonsPresentable>
     {
         private readonly Action onClose;
         private readonly Action<XW> onSelect;
@@ -26,7 +26,7 @@ namespace A
         {
             base.YC.ZI();
             this.onClose();
-            base.YC.BJ(0.2f);
+            base.YC.AnimateOut(0.2f);
         }
         /// <summary>
         /// Here the view closes with no delay before onSelect runs, so the selection handler works
@@ -35,7 +35,7 @@ namespace A
         public void RequestTutorial(XW choice)
         {
             base.YC.ZI();
-            base.YC.BJ(0f);
+            base.YC.AnimateOut(0f);
             this.onSelect(choice);
         }
     }

@@ -9,7 +9,7 @@ namespace A
     /// <summary>
     /// Presenter for the lost-connection dialog, handling the continue choice.
     /// </summary>
-    public sealed class LostConnectionPresenter : ZYB<BPE>
+    public sealed class LostConnectionPresenter : ZYB<ILostConnectionPresentable>
     {
         private readonly bool _hideFirst;
         
@@ -28,7 +28,7 @@ namespace A
             base.YC.ZI();
             if (_hideFirst)
             {
-                base.YC.BJ(_onContinue);
+                base.YC.AnimateOut(_onContinue);
             }
             else
             {

@@ -8,7 +8,7 @@ namespace A
     /// Controller for the reputation popup: on close it hides the view, waits for it, then disposes
     /// and tells its owner.
     /// </summary>
-    public sealed class ReputationExplainedPresenter : ZYB<HCF>
+    public sealed class ReputationExplainedPresenter : ZYB<IReputationExplainedPresentable>
     {
         private readonly Action onClose;
 
@@ -19,10 +19,10 @@ namespace A
 
         public void RequestClose()
         {
-            // ZI is called before hiding, then onClose runs only after BJ reports the slide-out
-            // finished and HD has run.
+            // ZI is called before hiding, then onClose runs only after AnimateOut reports the
+            // slide-out finished and HD has run.
             base.YC.ZI();
-            StartChain.With(base.YC.BJ).Then(OnClosed).Run(null);
+            StartChain.With(base.YC.AnimateOut).Then(OnClosed).Run(null);
         }
 
         private void OnClosed()

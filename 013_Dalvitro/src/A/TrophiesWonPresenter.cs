@@ -9,7 +9,7 @@ namespace A
     /// <summary>
     /// Presenter for a dialog with a close path and a game-service path.
     /// </summary>
-    public sealed class TrophiesWonPresenter : ZYB<OEF>
+    public sealed class TrophiesWonPresenter : ZYB<ITrophiesWonPresentable>
     {
         private readonly VU _gameService;
         
@@ -24,8 +24,8 @@ namespace A
         public void RequestContinue()
         {
             base.YC.ZI();
-            // Hides through YC.BJ, and _onClosed is invoked once StartChain chains FG after it.
-            StartChain.With(base.YC.BJ).Then(FG).Run(null);
+            // Hides through YC.AnimateOut, and _onClosed is invoked once StartChain chains FG after it.
+            StartChain.With(base.YC.AnimateOut).Then(FG).Run(null);
         }
         
         public void RequestGameServices()

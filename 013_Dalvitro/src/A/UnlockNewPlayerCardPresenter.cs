@@ -7,7 +7,7 @@ namespace A
     /// Closing logic for the unlock screen; _onClosed runs after the view has hidden and HD has
     /// run.
     /// </summary>
-    public sealed class UnlockNewPlayerCardPresenter : ZYB<LZE>
+    public sealed class UnlockNewPlayerCardPresenter : ZYB<IUnlockNewPlayerCardPresentable>
     {
         private readonly Action _onClosed;
 
@@ -19,7 +19,7 @@ namespace A
         public void RequestContinue()
         {
             YC.ZI();
-            StartChain.With(YC.BJ).Then(OnHidden).Run(null);
+            StartChain.With(YC.AnimateOut).Then(OnHidden).Run(null);
         }
 
         private void OnHidden()

@@ -3,7 +3,7 @@ using System;
 
 namespace A
 {
-  public sealed class NDF : ZYB<KDF>
+  public sealed class OpponentQuitPresenter : ZYB<IOpponentQuitPresentable>
   {
     /// <summary>
     /// When set, continue hides the dialog first and runs the action only after the hide.
@@ -11,7 +11,7 @@ namespace A
     private readonly bool hideFirst;
     private readonly Action onContinue;
 
-    public NDF(bool hide, Action action)
+    public OpponentQuitPresenter(bool hide, Action action)
       : base(false)
     {
       hideFirst = hide;
@@ -25,7 +25,7 @@ namespace A
     {
       if (hideFirst)
       {
-        YC.NJ(onContinue);
+        YC.Close(onContinue);
         return;
       }
 
