@@ -4,22 +4,22 @@ using UnityEngine;
 
 namespace A
 {
-	public sealed class ZBF : ZYB<ACF>
+	public sealed class PrestigeExplainedPresenter : ZYB<IPrestigeExplainedPresentable>
 	{
 		private readonly Action onClosed;
 
-		public ZBF(Action closed) : base(true)
+		public PrestigeExplainedPresenter(Action closed) : base(true)
 		{
 			onClosed = closed;
 		}
 
 		/// <summary>
-		/// Calls ZI on the view, then hands the view's BJ to StartChain.With with OnHidden as the callback.
+		/// Calls ZI on the view, then hands the view's AnimateOut to StartChain.With with OnHidden as the callback.
 		/// </summary>
 		public void RequestClose()
 		{
 			base.YC.ZI();
-			StartChain.With(base.YC.BJ).Then(OnHidden).Run(null);
+			StartChain.With(base.YC.AnimateOut).Then(OnHidden).Run(null);
 		}
 
 		/// <summary>

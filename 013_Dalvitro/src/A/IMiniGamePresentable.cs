@@ -6,7 +6,7 @@ namespace A;
 /// <summary>
 /// Takes a flag, a state, details and a completion callback.
 /// </summary>
-public interface HRE
+public interface IMiniGamePresentable
 {
-    void JB(bool flag, JX state, LX details, Action callback);
+    void EnterArena(bool flag, JX state, LX details, Action callback);
 }

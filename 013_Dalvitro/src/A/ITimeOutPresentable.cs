@@ -4,11 +4,11 @@ using Dalvitro.Unity.TTT.Runtime;
 namespace A;
 
 /// <summary>
-/// Screen shown through BJ, plus six actions that take no arguments.
+/// Screen hidden through AnimateOut, plus six actions that take no arguments.
 /// </summary>
-public interface HYE : LW, DW, IDisposable
+public interface ITimeOutPresentable : LW, DW, IDisposable
 {
-    void BJ(Action callback);
+    void AnimateOut(Action callback);
 
     void VL();
 
