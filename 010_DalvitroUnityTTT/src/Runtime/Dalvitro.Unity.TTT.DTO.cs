@@ -837,15 +837,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public ItemPlacement()
         {
-            Position = new SAE();
-            Rotation = new SAE();
+            Position = new Vector3State();
+            Rotation = new Vector3State();
         }
 
         [global::ProtoBuf.ProtoMember(1)]
-        public SAE Position;
+        public Vector3State Position;
 
         [global::ProtoBuf.ProtoMember(2)]
-        public SAE Rotation;
+        public Vector3State Rotation;
 
         [global::ProtoBuf.ProtoMember(3)]
         public float Scale;
@@ -1190,15 +1190,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public EntityTransform()
         {
-            Position = new SAE();
-            Rotation = new SAE();
+            Position = new Vector3State();
+            Rotation = new Vector3State();
         }
 
         [global::ProtoBuf.ProtoMember(1)]
-        public SAE Position;
+        public Vector3State Position;
 
         [global::ProtoBuf.ProtoMember(2)]
-        public SAE Rotation;
+        public Vector3State Rotation;
 
         [global::ProtoBuf.ProtoMember(3)]
         public float Scale;

@@ -3,30 +3,30 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     [ProtoBuf.ProtoContract]
-    public sealed class SAE
+    public sealed class Vector3State
     {
         /// <summary>
         /// Field numbers 1-3 define the wire format; changing them breaks reading data serialized
         /// earlier.
         /// </summary>
         [ProtoBuf.ProtoMember(1)]
-        public float AB;
+        public float X;
         [ProtoBuf.ProtoMember(2)]
-        public float BB;
+        public float Y;
         [ProtoBuf.ProtoMember(3)]
-        public float CB;    
+        public float Z;    
         /// <summary>
         /// protobuf-net needs this parameterless constructor to create instances when
         /// deserializing.
         /// </summary>
-        public SAE()
+        public Vector3State()
         {
         }
-        public SAE(float a,float b,float c)
+        public Vector3State(float a,float b,float c)
         {
-            AB = a;
-            BB = b;
-            CB = c;    
+            X = a;
+            Y = b;
+            Z = c;    
         }
     }
 }

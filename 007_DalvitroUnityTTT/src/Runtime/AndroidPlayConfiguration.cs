@@ -1,8 +1,8 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class QQD : HNB
+    public sealed class AndroidPlayConfiguration : HNB
     {
-        public QQD()
+        public AndroidPlayConfiguration()
         {
         }
 
