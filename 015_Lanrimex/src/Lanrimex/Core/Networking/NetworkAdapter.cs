@@ -198,7 +198,7 @@ namespace Lanrimex.Core.Networking
 		{
 			switch (packet.Id)
 			{
-				case 2: // time request
+				case CtrlIds.TimeRequest:
 				{
 					var response = new TimeResponse(this.protocolId, packet.ReceivedTime, packet.Payload);
 					var bytes = response.Bytes;
@@ -209,7 +209,7 @@ namespace Lanrimex.Core.Networking
 
 					break;
 				}
-				case 3: // time response
+				case CtrlIds.TimeResponse:
 				{
 					var remoteTime = RemoteTime.Create(packet.ReceivedTime, packet.Payload);
 

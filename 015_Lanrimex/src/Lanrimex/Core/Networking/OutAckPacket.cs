@@ -52,7 +52,7 @@ namespace Lanrimex.Core.Networking
 			var stream = new MemoryStream();
 
 			WriteToStream(stream, this.proId);
-			stream.WriteByte(1);
+			stream.WriteByte(CtrlIds.Ack);
 			WriteToStream(stream, this.ackId);
 			WriteToStream(stream, this.ackBf);
 
@@ -118,7 +118,7 @@ namespace Lanrimex.Core.Networking
 			var stream = new MemoryStream();
 
 			WriteToStream(stream, this.proId);
-			stream.WriteByte(0);
+			stream.WriteByte(CtrlIds.Std);
 			WriteToStream(stream, this.SeqId);
 			WriteToStream(stream, this.ackId);
 			WriteToStream(stream, this.ackBf);

@@ -102,11 +102,11 @@ namespace Lanrimex.Core.Networking
 
 			switch (id)
 			{
-				case 0: // standard packet
+				case CtrlIds.Std:
 					var fillPacket = CreateStdPacket(receivedTime, this.protocolId, length, data);
 					onStdPacket.InvokeIfNotNull(fillPacket);
 					break;
-				case 1: // ack packet
+				case CtrlIds.Ack:
 					var ackPacket = CreateAckPacket(receivedTime, this.protocolId, length, data);
 					onAckPacket.InvokeIfNotNull(ackPacket);
 					break;

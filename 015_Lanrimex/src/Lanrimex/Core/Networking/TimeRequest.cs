@@ -14,7 +14,7 @@ namespace Lanrimex.Core.Networking
             Bytes = new byte[4 + 1 + 8];
             var stream = new MemoryStream(Bytes);
             stream.Write(BitConverter.GetBytes(protocolId), 0, 4);
-            stream.WriteByte((byte)CtrlIds.TimeRequest);
+            stream.WriteByte(CtrlIds.TimeRequest);
             stream.Write(BitConverter.GetBytes(time.ToBinary()), 0, 8);
         }
 

@@ -23,7 +23,7 @@ namespace Lanrimex.Core.Networking
             Bytes = new byte[4 + 1 + 8 + 4];
             var stream = new MemoryStream(Bytes);
             stream.Write(BitConverter.GetBytes(protocolId), 0, 4);
-            stream.WriteByte((byte)CtrlIds.TimeResponse);
+            stream.WriteByte(CtrlIds.TimeResponse);
             stream.Write(payload, 0, 8);
             stream.Write(BitConverter.GetBytes(delta), 0, 4);
         }
