@@ -70,7 +70,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // reads the argument's name.
             if (BB != null)
             {
-                throw new InvalidOperationException(JK.BB(
+                throw new InvalidOperationException(StringHelpers.Fill(
                     "Player [{0}] has already been set on this GlassTableResultsPlayer", new object[] { player.IB }));
             }
 

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (r1 == r2)
             {
                 throw new InvalidOperationException(
-                    JK.BB("Draws are not permitted [{0}-{1}]", new object[] { r1, r2 }));
+                    StringHelpers.Fill("Draws are not permitted [{0}-{1}]", new object[] { r1, r2 }));
             }
 
             this.CB.EB(r1, r2);

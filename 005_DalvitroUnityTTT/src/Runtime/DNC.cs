@@ -169,7 +169,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             ballTransform.localRotation = 
-                LK.KB(
+                VectorHelpers.ToQuaternion(
                 new Vector3(0, 180 + 90 * p_amt, 180)); // clock-wise from 180 to 270.
 
             lastRotationAmount = p_amt;
@@ -225,7 +225,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
 
-            ballTransform.localPosition = LK.IB(ballTransform.localPosition, -p_amt);
+            ballTransform.localPosition = VectorHelpers.SetY(ballTransform.localPosition, -p_amt);
 
             lastPositionOffset = p_amt;
         }

@@ -39,11 +39,11 @@ namespace Dalvitro.Unity.TTT.Runtime
                 DD();
                 state = State.Running;
             }
-            HG.BB(aCallback);
+            Delegates.InvokeIfNotNull(aCallback);
         }
 
         public IEnumerator UD (Action aCallback) {
-            yield return AK.AB(ED(aCallback));
+            yield return Coroutines.Run(ED(aCallback));
         }
 
         public void VD () {

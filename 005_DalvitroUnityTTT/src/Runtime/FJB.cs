@@ -192,7 +192,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 // "MASTER_ROTATE/SKITTLES/stemLower_skittles/lockLower_skittles"; the sticker path
                 // differs only in the last segment.
                 this.GB =
-                    JK.BB(
+                    StringHelpers.Fill(
                         "MASTER_ROTATE/{0}/stem{1}_{2}/lock{1}_{2}",
                         eventKey,
                         tier,
@@ -200,7 +200,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     );
 
                 this.HB =
-                    JK.BB(
+                    StringHelpers.Fill(
                         "MASTER_ROTATE/{0}/stem{1}_{2}/sticker{1}_{2}",
                         eventKey,
                         tier,

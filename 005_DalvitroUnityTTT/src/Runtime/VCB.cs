@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // Checked again after the wait so a stop during the pause ends the loop.
                 if (this.isRunning)
                 {
-                    AK.AB(this.Animate());
+                    Coroutines.Run(this.Animate());
                 }
             }
         }

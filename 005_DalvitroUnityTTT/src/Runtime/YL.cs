@@ -52,7 +52,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             var location = position ?? Point2D.Zero;
             GameObject = new GameObject(name);
             Size = size;
-            Layer = layer ?? Runtime.BM.FB;
+            Layer = layer ?? Runtime.NodeLayers.OrthoGui;
             Parent = parent;
             LocalPosition = new Vector3(location.X, location.Y, zOrder);
             LocalScale = new Vector3(size.Width * scale, size.Height * scale, 0);

@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         [NF]
         public void Changed(string message)
         {
-            HG.BB(callback, message);
+            Delegates.InvokeIfNotNull(callback, message);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				// An empty or null value removes the key, so a read afterwards returns null rather
 				// than an empty string.
-				if (JK.CB(value))
+				if (StringHelpers.IsNullOrEmpty(value))
 				{
 					PlayerPrefs.DeleteKey("CloudDataReceiver.ChangedKeys");
 				}
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public void IB()
 		{
 			string s = ChangedKeys;
-			if (JK.CB(s))
+			if (StringHelpers.IsNullOrEmpty(s))
 			{
 				return;
 			}
@@ -87,7 +87,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		void OnKeysChanged(string[] keys)
 		{
 			string encodedKeys = ChangedKeys;
-			if (JK.CB(encodedKeys))
+			if (StringHelpers.IsNullOrEmpty(encodedKeys))
 			{
 				ChangedKeys = string.Join("|", keys);
 			}

@@ -27,7 +27,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 // The routine is started and the chain moves on at once without waiting for it to
                 // finish.
-                AK.AB( routine() );
+                Coroutines.Run( routine() );
                 done();
             } );
             return this;
@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public IChain Call( Func< Action, IEnumerator > routine )
         {
             // Here the routine receives done and decides itself when the chain may continue.
-            stages.Add( done => AK.AB( routine( done ) ) );
+            stages.Add( done => Coroutines.Run( routine( done ) ) );
             return this;
         }
 
@@ -114,7 +114,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             stages.Add( done =>
             {
-                HG.BB( action );
+                Delegates.InvokeIfNotNull( action );
                 done();
             } );
             return this;
@@ -162,7 +162,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 // The abort callback runs only on cancellation, not on normal completion.
                 if ( handle.IsCancelled )
-                    HG.BB( onAbort );
+                    Delegates.InvokeIfNotNull( onAbort );
                 return;
             }
 

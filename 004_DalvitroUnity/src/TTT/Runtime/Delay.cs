@@ -19,12 +19,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public static void ForEndOfFrame(Action action)
         {
-            AK.AB(AfterEndOfFrame(action));
+            Coroutines.Run(AfterEndOfFrame(action));
         }
 
         public static void ForFixedUpdate(Action action)
         {
-            AK.AB(AfterFixedUpdate(action));
+            Coroutines.Run(AfterFixedUpdate(action));
         }
 
         public static void ForNextUpdate(Action action)
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     action();
                     chain.Run();
                 };
-                AK.AB(Wait(call));
+                Coroutines.Run(Wait(call));
             }
 
             private IEnumerator Wait(Action call)
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 var chain = new CallChain();
                 Action call = delegate
                 {
-                    HG.BB(action);
+                    Delegates.InvokeIfNotNull(action);
                     chain.Run();
                 };
 
@@ -125,7 +125,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 if (timeout == 0f)
                     call();
                 else
-                    AK.AB(Wait(call));
+                    Coroutines.Run(Wait(call));
                 return chain;
             }
 

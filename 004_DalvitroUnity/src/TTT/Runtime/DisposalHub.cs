@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             actions.Clear();
 
             foreach ( var pending in snapshot )
-                HG.BB( pending );
+                Delegates.InvokeIfNotNull( pending );
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.obliquenessFactory = obliquenessFactory;
 			this.Text = count;
 
-			worldSpace = BM.GB;
+			worldSpace = NodeLayers.OrthoGuiText;
 			textOverlay = new KI(
 				string.Concat("Row", count),
 				null,

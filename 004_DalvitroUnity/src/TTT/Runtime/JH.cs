@@ -399,8 +399,8 @@ public static class JH
 	/// <returns>This objects</returns>
 	public static IGraphicNode MB (this IGraphicNode a)
 	{
-		// Negates LocalScale through LK.HB to flip the sprite.
-		a.LocalScale = LK.HB (a.LocalScale, v => -v);
+		// Negates LocalScale through VectorHelpers.SetX to flip the sprite.
+		a.LocalScale = VectorHelpers.SetX (a.LocalScale, v => -v);
 		var mesh = a.GameObject.GetComponent<MeshFilter>().mesh;
 		// Reversing the index order flips the triangle winding, so faces flipped by the negated
 		// scale are not culled.

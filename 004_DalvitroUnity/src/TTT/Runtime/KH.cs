@@ -19,7 +19,7 @@ public sealed class KH : System.IDisposable
 	public KH (string path, int size = 10, ISceneNode r = null, NodeLayer prefabs = null)
 	{
 		this.path = path;
-		JB = prefabs ?? BM.GB;
+		JB = prefabs ?? NodeLayers.OrthoGuiText;
 		stage = new WL (path, size, JB, null) { Parent = r };
 		renderCamera = stage.GameObject.camera;
 		// The camera is disabled so it renders only when KB calls it explicitly.

@@ -105,7 +105,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public override string ToString()
         {
-            return JK.BB("Layer {0} [{1}]", new object[] { Value, UnityEngine.LayerMask.LayerToName(Value) });
+            return StringHelpers.Fill("Layer {0} [{1}]", new object[] { Value, UnityEngine.LayerMask.LayerToName(Value) });
         }
 
         private static int NameToLayer(string layerName)

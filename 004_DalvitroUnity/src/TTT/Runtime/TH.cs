@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             // With no origin given, Point2D.Zero is used.
             origin = requested.HasValue ? requested.GetValueOrDefault() : Point2D.Zero;
             Size = a;
-            Layer = b ?? TTT.Runtime.BM.FB;
+            Layer = b ?? TTT.Runtime.NodeLayers.OrthoGui;
             Parent = m;
             LocalPosition = new Vector3(origin.X, origin.Y, l);
             LocalScale = new Vector3(a.Width, a.Height);

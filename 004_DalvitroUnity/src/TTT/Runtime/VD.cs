@@ -54,16 +54,16 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             Name = id;
-            Layer = worldSpace ?? TTT.Runtime.BM.FB;
+            Layer = worldSpace ?? TTT.Runtime.NodeLayers.OrthoGui;
             Parent = above;
 
             // Only these two world spaces get the flipped rotation and font scale; other spaces
             // keep the defaults.
-            if (NodeLayer.CB(Layer, TTT.Runtime.BM.FB) || NodeLayer.CB(Layer, TTT.Runtime.BM.GB))
+            if (NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGui) || NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGuiText))
             {
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
-                Rotation = LK.KB(new Vector3(0f, 180f, 180f));
+                Rotation = VectorHelpers.ToQuaternion(new Vector3(0f, 180f, 180f));
                 LocalScale = font.Scale;
             }
 
@@ -262,7 +262,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // remains on the renderer.
             textMesh.renderer.material = font.Material;
 
-            if (NodeLayer.CB(Layer, TTT.Runtime.BM.FB) || NodeLayer.CB(Layer, TTT.Runtime.BM.GB))
+            if (NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGui) || NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGuiText))
             {
                 LocalScale = font.Scale;
             }

@@ -16,10 +16,10 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Null collection turns into the shared default collection.
         /// </summary>
-        public static VK BB(this VK layers)
+        public static NodeLayerMask BB(this NodeLayerMask layers)
         {
             if (layers == null)
-                return VK.CB;
+                return NodeLayerMask.AllLayers;
 
             return layers;
         }

@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static Color EB (string hex)
         {
             // Strips the leading hash before the length check.
-            hex = JK.GB (hex, '#');
+            hex = StringHelpers.MustNotBeginWith (hex, '#');
 
             int r, g, b;
 

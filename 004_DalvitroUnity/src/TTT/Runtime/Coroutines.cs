@@ -3,9 +3,9 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class AK
+    public static class Coroutines
     {
-        public static Coroutine AB(IEnumerator routine)
+        public static Coroutine Run(IEnumerator routine)
         {
             return AsyncExec.Instance.Run(routine);
         }

@@ -3,19 +3,19 @@ using Dalvitro.Unity.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class HG
+    public static class Delegates
     {
-        public static bool AB(Delegate handlers, Delegate callback, string message)
+        public static bool AlreadyHasSubscriber(Delegate handlers, Delegate callback, string message)
         {
             return handlers.AlreadyHasSubscriber(callback, message);
         }
 
-        public static void BB(Action action)
+        public static void InvokeIfNotNull(Action action)
         {
             action.InvokeIfNotNull();
         }
 
-        public static void BB<T>(Action<T> action, T arg)
+        public static void InvokeIfNotNull<T>(Action<T> action, T arg)
         {
             action.InvokeIfNotNull(arg);
         }

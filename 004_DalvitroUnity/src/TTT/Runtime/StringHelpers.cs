@@ -5,29 +5,29 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// String helpers under their short names; each hands on to StringExtensions.
     /// </summary>
-    public static class JK
+    public static class StringHelpers
     {
-        public static string BB(string format, params object[] args)
+        public static string Fill(string format, params object[] args)
         {
             return format.Fill(args);
         }
 
-        public static bool CB(string s)
+        public static bool IsNullOrEmpty(string s)
         {
             return s.IsNullOrEmpty();
         }
 
-        public static string GB(string s, char beginning)
+        public static string MustNotBeginWith(string s, char beginning)
         {
             return s.MustNotBeginWith(beginning);
         }
 
-        public static string HB(string s, char ending)
+        public static string MustNotEndWith(string s, char ending)
         {
             return s.MustNotEndWith(ending);
         }
 
-        public static string JB(string s, string value)
+        public static string SubstringFromLast(string s, string value)
         {
             return s.SubstringFromLast(value);
         }
