@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             GameObject = new GameObject(name);
             Point2D at = position ?? Point2D.Zero;
             Size = size ?? new Dimensions(0f, 0f);
-            Layer = layer ?? TTT.Runtime.NodeLayers.OrthoGui;
+            Layer = layer ?? NodeLayers.OrthoGui;
             Parent = parent;
             LocalPosition = new Vector3(at.X, at.Y, zOrder);
         }

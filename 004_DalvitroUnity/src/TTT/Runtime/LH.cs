@@ -55,7 +55,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             maxWidth = r;
             GameObject = new GameObject();
             Name = a;
-            Layer = m ?? TTT.Runtime.NodeLayers.OrthoGui;
+            Layer = m ?? NodeLayers.OrthoGui;
             Parent = l;
             LocalPosition = Point2D.LB(b);
             positioner = GameObject.AddComponent<MH>();

@@ -11,14 +11,14 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Builds a quad mesh; the mesh is in unit space and LocalScale carries the
         /// real size.
         /// </summary>
-        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", Point2D? k = null, float l = 0f, ISceneNode m = null, PivotPoint n = Dalvitro.Unity.TTT.Runtime.PivotPoint.AB, bool o = false) {
+        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", Point2D? k = null, float l = 0f, ISceneNode m = null, PivotPoint n = PivotPoint.AB, bool o = false) {
             GameObject = new GameObject(g);
             Point2D origin;
             Point2D? requested = k;
             // With no origin given, Point2D.Zero is used.
             origin = requested.HasValue ? requested.GetValueOrDefault() : Point2D.Zero;
             Size = a;
-            Layer = b ?? TTT.Runtime.NodeLayers.OrthoGui;
+            Layer = b ?? NodeLayers.OrthoGui;
             Parent = m;
             LocalPosition = new Vector3(origin.X, origin.Y, l);
             LocalScale = new Vector3(a.Width, a.Height);

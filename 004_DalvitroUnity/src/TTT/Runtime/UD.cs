@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             GameObject = ((IGameObjectHolder)position.BB()).GameObject;
 			Point2D dims = dimensions ?? Point2D.Zero;
             Name = id;
-            Layer = worldSpace ?? TTT.Runtime.NodeLayers.OrthoGui;
+            Layer = worldSpace ?? NodeLayers.OrthoGui;
             Parent = above;
             LocalPosition = new Vector3(dims.X, dims.Y, zCoord);
             LocalScale = new Vector3((float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)), (float)ScaledX.BB(ScaledX.BB(.5f)));

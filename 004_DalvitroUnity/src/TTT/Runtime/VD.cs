@@ -54,12 +54,12 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             Name = id;
-            Layer = worldSpace ?? TTT.Runtime.NodeLayers.OrthoGui;
+            Layer = worldSpace ?? NodeLayers.OrthoGui;
             Parent = above;
 
             // Only these two world spaces get the flipped rotation and font scale; other spaces
             // keep the defaults.
-            if (NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGui) || NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGuiText))
+            if (NodeLayer.CB(Layer, NodeLayers.OrthoGui) || NodeLayer.CB(Layer, NodeLayers.OrthoGuiText))
             {
                 // Rotating 180 degrees about Y and Z flips the text mesh so it reads correctly in
                 // these spaces.
@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 // Releases the old font before taking the new one, so each label holds exactly one
                 // font reference.
-                TTT.Runtime.PM.AB<IFontHandle>((IRetainable<IFontHandle>)this.font);
+                PM.AB<IFontHandle>(this.font);
                 this.font = value.Retain();
                 // Rebuilds the whole text component because CCText takes the font and material at
                 // setup.
@@ -262,7 +262,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // remains on the renderer.
             textMesh.renderer.material = font.Material;
 
-            if (NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGui) || NodeLayer.CB(Layer, TTT.Runtime.NodeLayers.OrthoGuiText))
+            if (NodeLayer.CB(Layer, NodeLayers.OrthoGui) || NodeLayer.CB(Layer, NodeLayers.OrthoGuiText))
             {
                 LocalScale = font.Scale;
             }
