@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             tiles.LocalScale = new Vector3(Size.Width, Size.Height, 1f);
             if (opacityMaterial != null)
             {
-                Runtime.YL.LR(opacityMaterial, new Dimensions(Size.Width - ScaledX.BB(ScaledX.BB(22f)), Size.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.NodeLayers.OrthoGui,
+                Runtime.TexturedQuad.Create(opacityMaterial, new Dimensions(Size.Width - ScaledX.BB(ScaledX.BB(22f)), Size.Height - ScaledY.BB(ScaledY.BB(29f))), Runtime.NodeLayers.OrthoGui,
                     "Opacity", new Point2D(ScaledX.BB(ScaledX.BB(9f)), ScaledY.BB(ScaledY.BB(12f))), Point2D.Zero,
                     new Dimensions(ScaledX.BB(ScaledX.BB(256f)), ScaledY.BB(ScaledY.BB(56f))), false, 1f, this);
             }

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void CB(ISceneNode parent, IMaterialHandle style)
         {
             // Static "Infinity" label with no counter, so DB has nothing to update.
-            YL.LR(style.Material, ZQ.AB, null, "Infinity", UG.CB(new UG(493f, 102f)), null, 30f, parent, 1f, default(PivotPoint), 1f);
+            TexturedQuad.Create(style.Material, ZQ.AB, null, "Infinity", UG.CB(new UG(493f, 102f)), null, 30f, parent, 1f, default(PivotPoint), 1f);
         }
 
         public void DB()

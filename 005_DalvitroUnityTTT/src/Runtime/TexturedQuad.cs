@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A textured quad whose mesh is scaled to its size in pixels, with its UVs cut from a sprite
     /// region of the material's main texture.
     /// </summary>
-    public class YL : SceneNode, IOverlayNode
+    public class TexturedQuad : SceneNode, IOverlayNode
     {
         private readonly Mesh mesh;
         private readonly Dimensions textureSize;
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Without a sprite region the whole quad is taken from the texture origin.
         /// </summary>
-        protected YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, Point2D? spritePosition,
+        protected TexturedQuad(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, Point2D? spritePosition,
             Dimensions? spriteSize, bool rotateVerticesLeft, float zOrder, ISceneNode parent, float alpha, PivotPoint pivot, float scale = 1f)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The mesh is used as given, with its own vertices and UVs.
         /// </summary>
-        protected YL(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer, string name, Point2D? position,
+        protected TexturedQuad(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer, string name, Point2D? position,
             float zOrder, ISceneNode parent, float alpha, float scale)
             : this(material, size, layer, name, position, zOrder, parent, alpha, scale)
         {
@@ -45,7 +45,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Shared setup; the material must have a main texture, since its size maps sprite pixels
         /// to UVs.
         /// </summary>
-        private YL(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, float zOrder,
+        private TexturedQuad(UnityEngine.Material material, Dimensions size, NodeLayer layer, string name, Point2D? position, float zOrder,
             ISceneNode parent, float alpha, float scale)
         {
             textureSize = new Dimensions(material.mainTexture.width, material.mainTexture.height);
@@ -70,17 +70,17 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public static YL LR(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
+        public static TexturedQuad Create(UnityEngine.Material material, Mesh mesh, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
             Point2D? position = null, float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, float scale = 1f)
         {
-            return new YL(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
+            return new TexturedQuad(material, mesh, size, layer, name, position, zOrder, parent, alpha, scale);
         }
 
-        public static YL LR(UnityEngine.Material material, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
+        public static TexturedQuad Create(UnityEngine.Material material, Dimensions size, NodeLayer layer = null, string name = "Graphic?",
             Point2D? position = null, Point2D? spritePosition = null, Dimensions? spriteSize = null, bool rotateVerticesLeft = false,
             float zOrder = 0f, ISceneNode parent = null, float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
-            return new YL(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
+            return new TexturedQuad(material, size, layer, name, position, spritePosition, spriteSize, rotateVerticesLeft, zOrder,
                 parent, alpha, pivot, scale);
         }
 
@@ -88,19 +88,19 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// The sprite gives both the size on screen and the texture region; the rotation falls
         /// back to the sprite's own flag.
         /// </summary>
-        public static YL LR(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
+        public static TexturedQuad Create(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
             Point2D? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
-            return new YL(material, sprite.Size, layer, name, position, sprite.Position, sprite.Size,
+            return new TexturedQuad(material, sprite.Size, layer, name, position, sprite.Position, sprite.Size,
                 rotateVerticesLeft ?? sprite.RotatedCcw, zOrder, parent, alpha, pivot, scale);
         }
 
-        public static YL RQ(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
+        public static TexturedQuad RQ(UnityEngine.Material material, SpriteRegion sprite, NodeLayer layer = null, string name = "Graphic?",
             Point2D? position = null, bool? rotateVerticesLeft = null, float zOrder = 0f, ISceneNode parent = null,
             float alpha = 1f, PivotPoint pivot = PivotPoint.AB, float scale = 1f)
         {
-            return LR(material, sprite, layer, name, position, rotateVerticesLeft, zOrder, parent, alpha, pivot, scale);
+            return Create(material, sprite, layer, name, position, rotateVerticesLeft, zOrder, parent, alpha, pivot, scale);
         }
 
         public static UnityEngine.Material GS(UnityEngine.Texture texture, Shader shader)
@@ -124,7 +124,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// The size is taken from the sprite before a rotation swaps width and height.
         /// </summary>
-        public SpriteRegion IS
+        public SpriteRegion Sprite
         {
             set
             {
@@ -140,7 +140,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public Point2D JS
+        public Point2D SpritePosition
         {
             set
             {
