@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Camera pose: CameraAtTablePosition is the position, FieldOfView the angle, and
     /// WatchMeAtTablePosition the pose of the second camera object.
     /// </summary>
-    public class IGF
+    public class EventVM
     {
         public Vector3 CameraAtTablePosition { get; protected set; }
         public float FieldOfView { get; protected set; }

@@ -3,49 +3,49 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// 表示領域データ
 	/// </summary>
-	public sealed class QXE
+	public sealed class HowToPlayDescriptionBlock
 	{
-		private string labelText;
-		private float height;
+		private string text;
+		private float y;
 
 		/// <summary>
 		/// ラベルテキスト
 		/// </summary>
-		public string LabelText
+		public string Text
 		{
 			get
 			{
-				return this.labelText;
+				return this.text;
 			}
 			private set
 			{
-				this.labelText = value;
+				this.text = value;
 			}
 		}
 
 		/// <summary>
 		/// 高さ
 		/// </summary>
-		public float Height
+		public float Y
 		{
 			get
 			{
-				return this.height;
+				return this.y;
 			}
 			private set
 			{
-				this.height = value;
+				this.y = value;
 			}
 		}
 
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public QXE(float height, string labelText)
+		public HowToPlayDescriptionBlock(float y, string text)
 		{
 			// Immutable once built: both values are set only here.
-			this.Height = height;
-			this.LabelText = labelText;
+			this.Y = y;
+			this.Text = text;
 		}
 	}
 }
