@@ -28,21 +28,21 @@ namespace Dalvitro.Unity.TTT.Runtime
         public static void Log(string message, params object[] args)
         {
             // The message is formatted by LJF.Format and then written as a normal console entry.
-            UnityEngine.Debug.Log(StringHelpers.Format(message, args));
+            UnityEngine.Debug.Log(StringFormatHelpers.Format(message, args));
         }
 
         [PublicAPI]
         public static void LogError(string message, params object[] args)
         {
             // Same formatting as Log, but written at error severity.
-            UnityEngine.Debug.LogError(StringHelpers.Format(message, args));
+            UnityEngine.Debug.LogError(StringFormatHelpers.Format(message, args));
         }
 
         [PublicAPI]
         public static void LogWarning(string message, params object[] args)
         {
             // Same formatting as Log, but written at warning severity.
-            UnityEngine.Debug.LogWarning(StringHelpers.Format(message, args));
+            UnityEngine.Debug.LogWarning(StringFormatHelpers.Format(message, args));
         }
         #endregion
     }

@@ -1,2 +1,2 @@
 // Names that the obfuscated files use for classes which stand elsewhere under another name.
-global using LJF = Dalvitro.Unity.TTT.Runtime.StringHelpers;
+global using LJF = Dalvitro.Unity.TTT.Runtime.StringFormatHelpers;

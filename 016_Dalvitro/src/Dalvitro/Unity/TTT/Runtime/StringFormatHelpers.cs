@@ -2,7 +2,7 @@ using Lanrimex.Core.Extensions;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public static class StringHelpers
+	public static class StringFormatHelpers
 	{
 		public static string Format(string format, params object[] args)
 		{
