@@ -20,11 +20,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         public override Material Material => materialWrapper.Material;
 
         /// <summary>
-        /// Hands the material wrapper back to the PM pool on release.
+        /// Hands the material wrapper back through References.ReleaseIfNotNull on release.
         /// </summary>
         protected override void XB()
         {
-            PM.AB<IMaterialHandle>(materialWrapper);
+            References.ReleaseIfNotNull<IMaterialHandle>(materialWrapper);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         protected sealed override void XB()
         {
-            PM.AB<IMaterialHandle>(materialWrapper);
+            References.ReleaseIfNotNull<IMaterialHandle>(materialWrapper);
         }
 
         protected sealed override void YB()

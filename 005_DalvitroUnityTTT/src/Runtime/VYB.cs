@@ -6,13 +6,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class VYB : IRetainable<VYB>
     {
-        private readonly EN state;
+        private readonly UseCounter state;
         public VYB(IFontHandle primary, IFontHandle secondary, IRefCountedTexture texture)
         {
             MC = primary;
             LC = secondary;
             NC = texture;
-            state = new EN();
+            state = new UseCounter();
         }
 
         public IFontHandle LC { get; private set; }
@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public IRefCountedTexture NC { get; private set; }
 
-        public bool IsUnloaded => state.EB;
+        public bool IsUnloaded => state.IsUnloaded;
 
         public bool StillLoaded => !IsUnloaded;
 
@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public void Release()
         {
-            state.FB();
+            state.Release();
             MC.Release();
             NC.Release();
             LC.Release();
@@ -41,7 +41,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public VYB Retain()
         {
-            state.GB();
+            state.Retain();
             MC.Retain();
             NC.Retain();
             LC.Retain();

@@ -8,11 +8,11 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class BJ : OB
     {
-        private BL previousTRS;
+        private TransformSnapshot previousTRS;
 
         #region Members
 
-        private TK onTransformChanged;
+        private TransformChangedHandler onTransformChanged;
 
         #endregion
 
@@ -21,7 +21,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             onTransformChanged = delegate { };
         }
 
-        public event TK TM
+        public event TransformChangedHandler TM
         {
             add { onTransformChanged += value; }
             remove { onTransformChanged -= value; }
@@ -33,13 +33,13 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // Seeds the baseline so the first update compares against the starting pose, not a
             // default value.
-            previousTRS = new BL(transform.position, transform.rotation, transform.localScale);
+            previousTRS = new TransformSnapshot(transform.position, transform.rotation, transform.localScale);
         }
 
         protected override void QI()
         {
-            var t = new BL(transform.position, transform.rotation, transform.localScale);
-            if (t.GB(previousTRS)) return;
+            var t = new TransformSnapshot(transform.position, transform.rotation, transform.localScale);
+            if (t.SameAs(previousTRS)) return;
 
             // Handlers receive the old and new values; the baseline moves only after they run.
             onTransformChanged(gameObject, previousTRS, t);

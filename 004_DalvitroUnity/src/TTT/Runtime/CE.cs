@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// Both members do nothing.
 	/// </summary>
-	public sealed class CE : ZD, IDisposable
+	public sealed class CE : IEmptyListWatermark, IDisposable
 	{
 		public void Dispose()
 		{
@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 
 		/// <inheritdoc />
-		public void DB(ISceneNode excluding)
+		public void Display(ISceneNode excluding)
 		{
 
 		}

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// Holds only a row index; Dispose and KB do nothing.
 	/// </summary>
-	public sealed class DE : BE, IDisposable
+	public sealed class DE : IScrollingRowNodeContent, IDisposable
 	{
 		private int rowIndex;
 
@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		#region Properties
 		#pragma warning disable 414
 
-		public int JB
+		public int DataIndex
 		{
 			get { return rowIndex; }
 			set { rowIndex = value; }
@@ -32,7 +32,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 		
 		/// <inheritdoc />
-		public void KB(ISceneNode excluding)
+		public void SetParent(ISceneNode excluding)
 		{
 			
 		}

@@ -2,16 +2,16 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public sealed class FE : EE, System.IDisposable
+	public sealed class FE : IScrollingRowNode, System.IDisposable
 	{
-		private readonly GE DataSource;
+		private readonly IScrollingRowNodeContentProvider DataSource;
 		private readonly KI textOverlay;
 		private readonly NodeLayer worldSpace;
-		private readonly AE obliquenessFactory;
+		private readonly IListNodeRenderer obliquenessFactory;
 		private readonly float lineHeight;
 		private readonly int count;
 
-		private BE overlayBox;
+		private IScrollingRowNodeContent overlayBox;
 		private int index;
 		private bool loaded;
 		private int Text;
@@ -20,8 +20,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 			int count,
 			ISceneNode viewport,
 			float lineHeight,
-			GE dataSource,
-			AE obliquenessFactory)
+			IScrollingRowNodeContentProvider dataSource,
+			IListNodeRenderer obliquenessFactory)
 		{
 			this.count = count;
 			this.lineHeight = lineHeight;
@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 				0.0f);
 		}
 
-		public void JB(int index)
+		public void Display(int index)
 		{
 			if (loaded && this.index == index)
 			{
@@ -49,8 +49,8 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.index = index;
 			loaded = true;
 			// Refills overlayBox from the data source on first load and when the row index changes.
-			DataSource.EB(this.index, obliquenessFactory, ref overlayBox);
-			overlayBox.KB(textOverlay);
+			DataSource.UpdateContent(this.index, obliquenessFactory, ref overlayBox);
+			overlayBox.SetParent(textOverlay);
 		}
 
 		public void Dispose()
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		}
 
 		#region IScrollHandler
-		public void KB(float pointAlolng)
+		public void Scroll(float pointAlolng)
 		{
 			// Position within a ten-row cycle counted back from this row's slot; for count 3 and
 			// 12.5 it is 3 - 2.5 = 0.5, and negatives wrap by adding 10.
@@ -76,30 +76,30 @@ namespace Dalvitro.Unity.TTT.Runtime
 			int num = Numeric.RoundUp(pointAlolng) + this.Text - 1;
 			if (!loaded || num != index)
 			{
-				JB(num);
+				Display(num);
 			}
 
 			// Moves the overlay to the fractional slot, in the same units as lineHeight.
 			textOverlay.LocalY = number * lineHeight;
 		}
 
-		public void LB(float pointAlolng)
+		public void SpringDown(float pointAlolng)
 		{
-			OB(pointAlolng);
+			StretchUp(pointAlolng);
 		}
 
-		public void MB(float pointAlolng)
+		public void SpringUp(float pointAlolng)
 		{
-			NB(pointAlolng);
+			StretchDown(pointAlolng);
 		}
 
-		public void NB(float pointAlolng)
+		public void StretchDown(float pointAlolng)
 		{
 			float number = pointAlolng % 10.0f;
 			textOverlay.LocalY = (this.count * lineHeight) - (number * lineHeight);
 		}
 
-		public void OB(float pointAlolng)
+		public void StretchUp(float pointAlolng)
 		{
 			textOverlay.LocalY = ((this.Text - pointAlolng) * lineHeight);
 		}

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public abstract class FontHandle : IFontHandle, IRetainable<IFontHandle>
     {
-        private readonly EN disposable;
+        private readonly UseCounter disposable;
 
         protected FontHandle(CCFont font, float scale = 1f)
         {
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // before the scale factor.
             Scale = new Vector3(num, num, 0f);
             Scale *= scale;
-            disposable = new EN(null);
+            disposable = new UseCounter(null);
         }
 
         public CCFont Font { get; private set; }
@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <inheritdoc />
         public bool IsUnloaded
         {
-            get { return disposable.EB; }
+            get { return disposable.IsUnloaded; }
         }
 
         /// <inheritdoc />
@@ -68,7 +68,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public void Release()
         {
             XB();
-            disposable.FB();
+            disposable.Release();
         }
 
         /// <inheritdoc />
@@ -76,7 +76,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // Each acquire must be paired with a Release call, which releases through XB.
             YB();
-            disposable.GB();
+            disposable.Retain();
             return this;
         }
 

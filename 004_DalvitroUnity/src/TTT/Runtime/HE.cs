@@ -26,7 +26,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		public void Awake()
 		{
 			// The texture filled with clear colour is copied over the target before each cull.
-			texture = SG.DB(Color.clear);
+			texture = ProceduralTextures.CreateSingleColour(Color.clear);
 		}
 
 		public void OnDestroy()

@@ -9,7 +9,7 @@ public sealed class KH : System.IDisposable
 	/// <summary>
 	/// One shared transparent texture, used to wipe every target before rendering.
 	/// </summary>
-	private static readonly Texture2D ClearTexture = SG.DB (Color.clear);
+	private static readonly Texture2D ClearTexture = ProceduralTextures.CreateSingleColour (Color.clear);
 	private readonly Camera renderCamera;
 	private readonly WL stage;
 	private readonly string path;

@@ -6,7 +6,7 @@ using Random = UnityEngine.Random;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Picks items at random in proportion to their weights; one item or one NC always gives that
+    /// Picks items at random in proportion to their weights; one item or one WeightedItem always gives that
     /// item without a roll.
     /// </summary>
     public sealed class SC< A >
@@ -22,14 +22,14 @@ namespace Dalvitro.Unity.TTT.Runtime
             CB = 1;
         }
 
-        public SC( NC< A > item )
+        public SC( WeightedItem< A > item )
         {
-            this.selector = () => item.CB;
+            this.selector = () => item.Item;
             CB = 1;
         }
 
         // Variadic version comtains at least one item
-        public SC( NC< A > first, params NC< A >[] rest )
+        public SC( WeightedItem< A > first, params WeightedItem< A >[] rest )
         {
             var list = new WeightedList( first, rest );
             this.selector = list.Pick;
@@ -40,14 +40,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// A null or empty list leaves no selector, so DB then throws a NullReferenceException and
         /// CB stays zero.
         /// </summary>
-        public SC( IList< NC< A > > items )
+        public SC( IList< WeightedItem< A > > items )
         {
             if ( items == null || items.Count == 0 )
                 return;
 
             if ( items.Count == 1 )
             {
-                this.selector = () => items[ 0 ].CB;
+                this.selector = () => items[ 0 ].Item;
                 CB = 1;
             }
             else
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         // Inner class that implements this weighted list
         private sealed class WeightedList
         {
-            private readonly IList< NC< A > > items;
+            private readonly IList< WeightedItem< A > > items;
 
             private float totalWeight;
             private int count;
@@ -72,23 +72,23 @@ namespace Dalvitro.Unity.TTT.Runtime
             /// <summary>
             /// The source list is copied, so later changes to it do not affect picks.
             /// </summary>
-            public WeightedList( IList< NC< A > > source )
+            public WeightedList( IList< WeightedItem< A > > source )
             {
                 if ( source.Count == 0 )
                     throw new ArgumentException( "Empty list. WeightedList requires the list contain at least one item." );
-                items = new List< NC< A > >();
+                items = new List< WeightedItem< A > >();
                 AddItems( source );
             }
 
             // This allows for the first item to be specified separately from the variadic part of the constructor,
             // to eliminate a constructor having a single parameter, which would cause confusion between a source list as
-            // a single parameter, and a source NC<A> object as a single parameter.
+            // a single parameter, and a source WeightedItem<A> object as a single parameter.
             // It also allows this single-item-specified instance to be type checked as distinctly containing at least one item.
-            public WeightedList( NC< A > first, IEnumerable< NC< A > > rest )
+            public WeightedList( WeightedItem< A > first, IEnumerable< WeightedItem< A > > rest )
             {
-                items = new List< NC< A > >();
+                items = new List< WeightedItem< A > >();
                 items.Add( first );
-                totalWeight = first.DB;
+                totalWeight = first.Weight;
                 AddItems( rest );
             }
 
@@ -103,21 +103,21 @@ namespace Dalvitro.Unity.TTT.Runtime
 
                 foreach ( var item in items )
                 {
-                    cumulative += item.DB;
+                    cumulative += item.Weight;
                     // A roll equal to a running total goes to the earlier item, and zero-weight
                     // items are still picked on an exact hit.
                     if ( roll <= cumulative )
-                        return item.CB;
+                        return item.Item;
                 }
                 // Reached only if the roll exceeds the sum, such as when weights are negative.
-                return items[ 0 ].CB;
+                return items[ 0 ].Item;
             }
 
-            private void AddItems( IEnumerable< NC< A > > source )
+            private void AddItems( IEnumerable< WeightedItem< A > > source )
             {
                 foreach ( var item in source )
                 {
-                    totalWeight += item.DB;
+                    totalWeight += item.Weight;
                     items.Add( item );
                 }
                 Count = items.Count;

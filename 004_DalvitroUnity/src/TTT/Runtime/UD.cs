@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public UD(
 			string id,
-			HN position,
+			INodePrefab position,
 			IMaterialHandle material,
 			ISceneNode above = null,
 			Point2D? dimensions = null,
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             // Reuses the game object of the positioned element rather than creating a new one, so
             // the panel shares its hierarchy.
-            GameObject = ((IGameObjectHolder)position.BB()).GameObject;
+            GameObject = ((IGameObjectHolder)position.Instantiate()).GameObject;
 			Point2D dims = dimensions ?? Point2D.Zero;
             Name = id;
             Layer = worldSpace ?? NodeLayers.OrthoGui;
@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
 		public static UD LR(
 			string id,
-			HN position,
+			INodePrefab position,
 			IMaterialHandle material,
 			ISceneNode above = null,
 			Point2D? dimensions = null,

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             int vertexRows = rows * 2 - 2;
             Mesh mesh = new Mesh();
             mesh.vertices = BuildVertices(columns, rows, vertexColumns, vertexRows, a, k, g);
-            mesh.triangles = AI.DB(vertexColumns, vertexRows);
+            mesh.triangles = Triangles.WindCounterClockwise(vertexColumns, vertexRows);
             mesh.uv = BuildUvs(vertexColumns, vertexRows, b, k);
             mesh.RecalculateNormals();
             return mesh;

@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 // Releases the old font before taking the new one, so each label holds exactly one
                 // font reference.
-                PM.AB<IFontHandle>(this.font);
+                References.ReleaseIfNotNull<IFontHandle>(this.font);
                 this.font = value.Retain();
                 // Rebuilds the whole text component because CCText takes the font and material at
                 // setup.

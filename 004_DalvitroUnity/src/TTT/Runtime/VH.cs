@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             int vertexRows = (rows + 1) * 2 - 2;
             Mesh mesh = new Mesh();
             mesh.vertices = BuildVertices(vertexColumns * vertexRows, k, g, b);
-            mesh.triangles = AI.DB(vertexColumns, vertexRows);
+            mesh.triangles = Triangles.WindCounterClockwise(vertexColumns, vertexRows);
             mesh.uv = BuildUvs(vertexColumns, vertexRows, a, g);
             return mesh;
         }

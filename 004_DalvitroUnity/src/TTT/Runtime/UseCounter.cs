@@ -6,36 +6,36 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Counts users of a resource and runs the unload action once the count is back to zero; a
     /// resource nobody retains by the end of its first frame is unloaded then.
     /// </summary>
-    public class EN
+    public class UseCounter
     {
         private readonly Action onUnload;
         private int useCount;
 
-        public EN(Action onUnload = null)
+        public UseCounter(Action onUnload = null)
         {
             this.onUnload = onUnload ?? (() => { });
             Delay.ForEndOfFrame(TryUnload);
         }
 
-        public bool EB { get; private set; }
+        public bool IsUnloaded { get; private set; }
 
-        public void FB()
+        public void Release()
         {
             --useCount;
             TryUnload();
         }
 
-        public void GB()
+        public void Retain()
         {
             ++useCount;
         }
 
         private void TryUnload()
         {
-            if (EB) return;
+            if (IsUnloaded) return;
             if (useCount > 0) return;
             onUnload();
-            EB = true;
+            IsUnloaded = true;
         }
     }
 }

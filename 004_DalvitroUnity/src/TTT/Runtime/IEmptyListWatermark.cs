@@ -5,8 +5,8 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// What a list shows when it has no rows.
     /// </summary>
-    public interface ZD : IDisposable
+    public interface IEmptyListWatermark : IDisposable
     {
-        void DB(ISceneNode parent);
+        void Display(ISceneNode parent);
     }
 }

@@ -4,10 +4,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Fills list rows: the row count, and the content for a data index, reusing the row's current
     /// content where it can.
     /// </summary>
-    public interface GE
+    public interface IScrollingRowNodeContentProvider
     {
-        int FB { get; }
+        int RowCount { get; }
 
-        void EB(int dataIndex, AE renderer, ref BE currentContent);
+        void UpdateContent(int dataIndex, IListNodeRenderer renderer, ref IScrollingRowNodeContent currentContent);
     }
 }

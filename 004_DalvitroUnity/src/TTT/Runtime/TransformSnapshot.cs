@@ -5,16 +5,16 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A transform's position, rotation and local scale at one moment.
     /// </summary>
-    public struct BL
+    public struct TransformSnapshot
     {
         private readonly MTransform value;
 
-        public BL(Vector3 position, Quaternion rotation, Vector3 localScale)
+        public TransformSnapshot(Vector3 position, Quaternion rotation, Vector3 localScale)
         {
             value = new MTransform(position, rotation, localScale);
         }
 
-        public bool GB(BL other)
+        public bool SameAs(TransformSnapshot other)
         {
             return value.Equals(other.value);
         }

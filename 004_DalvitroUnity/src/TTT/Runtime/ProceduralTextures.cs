@@ -2,9 +2,9 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class SG
+    public static class ProceduralTextures
     {
-        public static Texture2D DB(Color color)
+        public static Texture2D CreateSingleColour(Color color)
         {
             return ProceduralAssets.Textures.CreateSingleColour(color);
         }

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// The renderer of a scrolling list, handed to the content provider with each row it fills.
     /// </summary>
-    public interface AE : IDisposable
+    public interface IListNodeRenderer : IDisposable
     {
     }
 }

@@ -1,11 +1,11 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class PM
+    public static class References
     {
         /// <summary>
         /// Releases one reference; a null reference is skipped.
         /// </summary>
-        public static void AB<A>(IRetainable<A> reference)
+        public static void ReleaseIfNotNull<A>(IRetainable<A> reference)
         {
             if (reference != null)
             {

@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// The content of one list row: the data index it shows and the row node it is placed under.
     /// </summary>
-    public interface BE : IDisposable
+    public interface IScrollingRowNodeContent : IDisposable
     {
-        int JB { get; }
+        int DataIndex { get; }
 
-        void KB(ISceneNode parent);
+        void SetParent(ISceneNode parent);
     }
 }

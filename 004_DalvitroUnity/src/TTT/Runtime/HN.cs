@@ -1,9 +1,0 @@
-using UnityEngine;
-
-namespace Dalvitro.Unity.TTT.Runtime
-{
-    public interface HN
-    {
-        ISceneNode BB(Vector3? position = null, Quaternion? rotation = null, float? lifeTime = null, NodeLayer layer = null, string name = null, ISceneNode parent = null, Vector3? scale = null, bool instantiateComponent = false);
-    }
-}
