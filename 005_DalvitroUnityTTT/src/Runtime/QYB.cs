@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly IMaterialHandle materialWrapper;
         protected QYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, size)
         {
-            var shader = BF.ZE.YE.XE.AB;
+            var shader = RuntimeShaders.ShaderW.TextShader.CCShaders.CCTextSmooth;
             materialWrapper = new RefCountedMaterial(shader, texture);
             materialWrapper.SetFloat("_EdgeMin", 0f);
             materialWrapper.SetFloat("_EdgeMax", 1f);

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly IMaterialHandle materialWrapper;
         public TYB(float width, CCFont font, IRefCountedTexture texture, Color? shadowColor = null, float size = 1f) : base(font, size)
         {
-            var shader = BF.ZE.YE.XE.BB;
+            var shader = RuntimeShaders.ShaderW.TextShader.CCShaders.CCTextSmoothShadow;
             materialWrapper = new RefCountedMaterial(shader, texture);
             // The edge band 0.45 to 0.55 gives a crisp edge around the middle of the distance
             // value.

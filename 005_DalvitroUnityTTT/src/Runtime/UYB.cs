@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly IMaterialHandle materialWrapper;
         public UYB(float width, CCFont font, IRefCountedTexture texture, IRefCountedTexture distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
         {
-            var shader = BF.ZE.YE.CB;
+            var shader = RuntimeShaders.ShaderW.TextShader.SmoothStroke;
             materialWrapper = new RefCountedMaterial(shader, texture);
             // Width is mapped onto 0.5 down to 0.1, so a larger width moves the outline threshold
             // lower and the outline gets thicker.

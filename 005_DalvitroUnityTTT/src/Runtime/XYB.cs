@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private readonly IMaterialHandle materialWrapper;
         public XYB(float width, CCFont font, IRefCountedTexture texture, IRefCountedTexture distanceTexture, Color? outlineColor = null, float size = 1f) : base(font, size)
         {
-            var shader = BF.ZE.YE.CB;
+            var shader = RuntimeShaders.ShaderW.TextShader.SmoothStroke;
             materialWrapper = new RefCountedMaterial(shader, texture);
             var outline = Numeric.UnitScaleToRange(width, 0.5f, 0.1f);
             materialWrapper.SetTexture("_DistTex", distanceTexture);

@@ -11,7 +11,7 @@ public sealed class KH : System.IDisposable
 	/// </summary>
 	private static readonly Texture2D ClearTexture = ProceduralTextures.CreateSingleColour (Color.clear);
 	private readonly Camera renderCamera;
-	private readonly WL stage;
+	private readonly GuiCameraNode stage;
 	private readonly string path;
 	private Rect bounds;
 	private NodeLayer prefabs;
@@ -20,12 +20,12 @@ public sealed class KH : System.IDisposable
 	{
 		this.path = path;
 		JB = prefabs ?? NodeLayers.OrthoGuiText;
-		stage = new WL (path, size, JB, null) { Parent = r };
+		stage = new GuiCameraNode (path, size, JB, null) { Parent = r };
 		renderCamera = stage.GameObject.camera;
 		// The camera is disabled so it renders only when KB calls it explicitly.
 		renderCamera.enabled = false;
 		renderCamera.gameObject.active = false;
-		IB = stage.ES;
+		IB = stage.ViewPort;
 	}
 
 	private static void Clear (RenderTexture renderer)

@@ -163,9 +163,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
             Material material = this.label.material;
 
             if(this.shadowColor == null || this.shadowSize == null)
-                material.shader = BF.ZE.YE.AB;
+                material.shader = RuntimeShaders.ShaderW.TextShader.Control;
             else {
-                material.shader = BF.ZE.YE.BB;
+                material.shader = RuntimeShaders.ShaderW.TextShader.DropShadow;
                 material.SetColor("_ShadowColor", this.shadowColor.Value);
                 material.SetFloat("_ShadowSize", this.shadowSize.Value);
             }

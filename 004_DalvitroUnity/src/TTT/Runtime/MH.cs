@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
         protected override void HI() {
             base.HI();
-            this.NL = SharedInstances.Common.GuiCamera.ES;
+            this.NL = SharedInstances.Common.GuiCamera.ViewPort;
         }
     }
 }

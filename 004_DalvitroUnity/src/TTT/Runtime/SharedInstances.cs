@@ -7,9 +7,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         public static class Common
         {
-            public static WL GuiCamera
+            public static GuiCameraNode GuiCamera
             {
-                get { return new WL(UnityInstances.Common.GuiCamera); }
+                get { return new GuiCameraNode(UnityInstances.Common.GuiCamera); }
             }
         }
     }

@@ -6,45 +6,45 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// The framework's shaders under their short names; the ones UnityAssets holds hand on to it.
     /// </summary>
-    public static class BF
+    public static class RuntimeShaders
     {
-        public static class ZE
+        public static class ShaderW
         {
-            public static Shader BB
+            public static Shader AlphaSelfIllumAlphaCombine
             {
                 get { return UnityAssets.Shaders.AlphaSelfIllumAlphaCombine; }
             }
 
-            public static Shader JB
+            public static Shader SelfIllum
             {
                 get { return UnityAssets.Shaders.SelfIllum; }
             }
 
-            public static class YE
+            public static class TextShader
             {
-                public static Shader AB
+                public static Shader Control
                 {
                     get { return Shader.Find("GUI/Text Shader"); }
                 }
 
-                public static Shader BB
+                public static Shader DropShadow
                 {
                     get { return AssetLocator.GetAssetFromResource<Shader>("Shaders/Text/DropShadow"); }
                 }
 
-                public static Shader CB
+                public static Shader SmoothStroke
                 {
                     get { return AssetLocator.GetAssetFromResource<Shader>("Shaders/Text/SmoothStroke"); }
                 }
 
-                public static class XE
+                public static class CCShaders
                 {
-                    public static Shader AB
+                    public static Shader CCTextSmooth
                     {
                         get { return AssetLocator.GetAssetFromResource<Shader>("Shaders/Text/CCShaders/CC Text Smooth"); }
                     }
 
-                    public static Shader BB
+                    public static Shader CCTextSmoothShadow
                     {
                         get { return AssetLocator.GetAssetFromResource<Shader>("Shaders/Text/CCShaders/CC Text Smooth Shadow"); }
                     }

@@ -7,29 +7,29 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// An orthographic camera for one layer, laid out in screen units; a GuiCamera seen as a
     /// scene node.
     /// </summary>
-    public sealed class WL : SceneNode
+    public sealed class GuiCameraNode : SceneNode
     {
         private readonly GuiCamera camera;
 
-        public WL(string name, int depth, NodeLayer layer, ISceneNode parent = null)
+        public GuiCameraNode(string name, int depth, NodeLayer layer, ISceneNode parent = null)
         {
             camera = new GuiCamera(name, depth, new Layer(layer));
             GameObject = camera.GameObject;
             Parent = parent;
         }
 
-        public WL(GuiCamera camera)
+        public GuiCameraNode(GuiCamera camera)
         {
             this.camera = camera;
             GameObject = camera.GameObject;
         }
 
-        public float BN
+        public float FarClipPlane
         {
             get { return camera.FarClipPlane; }
         }
 
-        public Rect ES
+        public Rect ViewPort
         {
             get { return camera.ViewPort; }
         }

@@ -9,38 +9,38 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Picks items at random in proportion to their weights; one item or one WeightedItem always gives that
     /// item without a roll.
     /// </summary>
-    public sealed class SC< A >
+    public sealed class WeightedPicker< A >
     {
         // Functional approach for weighted list
         private readonly Func< A > selector;
 
         private int count;
 
-        public SC( A item )
+        public WeightedPicker( A item )
         {
             this.selector = () => item;
-            CB = 1;
+            Count = 1;
         }
 
-        public SC( WeightedItem< A > item )
+        public WeightedPicker( WeightedItem< A > item )
         {
             this.selector = () => item.Item;
-            CB = 1;
+            Count = 1;
         }
 
         // Variadic version comtains at least one item
-        public SC( WeightedItem< A > first, params WeightedItem< A >[] rest )
+        public WeightedPicker( WeightedItem< A > first, params WeightedItem< A >[] rest )
         {
             var list = new WeightedList( first, rest );
             this.selector = list.Pick;
-            CB = list.Count;
+            Count = list.Count;
         }
 
         /// <summary>
-        /// A null or empty list leaves no selector, so DB then throws a NullReferenceException and
-        /// CB stays zero.
+        /// A null or empty list leaves no selector, so Pick then throws a NullReferenceException and
+        /// Count stays zero.
         /// </summary>
-        public SC( IList< WeightedItem< A > > items )
+        public WeightedPicker( IList< WeightedItem< A > > items )
         {
             if ( items == null || items.Count == 0 )
                 return;
@@ -48,19 +48,19 @@ namespace Dalvitro.Unity.TTT.Runtime
             if ( items.Count == 1 )
             {
                 this.selector = () => items[ 0 ].Item;
-                CB = 1;
+                Count = 1;
             }
             else
             {
                 var list = new WeightedList( items );
                 this.selector = list.Pick;
-                CB = list.Count;
+                Count = list.Count;
             }
         }
 
-        public int CB { get { return count; } private set { count = value; } }
+        public int Count { get { return count; } private set { count = value; } }
 
-        public A DB() => this.selector();
+        public A Pick() => this.selector();
         // Inner class that implements this weighted list
         private sealed class WeightedList
         {
