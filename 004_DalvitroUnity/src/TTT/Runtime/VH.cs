@@ -53,11 +53,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 for(int j = 0; j < columns; j += 2) {
                     Rect tile = tiles[i / 2][j / 2];
                     int index = i * columns + j;
-                    BI plane = new BI(textureSize, tile);
-                    vectorArray[index] = plane.EB;
-                    vectorArray[index + 1] = plane.FB;
-                    vectorArray[index + columns] = plane.GB;
-                    vectorArray[index + columns + 1] = plane.HB;
+                    NodeUvQuad plane = new NodeUvQuad(textureSize, tile);
+                    vectorArray[index] = plane.Uv1;
+                    vectorArray[index + 1] = plane.Uv2;
+                    vectorArray[index + columns] = plane.Uv3;
+                    vectorArray[index + columns + 1] = plane.Uv4;
                 }
 
             return vectorArray;

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// Both members do nothing.
 	/// </summary>
-	public sealed class CE : IEmptyListWatermark, IDisposable
+	public sealed class NullEmptyListWatermark : IEmptyListWatermark, IDisposable
 	{
 		public void Dispose()
 		{

@@ -5,7 +5,7 @@ using System.Linq;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     // Define an efficient Circular Buffer of type A
-    public sealed class OJ<A>
+    public sealed class RingBuffer<A>
     {
         /// <summary>
         /// Fixed-size ring buffer where each new item overwrites the oldest once full.
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         private int last;
         private int count;
 
-        public OJ(int size)
+        public RingBuffer(int size)
         {
             buffer = new A[size];
             count = 0;
@@ -23,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             head = 0;
         }
 
-        public void EB(A item)
+        public void Add(A item)
         {
             // Count keeps growing past capacity; it only signals that wrapping happened.
             count++;
@@ -33,7 +33,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             head = ((head + 1) >= buffer.Length) ? 0 : head + 1;
         }
 
-        public void FB()
+        public void Clear()
         {
             System.Array.Clear(buffer, 0, buffer.Length);
             count = 0;
@@ -44,7 +44,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Returns a copy of the items from oldest to newest.
         /// </summary>
-        public IList<A> GB()
+        public IList<A> ToList()
         {
             if (count == 0)
                 return new List<A>();

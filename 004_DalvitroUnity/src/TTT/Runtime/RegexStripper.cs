@@ -5,11 +5,11 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Strips every match of one regular expression, compiled once here and reused for every call.
     /// </summary>
-    public sealed class UB
+    public sealed class RegexStripper
     {
         private Regex pattern;
 
-        public UB( string pattern )
+        public RegexStripper( string pattern )
         {
             this.pattern = new Regex( pattern );
         }
@@ -17,7 +17,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Returns the input with all matches removed; an input with no match comes back unchanged.
         /// </summary>
-        public string BB( string input )
+        public string Strip( string input )
         {
             return this.pattern.Replace( input, "" );
         }

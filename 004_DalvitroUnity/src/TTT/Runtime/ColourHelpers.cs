@@ -3,24 +3,24 @@ using System.Globalization;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class XJ
+    public static class ColourHelpers
     {
-        public static Color AB (this Color color, float alpha)
+        public static Color SetA (this Color color, float alpha)
         {
              // Returns a copy with one channel replaced; the source color is a value and stays
              // unchanged.
              return new Color(color.r, color.g, color.b, alpha);
         }
 
-        public static Color BB (this Color color, float blue)
+        public static Color SetB (this Color color, float blue)
         {
              return new Color(color.r, color.g, blue, color.a);
         }
-        public static Color CB (this Color color, float green)
+        public static Color SetG (this Color color, float green)
         {
              return new Color(color.r, green, color.b, color.a);
         }
-        public static Color DB (this Color color, float red)
+        public static Color SetR (this Color color, float red)
         {
              return new Color(red, color.g, color.b, color.a);
         }
@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         /// <param name="hex">The hexadecimal String (6 or 3 digits, optional leading #).</param>
         /// <returns>The Color constructed from the hexadecimal string, magenta for any other length.</returns>
-        public static Color EB (string hex)
+        public static Color FromHex (string hex)
         {
             // Strips the leading hash before the length check.
             hex = StringHelpers.MustNotBeginWith (hex, '#');
@@ -66,7 +66,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <param name="b">Blue</param>
         /// <param name="a">Alpha</param>
         /// <returns>Color</returns>
-        public static Color FB (float r, float g, float b, float a = 255f)
+        public static Color FromRGBA (float r, float g, float b, float a = 255f)
         {
             // Inputs are on a 0 to 255 scale, e.g. (255, 128, 0) gives about (1, 0.502, 0, 1);
             // values outside that range are not clamped.
@@ -77,7 +77,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Returns a random color!
         /// </summary>
         /// <returns>Color</returns>
-        public static Color GB ()
+        public static Color RandomColour ()
         {
             // Each channel is uniform in 0 to 1; alpha is 1.
             float r = Random.Range (0.0f, 1.0f);

@@ -1,11 +1,11 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class VJ
+    public static class NodeLayerExtensions
     {
         /// <summary>
         /// Null layer turns into layer zero.
         /// </summary>
-        public static NodeLayer AB(this NodeLayer layer)
+        public static NodeLayer OrDefault(this NodeLayer layer)
         {
             if (layer == null)
                 return new NodeLayer();
@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Null collection turns into the shared default collection.
         /// </summary>
-        public static NodeLayerMask BB(this NodeLayerMask layers)
+        public static NodeLayerMask OrAllLayers(this NodeLayerMask layers)
         {
             if (layers == null)
                 return NodeLayerMask.AllLayers;

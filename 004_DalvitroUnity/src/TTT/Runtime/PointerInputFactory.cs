@@ -9,13 +9,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     #endregion
 
     [PublicAPI]
-    public static class OI
+    public static class PointerInputFactory
     {
         /// <summary>
         /// Picks mouse or touch input from the running platform; the choice is made once per call.
         /// </summary>
         [NotNull]
-        public static IPointerInput AB()
+        public static IPointerInput Create()
         {
             switch (Application.platform)
             {

@@ -6,11 +6,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 	/// <summary>
 	/// Holds only a row index; Dispose and KB do nothing.
 	/// </summary>
-	public sealed class DE : IScrollingRowNodeContent, IDisposable
+	public sealed class EmptyScrollingRowNodeContent : IScrollingRowNodeContent, IDisposable
 	{
 		private int rowIndex;
 
-		public DE()
+		public EmptyScrollingRowNodeContent()
 		{
 			
 		}
