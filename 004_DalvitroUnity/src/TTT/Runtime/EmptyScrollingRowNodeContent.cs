@@ -4,7 +4,7 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
 	/// <summary>
-	/// Holds only a row index; Dispose and KB do nothing.
+	/// Holds only a row index; Dispose and SetParent do nothing.
 	/// </summary>
 	public sealed class EmptyScrollingRowNodeContent : IScrollingRowNodeContent, IDisposable
 	{
