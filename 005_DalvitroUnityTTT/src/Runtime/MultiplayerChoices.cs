@@ -5,13 +5,13 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Multiplayer choices kept in storage: arena, bat, and best-of count.
     /// </summary>
-    public sealed class HT : IDisposable
+    public sealed class MultiplayerChoices : IDisposable
     {
         private readonly ObservableInt arena;
         private readonly ObservableByte bat;
         private readonly ObservableByte bestOf;
 
-        public HT(IKeyValueStore storage)
+        public MultiplayerChoices(IKeyValueStore storage)
         {
             // The arena uses -1 to mean no choice, so it needs a wider type than the byte-based
             // ObservableByte.
@@ -20,7 +20,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             bestOf = new ObservableByte("Multiplayer.BestOf", 3, storage);
         }
 
-        public byte? DB
+        public byte? Arena
         {
             get
             {
@@ -36,13 +36,13 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        public byte EB
+        public byte LastBat
         {
             get { return bat.Value; }
             set { bat.Value = value; }
         }
 
-        public byte FB
+        public byte BestOf
         {
             get { return bestOf.Value; }
             set { bestOf.Value = value; }
