@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
   /// Tutorial flags recording which event descriptions were already shown; each maps one-to-one to
   /// a stored key.
   /// </summary>
-  public sealed class ONB : IDisposable {
+  public sealed class EventDetailsHistory : IDisposable {
     private readonly ObservableBoolean accuracyZones1;
     private readonly ObservableBoolean accuracyZones2;
     private readonly ObservableBoolean halfTable1;
@@ -24,7 +24,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// Every flag starts false and persists under its own "History.EventDetails" key, so renaming a
     /// key loses the saved flag for players.
     /// </summary>
-    public ONB(IKeyValueStore store) {
+    public EventDetailsHistory(IKeyValueStore store) {
       accuracyZones1 = new ObservableBoolean("History.EventDetails.AccuracyZones1DescriptionShown", false, store);
       accuracyZones2 = new ObservableBoolean("History.EventDetails.AccuracyZones2DescriptionShown", false, store);
       halfTable1 = new ObservableBoolean("History.EventDetails.HalfTable1DescriptionShown", false, store);
@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Accuracy zones, first description.
     /// </summary>
-    public bool NB {
+    public bool AccuracyZones1DescriptionShown {
       get { return accuracyZones1.Value; }
       set { accuracyZones1.Value = value; }
     }
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Accuracy zones, second description.
     /// </summary>
-    public bool OB {
+    public bool AccuracyZones2DescriptionShown {
       get { return accuracyZones2.Value; }
       set { accuracyZones2.Value = value; }
     }
@@ -59,7 +59,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Half table, first description.
     /// </summary>
-    public bool PB {
+    public bool HalfTable1DescriptionShown {
       get { return halfTable1.Value; }
       set { halfTable1.Value = value; }
     }
@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Half table, second description.
     /// </summary>
-    public bool QB {
+    public bool HalfTable2DescriptionShown {
       get { return halfTable2.Value; }
       set { halfTable2.Value = value; }
     }
@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Little house, first description.
     /// </summary>
-    public bool RB {
+    public bool LittleHouse1DescriptionShown {
       get { return littleHouse1.Value; }
       set { littleHouse1.Value = value; }
     }
@@ -83,7 +83,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Little house, second description.
     /// </summary>
-    public bool SB {
+    public bool LittleHouse2DescriptionShown {
       get { return littleHouse2.Value; }
       set { littleHouse2.Value = value; }
     }
@@ -91,7 +91,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Little house service explanation.
     /// </summary>
-    public bool TB {
+    public bool LittleHouseServiceExplanationShown {
       get { return littleHouseService.Value; }
       set { littleHouseService.Value = value; }
     }
@@ -99,7 +99,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Most returns, first description.
     /// </summary>
-    public bool UB {
+    public bool MostReturns1DescriptionShown {
       get { return mostReturns1.Value; }
       set { mostReturns1.Value = value; }
     }
@@ -107,7 +107,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Most returns, second description.
     /// </summary>
-    public bool VB {
+    public bool MostReturns2DescriptionShown {
       get { return mostReturns2.Value; }
       set { mostReturns2.Value = value; }
     }
@@ -115,7 +115,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Skittles, first description.
     /// </summary>
-    public bool WB {
+    public bool Skittles1DescriptionShown {
       get { return skittles1.Value; }
       set { skittles1.Value = value; }
     }
@@ -123,7 +123,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Skittles, second description.
     /// </summary>
-    public bool XB {
+    public bool Skittles2DescriptionShown {
       get { return skittles2.Value; }
       set { skittles2.Value = value; }
     }
@@ -131,7 +131,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Squares, first description.
     /// </summary>
-    public bool YB {
+    public bool Squares1DescriptionShown {
       get { return squares1.Value; }
       set { squares1.Value = value; }
     }
@@ -139,7 +139,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
     /// Squares, second description.
     /// </summary>
-    public bool ZB {
+    public bool Squares2DescriptionShown {
       get { return squares2.Value; }
       set { squares2.Value = value; }
     }
