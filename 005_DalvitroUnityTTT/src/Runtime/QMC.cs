@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     public abstract class QMC : ISound, IDisposable
     {
         private readonly bool disposeWhenDone;
-        private readonly FS fader;
+        private readonly Fader fader;
         private readonly Func<float> volumeSource;
         private readonly float volumeScale;
         private Action<ISound> finished;
@@ -40,7 +40,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             NB = aHost.AddComponent<AudioSource>();
             NB.clip = aClip;
             NB.playOnAwake = false;
-            fader = new FS();
+            fader = new Fader();
             Pitch = 1f;
         }
 
@@ -90,7 +90,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
 
             fadeStops = aStopWhenFaded;
-            fader.GB(aTarget);
+            fader.Start(aTarget);
         }
 
         public void Play(float aDelay = 0f)
@@ -150,9 +150,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 UpdateVolume();
 
-                // A fade with fadeStops set ends the clip as soon as the fader reports EB, even if
+                // A fade with fadeStops set ends the clip as soon as the fader reports Complete, even if
                 // audio is still playing.
-                var shouldBeFading = fader.EB && fadeStops;
+                var shouldBeFading = fader.Complete && fadeStops;
                 if (NB.isPlaying && !shouldBeFading)
                 {
                     return;
@@ -173,7 +173,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private void UpdateVolume()
         {
-            var vol = volumeSource() * volumeScale * VolumeMultiplier * fader.FB;
+            var vol = volumeSource() * volumeScale * VolumeMultiplier * fader.Level;
             // Volume is written only when it differs by Numeric.RoughlyEquals's tolerance of 2, to avoid resetting
             // it every tick.
             if (!Numeric.RoughlyEquals(vol, NB.volume, 2))

@@ -7,10 +7,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     using Time = UnityEngine.Time;
 
     /// <summary>
-    /// Tracks a one-shot linear fade from 1 to 0. It does nothing until GB starts it and cannot be
+    /// Tracks a one-shot linear fade from 1 to 0. It does nothing until Start starts it and cannot be
     /// restarted afterwards.
     /// </summary>
-    public sealed class FS
+    public sealed class Fader
     {
         private float _TimeSinceStart;
         private bool _IsFading;
@@ -18,11 +18,11 @@ namespace Dalvitro.Unity.TTT.Runtime
         private bool _HasFinishedFading;
 
         [SuppressMessage("Microsoft.StyleCop.CSharp.OrderingRules", "SA1204:StaticElementsMustAppearBeforeInstanceElements", Justification = "Reviewed. Suppression is OK here.")]
-        public FS()
+        public Fader()
         {
         }
 
-        public bool EB
+        public bool Complete
         {
             get
             {
@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Reading this property advances the fade by Time.deltaTime, so read it exactly once per
         /// frame. Extra reads speed the fade up.
         /// </summary>
-        public float FB
+        public float Level
         {
             get
             {
@@ -48,7 +48,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                     return 1.0f;
                 }
 
-                if (EB)
+                if (Complete)
                 {
                     return 0.0f;
                 }
@@ -64,7 +64,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // state, so later reads return 0 without further time accumulation.
                 if (normalizedTime >= 1.0f)
                 {
-                    EB = true;
+                    Complete = true;
                     return 0.0f;
                 }
 
@@ -73,7 +73,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1108:BlockStatementsMustNotContainEmbeddedComments", Justification = "Reviewed. Suppression is OK here.")]
-        public void GB(float fadeTime)
+        public void Start(float fadeTime)
         {
             // A second call while fading is ignored, so the first fade time stays in effect.
             // Because _IsFading is never cleared, every call after the first fade is ignored as
@@ -86,7 +86,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             _IsFading = true;
             _FadeTime = fadeTime;
             _TimeSinceStart = 0.0f;
-            EB = false;
+            Complete = false;
         }
     }
 }

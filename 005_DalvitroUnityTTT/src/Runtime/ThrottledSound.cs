@@ -6,20 +6,20 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Throttles one sound: after a play, further calls are dropped for 0.15 s. Calls are ignored,
     /// not queued.
     /// </summary>
-    public sealed class CNB
+    public sealed class ThrottledSound
     {
         private readonly ISound sound;
         private readonly TG timer;
         private bool ready;
 
-        public CNB(ISound sound)
+        public ThrottledSound(ISound sound)
         {
             this.sound = sound;
             timer = new TG();
             ready = true;
         }
 
-        public void DB(Vector3 position, float volume, float pitch)
+        public void Play(Vector3 position, float volume, float pitch)
         {
             if (ready == false)
             {
