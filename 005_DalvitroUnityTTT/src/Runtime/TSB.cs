@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class RMC : QMC
+    public sealed class RMC : SoundClip
     {
         /// <summary>
         /// Plain clip with scale fixed at 1 and no setup before playing.
@@ -18,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
     }
 
-    public sealed class SMC : QMC
+    public sealed class SMC : SoundClip
     {
         private readonly float mMinDistance;
 

@@ -14,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
     [SuppressMessage("Microsoft.StyleCop.CSharp.SpacingRules", "SA1025:CodeMustNotContainMultipleWhitespaceInARow", Justification = "File contains extra whitespaces for alignment purposes.")]
-    public sealed class YR : ISound, IDisposable
+    public sealed class NullSound : ISound, IDisposable
     {
         /// <summary>
         /// Static, so every instance shares one no-op delegate instead of allocating its own.
@@ -22,16 +22,16 @@ namespace Dalvitro.Unity.TTT.Runtime
         private static Action<ISound> _DefaultHandler;
         private Action<ISound> _Handler;
         private string _Name;
-        private float _Volume;
-        private ISceneNode _VolumeMultiplier;
-        private float _Pan;
-        private bool _Muted;
+        private float _Pitch;
+        private ISceneNode _SourceInstance;
+        private float _VolumeMultiplier;
+        private bool _Loop;
 
         /// <summary>
         /// The constructor gives each instance a non-null handler, so raising it never needs a null
         /// check.
         /// </summary>
-        public YR()
+        public NullSound()
         {
             // This is a lazy first-use assignment with no locking. Two threads constructing at
             // once would only assign the same no-op twice.
@@ -88,12 +88,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return _Volume;
+                return _Pitch;
             }
 
             set
             {
-                _Volume = value;
+                _Pitch = value;
             }
         }
 
@@ -101,12 +101,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return _VolumeMultiplier;
+                return _SourceInstance;
             }
 
             private set
             {
-                _VolumeMultiplier = value;
+                _SourceInstance = value;
             }
         }
 
@@ -114,28 +114,28 @@ namespace Dalvitro.Unity.TTT.Runtime
         {
             get
             {
-                return _Pan;
+                return _VolumeMultiplier;
             }
 
             set
             {
-                _Pan = value;
+                _VolumeMultiplier = value;
             }
         }
 
         /// <summary>
-        /// The getter is private, so outside code can set the mute flag but never read it back.
+        /// The getter is private, so outside code can set the loop flag but never read it back.
         /// </summary>
         public bool Loop
         {
             private get
             {
-                return _Muted;
+                return _Loop;
             }
 
             set
             {
-                _Muted = value;
+                _Loop = value;
             }
         }
 

@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Sound clip wrapper. Volume is source × scale × VolumeMultiplier × fader level, recomputed every tick while
     /// playing. Once playback ends it raises Completed and, if asked, disposes itself.
     /// </summary>
-    public abstract class QMC : ISound, IDisposable
+    public abstract class SoundClip : ISound, IDisposable
     {
         private readonly bool disposeWhenDone;
         private readonly Fader fader;
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         protected AudioSource NB;
         private bool stopped;
 
-        protected QMC(string aName, AudioClip aClip, ISceneNode aHost, Func<float> aVolumeSource, float aVolumeScale, bool aDisposeWhenDone = true)
+        protected SoundClip(string aName, AudioClip aClip, ISceneNode aHost, Func<float> aVolumeSource, float aVolumeScale, bool aDisposeWhenDone = true)
         {
             // A no-op default handler lets finished(this) run without a null check.
             finished = Ignore;
