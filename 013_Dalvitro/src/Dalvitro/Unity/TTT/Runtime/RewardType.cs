@@ -1,6 +1,6 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public enum IVC
+    public enum RewardType
     {
         Boost,
         Gold,
