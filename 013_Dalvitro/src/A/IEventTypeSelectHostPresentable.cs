@@ -1,0 +1,12 @@
+using System;
+using Dalvitro.Unity.TTT.Runtime;
+
+namespace A;
+
+/// <summary>
+/// Screen that AnimateOut hides, running a callback when it is done.
+/// </summary>
+public interface IEventTypeSelectHostPresentable : LW, DW, IDisposable
+{
+    void AnimateOut(Action callback);
+}
