@@ -10,15 +10,15 @@ public interface ITimeOutPresentable : LW, DW, IDisposable
 {
     void AnimateOut(Action callback);
 
-    void VL();
+    void DisplayReady();
 
-    void WL();
+    void ForceP1Ready();
 
-    void XL();
+    void NetworkFailed();
 
-    void YL();
+    void SwitchToControls();
 
-    void ZL();
+    void SwitchToTimeOut();
 
-    void AM();
+    void SwitchToSkin();
 }
