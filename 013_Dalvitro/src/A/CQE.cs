@@ -3,9 +3,9 @@ using Dalvitro.Unity.TTT.Runtime;
 namespace A;
 
 /// <summary>
-/// Extends the KOE listener with one more notification.
+/// Extends the IMatchState listener with one more notification.
 /// </summary>
-public interface CQE : KOE
+public interface CQE : IMatchState
 {
     void GD();
 }
