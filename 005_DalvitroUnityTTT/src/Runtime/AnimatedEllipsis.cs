@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Label text that cycles through "", ".", "..", "..." after the base text, one frame per
     /// interval.
     /// </summary>
-    public sealed class VCB : LifetimeObject
+    public sealed class AnimatedEllipsis : LifetimeObject
     {
         private readonly float interval;
 
@@ -19,7 +19,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         private Boolean isRunning;
 
-        public VCB(IDisposalHub owner, String text, Single frameInterval = 0.5f) : base(owner)
+        public AnimatedEllipsis(IDisposalHub owner, String text, Single frameInterval = 0.5f) : base(owner)
         {
             this.interval = frameInterval;
 
@@ -34,7 +34,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.frames[3] = text + "...";
         }
 
-        public void SJ()
+        public void StartAnimating()
         {
             this.isRunning = true;
 
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             StartChain.Wait(1f).Call(this.Animate).Run();
         }
 
-        public void RJ()
+        public void StopAnimating()
         {
             this.isRunning = false;
         }
