@@ -43,7 +43,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             float width = 1f / size.Width;
             float height = 1f / size.Height;
             Vector3[] vectorArray = new Vector3[vertexColumns * vertexRows];
-            Vector2 location = PH.AB(origin);
+            Vector2 location = PivotOffsets.Build(origin);
             int j = 0;
 
             for(int i = 0; i < rows; i++) {

@@ -67,7 +67,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             float width = 1f / size.Width;
             float height = 1f / size.Height;
             List<Vector3> list = new List<Vector3>(capacity);
-            Vector2 location = PH.AB(origin);
+            Vector2 location = PivotOffsets.Build(origin);
             float num = 0f;
 
             for(int i = 0; i < tiles.Length; i++) {

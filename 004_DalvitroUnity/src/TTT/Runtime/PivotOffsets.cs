@@ -5,8 +5,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// Maps an anchor to the offset applied to a unit quad. Example: EB gives (-0.5, -0.5), which
     /// centres the quad on the origin.
     /// </summary>
-    public static class PH {
-        public static Vector2 AB(PivotPoint a) {
+    public static class PivotOffsets {
+        public static Vector2 Build(PivotPoint a) {
             switch(a) {
             case PivotPoint.AB:
                 return new Vector2(0f, 0f);

@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
     /// Component that relays iTween start, update and completion callbacks to the actions set in
-    /// WJ.
+    /// Configure.
     /// </summary>
     [NF( QF.DB )]
-    public sealed class WB : OB
+    public sealed class TweenValueCallbackBehaviour : OB
     {
         private ISceneNode target;
 
@@ -16,14 +16,14 @@ namespace Dalvitro.Unity.TTT.Runtime
         private Action onStart;
         private Action< ISceneNode, float > onUpdate;
 
-        public WB()
+        public TweenValueCallbackBehaviour()
         {
         }
 
         private bool keepAlive;
-        public bool KL { get { return keepAlive; } set { keepAlive = value; } }
+        public bool DoNotDestroy { get { return keepAlive; } set { keepAlive = value; } }
 
-        public void WJ( ISceneNode target, Action< ISceneNode, float > onUpdate, Action onComplete = null, Action onStart = null )
+        public void Configure( ISceneNode target, Action< ISceneNode, float > onUpdate, Action onComplete = null, Action onStart = null )
         {
             this.target = target;
             this.onUpdate = onUpdate;
@@ -48,11 +48,11 @@ namespace Dalvitro.Unity.TTT.Runtime
                 callback();
             }
 
-            // KL spares the component from destruction for one completion only, then resets
+            // DoNotDestroy spares the component from destruction for one completion only, then resets
             // itself.
-            if ( KL )
+            if ( DoNotDestroy )
             {
-                KL = false;
+                DoNotDestroy = false;
                 return;
             }
             Destroy( this );
