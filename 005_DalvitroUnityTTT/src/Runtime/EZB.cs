@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// A panel of nine-slice tiles from a panel atlas: corners, edges and a centre repeated to
     /// the given number of tiles across and down. ZS, AT and BT make black, grey and red panels.
     /// </summary>
-    public class EZB : KI
+    public class EZB : OverlayGroupNode
     {
         private static UnityEngine.Material black;
         private static UnityEngine.Material grey;

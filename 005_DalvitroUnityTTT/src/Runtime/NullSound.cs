@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             // This name identifies the silent placeholder sound wherever a sound is looked up or
             // logged by name.
             Name = "NullSoundEffect";
-            SourceInstance = new NH();
+            SourceInstance = new NullSceneNode();
         }
 
         public event Action<ISound> Completed

@@ -1,9 +1,9 @@
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Dummy/test implementation of <see cref="NH" />.
+    /// Dummy/test implementation of <see cref="NullSceneNode" />.
     /// </summary>
-    public sealed class TW : NH
+    public sealed class TW : NullSceneNode
     {
         /// <inheritdoc />
         public void LN(float value)

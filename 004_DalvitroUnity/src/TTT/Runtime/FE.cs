@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 	public sealed class FE : IScrollingRowNode, System.IDisposable
 	{
 		private readonly IScrollingRowNodeContentProvider DataSource;
-		private readonly KI textOverlay;
+		private readonly OverlayGroupNode textOverlay;
 		private readonly NodeLayer worldSpace;
 		private readonly IListNodeRenderer obliquenessFactory;
 		private readonly float lineHeight;
@@ -30,7 +30,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			this.Text = count;
 
 			worldSpace = NodeLayers.OrthoGuiText;
-			textOverlay = new KI(
+			textOverlay = new OverlayGroupNode(
 				string.Concat("Row", count),
 				null,
 				new Point2D(0.0f, count * lineHeight),

@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 namespace Dalvitro.Unity.TTT.Runtime {
-    public sealed class TH : SceneNode, IGraphicNode {
+    public sealed class PlaceholderNode : SceneNode, IGraphicNode {
         private readonly Mesh mesh;
         private readonly Vector2[] uvs;
         private readonly Vector3[] vertices;
@@ -11,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         /// Builds a quad mesh; the mesh is in unit space and LocalScale carries the
         /// real size.
         /// </summary>
-        public TH(Dimensions a, NodeLayer b = null, string g = "Placeholder?", Point2D? k = null, float l = 0f, ISceneNode m = null, PivotPoint n = PivotPoint.AB, bool o = false) {
+        public PlaceholderNode(Dimensions a, NodeLayer b = null, string g = "Placeholder?", Point2D? k = null, float l = 0f, ISceneNode m = null, PivotPoint n = PivotPoint.AB, bool o = false) {
             GameObject = new GameObject(g);
             Point2D origin;
             Point2D? requested = k;

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// Scene-node data with plain fields; most interface methods are empty or return this, and StillExists
     /// is always false.
     /// </summary>
-    public class NH :ISceneNode, IDisposable, IGameObjectHolder {
+    public class NullSceneNode :ISceneNode, IDisposable, IGameObjectHolder {
         private Action<bool> stateChanged = delegate {};
         private GameObject gameObject;
         private INodeAnimation manager;
@@ -42,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             }
         }
 
-        public NH() {
+        public NullSceneNode() {
             // Children start as an empty list, so Children is never null.
             this.Animation = new NullNodeAnimation();
             this.Children = new List<ISceneNode>();

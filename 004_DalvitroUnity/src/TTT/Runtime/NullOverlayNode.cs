@@ -2,11 +2,11 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	/// <summary>
 	/// A node whose Size is never assigned, so it keeps its default value.
 	/// </summary>
-	public sealed class OH : NH, IOverlayNode {
+	public sealed class NullOverlayNode : NullSceneNode, IOverlayNode {
         private Dimensions size;
         private float amount;
 
-        public OH() {
+        public NullOverlayNode() {
         }
 
         public Dimensions Size {

@@ -5,9 +5,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// An empty overlay node that only holds and positions children; its size is the one given.
     /// </summary>
-    public class KI : SceneNode, IOverlayNode
+    public class OverlayGroupNode : SceneNode, IOverlayNode
     {
-        public KI(string name, Dimensions? size = null, Point2D? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
+        public OverlayGroupNode(string name, Dimensions? size = null, Point2D? position = null, ISceneNode parent = null, NodeLayer layer = null, float zOrder = 0f)
         {
             GameObject = new GameObject(name);
             Point2D at = position ?? Point2D.Zero;
