@@ -39,7 +39,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             PivotPoint originPoint = anchor;
             // A 2x2 corner grid, so the mesh is a single quad.
             QH[][] corners = new QH[][] {new QH[] {new QH(0f, 0f), new QH(source.Width, 0f)}, new QH[] {new QH(0f, source.Height), new QH(source.Width, source.Height)}};
-            return UH.AB(size, tileSize, originPoint, corners);
+            return GridMeshBuilder.AB(size, tileSize, originPoint, corners);
         }
 
         public Dimensions Size {

@@ -6,8 +6,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	/// Builds a tiled mesh from rows of texture rects; tile width is taken from the first row and
 	/// tile height from the first column.
 	/// </summary>
-	public sealed class VH {
-        public VH() {
+	public sealed class TiledMeshBuilder {
+        public TiledMeshBuilder() {
         }
 
         public static Mesh AB(Dimensions a, PivotPoint b, Rect[] g, out Dimensions k) {

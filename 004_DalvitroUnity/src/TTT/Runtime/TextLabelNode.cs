@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// A text label built on a GUIText component that can shorten its text to fit a maximum width,
     /// draw a shadow through a shader swap, and raise a click event.
     /// </summary>
-    public sealed class LH : SceneNode, IOverlayNode {
+    public sealed class TextLabelNode : SceneNode, IOverlayNode {
 
         [RF]
         public event Action PQ {
@@ -51,7 +51,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         private Rect bounds;
         private Dimensions size;
 
-        public LH(string a, Point2D b, string g, Font k, ISceneNode l = null, NodeLayer m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+        public TextLabelNode(string a, Point2D b, string g, Font k, ISceneNode l = null, NodeLayer m = null,  float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
             maxWidth = r;
             GameObject = new GameObject();
             Name = a;
@@ -83,8 +83,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
                 VR = t;
         }
 
-        public static LH LR(string a, string b, Font g, Point2D? k = null, ISceneNode l = null, NodeLayer m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
-            return new LH(a, k ?? new Point2D(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
+        public static TextLabelNode LR(string a, string b, Font g, Point2D? k = null, ISceneNode l = null, NodeLayer m = null, float n = 1f, TextAnchor o = TextAnchor.UpperLeft, TextAlignment p = TextAlignment.Left, Color? q = null, float? r = null, Color? s = null, float? t = null) {
+            return new TextLabelNode(a, k ?? new Point2D(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
         }
 
         [RF]

@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 /// <summary>
 /// Extension functions related to <see cref="IOverlayNode"/> .
 /// </summary>
-public static class JH
+public static class OverlayNodeExtensions
 {
 	/// <summary>
 	/// Shifts vertices horisontally.

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Raises an event once per update when position, rotation or local scale differ from the last
     /// seen values.
     /// </summary>
-    public sealed class BJ : OB
+    public sealed class TransformWatcher : OB
     {
         private TransformSnapshot previousTRS;
 
@@ -16,12 +16,12 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #endregion
 
-        public BJ()
+        public TransformWatcher()
         {
             onTransformChanged = delegate { };
         }
 
-        public event TransformChangedHandler TM
+        public event TransformChangedHandler TransformChanged
         {
             add { onTransformChanged += value; }
             remove { onTransformChanged -= value; }

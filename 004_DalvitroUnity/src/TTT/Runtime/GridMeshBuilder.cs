@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// Builds a mesh from a grid of corners, where inner corners are doubled so that each cell has
     /// its own vertices and UVs.
     /// </summary>
-    public static class UH {
+    public static class GridMeshBuilder {
         public static Mesh AB(Dimensions a, Dimensions b, PivotPoint g, QH[][] k) {
             int columns = k[0].Length;
             int rows = k.Length;
