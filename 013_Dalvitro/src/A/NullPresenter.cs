@@ -2,9 +2,9 @@ using System;
 
 namespace A
 {
-    public sealed class OBF : IDisposable
+    public sealed class NullPresenter : IDisposable
     {
-        public OBF()
+        public NullPresenter()
         {
         }
         public void Dispose()
