@@ -2,7 +2,7 @@ using System;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public sealed class FNF : IDisposable
+    public sealed class NullPresenter : IDisposable
     {
         /// <summary>
         /// Exists only to satisfy the model's IDisposable constraint; nothing is held.
