@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -17,7 +18,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.callback = callback;
         }
 
-        [NF]
+        [UsedImplicitly]
         public void Changed(string message)
         {
             Delegates.InvokeIfNotNull(callback, message);

@@ -1,8 +1,9 @@
 using UnityEngine;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	[NF(QF.DB)]
+	[UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
 	[RequireComponent(typeof(Camera))]
 	public sealed class HE : MonoBehaviour
 	{

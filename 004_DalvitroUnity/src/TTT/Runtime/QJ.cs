@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using Dalvitro;
 using Dalvitro.Unity.Behaviours;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -13,7 +14,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
         #region Unity execution order
 
-        [NF]
+        [UsedImplicitly]
         public void Awake()
         {
             updateableServices = new DisposalHub();
@@ -43,21 +44,21 @@ namespace Dalvitro.Unity.TTT.Runtime
             updateableServices.Dispose();
         }
 
-        [NF]
+        [UsedImplicitly]
         public void FixedUpdate()
         {
             RuntimeContext.Eventing.OnPreFixedUpdate();
             RuntimeContext.Eventing.OnFixedUpdate();
         }
 
-        [NF]
+        [UsedImplicitly]
         public void LateUpdate()
         {
             RuntimeContext.Eventing.OnLateUpdate();
             RuntimeContext.Networking.OnDispatch();
         }
 
-        [NF]
+        [UsedImplicitly]
         public void OnApplicationPause(bool isPaused)
         {
             // Pause events in the macOS editor during the first second after startup are ignored.
@@ -76,7 +77,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             }
         }
 
-        [NF]
+        [UsedImplicitly]
         public void OnDestroy()
         {
             // Dispose runs before the final shared call on destroy.
@@ -85,7 +86,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             RuntimeContext.Eventing.ClearAllSubscriptions();
         }
 
-        [NF]
+        [UsedImplicitly]
         public void Update()
         {
             RuntimeContext.Networking.OnPoll();

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 
 using Action = System.Action;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -10,34 +11,34 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public static class StartChain
     {
-        [RF]
+        [PublicAPI]
         public static IChain Call( Func< IEnumerator > routine ) => new Chain().Call( routine );
 
-        [RF]
+        [PublicAPI]
         public static IChain Call( Func< Action, IEnumerator > routine ) => new Chain().Call( routine );
 
-        [RF]
+        [PublicAPI]
         public static IChain Join( Action action, Action< Action > stage ) => new Chain().Join( action, stage );
 
-        [RF]
+        [PublicAPI]
         public static IChain Join( Action< Action > stage, Action action ) => new Chain().Join( stage, action );
 
-        [RF]
+        [PublicAPI]
         public static IChain Join( params Action< Action >[] stages ) => new Chain().Join( stages );
 
-        [RF]
+        [PublicAPI]
         public static IChain Wait( float delay ) => new Chain().Wait( delay );
 
-        [RF]
+        [PublicAPI]
         public static IChain WaitForNextUpdate() => new Chain().WaitForNextUpdate();
 
-        [RF]
+        [PublicAPI]
         public static IChain With( Action< Action, Action > stage ) => new Chain().With( stage );
 
-        [RF]
+        [PublicAPI]
         public static IChain With( Action< Action > stage ) => new Chain().With( stage );
 
-        [RF]
+        [PublicAPI]
         public static IChain With( Action action ) => new Chain().With( action );
     }
 }

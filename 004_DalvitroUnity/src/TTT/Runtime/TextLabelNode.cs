@@ -4,6 +4,7 @@ using System;
 using Rect = UnityEngine.Rect;
 using Action = System.Action;
 using Color = UnityEngine.Color;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
@@ -12,7 +13,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
     /// </summary>
     public sealed class TextLabelNode : SceneNode, IOverlayNode {
 
-        [RF]
+        [PublicAPI]
         public event Action PQ {
             // The input handler is created lazily on the first subscription, so labels nobody
             // listens to never get one.
@@ -87,7 +88,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             return new TextLabelNode(a, k ?? new Point2D(0f, 0f), b, g, l, m, n, o, p, q, r, s, t);
         }
 
-        [RF]
+        [PublicAPI]
         public Color NR {
             get { return this.label.material.color;}
             set { this.label.material.color = value;}
@@ -120,7 +121,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             private set { this.size = value;}
         }
 
-        [RF]
+        [PublicAPI]
         public string PR {
             get { return this.text;}
 

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
@@ -7,7 +8,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Component that relays iTween start, update and completion callbacks to the actions set in
     /// Configure.
     /// </summary>
-    [NF( QF.DB )]
+    [UsedImplicitly( ImplicitUseTargetFlags.WithMembers )]
     public sealed class TweenValueCallbackBehaviour : OB
     {
         private ISceneNode target;

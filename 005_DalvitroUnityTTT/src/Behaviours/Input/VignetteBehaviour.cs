@@ -1,6 +1,7 @@
 using UnityEngine;
 using Dalvitro.Unity.TTT.Runtime;
 using Material = UnityEngine.Material;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Behaviours.Input
 {
@@ -8,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Behaviours.Input
     /// A vignette image effect: the rendered image is blitted
     /// through a vignette shader material.
     /// </summary>
-    [RF]
+    [PublicAPI]
     public class VignetteBehaviour : MonoBehaviour
     {
         /// <summary>
@@ -22,7 +23,7 @@ namespace Dalvitro.Unity.TTT.Behaviours.Input
 
         #endregion
 
-        [RF]
+        [PublicAPI]
         public void Awake() {
             // The material is created per instance, so OnDestroy must free it or it outlives the
             // component.
@@ -30,7 +31,7 @@ namespace Dalvitro.Unity.TTT.Behaviours.Input
             _material.mainTexture = Assets.Textures.VignetteMask;
         }
 
-        [RF]
+        [PublicAPI]
         public void OnDestroy() {
             // Unity's overloaded bool test skips a material already destroyed or never created.
             if ( _material )
@@ -41,7 +42,7 @@ namespace Dalvitro.Unity.TTT.Behaviours.Input
         /// Runs every frame the camera renders, so Intensity changes take effect on the next frame
         /// without extra wiring.
         /// </summary>
-        [RF]
+        [PublicAPI]
         public void OnRenderImage( RenderTexture source, RenderTexture destination ) {
             // Only the "Intensity" value is passed to the shader...
             _material.SetFloat( "_Intensity", Intensity );

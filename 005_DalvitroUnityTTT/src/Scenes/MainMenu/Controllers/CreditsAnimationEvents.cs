@@ -1,6 +1,7 @@
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
 {
@@ -10,7 +11,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers
     /// </summary>
     public class CreditsAnimationEvents: MonoBehaviour
     {
-        [RF]
+        [PublicAPI]
         public void PlaySound()
         {
             Sfx.Effects.CreditsFlip().Play();

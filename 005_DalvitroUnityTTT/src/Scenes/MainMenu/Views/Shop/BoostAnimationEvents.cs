@@ -2,6 +2,7 @@ using UnityEngine;
 using Lanrimex.Unity;
 using Dalvitro.Unity.TTT.Audio;
 using Dalvitro.Unity.TTT.Runtime;
+using JetBrains.Annotations;
 
 namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Shop
 {
@@ -11,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Views.Shop
         /// <summary>
         /// Called from an animation event: plays the sound and then starts the spray effect.
         /// </summary>
-        [RF]
+        [PublicAPI]
         public void PlaySound()
         {
             Sfx.Effects.BoostSpray().Play(0f);
