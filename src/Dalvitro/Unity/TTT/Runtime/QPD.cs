@@ -7,7 +7,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public sealed class QPD
     {
-        public QPD(byte emoteIndex, AIB cardType, ushort localisationIndex)
+        public QPD(byte emoteIndex, RuntimeMemoryCleaner cardType, ushort localisationIndex)
         {
             DB = emoteIndex;
             EB = cardType;
@@ -15,7 +15,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         }
 
         public byte DB { get; private set; }
-        public AIB EB { get; private set; }
+        public RuntimeMemoryCleaner EB { get; private set; }
         public ushort FB { get; private set; }
     }
 }

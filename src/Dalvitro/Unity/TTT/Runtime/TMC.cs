@@ -12,7 +12,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         )
         {
             var m = aGameObject.layer;
-            return m == NodeLayer.EB(BNC.FB) || m == NodeLayer.EB(BNC.NB);
+            return m == NodeLayer.EB(GameLayers.Ball) || m == NodeLayer.EB(GameLayers.P1Ball);
         }
     }
 }
