@@ -5,7 +5,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IArcadeViewTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
     }
 }

@@ -2,10 +2,10 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface IBatSelectorTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
     }
 }

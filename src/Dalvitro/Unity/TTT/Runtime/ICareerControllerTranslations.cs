@@ -5,12 +5,12 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface ICareerControllerTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
-        JWF GB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
+        LocalizedText GB { get; }
     }
 }

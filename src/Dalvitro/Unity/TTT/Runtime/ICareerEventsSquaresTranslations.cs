@@ -5,9 +5,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface ICareerEventsSquaresTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
     }
 }

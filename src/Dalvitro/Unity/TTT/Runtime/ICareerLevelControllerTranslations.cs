@@ -13,8 +13,8 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IBoostUnavailableDialogControllerTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
     }
 
     /// <summary>
@@ -22,10 +22,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface ICareerLevelControllerTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
     }
 }

@@ -10,7 +10,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IDisqualificationSplashTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
     }
 }

@@ -13,27 +13,27 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IEventNameTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
-        JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
-        JWF JB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
+        LocalizedText GB { get; }
+        LocalizedText HB { get; }
+        LocalizedText IB { get; }
+        LocalizedText JB { get; }
 
-        JWF KB { get; }
-        JWF LB { get; }
+        LocalizedText KB { get; }
+        LocalizedText LB { get; }
 
         /// <summary>
         /// This is the only lookup keyed by an int. The interface does not state what range of
         /// values it accepts.
         /// </summary>
         string MB(int p0);
-        JWF NB { get; }
-        JWF OB { get; }
-        JWF PB { get; }
+        LocalizedText NB { get; }
+        LocalizedText OB { get; }
+        LocalizedText PB { get; }
     }
 }

@@ -12,9 +12,9 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IGroupBasedKnockoutEventTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
     }
 }

@@ -2,11 +2,11 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface IKnockoutTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
     }
 }

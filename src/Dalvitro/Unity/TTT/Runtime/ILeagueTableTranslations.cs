@@ -2,23 +2,23 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface ILeagueTableTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
-        JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
-        JWF JB { get; }
-        JWF KB { get; }
-        JWF LB { get; }
-        JWF MB { get; }
-        JWF NB { get; }
-        JWF OB { get; }
-        JWF PB { get; }
-        JWF QB { get; }
-        JWF RB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
+        LocalizedText GB { get; }
+        LocalizedText HB { get; }
+        LocalizedText IB { get; }
+        LocalizedText JB { get; }
+        LocalizedText KB { get; }
+        LocalizedText LB { get; }
+        LocalizedText MB { get; }
+        LocalizedText NB { get; }
+        LocalizedText OB { get; }
+        LocalizedText PB { get; }
+        LocalizedText QB { get; }
+        LocalizedText RB { get; }
     }
 }

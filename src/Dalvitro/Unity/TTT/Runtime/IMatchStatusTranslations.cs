@@ -2,16 +2,16 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface IMatchStatusTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
-        JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
-        JWF JB { get; }
-        JWF KB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
+        LocalizedText GB { get; }
+        LocalizedText HB { get; }
+        LocalizedText IB { get; }
+        LocalizedText JB { get; }
+        LocalizedText KB { get; }
     }
 }

@@ -8,8 +8,8 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// </summary>
     public interface IOptionsControllerTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
     }
 }

@@ -2,14 +2,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 {
     public interface IQuickTipsTranslations
     {
-        JWF AB { get; }
-        JWF BB { get; }
-        JWF CB { get; }
-        JWF DB { get; }
-        JWF EB { get; }
-        JWF FB { get; }
-        JWF GB { get; }
-        JWF HB { get; }
-        JWF IB { get; }
+        LocalizedText AB { get; }
+        LocalizedText BB { get; }
+        LocalizedText CB { get; }
+        LocalizedText DB { get; }
+        LocalizedText EB { get; }
+        LocalizedText FB { get; }
+        LocalizedText GB { get; }
+        LocalizedText HB { get; }
+        LocalizedText IB { get; }
     }
 }

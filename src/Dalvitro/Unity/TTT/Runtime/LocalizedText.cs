@@ -6,21 +6,21 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// One translated text as the obfuscated screens read it: the same text as LocalText, under
     /// the same member names (FontSize, Text, and FillText, which fills its placeholders).
     /// </summary>
-    public sealed class JWF
+    public sealed class LocalizedText
     {
         private readonly LocalText text;
 
-        public JWF(string text)
+        public LocalizedText(string text)
             : this(text, null, null, null)
         {
         }
 
-        public JWF(string text, int? size, int? x, int? y)
+        public LocalizedText(string text, int? size, int? x, int? y)
         {
             this.text = new LocalText(text, size, x, y);
         }
 
-        private JWF(LocalText text)
+        private LocalizedText(LocalText text)
         {
             this.text = text;
         }
@@ -35,9 +35,9 @@ namespace Dalvitro.Unity.TTT.Runtime
             get { return text.Text; }
         }
 
-        public JWF FillText(params object[] args)
+        public LocalizedText FillText(params object[] args)
         {
-            return new JWF(text.FillText(args));
+            return new LocalizedText(text.FillText(args));
         }
     }
 }
