@@ -63,7 +63,7 @@ public sealed class WaitingSpinner : IDisposable
         float num = _node.LocalRotation.eulerAngles.z;
         // The angle wraps at 360, so 350 becomes 20.
         float num2 = (num + 30f) % 360f;
-        KK.KB(_node, num2);
+        SceneNodeTransforms.SetLocalRotationZ(_node, num2);
         Delay.For(0.03f).Then(Spin);
     }
 }
