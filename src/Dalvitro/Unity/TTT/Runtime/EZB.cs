@@ -112,7 +112,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             var vh = height * 2;
             mesh.vertices = CreateVertices(vw, vh);
             mesh.uv = CreateUvs(vw, vh);
-            mesh.triangles = JI.VB(CreateTriangles(vw, vh));
+            mesh.triangles = OverlayNodeHelpers.WindCounterClockwise(CreateTriangles(vw, vh));
             mesh.RecalculateNormals();
         }
 

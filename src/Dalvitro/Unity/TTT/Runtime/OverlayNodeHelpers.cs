@@ -12,22 +12,22 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Tween, layout and input helpers for overlays. Every helper returns the same overlay, so
     /// calls can be chained.
     /// </summary>
-    public static class JI
+    public static class OverlayNodeHelpers
     {
         /// <summary>
         /// Moves only along y, so the bottom edge lands margin units above the screen bottom.
         /// </summary>
-        public static IOverlayNode BB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode BottomAlignWithScreen(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.Size.Height - margin, name: name,
+            return MoveTo(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight - overlay.Size.Height - margin, name: name,
                 loop: loop, onComplete: onComplete);
         }
 
         /// <summary>
         /// Only an overlay parent has a size; with any other parent, or none, nothing changes.
         /// </summary>
-        public static IOverlayNode CB(IOverlayNode overlay)
+        public static IOverlayNode CentreHorizontallyInParent(IOverlayNode overlay)
         {
             var parent = overlay.Parent as IOverlayNode;
             if (parent == null)
@@ -39,18 +39,18 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static IOverlayNode DB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode CentreHorizontallyOnScreen(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null)
         {
             var x = (ScreenMetrics.ReferenceWidth - overlay.Size.Width) / 2;
-            return QB(overlay, delay, easeType, time: time, x: x, name: name);
+            return MoveTo(overlay, delay, easeType, time: time, x: x, name: name);
         }
 
         /// <summary>
         /// Colliders on inactive children are turned off too. With a duration, input comes back on
-        /// after that many seconds; without one it stays off until HB.
+        /// after that many seconds; without one it stays off until EnableInput.
         /// </summary>
-        public static IOverlayNode GB(IOverlayNode overlay, float? duration = null)
+        public static IOverlayNode DisableInput(IOverlayNode overlay, float? duration = null)
         {
             if (!overlay.StillExists)
             {
@@ -64,11 +64,11 @@ namespace Dalvitro.Unity.TTT.Runtime
             {
                 return overlay;
             }
-            HB(overlay, duration);
+            EnableInput(overlay, duration);
             return overlay;
         }
 
-        public static IOverlayNode HB(IOverlayNode overlay, float? delay = null)
+        public static IOverlayNode EnableInput(IOverlayNode overlay, float? delay = null)
         {
             Wait.For(delay ?? 0f).Then(() =>
             {
@@ -84,22 +84,22 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static IOverlayNode IB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode LeftAlignWithScreen(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             float margin = 0, string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, x: 0 + margin, name: name, loop: loop,
+            return MoveTo(overlay, delay, easeType, time: time, x: 0 + margin, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
         /// <summary>
         /// A collider is added only when there is none; the click listener is added on every call.
         /// </summary>
-        public static IOverlayNode JB(IOverlayNode overlay, Action onClick)
+        public static IOverlayNode MakeClickable(IOverlayNode overlay, Action onClick)
         {
-            return JB(overlay, point => onClick());
+            return MakeClickable(overlay, point => onClick());
         }
 
-        public static IOverlayNode JB(IOverlayNode overlay, Action<Vector3> onClick)
+        public static IOverlayNode MakeClickable(IOverlayNode overlay, Action<Vector3> onClick)
         {
             if (overlay.GameObject.GetComponent<BoxCollider>() == null)
             {
@@ -109,35 +109,35 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static IOverlayNode KB(IOverlayNode overlay, Action onClick)
+        public static IOverlayNode MakeClickableWithAnimation(IOverlayNode overlay, Action onClick)
         {
-            return JB(overlay, onClick);
+            return MakeClickable(overlay, onClick);
         }
 
-        public static IOverlayNode MB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode MoveOffScreenBot(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight, name: name, loop: loop,
+            return MoveTo(overlay, delay, easeType, time: time, y: ScreenMetrics.ReferenceHeight, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
-        public static IOverlayNode NB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode MoveOffScreenLeft(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none)
         {
-            return QB(overlay, delay, easeType, time: time, x: 0 - overlay.Size.Width, name: name, loop: loop);
+            return MoveTo(overlay, delay, easeType, time: time, x: 0 - overlay.Size.Width, name: name, loop: loop);
         }
 
-        public static IOverlayNode OB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode MoveOffScreenRight(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, x: ScreenMetrics.ReferenceWidth, name: name, loop: loop,
+            return MoveTo(overlay, delay, easeType, time: time, x: ScreenMetrics.ReferenceWidth, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
-        public static IOverlayNode PB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
+        public static IOverlayNode MoveOffScreenTop(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, float? time = null,
             string name = null, LoopType loop = LoopType.none, Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, time: time, y: 0 - overlay.Size.Height, name: name, loop: loop,
+            return MoveTo(overlay, delay, easeType, time: time, y: 0 - overlay.Size.Height, name: name, loop: loop,
                 onComplete: onComplete);
         }
 
@@ -145,7 +145,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// With neither delay nor time the move is applied at once and no tween runs; the ease,
         /// loop, name and callbacks are then ignored.
         /// </summary>
-        public static IOverlayNode QB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+        public static IOverlayNode MoveTo(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
             Vector2? position = null, float? time = null, float? x = null, float? y = null, string name = null,
             LoopType loop = LoopType.none, Action onComplete = null, Action onStart = null)
         {
@@ -206,15 +206,15 @@ namespace Dalvitro.Unity.TTT.Runtime
             return overlay;
         }
 
-        public static IOverlayNode RB(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
+        public static IOverlayNode RightAlignWithScreen(IOverlayNode overlay, float? delay = null, EaseType easeType = EaseType.linear, bool? isLocal = null,
             float? time = null, float margin = 0, string name = null, LoopType loop = LoopType.none,
             Action onComplete = null)
         {
-            return QB(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.Size.Width - margin,
+            return MoveTo(overlay, delay, easeType, isLocal, time: time, x: ScreenMetrics.SafeArea.Right - overlay.Size.Width - margin,
                 name: name, loop: loop, onComplete: onComplete);
         }
 
-        public static IOverlayNode SB(IOverlayNode overlay)
+        public static IOverlayNode StopBeingClickable(IOverlayNode overlay)
         {
             if (!overlay.StillExists)
             {
@@ -227,7 +227,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// <summary>
         /// Throws when the material has no main texture.
         /// </summary>
-        public static Dimensions UB(UnityEngine.Material material)
+        public static Dimensions TextureSize(UnityEngine.Material material)
         {
             return new Dimensions(material.mainTexture.width, material.mainTexture.height);
         }
@@ -236,7 +236,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Reverses each triangle's three indices, which flips its facing; the array given is left
         /// as it is.
         /// </summary>
-        public static int[] VB(int[] indices)
+        public static int[] WindCounterClockwise(int[] indices)
         {
             if (indices.Length % 3 != 0)
             {
