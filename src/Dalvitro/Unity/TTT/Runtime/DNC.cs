@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     ///     Ball animation for when the player is serving and bouncing the ball with the bat.
     /// </summary>
-    public sealed class DNC : OB
+    public sealed class DNC : ForwardingBehaviour
     {
         #region ---------- FIELDS ----------
         #region UnityEngine
@@ -36,7 +36,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         /// <summary>
         /// Supplies the current bounce phase in degrees; it must be assigned before animation
-        /// starts, because QI calls it without a null check.
+        /// starts, because HandleUpdate calls it without a null check.
         /// </summary>
         private Func<float> ballTime;
         #endregion
@@ -102,7 +102,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// Captures the scale once at start, so every later squash stays relative to it and never
         /// builds up frame after frame.
         /// </summary>
-        protected override void MI()
+        protected override void HandleStart()
         {
             ballTransform = gameObject.transform;
             originalScale = ballTransform.localScale;
@@ -112,7 +112,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             ApplyRotation(0);
         }
 
-        protected override void QI()
+        protected override void HandleUpdate()
         {
             if (!IsAnimating)
             {

@@ -6,9 +6,9 @@ using Action = System.Action;
 
 namespace Dalvitro.Unity.TTT.Runtime {
     /// <summary>
-    /// Positions a GUIText inside the rect NL, which is filled in HI, and reports its screen rect.
+    /// Positions a GUIText inside the rect NL, which is filled in HandleAwake, and reports its screen rect.
     /// </summary>
-    public sealed class MH : OB {
+    public sealed class MH : ForwardingBehaviour {
         public MH() {
         }
 
@@ -49,8 +49,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
             this.guiText.pixelOffset = new Vector2(percentageX, percentageY);
         }
 
-        protected override void HI() {
-            base.HI();
+        protected override void HandleAwake() {
+            base.HandleAwake();
             this.NL = SharedInstances.Common.GuiCamera.ViewPort;
         }
     }

@@ -6,7 +6,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Raises an event once per update when position, rotation or local scale differ from the last
     /// seen values.
     /// </summary>
-    public sealed class TransformWatcher : OB
+    public sealed class TransformWatcher : ForwardingBehaviour
     {
         private TransformSnapshot previousTRS;
 
@@ -29,14 +29,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         #region IUpdateable
 
-        protected override void MI()
+        protected override void HandleStart()
         {
             // Seeds the baseline so the first update compares against the starting pose, not a
             // default value.
             previousTRS = new TransformSnapshot(transform.position, transform.rotation, transform.localScale);
         }
 
-        protected override void QI()
+        protected override void HandleUpdate()
         {
             var t = new TransformSnapshot(transform.position, transform.rotation, transform.localScale);
             if (t.SameAs(previousTRS)) return;

@@ -9,7 +9,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Configure.
     /// </summary>
     [UsedImplicitly( ImplicitUseTargetFlags.WithMembers )]
-    public sealed class TweenValueCallbackBehaviour : OB
+    public sealed class TweenValueCallbackBehaviour : ForwardingBehaviour
     {
         private ISceneNode target;
 

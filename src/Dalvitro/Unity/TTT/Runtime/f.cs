@@ -12,9 +12,9 @@ using UnityEngine;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Reports each watched key that is held down, once per QI call.
+    /// Reports each watched key that is held down, once per HandleUpdate call.
     /// </summary>
-    public sealed class f : OB
+    public sealed class f : ForwardingBehaviour
     {
         [PublicAPI]
         public event Action<KeyCode> QL
@@ -50,13 +50,13 @@ namespace Dalvitro.Unity.TTT.Runtime
 
         public f()
         {
-            // A no-op default lets QI invoke the delegate without a null check, even when no
+            // A no-op default lets HandleUpdate invoke the delegate without a null check, even when no
             // handler is attached.
             keyPressed = IgnoreKey;
             RL = new List<KeyCode>();
         }
 
-        protected override void QI()
+        protected override void HandleUpdate()
         {
             // Input.GetKey is true on every frame a key is held, not just the frame it is pressed;
             // keys are reported in list order, and a key in the list twice is reported twice.

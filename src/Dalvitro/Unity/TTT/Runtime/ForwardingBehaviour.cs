@@ -6,86 +6,86 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// A behaviour whose Unity messages and shared update passes arrive as overridable hooks.
     /// </summary>
-    public abstract class OB : DalvitroBehaviour
+    public abstract class ForwardingBehaviour : DalvitroBehaviour
     {
         protected override void OnAwake()
         {
-            HI();
+            HandleAwake();
         }
 
         protected override void OnDestroying()
         {
-            II();
+            HandleDestroying();
         }
 
         protected override void OnEnterTrigger(Collider other)
         {
-            JI(other);
+            HandleEnterTrigger(other);
         }
 
         protected override void OnFixedUpdate()
         {
-            KI();
+            HandleFixedUpdate();
         }
 
         protected override void OnPreFixedUpdate()
         {
-            LI();
+            HandlePreFixedUpdate();
         }
 
         protected override void OnStart()
         {
-            MI();
+            HandleStart();
         }
 
         protected override void OnPostUpdate()
         {
-            NI();
+            HandlePostUpdate();
         }
 
         protected override void OnPreUpdate()
         {
-            OI();
+            HandlePreUpdate();
         }
 
         protected override void OnUpdate()
         {
-            QI();
+            HandleUpdate();
         }
 
-        protected virtual void HI()
+        protected virtual void HandleAwake()
         {
         }
 
-        protected virtual void II()
+        protected virtual void HandleDestroying()
         {
         }
 
-        protected virtual void JI(Collider other)
+        protected virtual void HandleEnterTrigger(Collider other)
         {
         }
 
-        protected virtual void KI()
+        protected virtual void HandleFixedUpdate()
         {
         }
 
-        protected virtual void LI()
+        protected virtual void HandlePreFixedUpdate()
         {
         }
 
-        protected virtual void MI()
+        protected virtual void HandleStart()
         {
         }
 
-        protected virtual void NI()
+        protected virtual void HandlePostUpdate()
         {
         }
 
-        protected virtual void OI()
+        protected virtual void HandlePreUpdate()
         {
         }
 
-        protected virtual void QI()
+        protected virtual void HandleUpdate()
         {
         }
     }
