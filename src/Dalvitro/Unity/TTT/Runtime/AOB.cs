@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         int IB(string key, int? defaultValue = null);
         string JB(string key);
         string KB(string key, string defaultValue = null);
-        void LB(string key, IList<THB> values);
-        void MB(string key, THB value);
+        void LB(string key, IList<IJsonSerialisable> values);
+        void MB(string key, IJsonSerialisable value);
     }
 }
