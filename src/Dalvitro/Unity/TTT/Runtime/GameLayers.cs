@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     public static class GameLayers
     {
         /// <summary>
-        /// Layers set by index and layers looked up by name. AB in TMC compares against the Ball and
+        /// Layers set by index and layers looked up by name. IsBall in BallLayerExtensions compares against the Ball and
         /// P1Ball entries.
         /// </summary>
         public static readonly NodeLayer Default = new NodeLayer(0);

@@ -2,12 +2,12 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-    public static class TMC
+    public static class BallLayerExtensions
     {
         /// <summary>
         /// True for either ball layer, Ball or P1Ball. P2Ball doesn't count.
         /// </summary>
-        public static bool AB(
+        public static bool IsBall(
             this GameObject aGameObject
         )
         {
