@@ -2,9 +2,9 @@ using Dalvitro.Unity.TTT.DTO;
 namespace Dalvitro.Unity.TTT.Runtime
 {
     /// <summary>
-    /// Another particle text variant that uses the plain edge settings from QYB.
+    /// Another particle text variant that uses the plain edge settings from SmoothFontHandle.
     /// </summary>
-    public sealed class SYB : QYB
+    public sealed class SYB : SmoothFontHandle
     {
         public SYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, texture, size)
         {

@@ -5,10 +5,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// <summary>
     /// Text material with a drop shadow; the width argument is not read.
     /// </summary>
-    public sealed class TYB : FontHandle
+    public sealed class ShadowedFontHandle : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        public TYB(float width, CCFont font, IRefCountedTexture texture, Color? shadowColor = null, float size = 1f) : base(font, size)
+        public ShadowedFontHandle(float width, CCFont font, IRefCountedTexture texture, Color? shadowColor = null, float size = 1f) : base(font, size)
         {
             var shader = RuntimeShaders.ShaderW.TextShader.CCShaders.CCTextSmoothShadow;
             materialWrapper = new RefCountedMaterial(shader, texture);

@@ -6,10 +6,10 @@ namespace Dalvitro.Unity.TTT.Runtime
     /// Shared base for the plain particle text materials; an edge range of 0 to 1 makes the alpha
     /// edge fully soft.
     /// </summary>
-    public abstract class QYB : FontHandle
+    public abstract class SmoothFontHandle : FontHandle
     {
         private readonly IMaterialHandle materialWrapper;
-        protected QYB(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, size)
+        protected SmoothFontHandle(CCFont font, IRefCountedTexture texture, float size = 1f) : base(font, size)
         {
             var shader = RuntimeShaders.ShaderW.TextShader.CCShaders.CCTextSmooth;
             materialWrapper = new RefCountedMaterial(shader, texture);
