@@ -1,16 +1,16 @@
 namespace A
 {
     /// <summary>
-    /// Mutable holder of an active flag and a 16-bit value shared between handlers.
+    /// Shared, mutable state of the host flight-sim states: a collecting flag and the hit count.
     /// </summary>
-    public sealed class KIE
+    public sealed class HostBallFlightSimContext
     {
         private bool active;
         private ushort value;
-        public KIE()
+        public HostBallFlightSimContext()
         {
         }
-        public bool CB
+        public bool CollectingData
         {
             get
             {
@@ -21,7 +21,7 @@ namespace A
                 active = value;
             }
         }
-        public ushort DB
+        public ushort HitCount
         {
             get
             {
