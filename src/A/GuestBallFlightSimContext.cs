@@ -1,17 +1,17 @@
 namespace A
 {
     /// <summary>
-    /// Plain holder of two flags and a 16-bit value with no checks on set.
+    /// Shared state of the guest flight-sim states: two flags and the hit count, with no checks on set.
     /// </summary>
-    public sealed class UIE
+    public sealed class GuestBallFlightSimContext
     {
         private bool firstFlag;
         private ushort value;
         private bool secondFlag;
-        public UIE()
+        public GuestBallFlightSimContext()
         {
         }
-        public bool DB
+        public bool CollectingData
         {
             get
             {
@@ -22,7 +22,7 @@ namespace A
                 firstFlag = value;
             }
         }
-        public ushort EB
+        public ushort HitCount
         {
             get
             {
@@ -33,7 +33,7 @@ namespace A
                 this.value = value;
             }
         }
-        public bool FB
+        public bool TreatUpdatesFromHostAsAbsolute
         {
             get
             {
