@@ -24,8 +24,8 @@ namespace A
         public void RequestContinue()
         {
             base.YC.ZI();
-            // Hides through YC.AnimateOut, and _onClosed is invoked once StartChain chains FG after it.
-            StartChain.With(base.YC.AnimateOut).Then(FG).Run(null);
+            // Hides through YC.AnimateOut, and _onClosed is invoked once StartChain chains NotifyClosed after it.
+            StartChain.With(base.YC.AnimateOut).Then(NotifyClosed).Run(null);
         }
         
         public void RequestGameServices()
@@ -35,7 +35,7 @@ namespace A
             _gameService.WB(base.YC.AJ);
         }
 
-        private void FG()
+        private void NotifyClosed()
         {
             _onClosed();
         }
