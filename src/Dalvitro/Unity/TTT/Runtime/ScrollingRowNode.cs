@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Dalvitro.Unity.TTT.Runtime
 {
-	public sealed class FE : IScrollingRowNode, System.IDisposable
+	public sealed class ScrollingRowNode : IScrollingRowNode, System.IDisposable
 	{
 		private readonly IScrollingRowNodeContentProvider DataSource;
 		private readonly OverlayGroupNode textOverlay;
@@ -16,7 +16,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 		private bool loaded;
 		private int Text;
 
-		public FE(
+		public ScrollingRowNode(
 			int count,
 			ISceneNode viewport,
 			float lineHeight,
