@@ -5,29 +5,29 @@ namespace Dalvitro.Unity.TTT.Runtime {
 	/// An int preference that reads its start value from the store and writes back only on a real
 	/// change.
 	/// </summary>
-	public sealed class IOB {
+	public sealed class StoredInt {
 
 		private readonly IKeyValueStore kvPrefService;
 
 		private readonly string key;
 
-		public IOB(string key, int defaultValue, IKeyValueStore kvPrefService, Action<int, int> onChanged = null) {
+		public StoredInt(string key, int defaultValue, IKeyValueStore kvPrefService, Action<int, int> onChanged = null) {
 			this.key = key;
 			this.kvPrefService = kvPrefService;
 			// The stored value wins over defaultValue when the key already exists.
 			this.val = kvPrefService.LoadInt(key, defaultValue);
-			this.FB = onChanged ?? DefaultOnChanged;
+			this.Changed = onChanged ?? DefaultOnChanged;
 		}
 
 		private int val;
 
-		public event Action<int, int> FB;
+		public event Action<int, int> Changed;
 
 		private static void DefaultOnChanged(int oldValue, int newValue) { }
 
-		public int GB {
+		public int Value {
 			get => val;
-			// Assigning the current value does nothing, so the store is not rewritten and FB does
+			// Assigning the current value does nothing, so the store is not rewritten and Changed does
 			// not fire.
 			set {
 				if (val == value) {
@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
 				// The value is persisted before listeners run, so a handler that reads the store
 				// sees the new value.
 				kvPrefService.SaveInt(key, val);
-				FB(oldValue, val);
+				Changed(oldValue, val);
 			}
 		}
 	}
