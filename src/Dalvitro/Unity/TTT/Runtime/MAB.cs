@@ -3,24 +3,24 @@ namespace Dalvitro.Unity.TTT.Runtime {
         #region Constructors
 
         public MAB(string player, string opponent, int playerScore, int opponentScore) {
-            FB = player;
-            HB = opponent;
+            Player = player;
+            Opponent = opponent;
 
-            EB = playerScore;
-            GB = opponentScore;
+            PlayerScore = playerScore;
+            OpponentScore = opponentScore;
         }
 
         #endregion
 
         #region Properties
 
-        public int EB { get; private set; }
+        public int PlayerScore { get; private set; }
 
-        public string FB { get; private set; }
+        public string Player { get; private set; }
 
-        public int GB { get; private set; }
+        public int OpponentScore { get; private set; }
 
-        public string HB { get; private set; }
+        public string Opponent { get; private set; }
 
         #endregion
     }
