@@ -2,9 +2,9 @@ using Dalvitro.Unity.TTT.Runtime;
 
 namespace A {
 	public sealed class PrestigeBadgeVM {
-		private readonly GX range;
+		private readonly PointRange range;
 
-		public PrestigeBadgeVM(GX range, uint target) {
+		public PrestigeBadgeVM(PointRange range, uint target) {
 			PrestigeBeforeMatch = target;
 			this.range = range;
 		}
@@ -19,8 +19,8 @@ namespace A {
 			if (range == null)
 				return 0.0F;
 
-			var low = range.DB;
-			var high = range.CB;
+			var low = range.Low;
+			var high = range.High;
 			var span = (float)(high - low);
 
 			// A zero-width range counts as full, which also keeps the division below from being by

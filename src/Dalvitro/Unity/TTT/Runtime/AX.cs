@@ -38,7 +38,7 @@ namespace Dalvitro.Unity.TTT.Runtime
         public float PB { get; protected set; }
 
         /// <inheritdoc />
-        public GX QB { get; protected set; }
+        public PointRange QB { get; protected set; }
 
         /// <inheritdoc />
         public JAB RB { get; protected set; }

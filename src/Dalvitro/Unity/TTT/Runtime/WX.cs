@@ -1,5 +1,5 @@
 namespace Dalvitro.Unity.TTT.Runtime {
     public interface WX {
-        GX CB(uint point);
+        PointRange CB(uint point);
     }
 }

@@ -14,9 +14,9 @@ namespace Dalvitro.Unity.TTT.Runtime {
 
         #endregion
 
-        public GX CB(uint point) {
+        public PointRange CB(uint point) {
             if (point == 0) {
-                var range = new GX(0, cycleLengths[0]);
+                var range = new PointRange(0, cycleLengths[0]);
 
                 return range;
             }
@@ -25,7 +25,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
             var pointRemainder = point % cycleTotal;
 
             if (pointRemainder == 0) {
-                var range = new GX(point - cycleLengths[cycleLengths.Length - 1], point);
+                var range = new PointRange(point - cycleLengths[cycleLengths.Length - 1], point);
 
                 return range;
             }
@@ -40,13 +40,13 @@ namespace Dalvitro.Unity.TTT.Runtime {
                     continue;
                 }
 
-                var range = new GX(pointStart, currentCycleStart);
+                var range = new PointRange(pointStart, currentCycleStart);
 
                 return range;
             }
 
             const uint Strategy = 100;
-            var result = new GX(point - 1, point + Strategy);
+            var result = new PointRange(point - 1, point + Strategy);
 
             return result;
         }

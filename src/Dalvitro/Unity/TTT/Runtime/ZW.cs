@@ -3,7 +3,7 @@ namespace Dalvitro.Unity.TTT.Runtime {
         byte NB { get; }
         byte OB { get; }
         float PB { get; }
-        GX QB { get; }
+        PointRange QB { get; }
         JAB RB { get; }
         uint SB { get; }
         byte TB { get; }
