@@ -5,7 +5,7 @@ namespace A;
 /// <summary>
 /// Disposable whose callback is optional and null by default.
 /// </summary>
-public interface GXE : IDisposable
+public interface ITimeOutCombined : IDisposable
 {
-    void IB(Action callback = null);
+    void Hide(Action callback = null);
 }
