@@ -88,8 +88,8 @@ namespace A
         }
 
         /// <summary>
-        /// Hides the button text group and restarts the spinner, giving the waiting look while a
-        /// match is sought.
+        /// Shows the button text group again and stops the spinner from its start angle, back to
+        /// the option choice.
         /// </summary>
         public void LY()
         {
@@ -99,7 +99,7 @@ namespace A
         }
 
         /// <summary>
-        /// Restores the buttons and stops the spinner, undoing LY.
+        /// Hides the buttons and spins the spinner while a match is sought, undone by LY.
         /// </summary>
         public void MY()
         {
