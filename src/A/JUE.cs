@@ -38,6 +38,7 @@ namespace A {
 		protected override void FK() {
 			// The panel starts transparent, so the show step sets its visibility.
 			panel = new KI("MatchResultsSplash", null, MG.CB(new MG(0.0F, 0.0F)), null, null, 51.0F);
+			content = FDF.IB(panel, title, 2.0F, UG.CB(new UG(480.0F, 240.0F)), XQ.AO.WN.MD, YM.UpperCenter, "Text");
 			panel.KM(0.0F);
 		}
 	}
