@@ -24,8 +24,8 @@ namespace A
         /// <param name="timeoutDuration">The number of seconds until the Time Clock Dialog times out; 15s by default.</param>
         /// <param name="parent">The parent <see cref="Widget"/>.</param>
         /// <param name="isPositionFromTopLeft">
-        /// Optional param indicating if position coordinates will be computed starting from 
-        /// the parent's top left corner.
+        /// Optional param passed to the base as its closable flag: only then does the dialog get
+        /// a close button and exit on RB.
         /// </param>
         /// <param name="onExit">Optional action invoked when the dialog exits.</param>
         public TimeClockDialog(
@@ -43,8 +43,8 @@ namespace A
 
         public override void RB()
         {
-            // Only dialogs placed from the top-left corner exit on this call; for all others it
-            // does nothing.
+            // Only closable dialogs exit on this call; one without a close button cannot be
+            // dismissed this way and ignores it.
             if (!isPositionFromTopLeft) return;
 
             SB();
