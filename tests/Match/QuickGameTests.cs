@@ -7,6 +7,7 @@ using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.UI.Widgets.Model;
+using Dalvitro.Unity.TTT.Widgets;
 using Tests.Career;
 using UnityEngine;
 using Xunit;
@@ -64,6 +65,22 @@ namespace Tests.Match
 			PlayerLoop.UnloadScene();
 			new GameObject("Match").AddComponent<Match>().StartUp();
 			Assert.Contains(Resources.FindObjectsOfTypeAll(typeof(TextLabel)).Cast<TextLabel>(), label => label.name == "Loading");
+		}
+
+		[Fact]
+		public void AHallFadedOutAndBackHasTheShadersItWasBuiltWith()
+		{
+			// The match won animation fades the hall to 0.2 and back to 1.
+			var arena = new Bounce();
+			var hall = GameObject.Find("Environment_Bounce").transform;
+			string[] parts = { "LAYER_002/floor", "LAYER_003/netting", "LAYER_003/west" };
+			var built = Array.ConvertAll(parts, p => hall.Find(p).renderer.sharedMaterial.shader.name);
+			arena.FadeTo(0.1f, 0.2f);
+			GameLoop.Run(0.5f);
+			arena.FadeTo(0.1f, 1f);
+			GameLoop.Run(0.5f);
+			Assert.Equal(built, Array.ConvertAll(parts, p => hall.Find(p).renderer.sharedMaterial.shader.name));
+			arena.Dispose();
 		}
 
 		[Fact]

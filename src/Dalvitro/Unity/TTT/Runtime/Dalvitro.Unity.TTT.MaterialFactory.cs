@@ -75,7 +75,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     }
 
     /// <summary>
-    /// Glass takes a different shader from the rest in both swaps: FB here and AB in QC.
+    /// Glass takes a different shader from the rest here (FB), and AB in QC.
     /// </summary>
     protected override void PC() {
       base.PC();
@@ -99,12 +99,12 @@ namespace Dalvitro.Unity.TTT.Runtime
       ceiling.VB.shader = XQ.BP.LB;
       central.VB.shader = XQ.BP.LB;
       east.VB.shader = XQ.BP.LB;
-      floor.VB.shader = XQ.BP.LB;
+      floor.VB.shader = XQ.BP.AB;
       floorFar.VB.shader = XQ.BP.LB;
-      west.VB.shader = XQ.BP.LB;
+      west.VB.shader = XQ.BP.CB;
       centralReflection.VB.shader = XQ.BP.LB;
       eastWallReflection.VB.shader = XQ.BP.LB;
-      netting.VB.shader = XQ.BP.LB;
+      netting.VB.shader = XQ.BP.AB;
       glass.VB.shader = XQ.BP.AB;
     }
   }

@@ -125,8 +125,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.glassMaterial.VB.shader = XQ.BP.FB;
         }
         /// <summary>
-        /// The other lighting mode: LB for the structure, AB for glass. These are the same shaders
-        /// the materials were created with in NC.
+        /// The other lighting mode: LB for the structure, CB for the west wall, AB for glass. These
+        /// are the same shaders the materials were created with in NC.
         /// </summary>
         protected override void QC()
         {
@@ -137,7 +137,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             this.eastMaterial.VB.shader = XQ.BP.LB;
             this.floorMaterial.VB.shader = XQ.BP.LB;
             this.floorFarMaterial.VB.shader = XQ.BP.LB;
-            this.westMaterial.VB.shader = XQ.BP.LB;
+            this.westMaterial.VB.shader = XQ.BP.CB;
             this.nettingMaterial.VB.shader = XQ.BP.LB;
             this.glassMaterial.VB.shader = XQ.BP.AB;
         }

@@ -118,12 +118,12 @@ namespace Dalvitro.Unity.TTT.Widgets
             ceilingMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             centralMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             eastMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
-            floorMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
+            floorMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllum;
             floorFarMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             westMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllumAlphaCombineWithDepth;
             centralReflMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             eastReflMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
-            nettingMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
+            nettingMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllum;
             glassMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllum;
             SetRenderQueues ();
             }
