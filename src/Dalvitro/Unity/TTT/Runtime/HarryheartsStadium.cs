@@ -35,7 +35,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
                     
-            p_reflection.RenderLayer = p_ball.RenderLayer;
+            p_reflection.Enabled = p_ball.Enabled;
             // Mirrors across the plane x = 21; for example, x 18 maps to 24.
             p_reflection.LocalPosition = VectorUtil.MapX(p_ball.LocalPosition, x => 21f + (21f - x));
         }
@@ -47,7 +47,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
                     
-            p_reflection.RenderLayer = p_bat.Model.RenderLayer;
+            p_reflection.Enabled = p_bat.Model.Enabled;
             p_reflection.LocalPosition = VectorUtil.MapX(p_bat.Model.LocalPosition, x => 21f + (21f - x));
             // The reflection yaws 180 degrees and negates its pitch as 360 - x; for example, euler
             // angles (10, 30, 0) become (350, 210, 0).
