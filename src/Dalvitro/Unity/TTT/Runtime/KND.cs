@@ -52,12 +52,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         public Texture GB()
         {
+            // The previous active target is restored afterwards so other rendering is undisturbed.
+            RenderTexture previous = RenderTexture.active;
             RenderTexture target = RenderTexture.GetTemporary(this.width, this.height, 24, RenderTextureFormat.ARGB32);
             target.filterMode = FilterMode.Bilinear;
             MT.AB(target);
             Graphics.Blit(clearTexture, target);
-            // The previous active target is restored afterwards so other rendering is undisturbed.
-            RenderTexture previous = RenderTexture.active;
             RenderTexture.active = target;
             this.renderCamera.targetTexture = target;
             this.renderCamera.Render();

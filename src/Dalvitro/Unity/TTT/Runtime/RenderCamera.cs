@@ -70,6 +70,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 		 */
 		public Texture RenderToTexture()
 		{
+        	// Save active render texture
+         	RenderTexture oldTexture = RenderTexture.active;
+
         	// Create temporary render texture
          	RenderTexture renderTexture = RenderTexture.GetTemporary (m_width, m_height, 24, RenderTextureFormat.ARGB32);
          	renderTexture.filterMode = FilterMode.Bilinear;			
@@ -78,8 +81,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			// Clear our texture
 			Graphics.Blit (m_backgroundColor, renderTexture);
 
-        	// Save active render texture and set ours
-         	RenderTexture oldTexture = RenderTexture.active;
+        	// Set ours
          	RenderTexture.active = renderTexture;
          	m_camera.targetTexture = renderTexture;
 
