@@ -434,7 +434,7 @@ namespace Dalvitro.Unity.TTT.Runtime
     {
       int[] old = DigitMesh.triangles;
       old[0] = DigitMesh.triangles[2];
-      old[2] = DigitMesh.triangles[1];
+      old[2] = DigitMesh.triangles[0];
       old[3] = DigitMesh.triangles[5];
       old[5] = DigitMesh.triangles[3];
       DigitMesh.triangles = old;

@@ -403,7 +403,7 @@ namespace Dalvitro.Unity.TTT.Scenes.Match.Widgets
             // so they are culled and the leading zero disappears.
             var tris = mesh.triangles;
             tris[0] = mesh.triangles[2];
-            tris[2] = mesh.triangles[1];
+            tris[2] = mesh.triangles[0];
             tris[3] = mesh.triangles[5];
             tris[5] = mesh.triangles[3];
             mesh.triangles = tris;
