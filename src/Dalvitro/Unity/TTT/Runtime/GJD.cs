@@ -10,8 +10,8 @@ namespace Dalvitro.Unity.TTT.Runtime {
     public sealed class GJD : ZID {
         public sealed class FJD : AJD {
             /// <summary>
-            /// Completed-game history for one side. EB counts the games this side won and GB the
-            /// games it lost. IB is the sum of the points this side held at the end of each game,
+            /// Completed-game history for one side. EB counts the games this side lost and GB the
+            /// games it won. IB is the sum of the points this side held at the end of each game,
             /// and HB keeps those points in order.
             /// </summary>
             public sealed class DJD : BJD {
