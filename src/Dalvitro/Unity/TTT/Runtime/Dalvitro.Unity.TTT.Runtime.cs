@@ -197,17 +197,17 @@ public sealed class ICD : HBC  {
   Action feedback;
   
   /// <summary>
-  /// When dto.OB is set, the match resumes through UG and KD; otherwise stake, controls and LG are
-  /// taken from the saved dto.
+  /// The stake is taken from the saved dto. When dto.OB is set, the match resumes through UG and
+  /// KD; otherwise controls and LG are taken from the saved dto.
   /// </summary>
   public ICD(IVD dto) : base(dto, true) {
     context = new AAC(JPB.QB, UMB.BB(), dto.EB.AB, false);
     UpdateFsm();
+    stake = dto.NB;
     if (dto.OB) {
       machine.UG(dto.EB);
       KD(dto.BB);
     } else {
-      stake = dto.NB;
       controls = new AEB(context.UB);
       machine.LG(dto.EB);
     }

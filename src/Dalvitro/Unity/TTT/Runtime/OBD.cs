@@ -25,7 +25,9 @@ namespace Dalvitro.Unity.TTT.Runtime
 
             CreateMatch();
 
-            // Along this branch _stake keeps its default of 0 and no board is created.
+		    _stake = state.NB;
+
+            // Along this branch no board is created.
             if (state.OB)
             {
                 _match.SG(state.EB);
@@ -33,7 +35,6 @@ namespace Dalvitro.Unity.TTT.Runtime
                 return;
             }
 
-		    _stake = state.NB;
             _board = new LDB(_settings.UB);
 
             _match.JG(state.EB);
