@@ -7,6 +7,8 @@ using Dalvitro.Unity.TTT.Extensions;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Skittles;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
+using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School;
 using UnityEngine;
 using Xunit;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
@@ -53,6 +55,21 @@ namespace Tests.Career
 			Assert.Equal(Difficulty.SuperHard, difficulty.SetLevel(14));
 		}
 
+		[Fact]
+		public void ARobotBallThatNoBatReturnsGoesAtTheEndOfItsLifespan()
+		{
+			new GameObject("Match").AddComponent<Match>().StartUp();
+			Environment.LoadCameraForMatch();
+			// At full speed a ball lives 1.3 s from its launch, 0.45 s after it is fired; at the lowest frequency the next comes at 3.2 s.
+			var robot = new AdvancedRobot(new RobotControlPanel { Speed = 100f, Frequency = 0f });
+			robot.Load(null);
+			robot.Start();
+			GameLoop.Run(1f);
+			Assert.Single(Resources.FindObjectsOfTypeAll(typeof(BallData)));
+			GameLoop.Run(1.5f);
+			Assert.Empty(Resources.FindObjectsOfTypeAll(typeof(BallData)));
+			robot.Dispose();
+		}
 
 		public void Dispose()
 		{

@@ -256,10 +256,13 @@ namespace Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers.School {
             ControlPanel.OnBallFired();
             ballFired();
 
-            // 0.15 s after launch the ball is marked as hit by bat if it still exists.
+            // 0.15 s after launch the ball is marked as hit by bat if it still exists. This stroke
+            // is the robot's own, not a return, so the ball stays tracked for its lifespan.
             Wait.For(0.15f).Then(() => {
                 if (ball.StillExists) {
+                    ball.HitByBat -= BallHitByBat;
                     ball.OnHitByBat();
+                    ball.HitByBat += BallHitByBat;
                 }
             });
         }
