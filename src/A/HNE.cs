@@ -124,16 +124,14 @@ namespace A {
       // Running drops to false even on a repeated call, but the teardown below runs only once.
       CC = false;
       if (_disposing) return;
+      // The flag is set before the last flush, so a Dispose reached from inside its send callbacks
+      // or the keep-alive returns at the guard.
+      _disposing = true;
 
       _receiver.OB();
-      // The final message is queued and flushed before _disposing is set, because a set flag would
-      // skip this flush on a re-entrant call.
+      // The final message is queued and flushed before the transport is disposed below.
       this.OC(new XJE());
       LC();
-
-      // The flag is set here, after the last flush, so a Dispose reached from inside the callbacks
-      // above still runs that flush but returns at the guard.
-      _disposing = true;
 
       _sessionManager.Dispose();
 

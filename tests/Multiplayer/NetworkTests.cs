@@ -112,6 +112,16 @@ namespace Tests.Multiplayer
 		}
 
 		[Fact]
+		public void ANetworkClosedAgainByACallbackOfItsLastFlushTellsItsListenersOnce()
+		{
+			host.SubscribeToNetworkDisposing(n => log.Add("disposing"), new ActionsToken());
+			// A message whose callback closes the network is still waiting for its flush when the network closes.
+			host.Send(new ReadyToContinueCommand(), host.Dispose);
+			host.Dispose();
+			Assert.Equal(new[] { "disposing" }, log);
+		}
+
+		[Fact]
 		public void ReadyTwiceAfterTheOpponentWasReadyReportsBothReadyOnce()
 		{
 			var presenter = new TimedClearPanelPresenter(guest, () => log.Add("ready"), () => log.Add("both ready"), () => log.Add("timed out"));

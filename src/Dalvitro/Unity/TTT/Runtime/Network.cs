@@ -80,13 +80,14 @@ namespace Dalvitro.Unity.TTT.Runtime
 			{
 				return;
 			}
-			// The OB call, the NKE notice and the final flush run before the disposed flag is set
-			// and before the channel is disposed. Reordering them would try to send through a
-			// disposed channel.
+			// Set before the final flush, so a Dispose reached from its send callbacks returns at
+			// the guard.
+			this.disposed = true;
+			// The OB call, the NKE notice and the final flush run before the channel is disposed.
+			// Reordering them would try to send through a disposed channel.
 			this.messageChannel.OB();
 			this.OC<NKE>(new NKE());
 			this.LC();
-			this.disposed = true;
 			this.subscriptions.Dispose();
 			FL.IB("**** **** ***** Network.Dispose *****  **** ****", new object[0]);
 			Dalvitro.Unity.TTT.Runtime.ZC.UC.HB -= this.OnUpdate;

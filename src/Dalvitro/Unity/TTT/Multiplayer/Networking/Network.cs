@@ -94,15 +94,17 @@ namespace Dalvitro.Unity.TTT.Multiplayer.Networking
 			IsConnected = false;
 
 			if ( disposed ) return;
+			// Set before the flush below, so a Dispose reached from its dispatch callbacks returns
+			// at the guard instead of tearing down a second time.
+			disposed = true;
 
 			// Queued traffic is dropped so that the terminate command is the only thing flushed on
 			// the way out.
 			dispatcher.Purge();
 			Send( new TerminateCommand() );
 			Flush();
-			// The terminate command must be sent and flushed before this flag is set and before
-			// the interface is disposed below, or it would never leave.
-			disposed = true;
+			// The terminate command must be sent and flushed before the interface is disposed
+			// below, or it would never leave.
 
 			disposeToken.Dispose();
 
