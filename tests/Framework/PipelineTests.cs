@@ -52,6 +52,15 @@ namespace Tests.Framework
 		}
 
 		[Fact]
+		public void AJoinOfAStepAndAPlainActionRunsTheActionBeforeTheNextStep()
+		{
+			Chain.Join(next => next(), () => steps.Add("action"))
+				.Then(() => steps.Add("next"))
+				.Run();
+			Assert.Equal(new[] { "action", "next" }, steps);
+		}
+
+		[Fact]
 		public void AWaitHoldsTheNextStepUntilItsTimeHasPassedOnThePlayerLoop()
 		{
 			var before = AsyncExec.Instance;

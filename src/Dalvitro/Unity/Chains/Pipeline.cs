@@ -68,8 +68,8 @@ namespace Dalvitro.Unity.Chains
 		{
 			return Join(a1, oc =>
 			{
-				oc();
 				a2();
+				oc();
 			});
 		}
 

@@ -47,12 +47,12 @@ namespace Dalvitro.Unity.TTT.Runtime
         }, stage );
 
         /// <summary>
-        /// done runs before action, so the following stage starts before action executes.
+        /// action runs before done, so the following stage starts only after action executes.
         /// </summary>
         public IChain Join( Action< Action > stage, Action action ) => Join( stage, done =>
         {
-            done();
             action();
+            done();
         } );
 
         /// <summary>
