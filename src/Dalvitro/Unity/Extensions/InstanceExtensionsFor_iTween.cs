@@ -204,7 +204,7 @@ namespace Dalvitro.Unity.Extensions
                 if(position.HasValue)
                 {
                     // A null isLocal takes the same branch as false here.
-                    if(isLocal==true)
+                    if(isLocal!=true)
                     {
                         instance.Position = position.Value;
                     }
@@ -218,7 +218,7 @@ namespace Dalvitro.Unity.Extensions
                 // it. For example, position (1,2,3) with y 5 ends at (1,5,3).
                 if(x.HasValue)
                 {
-                    if(isLocal==true)
+                    if(isLocal!=true)
                     {
                         instance.X = x.Value;
                     }
@@ -230,7 +230,7 @@ namespace Dalvitro.Unity.Extensions
 
                 if(y.HasValue)
                 {
-                    if(isLocal==true)
+                    if(isLocal!=true)
                     {
                         instance.Y = y.Value;
                     }
@@ -242,7 +242,7 @@ namespace Dalvitro.Unity.Extensions
 
                 if(z.HasValue)
                 {
-                    if(isLocal==true)
+                    if(isLocal!=true)
                     {
                         instance.Z = z.Value;
                     }
