@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dalvitro.Unity;
+using Dalvitro.Unity.TTT.Runtime;
 using UnityEngine;
 using Xunit;
 using Chain = Dalvitro.Unity.Chains.Start;
@@ -77,6 +78,14 @@ namespace Tests.Framework
 				PlayerLoop.RunFrame(0.1f);
 				PlayerLoop.RunFrame(0.1f);
 				Assert.Equal(new[] { "a", "b" }, steps);
+
+				steps.Clear();
+				Delay.For(0f).Then(() => steps.Add("now")).WaitFor(0.1f).Then(() => steps.Add("later"));
+				Assert.Equal(new[] { "now" }, steps);
+				Context.Eventing.OnUpdate();
+				PlayerLoop.RunFrame(0.1f);
+				PlayerLoop.RunFrame(0.1f);
+				Assert.Equal(new[] { "now", "later" }, steps);
 			}
 			finally
 			{

@@ -119,11 +119,13 @@ namespace Dalvitro.Unity.TTT.Runtime
                     chain.Run();
                 };
 
-                // With exactly zero seconds the action and the rest of the chain run synchronously
-                // before this returns, so a link added afterwards on the returned chain is never
-                // started.
+                // With exactly zero seconds the action runs at once, during this call, and the next
+                // link starts on the next update, once the rest of the chain is built.
                 if (timeout == 0f)
-                    call();
+                {
+                    Delegates.InvokeIfNotNull(action);
+                    ForNextUpdate(chain.Run);
+                }
                 else
                     Coroutines.Run(Wait(call));
                 return chain;
