@@ -152,7 +152,9 @@ namespace UnityEngine
 		public Mesh() { }
 
 		public Vector3[] vertices { get; set; } = new Vector3[0];
-		public int[] triangles { get; set; } = new int[0];
+		// As in the engine, reading the triangles gives a copy, and setting them takes one.
+		private int[] tris = new int[0];
+		public int[] triangles { get { return (int[])tris.Clone(); } set { tris = (int[])value.Clone(); } }
 		public Vector2[] uv { get; set; } = new Vector2[0];
 		public Vector2[] uv2 { get; set; } = new Vector2[0];
 		public Vector2[] uv3 { get; set; } = new Vector2[0];

@@ -6,6 +6,7 @@ using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.EntryPoints;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.Controllers;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
+using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using Dalvitro.Unity.TTT.UI.Widgets.Model;
 using Dalvitro.Unity.TTT.Widgets;
 using Tests.Career;
@@ -81,6 +82,16 @@ namespace Tests.Match
 			GameLoop.Run(0.5f);
 			Assert.Equal(built, Array.ConvertAll(parts, p => hall.Find(p).renderer.sharedMaterial.shader.name));
 			arena.Dispose();
+		}
+
+		[Fact]
+		public void AScoreUnderTenHidesTheLeftZeroByTurningItsTrianglesOver()
+		{
+			var overlay = new OverlayMessages("", "");
+			overlay.DisplayScore(5, 3, 0);
+			// The zero's triangles 0 4 1 and 4 5 1, each with its first and last index swapped.
+			Assert.Equal(new[] { 1, 4, 0, 1, 5, 4 }, GameObject.Find("LeftScore").GetComponent<MeshFilter>().mesh.triangles.Take(6));
+			overlay.Dispose();
 		}
 
 		[Fact]
