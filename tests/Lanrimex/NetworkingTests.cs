@@ -87,6 +87,19 @@ namespace Tests.Lanrimex
 			Assert.Equal(0u, tracker.BitField);
 		}
 
+		[Fact]
+		public void OneFrameJustAboveItsBandDoesNotShortenTheSendInterval()
+		{
+			int frame = 0;
+			var controller = new NetworkFlowController(() => frame);
+			frame = 1;
+			Assert.False(controller.ShouldUpdate(0.7f));
+			frame = 3;
+			Assert.False(controller.ShouldUpdate(0.6f));
+			frame = 4;
+			Assert.True(controller.ShouldUpdate(0.6f));
+		}
+
 		internal static IPEndPoint FreeLoopback()
 		{
 			using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))

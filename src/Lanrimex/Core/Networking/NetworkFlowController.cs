@@ -160,7 +160,7 @@ namespace Lanrimex.Core.Networking
             {
                 range = new FOpenRange(min, max);
                 midAdjust = 0.05f;
-                improveThreshold = stdImproveThreshold = improveThreshold;
+                improveThreshold = stdImproveThreshold = 2f;
                 this.degradeThreshold = degradeThreshold;
                 this.improve = improve;
                 this.degrade = degrade;
