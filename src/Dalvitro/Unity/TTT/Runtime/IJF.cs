@@ -207,7 +207,7 @@ namespace Dalvitro.Unity.TTT.Runtime
                 // inside the band is fixed at 0.05.
                 _limit = new AMF(lowerLimit, upperLimit);
                 _increaseStep = 0.05f;
-                _threshold = _hardIncreaseTime = _threshold;
+                _threshold = _hardIncreaseTime = 2f;
                 _softIncreaseTime = softIncreaseTime;
                 _increaseAction = increaseAction;
                 _resetAction = resetAction;
