@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Lanrimex.Core.Networking;
 using Xunit;
@@ -98,6 +99,24 @@ namespace Tests.Lanrimex
 			Assert.False(controller.ShouldUpdate(0.6f));
 			frame = 4;
 			Assert.True(controller.ShouldUpdate(0.6f));
+		}
+
+		[Fact]
+		public void AListenerHearsABroadcastWithNoCustomData()
+		{
+			var heard = new BlockingCollection<BroadcastData>();
+			var listener = new UdpDiscoveryListener(new string('a', 32), "TableTennisTouch", e => Assert.Fail(e));
+			listener.Discovered += heard.Add;
+			listener.Start();
+			byte[] dgram = Encoding.UTF8.GetBytes(new string('b', 32) + "04321" + UdpDiscoveryBroadcaster.FormatServiceName("TableTennisTouch"));
+			using (var sender = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+			{
+				sender.Send(dgram, dgram.Length, new IPEndPoint(IPAddress.Loopback, UdpDiscoveryBroadcaster.Port));
+			}
+			Assert.True(heard.TryTake(out BroadcastData data, 5000));
+			Assert.Equal(new string('b', 32), data.RemoteId);
+			Assert.Equal(4321, data.RemoteEndPoint.Port);
+			listener.Dispose();
 		}
 
 		internal static IPEndPoint FreeLoopback()

@@ -152,9 +152,8 @@ namespace Lanrimex.Core.Networking
 
             var s = Encoding.UTF8.GetString(recd);
 
-            // Matches the broadcaster layout; customData needs at least one char, so an
-            // empty-custom-data broadcast does not match.
-            var match = Regex.Match(s, @"(?<id>[a-f0-9]{32})(?<port>\d{5})(?<serviceName>.{20})(?<customData>.+)");
+            // Matches the broadcaster layout; customData may be empty.
+            var match = Regex.Match(s, @"(?<id>[a-f0-9]{32})(?<port>\d{5})(?<serviceName>.{20})(?<customData>.*)");
 
             if (Validate(match))
             {
