@@ -92,13 +92,13 @@ namespace Dalvitro.Unity.TTT
         {
             logger.Debug(">> CheckAndFixDependenciesAsync() << Result: {0}", dependencyStatus);
 
-            // Any status other than Available leaves the flag false, and queued callbacks are
-            // never run.
+            // Any status other than Available leaves the flag false, but queued callbacks run
+            // either way, so start-up is not held up.
             if(dependencyStatus == DependencyStatus.Available)
             {
                 initialised = true;
-                InvokeAllCallbacks();
             }
+            InvokeAllCallbacks();
 
             // These options are logged whatever the status, so this also runs when dependencies
             // are unavailable.
