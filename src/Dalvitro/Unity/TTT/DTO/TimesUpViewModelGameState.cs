@@ -31,5 +31,7 @@ namespace Dalvitro.Unity.TTT.DTO
             get => rows ?? new TimesUpViewModelRowDataGameState[0];
             set => rows = value;
         }
+
+        [ProtoMember(12)] public int EventIndex;
     }
 }

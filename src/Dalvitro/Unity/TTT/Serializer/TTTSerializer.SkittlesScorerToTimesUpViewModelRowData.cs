@@ -565,7 +565,7 @@ namespace Dalvitro.Unity.TTT.Serializer
 		}
 
 		/// <summary>
-		/// Writes the results-screen state with 11 fields. Rows are written as repeated field 10,
+		/// Writes the results-screen state with 12 fields. Rows are written as repeated field 10,
 		/// one sub-message per non-null row. The thresholds are not checked against each other
 		/// here, so any ordering of bronze, silver and gold values is stored as given.
 		/// </summary>
@@ -654,6 +654,12 @@ namespace Dalvitro.Unity.TTT.Serializer
 			{
 				ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 				ProtoWriter.WriteInt32(silverThreshold, writer);
+			}
+			int eventIndex = value.EventIndex;
+			if (eventIndex != 0)
+			{
+				ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
+				ProtoWriter.WriteInt32(eventIndex, writer);
 			}
 		}
 
@@ -843,6 +849,17 @@ namespace Dalvitro.Unity.TTT.Serializer
 					}
 					int silverThreshold = reader.ReadInt32();
 					value.SilverThreshold = silverThreshold;
+				}
+				else if ((field == 12))
+				{
+					if (value == null)
+					{
+						global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState timesUpViewModelGameState = new global::Dalvitro.Unity.TTT.DTO.TimesUpViewModelGameState();
+						ProtoReader.NoteObject(timesUpViewModelGameState, reader);
+						value = timesUpViewModelGameState;
+					}
+					int eventIndex = reader.ReadInt32();
+					value.EventIndex = eventIndex;
 				}
 				else
 				{

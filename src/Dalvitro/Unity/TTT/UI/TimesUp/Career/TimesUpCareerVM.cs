@@ -85,6 +85,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
             MessageX = state.MessageX;
             RowXOffset = state.RowXOffset;
             SilverThreshold = state.SilverThreshold;
+            EventIndex = state.EventIndex;
 
             // A new RowData is made for each saved row, so Rows does not share objects with the
             // state; a null state.Rows throws.
@@ -190,6 +191,7 @@ namespace Dalvitro.Unity.TTT.UI.TimesUp.Career
                 RowXOffset = RowXOffset,
                 Rows = rows,
                 SilverThreshold = SilverThreshold,
+                EventIndex = EventIndex,
             };
         }
 
