@@ -85,6 +85,20 @@ namespace Tests.Match
 		}
 
 		[Fact]
+		public void TheChurchHallFloorFadedOutAndBackHasTheShaderItWasBuiltWith()
+		{
+			var arena = new ChurchHall();
+			var floor = GameObject.Find("Environment_ChurchHall").transform.Find("FLOOR_churchHall").renderer;
+			string built = floor.sharedMaterial.shader.name;
+			arena.FadeTo(0.1f, 0.2f);
+			GameLoop.Run(0.5f);
+			arena.FadeTo(0.1f, 1f);
+			GameLoop.Run(0.5f);
+			Assert.Equal(built, floor.sharedMaterial.shader.name);
+			arena.Dispose();
+		}
+
+		[Fact]
 		public void AScoreUnderTenHidesTheLeftZeroByTurningItsTrianglesOver()
 		{
 			var overlay = new OverlayMessages("", "");

@@ -179,7 +179,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 
     protected override void QC() {
       base.QC();
-      floor.VB.shader = XQ.BP.AB;
+      floor.VB.shader = XQ.BP.LB;
       walls.VB.shader = XQ.BP.LB;
     }
   }

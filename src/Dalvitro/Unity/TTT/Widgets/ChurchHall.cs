@@ -14,8 +14,8 @@ namespace Dalvitro.Unity.TTT.Widgets
             {
             var instance = TTT.Assets.Models.Enivornments.ChurchHall.Instantiate (name: TTT.Assets.Tags.Environment + "_ChurchHall");
 
-            // The floor starts on an opaque SelfIllum shader, but after a fade is reset it moves
-            // to AlphaSelfIllum.
+            // The floor starts on an opaque SelfIllum shader and goes back to it after a fade is
+            // reset.
             floorMaterial = CreateAndRetainMaterial (TTT.Assets.Shaders.SelfIllum, TTT.Assets.Textures.Environments.ChurchHall.Floor);
             wallsMaterial = CreateAndRetainMaterial (TTT.Assets.Shaders.SelfIllum, TTT.Assets.Textures.Environments.ChurchHall.Walls);
 
@@ -50,7 +50,7 @@ namespace Dalvitro.Unity.TTT.Widgets
         protected override void OnResetFadeMaterials()
             {
             base.OnResetFadeMaterials ();
-            floorMaterial.Material.shader = TTT.Assets.Shaders.AlphaSelfIllum;
+            floorMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             wallsMaterial.Material.shader = TTT.Assets.Shaders.SelfIllum;
             SetRenderQueues ();
             }
