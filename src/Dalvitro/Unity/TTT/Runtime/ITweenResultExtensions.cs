@@ -167,7 +167,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			return tweenResult;
 		}
 
-		public static ITweenResult MoveTo(this ITweenResult tweenResult, float? delay = null, iTween.EaseType easeType = iTween.EaseType.linear, bool? isLocal = null, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, string name = null, iTween.LoopType loopType = iTween.LoopType.none, Action callback = null, Action onCompleteCallback = null)
+		public static ITweenResult MoveTo(this ITweenResult tweenResult, float? delay = null, iTween.EaseType easeType = iTween.EaseType.linear, bool? isLocal = null, Vector3[] path = null, Vector3? position = null, float? time = null, float? x = null, float? y = null, float? z = null, string name = null, iTween.LoopType loopType = iTween.LoopType.none, Action callback = null, Action onStartCallback = null)
 		{
 			if (tweenResult is NullITweenResult)
 				return tweenResult;
@@ -237,9 +237,7 @@ namespace Dalvitro.Unity.TTT.Runtime
 			if (y != null) ht.Add("y", y.Value);
 			if (z != null) ht.Add("z", z.Value);
 
-			// Here onCompleteCallback is wired to the start event and callback to the completion
-			// event.
-			TweenCallbackManager.AddCallback(onCompleteCallback, tweenResult.gameObject, ht);
+			TweenCallbackManager.AddCallback(onStartCallback, tweenResult.gameObject, ht);
 			TweenCallbackManager.AddOnCompleteCallback(callback, tweenResult.gameObject, ht);
 
 			iTween.MoveTo(tweenResult.gameObject, ht);
