@@ -1,9 +1,9 @@
-// Stand-in for the Firebase SDK's app: its dependencies are always available and its options are empty.
+// Stand-in for the Firebase SDK's app: its dependencies are available unless a test's own call sets CheckResult, and its options are empty.
 using System.Threading.Tasks;
 
 namespace Firebase
 {
-	public enum DependencyStatus { Available }
+	public enum DependencyStatus { Available, UnavailableOther }
 
 	public sealed class AppOptions
 	{
@@ -21,6 +21,8 @@ namespace Firebase
 
 		public AppOptions Options { get; } = new AppOptions();
 
-		public static Task<DependencyStatus> CheckAndFixDependenciesAsync() { return Task.FromResult(DependencyStatus.Available); }
+		public static DependencyStatus CheckResult { get; set; } = DependencyStatus.Available;
+
+		public static Task<DependencyStatus> CheckAndFixDependenciesAsync() { return Task.FromResult(CheckResult); }
 	}
 }

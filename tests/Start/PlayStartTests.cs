@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Dalvitro.Unity.Behaviours;
 using Dalvitro.Unity.Services;
+using Dalvitro.Unity.TTT;
 using Dalvitro.Unity.TTT.Android.Play.Licensing;
 using Dalvitro.Unity.TTT.Data;
 using Dalvitro.Unity.TTT.EntryPoints;
@@ -17,6 +18,7 @@ using Dalvitro.Unity.TTT.UI.Widgets.Model;
 using Tests.Career;
 using UnityEngine;
 using Xunit;
+using Firebase;
 using Environment = Dalvitro.Unity.TTT.Scenes.Match.Controllers.Environment;
 
 // The game keeps its services, settings and saved game in static state and on disk, as one program does.
@@ -65,6 +67,28 @@ namespace Tests.Start
 		{
 			Assert.False(SL.Get<ILicenceChecker>().IsLicensed);
 			Assert.Equal(false, Settings.History.Licensed);
+		}
+
+		[Fact]
+		public void AFirebaseCheckThatFailsStillLetsTheFirstSceneGoOn()
+		{
+			typeof(FirebaseInitialiser).GetField("initialised", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+			FirebaseApp.CheckResult = DependencyStatus.UnavailableOther;
+			try
+			{
+				var ready = false;
+				new FirebaseInitialiser().WaitForInitialisation(() => ready = true);
+				for (var frame = 0; frame < 100 && !ready; frame++)
+				{
+					System.Threading.Thread.Sleep(10);
+					PlayerLoop.RunFrame(1 / 30f);
+				}
+				Assert.True(ready);
+			}
+			finally
+			{
+				FirebaseApp.CheckResult = DependencyStatus.Available;
+			}
 		}
 
 		[Fact]
