@@ -56,6 +56,12 @@ namespace Dalvitro.Unity.TTT.Runtime {
 			KC = data.RB;
 			LC = data.SB;
 			MC = data.TB;
+
+			// The mode is not in the snapshot; the gold and silver styles stand for BAD.BB and BAD.CB.
+			NC =
+				() => (style.Equals(AR.BB) || style.Equals(AR.DB))
+				? XQ.WQ.OQ.NQ.AB
+				: XQ.WQ.OQ.NQ.BB;
 		}
 
 		public AOC(

@@ -49,7 +49,7 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
         }
 
         /// <summary>
-        /// Restores a saved summary. Lines, translations and WiffWaffTexture are not set here, and
+        /// Restores a saved summary. Lines and translations are not set here, and
         /// TotalReputationInDigits stays 0, so anything reading them after a restore gets null or
         /// 0.
         /// </summary>
@@ -76,6 +76,9 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
             this.RequiresFade = state.RequiresFade;
             this.TotalReputation = state.TotalReputation;
             this.TrophyIds = trophyIds;
+            // The medal is not saved; its sprite tells gold and silver from the others.
+            bool happy = sprite.Rect == CareerProgressAtlas.Gold.Rect || sprite.Rect == CareerProgressAtlas.Silver.Rect;
+            this.WiffWaffTexture = () => happy ? Results.WiffWaffHappy : Results.WiffWaffIndifferent;
         }
 
         private CareerProgressVM(string finish, Medal medal, int startingReputation, int totalReputation, int minReputation, int maxReputation, string prosOpinion, int[] trophyIds, bool newLevelUnlocked, ICareerProgressTranslations translations, bool requiresFade = false)
