@@ -9,7 +9,22 @@ namespace Dalvitro.Unity.TTT.Runtime
         public int NB { get; private set; }
         public bool OB { get; private set; }
         public int PB { get; private set; }
-        public bool QB { get; protected set; }
+        private bool qb;
+        private TXE texts;
+        private MXC resourceKind;
+        public bool QB
+        {
+            get { return qb; }
+            protected set
+            {
+                qb = value;
+                if (texts != null && resourceKind == MXC.TE)
+                {
+                    TB = value ? texts.LB.IB : texts.JB.IB;
+                    UB = value ? 500.0f : 490.0f;
+                }
+            }
+        }
         public OH? RB { get; private set; }
         public float SB { get; private set; }
         public string TB { get; private set; }
@@ -46,6 +61,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         protected SWE(Int32[] values, MXC resource, Boolean emojiReward, Int32 rewardCount, TXE localization)
         {
+            texts = localization;
+            resourceKind = resource;
             // Expects at least three values: index 0 goes to NB, 1 to XB, 2 to PB.
             NB = values[0];
             XB = values[1];
@@ -55,7 +72,7 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (resource == MXC.TE)
             {
                 // QB is still false at this point unless a derived class set it before, so the
-                // first branch only runs in that case.
+                // first branch only runs in that case; the QB setter picks again when one sets it.
                 if (QB)
                 {
                     TB = localization.LB.IB;

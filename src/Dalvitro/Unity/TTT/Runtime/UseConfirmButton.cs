@@ -36,6 +36,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         /// </summary>
         protected UseConfirmButton(int[] buttonStateData, ODD cost, bool mouseOver, int selectedItemCount, BEF colors)
         {
+            buttonColors = colors;
+            costKind = cost;
             ButtonState = buttonStateData[0];
             TargetIndex = buttonStateData[1];
             ItemIndex = buttonStateData[2];
@@ -43,7 +45,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             if (cost == ODD.AB) 
             {
                 // IsHigher is still false at this point, because derived constructors set it only
-                // after this one returns. So the ODD.AB case always takes the else branch here.
+                // after this one returns. So the ODD.AB case always takes the else branch here, and
+                // the IsHigher setter picks again when they set it.
                 if (IsHigher) 
                 {
                     TextColor = colors.LB.IB;
@@ -97,6 +100,8 @@ namespace Dalvitro.Unity.TTT.Runtime
         private UOC[] entries;
         private int targetIndex;
         private int selectedItemCount;
+        private BEF buttonColors;
+        private ODD costKind;
         #endregion
 
         #region Properties
@@ -121,7 +126,15 @@ namespace Dalvitro.Unity.TTT.Runtime
         public bool IsHigher
         {
             get { return isHigher; }
-            protected set { isHigher = value; }
+            protected set
+            {
+                isHigher = value;
+                if (buttonColors != null && costKind == ODD.AB)
+                {
+                    TextColor = value ? buttonColors.LB.IB : buttonColors.JB.IB;
+                    ButtonOffset = value ? 500f : 490f;
+                }
+            }
         }
 
         public OH? ButtonSet
@@ -236,8 +249,8 @@ namespace Dalvitro.Unity.TTT.Runtime
             int? num2 = selectedTargetIndex;
             // A missing target counts as 0, so any positive current index is higher.
             IsHigher = num > (num2 ?? 0);
-            // These values replace the TextColor and offset that the base constructor chose from
-            // the default IsHigher of false.
+            // Setting IsHigher also picks again the TextColor and offset that the base constructor
+            // chose from the default IsHigher of false.
             Entries = UOC.DB(3);
             if (IsHigher)
             {
