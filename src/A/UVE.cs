@@ -33,6 +33,7 @@ namespace A
       UJ.AB(screen);
       UJ.AB(disconnectConfirm);
       UJ.AB(opponentQuit);
+      UJ.AB(currentPanel);
     }
     protected override void FK() {
       screen = new KI("MultiplayerMenu",null,null,null,null,1.0F);
