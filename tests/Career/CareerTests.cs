@@ -2,9 +2,12 @@ using System.Linq;
 using Dalvitro.Unity;
 using Dalvitro.Unity.Services;
 using Dalvitro.Unity.TTT.Data;
+using Dalvitro.Unity.Assets;
 using Dalvitro.Unity.TTT.Interfaces;
+using Dalvitro.Unity.TTT.Interfaces.Ui;
 using Dalvitro.Unity.TTT.Models;
 using Dalvitro.Unity.TTT.Scenes.MainMenu.ViewModels.Career;
+using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents;
 using Dalvitro.Unity.TTT.Scenes.Match.CareerEvents.Tournaments;
 using Dalvitro.Unity.TTT.Scenes.Match.Widgets;
 using UnityEngine;
@@ -96,6 +99,26 @@ namespace Tests.Career
 			Assert.DoesNotContain(league.CurrentPlayerMatch.Player2, played);
 			Assert.Equal(2, played.Count(p => p.Stats.Won == 1 && p.Stats.For == 2 && p.Stats.Against < 2));
 			Assert.Equal(2, played.Count(p => p.Stats.Lost == 1 && p.Stats.Against == 2 && p.Stats.For < 2));
+		}
+
+		[Fact]
+		public void ACareerSummaryRestoredFromItsSavedStateShowsWithItsBonusLines()
+		{
+			var scene = new GameObject("EntryPoint");
+			scene.AddComponent<EntryPoint>();
+			AssetLocator.Initialise(SL.Get<INativeTextureLoader>(), global::Lanrimex.Unity.Core.Devices.GraphicQualities.HIGH);
+			var factory = SL.Get<IScreenFactory>();
+			var shown = factory.CreateCareerProgress(new StartingDetails(0, 5000, 2, 1000), "1st", Medal.Gold, false, new int[0], false, "", () => { });
+			shown.PrepareAndDisplay();
+			shown.SetBallsHitBonus(12, 50);
+			var saved = shown.SaveState();
+			shown.Dispose();
+
+			var restored = factory.CreateRecoverCareerProgress(saved.ViewModel, saved.TrophyIds, () => { });
+			restored.PrepareAndDisplay();
+			Assert.Equal("12  x  50R", restored.SaveState().ViewModel.BlackPanelLine3Value);
+			restored.Dispose();
+			Object.DestroyImmediate(scene);
 		}
 	}
 }

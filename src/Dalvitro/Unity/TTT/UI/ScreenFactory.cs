@@ -147,7 +147,7 @@ namespace Dalvitro.Unity.TTT.UI
 
         public ICareerProgress CreateRecoverCareerProgress(CareerProgressViewModelGameState viewModel, int[] trophyIds, Action onContinue)
         {
-            var model = new CareerProgressVM(viewModel, trophyIds);
+            var model = new CareerProgressVM(viewModel, trophyIds, translations.CareerProgress);
             return new CareerProgressView(model, new CareerProgressPresenter(onContinue), this, translations.CareerProgress);
         }
 

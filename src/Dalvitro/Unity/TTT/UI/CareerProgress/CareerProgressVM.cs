@@ -49,12 +49,12 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
         }
 
         /// <summary>
-        /// Restores a saved summary. Lines and translations are not set here, and
-        /// TotalReputationInDigits stays 0, so anything reading them after a restore gets null or
-        /// 0.
+        /// Restores a saved summary. TotalReputationInDigits stays 0, so anything reading it after a
+        /// restore gets 0.
         /// </summary>
-        public CareerProgressVM(DTO.CareerProgressViewModelGameState state, int[] trophyIds)
+        public CareerProgressVM(DTO.CareerProgressViewModelGameState state, int[] trophyIds, ICareerProgressTranslations translations)
         {
+            this.translations = translations;
             // The saved sprite is rebuilt from its raw rectangle rather than looked up in
             // CareerProgressAtlas.
             var sprite = new Sprite(state.MedalSprite.X, state.MedalSprite.Y, state.MedalSprite.W, state.MedalSprite.H, state.MedalSprite.RotateCcw);
@@ -76,6 +76,11 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
             this.RequiresFade = state.RequiresFade;
             this.TotalReputation = state.TotalReputation;
             this.TrophyIds = trophyIds;
+            Lines = new Lines[4];
+            Lines[0] = new Lines(translations.EventFinish.Text, EventFinish, (float)(SY)Lang.Switch(68f, 68, 74, 74, 76));
+            Lines[1] = new Lines(blackPanelLine2, blackPanelLine2Value, (float)(SY)Lang.Switch(120f, 120, 124, 124, 126));
+            Lines[2] = new Lines(blackPanelLine3, blackPanelLine3Value, (float)(SY)Lang.Switch(170f, 170, 174, 174, 176));
+            Lines[3] = new Lines(translations.TotalReputation.Text, TotalReputation, (float)(SY)Lang.Switch(219f, 219, 224, 224, 226));
             // The medal is not saved; its sprite tells gold and silver from the others.
             bool happy = sprite.Rect == CareerProgressAtlas.Gold.Rect || sprite.Rect == CareerProgressAtlas.Silver.Rect;
             this.WiffWaffTexture = () => happy ? Results.WiffWaffHappy : Results.WiffWaffIndifferent;
@@ -151,8 +156,9 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
         public float TotalReputationInDigits { get; set; }
 
         /// <summary>
-        /// Line labels and values, TrophyIds and TotalReputationInDigits are not part of the saved
-        /// state. TrophyIds is passed back in separately on restore.
+        /// The middle two lines are saved as the black panel's lines; TrophyIds and
+        /// TotalReputationInDigits are not part of the saved state. TrophyIds is passed back in
+        /// separately on restore.
         /// </summary>
         public DTO.CareerProgressViewModelGameState SaveGameState()
         {
@@ -167,10 +173,10 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
 
             return new DTO.CareerProgressViewModelGameState
             {
-                BlackPanelLine2 = blackPanelLine2,
-                BlackPanelLine3 = blackPanelLine3,
-                BlackPanelLine2Value = blackPanelLine2Value,
-                BlackPanelLine3Value = blackPanelLine3Value,
+                BlackPanelLine2 = Lines[1].Label,
+                BlackPanelLine3 = Lines[2].Label,
+                BlackPanelLine2Value = Lines[1].Value,
+                BlackPanelLine3Value = Lines[2].Value,
                 DisplayTrophyBonus = displayTrophyBonus,
                 EventFinish = EventFinish,
                 EventFinishX = EventFinishX,
