@@ -49,8 +49,8 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
         }
 
         /// <summary>
-        /// Restores a saved summary. TotalReputationInDigits stays 0, so anything reading it after a
-        /// restore gets 0.
+        /// Restores a saved summary. TotalReputationInDigits is counted again from the saved,
+        /// formatted total.
         /// </summary>
         public CareerProgressVM(DTO.CareerProgressViewModelGameState state, int[] trophyIds, ICareerProgressTranslations translations)
         {
@@ -75,6 +75,7 @@ namespace Dalvitro.Unity.TTT.UI.CareerProgress
             this.ProsOpinion = state.ProsOpinion;
             this.RequiresFade = state.RequiresFade;
             this.TotalReputation = state.TotalReputation;
+            this.TotalReputationInDigits = state.TotalReputation.Count(char.IsDigit);
             this.TrophyIds = trophyIds;
             Lines = new Lines[4];
             Lines[0] = new Lines(translations.EventFinish.Text, EventFinish, (float)(SY)Lang.Switch(68f, 68, 74, 74, 76));
